@@ -1,0 +1,52 @@
+// Stand-in for the UI framework's view model base: property change notification and the
+// per-property validation errors that the screens show.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Linq.Expressions;
+
+namespace IxsaVan.viewModel
+{
+    public abstract class VmBase : INotifyPropertyChanged, INotifyDataErrorInfo
+    {
+        private readonly Dictionary<string, List<string>> errors = new Dictionary<string, List<string>>();
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
+
+        public bool HasErrors => errors.Any(e => e.Value.Count > 0);
+
+        public IEnumerable GetErrors(string propertyName) =>
+            propertyName != null && errors.TryGetValue(propertyName, out var list) ? list : Enumerable.Empty<string>();
+
+        public void notify(string propertyName) =>
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+
+        public void OnPropertyChanged(string propertyName) => notify(propertyName);
+
+        public void notifyProperty<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
+
+        protected static string nomeDe(Expression body)
+        {
+            if (body is UnaryExpression unary)
+                body = unary.Operand;
+            return ((MemberExpression)body).Member.Name;
+        }
+
+        protected void AddError(string propertyName, string error)
+        {
+            if (!errors.TryGetValue(propertyName, out var list))
+                errors[propertyName] = list = new List<string>();
+            if (!list.Contains(error))
+                list.Add(error);
+        }
+
+        protected void RemoveErrors(string propertyName) => errors.Remove(propertyName);
+
+        protected void RaiseErrorsChanged(string propertyName) =>
+            ErrorsChanged?.Invoke(this, new DataErrorsChangedEventArgs(propertyName));
+    }
+}
