@@ -36,7 +36,7 @@ namespace PelvoVo.ViewModels
 
                 this.textoParaBusca = value;
 
-                this.notify(nameof(lb.TextoParaBusca));
+                this.notify(nameof(TextoParaBusca));
 
                 this.pesquisaContas();
             }
@@ -62,7 +62,7 @@ namespace PelvoVo.ViewModels
 
                 this.carregaContas(queryContasCorrentes);
 
-                this.notify(nameof(lb.IsListarContasAtivas));
+                this.notify(nameof(IsListarContasAtivas));
             }
         }
 
@@ -86,7 +86,7 @@ namespace PelvoVo.ViewModels
 
                 this.carregaContas(queryContasCorrentes);
 
-                this.notify(nameof(lb.IsListarContasInativas));
+                this.notify(nameof(IsListarContasInativas));
             }
         }
 
@@ -110,7 +110,7 @@ namespace PelvoVo.ViewModels
 
                 this.carregaContas(queryContasCorrentes);
 
-                this.notify(nameof(lb.IsListarContasBancarias));
+                this.notify(nameof(IsListarContasBancarias));
             }
         }
 
@@ -134,7 +134,7 @@ namespace PelvoVo.ViewModels
 
                 this.carregaContas(queryContasCorrentes);
 
-                this.notify(nameof(lb.IsListarContasDeDinheiro));
+                this.notify(nameof(IsListarContasDeDinheiro));
             }
         }
 
@@ -158,7 +158,7 @@ namespace PelvoVo.ViewModels
 
                 this.carregaContas(queryContasCorrentes);
 
-                this.notify(nameof(lb.IsListarContasDeAplicacao));
+                this.notify(nameof(IsListarContasDeAplicacao));
             }
         }
 
@@ -182,7 +182,7 @@ namespace PelvoVo.ViewModels
 
                 this.carregaContas(queryContasCorrentes);
 
-                this.notify(nameof(lb.IsListarContasDePassivo));
+                this.notify(nameof(IsListarContasDePassivo));
             }
         }
 
@@ -206,7 +206,7 @@ namespace PelvoVo.ViewModels
 
                 this.carregaContas(queryContasCorrentes);
 
-                this.notify(nameof(lb.IsListarContasDeCompensacao));
+                this.notify(nameof(IsListarContasDeCompensacao));
             }
         }
 

@@ -5,7 +5,6 @@ using GRBase.generico;
 using GRBase.generico.Views;
 using GRBase.selecao;
 using GRBase.selecao.Views;
-using GRBase.util;
 using PelvoVo.ViewModels;
 using System;
 using System.ComponentModel;

@@ -2,7 +2,12 @@
 // with message boxes and cursors. GenericFormChild is opened as an MDI child, GenericFormModal
 // with ShowDialog.
 using System;
+using System.Collections.Generic;
+using Domain.selectable;
+using IxsaVan.generico.Views;
 using System.Windows.Forms;
+using Facilities.classes;
+using PdfUtility;
 
 namespace IxsaVan.generico
 {
@@ -37,6 +42,30 @@ namespace IxsaVan.generico
 
         public bool Confirma(string pergunta) =>
             MessageBox.Show(this, pergunta, Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+
+        /// <summary>Writes the grid as a PDF and shows it.</summary>
+        public void exportToPdf(DataGridView grid, string titulo, string filtros, string rodape, bool paisagem = true) =>
+            PdfViewer.View(FileWriter.Write(new GridPdfBuilder().Build(grid, titulo, filtros, rodape, paisagem)));
+
+        /// <summary>The chosen item, or null when the dialog is cancelled.</summary>
+        public SelectableItem SelecionaItem(string titulo, IEnumerable<SelectableItem> itens) =>
+            SelecionaItem(titulo, null, itens, false, false);
+
+        public SelectableItem SelecionaItem(string titulo, string subtitulo, IEnumerable<SelectableItem> itens, bool permiteNulo, bool mostraCodigo)
+        {
+            using (var selecao = new SelecionaItemView(titulo, itens, permiteNulo, mostraCodigo))
+                return selecao.ShowDialog(this) == DialogResult.OK ? selecao.ItemSelecionado : null;
+        }
+
+        /// <summary>The ids checked, or null when the dialog is cancelled.</summary>
+        public List<int> SelecionaMultiplosItens(string titulo, IEnumerable<SelectableItem> itens, List<int> selecionados, bool exigeSelecao)
+        {
+            var lista = new List<SelectableItem>(itens);
+            foreach (var item in lista)
+                item.Selected = selecionados != null && selecionados.Contains(item.Id);
+            using (var selecao = new SelecionaMultiplosItensView(titulo, lista, exigeSelecao))
+                return selecao.ShowDialog(this) == DialogResult.OK ? selecao.ItensSelecionados.ConvertAll(i => i.Id) : null;
+        }
 
         public void Fecha(bool resultado)
         {

@@ -1,6 +1,8 @@
 // Stand-in for the UI framework's view contract (IxsaVan.generico.IView): the messages,
 // confirmations and cursors that the view models call.
 using System;
+using System.Collections.Generic;
+using Domain.selectable;
 
 namespace IxsaVan.generico
 {
@@ -13,5 +15,8 @@ namespace IxsaVan.generico
         void showDefaultCursor();
         bool Confirma(string pergunta);
         void Fecha(bool resultado);
+        SelectableItem SelecionaItem(string titulo, IEnumerable<SelectableItem> itens);
+        SelectableItem SelecionaItem(string titulo, string subtitulo, IEnumerable<SelectableItem> itens, bool permiteNulo, bool mostraCodigo);
+        List<int> SelecionaMultiplosItens(string titulo, IEnumerable<SelectableItem> itens, List<int> selecionados, bool exigeSelecao);
     }
 }

@@ -1,0 +1,88 @@
+using System;
+using System.Windows.Forms;
+using IxsaVan.generico;
+using PelvoVo.Views;
+
+namespace PelvoVo
+{
+    /// <summary>
+    /// The module's main window: an MDI container whose menu opens each entry screen. A
+    /// GenericFormChild opens as an MDI child, a modal entry screen with ShowDialog, and a WPF
+    /// entry control inside an MDI child form with an ElementHost.
+    /// </summary>
+    public class MainWindow : Form
+    {
+        private readonly MenuStrip menu = new MenuStrip();
+
+        public MainWindow()
+        {
+            Text = "PelvoVo - Financeiro";
+            IsMdiContainer = true;
+            Bounds = Screen.PrimaryScreen.WorkingArea;
+            MainMenuStrip = menu;
+            Controls.Add(menu);
+
+            // contas correntes
+            var tesouraria = Menu("Tesouraria");
+            Item(tesouraria, "Contas correntes", () => new ContasCorrentesView());
+
+            // pagar, lançamentos
+            var pagar = Menu("Contas a pagar");
+
+            // pagar, autorizações e pagamentos
+
+            // tesouraria
+
+            // receber
+            var receber = Menu("Contas a receber");
+
+            // fluxo de caixa
+            var fluxo = Menu("Fluxo de caixa");
+
+            // adiantamentos e financiamentos
+            var adiantamentos = Menu("Adiantamentos e financiamentos");
+
+            // folha e cadastros
+            var folha = Menu("Folha de pagamento");
+        }
+
+        private ToolStripMenuItem Menu(string texto)
+        {
+            var item = new ToolStripMenuItem(texto);
+            menu.Items.Add(item);
+            return item;
+        }
+
+        /// <summary>Adds a menu entry that opens the screen that abre creates.</summary>
+        private ToolStripMenuItem Item(ToolStripMenuItem menuPai, string texto, Func<Form> abre)
+        {
+            var item = new ToolStripMenuItem(texto);
+            item.Click += (s, e) => Abre(abre);
+            menuPai.DropDownItems.Add(item);
+            return item;
+        }
+
+        /// <summary>Opens a screen: an MDI child, or a modal dialog for the framework's modal screens.</summary>
+        public Form Abre(Func<Form> abre)
+        {
+            try
+            {
+                var tela = abre();
+                if (tela is GenericFormModal)
+                {
+                    tela.ShowDialog(this);
+                    tela.Dispose();
+                    return null;
+                }
+                tela.MdiParent = this;
+                tela.Show();
+                return tela;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return null;
+            }
+        }
+    }
+}

@@ -1,0 +1,29 @@
+// Stand-in for the ERP data transfer object of the same name: the fields that PelvoVo reads and writes.
+namespace DataTransfer.DTO
+{
+    public class ClienteFornecedorDTO
+    {
+        public int Id { get; set; }
+        public string Nome { get; set; }
+        public string NomeFantasia { get; set; }
+        public string NomeENomeFantasia => string.IsNullOrEmpty(NomeFantasia) ? Nome : Nome + " (" + NomeFantasia + ")";
+        public string Cnpj { get; set; }
+        public string Cpf { get; set; }
+        public string CpfCnpj => Cnpj ?? Cpf;
+        public bool IsCliente { get; set; }
+        public bool IsFornecedor { get; set; }
+        public bool IsFuncionario { get; set; }
+        public bool Ativo { get; set; } = true;
+        public int? IdContaCliente { get; set; }
+        public int? IdContaFornecedor { get; set; }
+        public int? IdContaFuncionario { get; set; }
+        public string Logradouro { get; set; }
+        public string Numero { get; set; }
+        public string Complemento { get; set; }
+        public string Bairro { get; set; }
+        public string Cep { get; set; }
+        public string Email { get; set; }
+        public MunicipioDTO Municipio { get; set; }
+        public override string ToString() => Nome;
+    }
+}

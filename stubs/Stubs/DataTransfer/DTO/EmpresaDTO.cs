@@ -1,0 +1,13 @@
+// Stand-in for the ERP data transfer object of the same name: the fields that PelvoVo reads and writes.
+namespace DataTransfer.DTO
+{
+    public class EmpresaDTO
+    {
+        public int Id { get; set; }
+        public string Nome { get; set; }
+        public string RazaoSocial { get; set; }
+        public string CnpjCpf { get; set; }
+        public bool Ativa { get; set; } = true;
+        public override string ToString() => Nome;
+    }
+}

@@ -1,0 +1,30 @@
+// Stand-in for the client's local cache of ERP lists: each list is read from the server
+// stand-in on first use and kept until it is set to null.
+using System.Collections.Generic;
+using System.Linq;
+using DataTransfer.DTO;
+using Domain.entity;
+using Facilities.classes;
+using WebserviceClients;
+
+namespace Facilities.Caches
+{
+    public static class CacheLocal
+    {
+        private static List<ContaCorrenteDTO> contasCorrentes;
+
+        public static List<ContaCorrenteDTO> ContasCorrentes
+        {
+            get => contasCorrentes ?? (contasCorrentes = ErpServer.Lista<ContaCorrenteDTO>());
+            set => contasCorrentes = value;
+        }
+
+        /// <summary>The accounts that the signed-in user is authorized to use.</summary>
+        public static List<ContaCorrenteDTO> ContasCorrentesPermitidas =>
+            ContasCorrentes.Where(c => c.IdsUsuariosAutorizados == null || c.IdsUsuariosAutorizados.Count == 0 || c.IdsUsuariosAutorizados.Contains(Login.IdUsuario)).ToList();
+
+        public static List<Usuario> Usuarios => ErpServer.Lista<Usuario>();
+
+        public static List<Banco> Bancos => ErpServer.Lista<Banco>();
+    }
+}

@@ -1,0 +1,110 @@
+// Stand-in for the framework's binding list: a BindingList that the grids bind to, with
+// bulk replacement and sorting by property name.
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+
+namespace Infra.Type
+{
+    public class ExtendedBindingList<T> : BindingList<T>
+    {
+        private List<T> dadosOriginais = new List<T>();
+        private string ordem;
+        private ListSortDirection direcao;
+
+        public ExtendedBindingList() { }
+
+        public ExtendedBindingList(IEnumerable<T> itens) : base(itens.ToList()) { dadosOriginais = this.ToList(); }
+
+        public void AddItem(T item)
+        {
+            dadosOriginais.Add(item);
+            Add(item);
+        }
+
+        public void RemoveItem(T item)
+        {
+            dadosOriginais.Remove(item);
+            Remove(item);
+        }
+
+        /// <summary>The items as last loaded, before any Search narrowed the list.</summary>
+        public List<T> OriginalData => dadosOriginais.ToList();
+
+        public void ReplaceOriginalData(IEnumerable<T> itens) => dadosOriginais = itens.ToList();
+
+        /// <summary>
+        /// Shows only the loaded items in which some property's text contains the text searched
+        /// for, ignoring case; an empty text shows them all.
+        /// </summary>
+        public void Search(string texto)
+        {
+            var propriedades = TypeDescriptor.GetProperties(typeof(T)).Cast<PropertyDescriptor>().ToList();
+            var encontrados = string.IsNullOrWhiteSpace(texto) ? dadosOriginais
+                : dadosOriginais.Where(i => propriedades.Any(p =>
+                    p.GetValue(i)?.ToString().IndexOf(texto.Trim(), System.StringComparison.OrdinalIgnoreCase) >= 0)).ToList();
+            var avisar = RaiseListChangedEvents;
+            RaiseListChangedEvents = false;
+            ClearItems();
+            foreach (var item in encontrados)
+                Add(item);
+            RaiseListChangedEvents = avisar;
+            if (avisar)
+                ResetBindings();
+        }
+
+        public void AddRange(IEnumerable<T> itens)
+        {
+            RaiseListChangedEvents = false;
+            foreach (var item in itens)
+                AddItem(item);
+            RaiseListChangedEvents = true;
+            ResetBindings();
+        }
+
+        public void ClearAll()
+        {
+            dadosOriginais.Clear();
+            Clear();
+        }
+
+        public void Replace(IEnumerable<T> itens)
+        {
+            var novos = itens.ToList();
+            RaiseListChangedEvents = false;
+            ClearAll();
+            foreach (var item in novos)
+                AddItem(item);
+            RaiseListChangedEvents = true;
+            ResetBindings();
+        }
+
+        /// <summary>Sorts by the named property; sorting again by the same one reverses the order.</summary>
+        public void Sort(string nomeDaPropriedade)
+        {
+            var direcaoNova = ordem == nomeDaPropriedade && direcao == ListSortDirection.Ascending
+                ? ListSortDirection.Descending : ListSortDirection.Ascending;
+            Sort(nomeDaPropriedade, direcaoNova);
+        }
+
+        public void Sort(string nomeDaPropriedade, ListSortDirection direcao)
+        {
+            var propriedade = TypeDescriptor.GetProperties(typeof(T)).Find(nomeDaPropriedade, true);
+            if (propriedade == null)
+                return;
+            ordem = nomeDaPropriedade;
+            this.direcao = direcao;
+            List<T> ordena(IEnumerable<T> itens) => direcao == ListSortDirection.Ascending
+                ? itens.OrderBy(i => propriedade.GetValue(i)).ToList()
+                : itens.OrderByDescending(i => propriedade.GetValue(i)).ToList();
+            dadosOriginais = ordena(dadosOriginais);
+            var visiveis = ordena(this);
+            RaiseListChangedEvents = false;
+            ClearItems();
+            foreach (var item in visiveis)
+                Add(item);
+            RaiseListChangedEvents = true;
+            ResetBindings();
+        }
+    }
+}

@@ -1,0 +1,42 @@
+// Stand-ins for the framework's record pickers: each lists the records it is given (or reads them
+// from the server stand-in) in the plain selection dialog.
+using System.Collections.Generic;
+using System.Linq;
+using DataTransfer.DTO;
+using Domain.entity;
+using Facilities.Caches.Cache;
+
+namespace IxsaVan.selecao
+{
+    using IxsaVan.selecao.Views;
+
+    public class FSelecionaBanco : SelecaoDeRegistroView<Banco>
+    {
+        public FSelecionaBanco(IEnumerable<Banco> bancos) : base("Seleção de banco", bancos) { }
+        public Banco BancoSelecionado => RegistroSelecionado;
+    }
+
+    public class FSelecionaUnidadeDeNegocio : SelecaoDeRegistroView<UnidadeDeNegocioDTO>
+    {
+        public FSelecionaUnidadeDeNegocio(IEnumerable<UnidadeDeNegocioDTO> unidades) : base("Seleção de unidade de negócio", unidades) { }
+        public UnidadeDeNegocioDTO UnidadeSelecionada => RegistroSelecionado;
+    }
+
+    public class FSelecionaClienteFornecedor : SelecaoDeRegistroView<ClienteFornecedorDTO>
+    {
+        public FSelecionaClienteFornecedor(IEnumerable<ClienteFornecedorDTO> clientesFornecedores) : base("Seleção de cliente/fornecedor", clientesFornecedores) { }
+        public ClienteFornecedorDTO ClienteFornecedorSelecionado => RegistroSelecionado;
+    }
+
+}
+
+namespace IxsaVan.selecao.Views
+{
+    /// <summary>Lists the chart of accounts; with apenasAnaliticas only the analytic accounts.</summary>
+    public class SelecaoDeContaContabilView : SelecaoDeRegistroView<ContaContabilDTO>
+    {
+        public SelecaoDeContaContabilView(bool apenasAnaliticas)
+            : base("Seleção de conta contábil", ContaContabilCache.Contas.Where(c => !apenasAnaliticas || c.IsAnalitica).OrderBy(c => c.Classificacao)) { }
+        public ContaContabilDTO ContaSelecionada => RegistroSelecionado;
+    }
+}

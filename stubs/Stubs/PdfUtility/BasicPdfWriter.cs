@@ -1,0 +1,79 @@
+// Stand-in for the maker's PDF library: a small base for report builders over iTextSharp
+// (LGPL port), writing real PDFs to memory, with a title header and a footer on each page.
+using System;
+using System.IO;
+using iTextSharp.text;
+using iTextSharp.text.pdf;
+
+namespace PdfUtility
+{
+    public class BasicPdfWriter
+    {
+        public const int HORIZONTAL_ALIGN_LEFT = Element.ALIGN_LEFT;
+        public const int HORIZONTAL_ALIGN_CENTER = Element.ALIGN_CENTER;
+        public const int HORIZONTAL_ALIGN_RIGHT = Element.ALIGN_RIGHT;
+
+        public static readonly Font ARIAL_6_NORMAL = FontFactory.GetFont(FontFactory.HELVETICA, 6, Font.NORMAL);
+        public static readonly Font ARIAL_6_BOLD = FontFactory.GetFont(FontFactory.HELVETICA, 6, Font.BOLD);
+        public static readonly Font ARIAL_8_NORMAL = FontFactory.GetFont(FontFactory.HELVETICA, 8, Font.NORMAL);
+        public static readonly Font ARIAL_8_BOLD = FontFactory.GetFont(FontFactory.HELVETICA, 8, Font.BOLD);
+        public static readonly Font ARIAL_10_BOLD = FontFactory.GetFont(FontFactory.HELVETICA, 10, Font.BOLD);
+
+        private readonly MemoryStream memoria = new MemoryStream();
+        private string rodape;
+
+        public Document document;
+        public PdfWriter writer;
+        public PdfPTable table;
+        public Font currentFont = ARIAL_6_NORMAL;
+        public string reportTitle;
+
+        public void initDocument(Rectangle tamanho, float esquerda, float direita, float topo, float base_)
+        {
+            document = new Document(tamanho, esquerda, direita, topo + 30, base_ + 20);
+            writer = PdfWriter.GetInstance(document, memoria);
+            writer.CloseStream = false;
+        }
+
+        public void initPageHeader() => writer.PageEvent = new Eventos(this);
+
+        public void initPageFooter(string texto)
+        {
+            rodape = texto;
+            if (writer.PageEvent == null)
+                writer.PageEvent = new Eventos(this);
+        }
+
+        public void AddCell(string texto, int alinhamento)
+        {
+            var celula = new PdfPCell(new Phrase(texto ?? string.Empty, currentFont)) { HorizontalAlignment = alinhamento };
+            table.AddCell(celula);
+        }
+
+        public MemoryStream GetMemoryStream()
+        {
+            memoria.Position = 0;
+            return memoria;
+        }
+
+        private class Eventos : PdfPageEventHelper
+        {
+            private readonly BasicPdfWriter pdf;
+
+            public Eventos(BasicPdfWriter pdf) { this.pdf = pdf; }
+
+            public override void OnEndPage(PdfWriter writer, Document document)
+            {
+                var pagina = document.PageSize;
+                var conteudo = writer.DirectContent;
+                ColumnText.ShowTextAligned(conteudo, Element.ALIGN_LEFT, new Phrase(pdf.reportTitle ?? string.Empty, ARIAL_10_BOLD),
+                    document.LeftMargin, pagina.Height - 25, 0);
+                ColumnText.ShowTextAligned(conteudo, Element.ALIGN_LEFT,
+                    new Phrase((pdf.rodape ?? string.Empty) + "  " + DateTime.Now.ToString("dd/MM/yyyy HH:mm"), ARIAL_6_NORMAL),
+                    document.LeftMargin, 15, 0);
+                ColumnText.ShowTextAligned(conteudo, Element.ALIGN_RIGHT, new Phrase("Página " + writer.PageNumber, ARIAL_6_NORMAL),
+                    pagina.Width - document.RightMargin, 15, 0);
+            }
+        }
+    }
+}
