@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Facilities.Caches;
+using Facilities.classes;
+using WebserviceClients;
+
+namespace PelvoVo.Tests
+{
+    /// <summary>
+    /// Runs the tests' UI work on one thread, as a user's session would, on fresh seed data, and
+    /// answers the modal dialogs that the screens open.
+    /// </summary>
+    public static class Ui
+    {
+        private static readonly BlockingCollection<Action> fila = new BlockingCollection<Action>();
+
+        static Ui()
+        {
+            var thread = new Thread(() => { foreach (var acao in fila.GetConsumingEnumerable()) acao(); }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        /// <summary>Signs in again on the seed data and runs acao on the UI thread.</summary>
+        public static void Run(Action acao)
+        {
+            Exception erro = null;
+            using (var pronto = new ManualResetEventSlim())
+            {
+                fila.Add(() =>
+                {
+                    try
+                    {
+                        ErpServer.Reinicia();
+                        Login.Entra();
+                        CacheLocal.ContasCorrentes = null;
+                        acao();
+                    }
+                    catch (Exception ex) { erro = ex; }
+                    finally
+                    {
+                        foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+                            form.Dispose();
+                        pronto.Set();
+                    }
+                });
+                pronto.Wait();
+            }
+            if (erro != null)
+                throw new Exception(erro.Message, erro);
+        }
+
+        /// <summary>
+        /// Runs acao; each modal dialog that it opens is given, in turn, to the next answer, which
+        /// fills it in and closes it as a user would. Returns the texts of the dialogs answered.
+        /// </summary>
+        public static List<string> Answering(Action acao, params Action<Form>[] respostas)
+        {
+            var respondidos = new List<string>();
+            var pendentes = new Queue<Action<Form>>(respostas);
+            var vistos = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialogo = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !vistos.Contains(f));
+                if (dialogo == null)
+                    return;
+                vistos.Add(dialogo);
+                respondidos.Add(dialogo.Text + ": " + string.Join(" ", dialogo.Controls.Cast<Control>().Select(c => c.Text)));
+                var resposta = pendentes.Count > 0 ? pendentes.Dequeue() : Close(DialogResult.Cancel);
+                resposta(dialogo);
+            };
+            timer.Start();
+            try { acao(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return respondidos;
+        }
+
+        /// <summary>An answer that closes the dialog with the given result (OK, Yes, Cancel …).</summary>
+        public static Action<Form> Close(DialogResult resultado) => f => f.DialogResult = resultado;
+
+        /// <summary>Pumps the UI's messages for a moment, so bindings and timers run.</summary>
+        public static void Pump(int milissegundos = 100)
+        {
+            var fim = DateTime.Now.AddMilliseconds(milissegundos);
+            while (DateTime.Now < fim) { Application.DoEvents(); Thread.Sleep(10); }
+        }
+
+        /// <summary>The newest file written by the export stand-ins with the given extension.</summary>
+        public static FileInfo LastExport(string extensao) =>
+            new DirectoryInfo(FileWriter.Pasta).GetFiles("*" + extensao).OrderBy(f => f.LastWriteTimeUtc).LastOrDefault();
+
+        public static T Find<T>(Control raiz, string nome) where T : Control =>
+            (T)raiz.Controls.Find(nome, true).First();
+    }
+}
