@@ -62,6 +62,20 @@ namespace PelvoVo
             return item;
         }
 
+        /// <summary>
+        /// Adds a menu entry that opens a WPF entry control inside an MDI child form with an
+        /// ElementHost. (WPF does not run under Mono: there the entry shows the error.)
+        /// </summary>
+        private ToolStripMenuItem ItemWpf(ToolStripMenuItem menuPai, string texto, Func<System.Windows.UIElement> cria) =>
+            Item(menuPai, texto, () => FormWpf(texto, cria()));
+
+        private static Form FormWpf(string texto, System.Windows.UIElement controle)
+        {
+            var form = new Form { Text = texto, Width = 1000, Height = 650 };
+            form.Controls.Add(new System.Windows.Forms.Integration.ElementHost { Dock = DockStyle.Fill, Child = controle });
+            return form;
+        }
+
         /// <summary>Opens a screen: an MDI child, or a modal dialog for the framework's modal screens.</summary>
         public Form Abre(Func<Form> abre)
         {
