@@ -218,7 +218,7 @@ namespace PelvoVo
             var f = new FFiltroFluxoDeCaixa(filtro);
             if (f.ShowDialog() != DialogResult.OK) return;
 
-            if (filtro.NomeDoFiltroPreferido.Trim().Length > 0)
+            if (!string.IsNullOrWhiteSpace(filtro.NomeDoFiltroPreferido))
             {
                 Text = "097 - Fluxo de caixa - " + filtro.NomeDoFiltroPreferido;
             }

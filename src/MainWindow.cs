@@ -38,6 +38,10 @@ namespace PelvoVo
 
             // fluxo de caixa
             var fluxo = Menu("Fluxo de caixa");
+            Item(fluxo, "Fluxo de caixa layout II", () => new FFluxoDeCaixaLayout2());
+            Item(fluxo, "Geração de caixa", () => new GeracaoDeCaixaView());
+            ItemWpf(fluxo, "Pagamentos de títulos", () => new UserControls.ContasAPagarEReceberView());
+            ItemWpf(fluxo, "Demonstração de fluxo de caixa", () => new UserControls.DemonstracaoDeFluxoDeCaixaUserControl());
 
             // adiantamentos e financiamentos
             var adiantamentos = Menu("Adiantamentos e financiamentos");
