@@ -21,6 +21,8 @@ namespace DataTransfer.DTO
         {
             public string Descricao { get; set; }
             public int Nivel { get; set; }
+            /// <summary>The description indented by its level (four spaces a level below the first).</summary>
+            public string DescricaoEdentada => new string(' ', Math.Max(0, Nivel - 1) * 4) + Descricao;
             public List<decimal?> Valores { get; set; } = new List<decimal?>();
         }
     }

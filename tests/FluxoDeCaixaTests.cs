@@ -1,0 +1,67 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using WebserviceClients;
+using Xunit;
+
+namespace PelvoVo.Tests
+{
+    /// <summary>
+    /// Stores a few contas a pagar and a receber (as the pagar and receber parts store them) and an
+    /// opening balance, dated from today: BB Movimento (account 1) starts with 10,000.00, received
+    /// 2,000.00 three days ago and paid 800.00 five days ago.
+    /// </summary>
+    internal static class Titulos
+    {
+        private static DateTime dia(int dias) => DateTime.Today.AddDays(dias);
+
+        private static JObject lancamento(int id, int debito, int credito, decimal valor) => JObject.FromObject(new
+        {
+            Id = id,
+            Valor = valor,
+            Partidas = new object[] { new { IdContaContabil = debito, ValorDebito = valor }, new { IdContaContabil = credito, ValorCredito = valor } }
+        });
+
+        public static void Grava()
+        {
+            ErpServer.Salva(JObject.FromObject(new { Id = 1, Tipo = "Titulo", IdEmpresa = 1, IdFornecedor = 3, NomeDoFornecedor = "Insumos Rurais Ltda", IdUnidadeDeNegocio = 1, NumeroDocumento = "NF 100", DataEmissao = dia(-20), DataVencimento = dia(3), DataFluxoDeCaixa = dia(3), Valor = 1500m, ValorPago = 0m, LancamentoContabil = lancamento(501, 12, 8, 1500m) }), "ContaAPagar");
+            ErpServer.Salva(JObject.FromObject(new { Id = 2, Tipo = "Titulo", IdEmpresa = 1, IdFornecedor = 3, NomeDoFornecedor = "Insumos Rurais Ltda", IdUnidadeDeNegocio = 3, NumeroDocumento = "NF 90", DataEmissao = dia(-25), DataVencimento = dia(-5), DataFluxoDeCaixa = dia(-5), Valor = 800m, ValorPago = 800m, DataDoUltimoPagamento = dia(-5), IdContaCorrente = 1, LancamentoContabil = lancamento(502, 13, 8, 800m) }), "ContaAPagar");
+            ErpServer.Salva(JObject.FromObject(new { Id = 3, Tipo = "Titulo", IdEmpresa = 1, IdFornecedor = 2, NomeDoFornecedor = "Agropecuária Horizonte", NumeroDocumento = "NF 77", DataEmissao = dia(-40), DataVencimento = dia(-2), DataFluxoDeCaixa = dia(-2), Valor = 300m, ValorPago = 0m, LancamentoContabil = lancamento(503, 12, 8, 300m) }), "ContaAPagar");
+            ErpServer.Salva(JObject.FromObject(new { Id = 1, Tipo = "Titulo", IdEmpresa = 1, IdCliente = 1, NomeDoCliente = "Cooperativa Grãos do Sul", IdUnidadeDeNegocio = 2, NumeroDocumento = "DUP 10", DataEmissao = dia(-10), DataVencimento = dia(10), DataFluxoDeCaixa = dia(10), Valor = 5000m, ValorRecebido = 0m, LancamentoContabil = lancamento(601, 6, 11, 5000m) }), "ContaAReceber");
+            ErpServer.Salva(JObject.FromObject(new { Id = 2, Tipo = "Titulo", IdEmpresa = 1, IdCliente = 2, NomeDoCliente = "Agropecuária Horizonte", IdUnidadeDeNegocio = 1, NumeroDocumento = "DUP 8", DataEmissao = dia(-30), DataVencimento = dia(-3), DataFluxoDeCaixa = dia(-3), Valor = 2000m, ValorRecebido = 2000m, DataDoUltimoRecebimento = dia(-3), IdContaCorrente = 1, LancamentoContabil = lancamento(602, 6, 11, 2000m) }), "ContaAReceber");
+            ErpServer.Salva(new DataTransfer.DTO.ImplantacaoDeSaldoEmContaCorrenteDTO { IdMovimentacao = 1, IdContaCorrente = 1, Data = dia(-60), Natureza = "ENTRADA", Valor = 10000m });
+        }
+    }
+
+    public class FluxoDeCaixaTests
+    {
+        /// <summary>Clicks the entry of the main window's "Fluxo de caixa" menu and returns the MDI child it opened.</summary>
+        private static Form AbreDoMenu(string texto)
+        {
+            var main = new MainWindow();
+            main.Show();
+            var item = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "Fluxo de caixa")
+                .DropDownItems.Cast<ToolStripItem>().First(i => i.Text == texto);
+            item.PerformClick();
+            Ui.Pump(300);
+            return main.MdiChildren.Single();
+        }
+
+        /// <summary>The value in the column of the row whose first cell reads descricao.</summary>
+        private static object Celula(DataGridView grid, string descricao, int coluna) =>
+            grid.Rows.Cast<DataGridViewRow>().First(r => (r.Cells[0].Value?.ToString() ?? "").Trim() == descricao).Cells[coluna].Value;
+
+        [Fact]
+        public void FluxoDeCaixaLayout2ProjetaOsTitulosAbertosSobreOSaldo()
+        {
+            Ui.Run(() =>
+            {
+                Titulos.Grava();
+                var tela = AbreDoMenu("Fluxo de caixa layout II");
+                var grid = Ui.Find<DataGridView>(tela, "grid");
+                Assert.Equal(11200m, Celula(grid, "SALDO INICIAL", 1));
+            });
+        }
+    }
+}
