@@ -48,6 +48,16 @@ namespace PelvoVo.Tests
             return main.MdiChildren.Single();
         }
 
+        /// <summary>A toolbar button or menu item of the screen, by name.</summary>
+        internal static ToolStripItem Botao(Control tela, string nome) =>
+            todos(tela).OfType<ToolStrip>().SelectMany(t => t.Items.Find(nome, true)).First();
+
+        private static System.Collections.Generic.IEnumerable<Control> todos(Control raiz) =>
+            raiz.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(todos(c)));
+
+        /// <summary>Clicks the button of a dialog, by name.</summary>
+        internal static void Clica(Control dialogo, string nome) => Ui.Find<Button>(dialogo, nome).PerformClick();
+
         /// <summary>The value in the column of the row whose first cell reads descricao.</summary>
         private static object Celula(DataGridView grid, string descricao, int coluna) =>
             grid.Rows.Cast<DataGridViewRow>().First(r => (r.Cells[0].Value?.ToString() ?? "").Trim() == descricao).Cells[coluna].Value;
@@ -61,6 +71,63 @@ namespace PelvoVo.Tests
                 var tela = AbreDoMenu("Fluxo de caixa layout II");
                 var grid = Ui.Find<DataGridView>(tela, "grid");
                 Assert.Equal(11200m, Celula(grid, "SALDO INICIAL", 1));
+            });
+        }
+
+        [Fact]
+        public void FiltroDoFluxoDeCaixaContaOsVencidosESalvaEEscolheFiltros()
+        {
+            Ui.Run(() =>
+            {
+                Titulos.Grava();
+                var tela = AbreDoMenu("Fluxo de caixa layout II");
+                var grid = Ui.Find<DataGridView>(tela, "grid");
+                Assert.Null(Celula(grid, "SAÍDAS", 1));
+
+                // Counts the overdue payables, saves the filter as "Vencidos" and confirms.
+                Ui.Answering(Botao(tela, "btFiltro").PerformClick, filtro =>
+                {
+                    Ui.Find<CheckBox>(filtro, "ckContasAPagarVencidas").Checked = true;
+                    Ui.Answering(() => Clica(filtro, "btSalvarFiltro"), salva =>
+                    {
+                        Ui.Find<TextBox>(salva, "tbNome").Text = "Vencidos";
+                        Clica(salva, "btSalvar");
+                    });
+                    Clica(filtro, "btOk");
+                });
+                Assert.Equal(300m, Celula(grid, "SAÍDAS", 1));
+                Assert.Equal("097 - Fluxo de caixa - Vencidos", tela.Text);
+
+                // Leaving the overdue out again, then picking the saved filter, brings them back.
+                Ui.Answering(Botao(tela, "btFiltro").PerformClick, filtro =>
+                {
+                    Ui.Find<CheckBox>(filtro, "ckContasAPagarVencidas").Checked = false;
+                    Ui.Answering(() => Clica(filtro, "btSelecionarFiltro"), seleciona =>
+                    {
+                        Ui.Pump();
+                        Ui.Find<DataGridView>(seleciona, "grid").Rows[0].Selected = true;
+                        Clica(seleciona, "btOk");
+                    });
+                    Assert.True(Ui.Find<CheckBox>(filtro, "ckContasAPagarVencidas").Checked);
+                    Clica(filtro, "btOk");
+                });
+                Assert.Equal(300m, Celula(grid, "SAÍDAS", 1));
+            });
+        }
+
+        [Fact]
+        public void FluxoDeCaixaMensalTemUmaColunaPorMes()
+        {
+            Ui.Run(() =>
+            {
+                Titulos.Grava();
+                var tela = AbreDoMenu("Fluxo de caixa layout II");
+                var grid = Ui.Find<DataGridView>(tela, "grid");
+                var intervalo = (ToolStripDropDownButton)Botao(tela, "btSelecionarIntervalo");
+                intervalo.DropDownItems["miMensal"].PerformClick();
+                Assert.Equal(13, grid.ColumnCount);
+                // This month's column holds the payable and the receivable due in the next days.
+                Assert.Equal(1500m, Celula(grid, "SAÍDAS", DateTime.Today.AddDays(3).Month == DateTime.Today.Month ? 1 : 2));
             });
         }
     }

@@ -17,6 +17,38 @@ namespace IxsaVan.generico
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
+        /// <summary>
+        /// After Load (where the screens add their bindings), each binding whose source tells of
+        /// its changes (INotifyPropertyChanged) reads the source again when its property changes:
+        /// Mono's bindings only push the controls' values to the source.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            LigaBindings(this);
+        }
+
+        private readonly HashSet<Binding> bindingsLigados = new HashSet<Binding>();
+
+        public void LigaBindings(Control raiz)
+        {
+            foreach (Binding binding in raiz.DataBindings)
+            {
+                if (!(binding.DataSource is System.ComponentModel.INotifyPropertyChanged fonte) || !bindingsLigados.Add(binding))
+                    continue;
+                var ligado = binding;
+                fonte.PropertyChanged += (s, a) =>
+                {
+                    if (IsDisposed || ligado.Control == null || ligado.Control.IsDisposed)
+                        return;
+                    if (string.IsNullOrEmpty(a.PropertyName) || a.PropertyName == ligado.BindingMemberInfo.BindingField)
+                        ligado.ReadValue();
+                };
+            }
+            foreach (Control filho in raiz.Controls)
+                LigaBindings(filho);
+        }
+
         /// <summary>Tells the bindings to the form's own properties that one of them changed.</summary>
         public void NotifyPropertyChanged(string propriedade) =>
             PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propriedade));
