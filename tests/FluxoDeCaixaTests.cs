@@ -58,6 +58,11 @@ namespace PelvoVo.Tests
         /// <summary>Clicks the button of a dialog, by name.</summary>
         internal static void Clica(Control dialogo, string nome) => Ui.Find<Button>(dialogo, nome).PerformClick();
 
+        /// <summary>Clicks an item of a menu that the screen shows (raises the menu's ItemClicked, as a mouse click does).</summary>
+        internal static void ClicaNoMenu(ToolStrip menu, string nome) =>
+            typeof(ToolStrip).GetMethod("OnItemClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(menu.Items[nome]) });
+
         /// <summary>The value in the column of the row whose first cell reads descricao.</summary>
         private static object Celula(DataGridView grid, string descricao, int coluna) =>
             grid.Rows.Cast<DataGridViewRow>().First(r => (r.Cells[0].Value?.ToString() ?? "").Trim() == descricao).Cells[coluna].Value;
@@ -128,6 +133,69 @@ namespace PelvoVo.Tests
                 Assert.Equal(13, grid.ColumnCount);
                 // This month's column holds the payable and the receivable due in the next days.
                 Assert.Equal(1500m, Celula(grid, "SAÍDAS", DateTime.Today.AddDays(3).Month == DateTime.Today.Month ? 1 : 2));
+            });
+        }
+
+        /// <summary>The names of the accounts listed by the cash generation screen, in order.</summary>
+        private static string[] Contas(DataGridView grid) =>
+            grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["NomeConta"].Value?.ToString()).ToArray();
+
+        private static DataGridViewRow Linha(DataGridView grid, string conta) =>
+            grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["NomeConta"].Value?.ToString() == conta);
+
+        [Fact]
+        public void GeracaoDeCaixaSomaOQueFoiRecebidoEPagoPorContaEUnidade()
+        {
+            Ui.Run(() =>
+            {
+                Titulos.Grava();
+                var tela = AbreDoMenu("Geração de caixa");
+                var grid = Ui.Find<DataGridView>(tela, "grid");
+                Assert.Equal(new[] { "Receita de vendas", "Juros pagos" }, Contas(grid));
+                Assert.Equal("Fazenda Boa Vista", grid.Columns["Valor00"].HeaderText);
+                Assert.Equal(-800m, Linha(grid, "Juros pagos").Cells["ValorTotal"].Value);
+
+                // Only Filial Serviços (company 2), which has no titles: the report empties on Ok.
+                Clica(tela, "btAdicionarFiltro");
+                var filtros = (ContextMenuStrip)tela.GetType().GetField("mnFiltros", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(tela);
+                Ui.Answering(() => ClicaNoMenu(filtros, "miEmpresas"),
+                    selecao => { ((IxsaVan.selecao.Views.SelecaoView)selecao).Marca(1); ((IxsaVan.selecao.Views.SelecaoView)selecao).Confirma(); });
+                Assert.Equal("Filial Serviços", Ui.Find<IxsaVan.components.FilterButton>(tela, "filtroDeEmpresas").Text.Text);
+                Clica(tela, "btAplicarFiltro");
+                Assert.Empty(Contas(grid));
+            });
+        }
+
+        [Fact]
+        public void GeracaoDeCaixaSegueAsPreferenciasEAbreORazaoDaContaAnalitica()
+        {
+            Ui.Run(() =>
+            {
+                Titulos.Grava();
+                var tela = AbreDoMenu("Geração de caixa");
+                var grid = Ui.Find<DataGridView>(tela, "grid");
+                Ui.Answering(Botao(tela, "btDefinirPreferencias").PerformClick, preferencias =>
+                {
+                    var ordem = Ui.Find<ComboBox>(preferencias, "cbOrdem");
+                    ordem.SelectedItem = "Alfabética";
+                    ordem.DataBindings[0].WriteValue(); // as the combo's validation does when the focus leaves it
+                    Clica(preferencias, "btOk");
+                });
+                Assert.Equal(new[] { "Juros pagos", "Receita de vendas" }, Contas(grid));
+
+                object valor = null;
+                var linhas = 0;
+                grid.CurrentCell = Linha(grid, "Juros pagos").Cells["NomeConta"];
+                Ui.Answering(Botao(tela, "btRazao").PerformClick, r =>
+                {
+                    Ui.Pump();
+                    var razao = Ui.Find<DataGridView>(r, "grid");
+                    linhas = razao.RowCount;
+                    valor = razao.Rows[0].Cells["Valor"].Value;
+                    r.Close();
+                });
+                Assert.Equal(1, linhas);
+                Assert.Equal(-800m, valor);
             });
         }
     }

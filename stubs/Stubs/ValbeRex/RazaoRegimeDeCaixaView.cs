@@ -14,7 +14,7 @@ namespace ValbeRex.Views
     {
         public readonly DataGridView grid = new DataGridView
         {
-            Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AutoGenerateColumns = true,
+            Name = "grid", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AutoGenerateColumns = true,
             SelectionMode = DataGridViewSelectionMode.FullRowSelect, RowHeadersVisible = false
         };
 

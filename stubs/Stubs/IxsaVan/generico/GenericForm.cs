@@ -18,9 +18,9 @@ namespace IxsaVan.generico
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
-        /// After Load (where the screens add their bindings), each binding whose source tells of
-        /// its changes (INotifyPropertyChanged) reads the source again when its property changes:
-        /// Mono's bindings only push the controls' values to the source.
+        /// After Load (where the screens add their bindings), whenever a binding's source tells of
+        /// a change (INotifyPropertyChanged), every binding to that source reads it again, as .NET
+        /// does: Mono's bindings only push the controls' values to the source.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
@@ -28,22 +28,27 @@ namespace IxsaVan.generico
             LigaBindings(this);
         }
 
-        private readonly HashSet<Binding> bindingsLigados = new HashSet<Binding>();
+        private readonly Dictionary<object, List<Binding>> bindingsPorFonte = new Dictionary<object, List<Binding>>();
 
         public void LigaBindings(Control raiz)
         {
             foreach (Binding binding in raiz.DataBindings)
             {
-                if (!(binding.DataSource is System.ComponentModel.INotifyPropertyChanged fonte) || !bindingsLigados.Add(binding))
+                if (!(binding.DataSource is System.ComponentModel.INotifyPropertyChanged fonte))
                     continue;
-                var ligado = binding;
-                fonte.PropertyChanged += (s, a) =>
+                if (!bindingsPorFonte.TryGetValue(fonte, out var bindings))
                 {
-                    if (IsDisposed || ligado.Control == null || ligado.Control.IsDisposed)
-                        return;
-                    if (string.IsNullOrEmpty(a.PropertyName) || a.PropertyName == ligado.BindingMemberInfo.BindingField)
-                        ligado.ReadValue();
-                };
+                    bindingsPorFonte[fonte] = bindings = new List<Binding>();
+                    fonte.PropertyChanged += (s, a) =>
+                    {
+                        if (IsDisposed) return;
+                        foreach (var ligado in bindings.ToArray())
+                            if (ligado.Control != null && !ligado.Control.IsDisposed)
+                                ligado.ReadValue();
+                    };
+                }
+                if (!bindings.Contains(binding))
+                    bindings.Add(binding);
             }
             foreach (Control filho in raiz.Controls)
                 LigaBindings(filho);
