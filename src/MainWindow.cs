@@ -40,6 +40,14 @@ namespace PelvoVo
             var fluxo = Menu("Fluxo de caixa");
             Item(fluxo, "Fluxo de caixa layout II", () => new FFluxoDeCaixaLayout2());
             Item(fluxo, "Geração de caixa", () => new GeracaoDeCaixaView());
+            Item(fluxo, "Razão de cliente/fornecedor", () => new RazaoDeClienteFornecedorView(new DataTransfer.DTO.FiltroDoRazaoDeClienteFornecedorDTO
+            {
+                IdsClientesFornecedores = new System.Collections.Generic.List<int>(),
+                IdsEmpresas = new System.Collections.Generic.List<int>(),
+                IdsContasContabeis = new System.Collections.Generic.List<int>(),
+                Periodo = new DataTransfer.DTO.BasicPeriodoDTO(new DateTime(DateTime.Today.Year, 1, 1), DateTime.Today),
+                IsFiltrarPeriodo = true
+            }));
             ItemWpf(fluxo, "Pagamentos de títulos", () => new UserControls.ContasAPagarEReceberView());
             ItemWpf(fluxo, "Demonstração de fluxo de caixa", () => new UserControls.DemonstracaoDeFluxoDeCaixaUserControl());
 

@@ -50,7 +50,10 @@ namespace PelvoVo.Tests
 
         /// <summary>A toolbar button or menu item of the screen, by name.</summary>
         internal static ToolStripItem Botao(Control tela, string nome) =>
-            todos(tela).OfType<ToolStrip>().SelectMany(t => t.Items.Find(nome, true)).First();
+            todos(tela).OfType<ToolStrip>().SelectMany(t => itens(t.Items)).First(i => i.Name == nome);
+
+        private static System.Collections.Generic.IEnumerable<ToolStripItem> itens(ToolStripItemCollection colecao) =>
+            colecao.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem d ? itens(d.DropDownItems) : Enumerable.Empty<ToolStripItem>()));
 
         private static System.Collections.Generic.IEnumerable<Control> todos(Control raiz) =>
             raiz.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(todos(c)));
@@ -196,6 +199,75 @@ namespace PelvoVo.Tests
                 });
                 Assert.Equal(1, linhas);
                 Assert.Equal(-800m, valor);
+            });
+        }
+
+        /// <summary>Opens the customer/supplier ledger and chooses Agropecuária Horizonte (first by name).</summary>
+        private static Form AbreRazaoDaAgropecuaria()
+        {
+            var tela = AbreDoMenu("Razão de cliente/fornecedor");
+            Ui.Answering(Ui.Find<IxsaVan.components.FilterButton>(tela, "lbClientesFornecedores").PerformTextClick,
+                selecao => { ((IxsaVan.selecao.Views.SelecaoView)selecao).Marca(0); ((IxsaVan.selecao.Views.SelecaoView)selecao).Confirma(); });
+            return tela;
+        }
+
+        private static object[] Coluna(DataGridView grid, string coluna) =>
+            grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[coluna].Value).ToArray();
+
+        [Fact]
+        public void RazaoDeClienteFornecedorLancaTitulosEBaixasComSaldo()
+        {
+            Ui.Run(() =>
+            {
+                Titulos.Grava();
+                var tela = AbreRazaoDaAgropecuaria();
+                var grid = Ui.Find<DataGridView>(tela, "grid");
+                Assert.Equal("Agropecuária Horizonte", Ui.Find<IxsaVan.components.FilterButton>(tela, "lbClientesFornecedores").Text.Text);
+                // Opening balance, payable NF 77 (credit), receivable DUP 8 (debit), its receipt (credit), totals.
+                Assert.Equal(new object[] { 0m, -300m, 1700m, -300m, -300m }, Coluna(grid, "ValorSaldo"));
+                Assert.Equal(2300m, grid.Rows[4].Cells["ValorCredito"].Value);
+
+                // The entry of DUP 8 shows its accounting entry.
+                string lancamento = null;
+                grid.CurrentCell = grid.Rows[2].Cells["Documento"];
+                Ui.Answering(Botao(tela, "btAlterarLancamento").PerformClick, l => { lancamento = l.Text; l.Close(); });
+                Assert.Equal("Lançamento contábil 602", lancamento);
+            });
+        }
+
+        [Fact]
+        public void RazaoDeClienteFornecedorAchaAsCorrespondenciasPeloDocumento()
+        {
+            Ui.Run(() =>
+            {
+                Titulos.Grava();
+                var tela = AbreRazaoDaAgropecuaria();
+                var grid = Ui.Find<DataGridView>(tela, "grid");
+                Botao(tela, "miProcurarCorrespondencias").PerformClick();
+                Assert.True(grid.Columns["NumeroDaCorrespondencia"].Visible);
+                Assert.Equal(new object[] { 0, 0, 1, 1, 0 }, Coluna(grid, "NumeroDaCorrespondencia"));
+
+                Botao(tela, "miMostrarNaoCorrespondidos").PerformClick();
+                Assert.Equal(new object[] { "NF 77" }, Coluna(grid, "Documento").Where(d => d != null).ToArray());
+            });
+        }
+
+        [Fact]
+        public void ExportacoesDoFluxoDeCaixaGravamPdfEExcel()
+        {
+            Ui.Run(() =>
+            {
+                Titulos.Grava();
+                var inicio = DateTime.UtcNow.AddSeconds(-1);
+                var tela = AbreDoMenu("Fluxo de caixa layout II");
+                Ui.Answering(Botao(tela, "mnExportarParaPdf").PerformClick, Ui.Close(DialogResult.OK), Ui.Close(DialogResult.OK));
+                var pdf = Ui.LastExport(".pdf");
+                Assert.True(pdf.LastWriteTimeUtc >= inicio && pdf.Length > 1000);
+
+                Ui.Answering(Botao(tela, "mnExportarParaExcel").PerformClick, Ui.Close(DialogResult.OK));
+                var planilha = new NPOI.XSSF.UserModel.XSSFWorkbook(Ui.LastExport(".xlsx").FullName).GetSheetAt(0);
+                Assert.Equal("SALDO INICIAL", planilha.GetRow(3).GetCell(0).StringCellValue.Trim());
+                Assert.Equal(11200d, planilha.GetRow(3).GetCell(1).NumericCellValue);
             });
         }
     }
