@@ -19,6 +19,7 @@ namespace PelvoVo.Tests
     {
         private static readonly BlockingCollection<Action> fila = new BlockingCollection<Action>();
         private static Exception erroNaResposta;
+        private static readonly List<object> respondedores = new List<object>();
 
         static Ui()
         {
@@ -82,8 +83,13 @@ namespace PelvoVo.Tests
             var pendentes = new Queue<Action<Form>>(respostas);
             var vistos = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            var vez = new object();
+            respondedores.Add(vez);
             timer.Tick += (s, e) =>
             {
+                // Where one answer opens another Answering, the innermost one answers.
+                if (respondedores.LastOrDefault() != vez)
+                    return;
                 var dialogo = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !vistos.Contains(f));
                 if (dialogo == null)
                     return;
@@ -95,7 +101,7 @@ namespace PelvoVo.Tests
             };
             timer.Start();
             try { acao(); }
-            finally { timer.Stop(); timer.Dispose(); }
+            finally { timer.Stop(); timer.Dispose(); respondedores.Remove(vez); }
             return respondidos;
         }
 

@@ -19,14 +19,17 @@ namespace IxsaVan.generico
 
         /// <summary>
         /// After Load (where the screens add their bindings), whenever a binding's source tells of
-        /// a change (INotifyPropertyChanged), every binding to that source reads it again, as .NET
-        /// does: Mono's bindings only push the controls' values to the source.
+        /// a change (INotifyPropertyChanged), the bindings to that property (to all, for an empty
+        /// name) read it again, as .NET does: Mono's bindings only push the controls' values to the
+        /// source. What the controls push back while they are read is not read again.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
             LigaBindings(this);
         }
+
+        private bool lendoBindings;
 
         private readonly Dictionary<object, List<Binding>> bindingsPorFonte = new Dictionary<object, List<Binding>>();
 
@@ -41,10 +44,16 @@ namespace IxsaVan.generico
                     bindingsPorFonte[fonte] = bindings = new List<Binding>();
                     fonte.PropertyChanged += (s, a) =>
                     {
-                        if (IsDisposed) return;
-                        foreach (var ligado in bindings.ToArray())
-                            if (ligado.Control != null && !ligado.Control.IsDisposed)
-                                ligado.ReadValue();
+                        if (IsDisposed || lendoBindings) return;
+                        lendoBindings = true;
+                        try
+                        {
+                            foreach (var ligado in bindings.ToArray())
+                                if (ligado.Control != null && !ligado.Control.IsDisposed
+                                    && (string.IsNullOrEmpty(a.PropertyName) || ligado.BindingMemberInfo.BindingField == a.PropertyName))
+                                    ligado.ReadValue();
+                        }
+                        finally { lendoBindings = false; }
                     };
                 }
                 if (!bindings.Contains(binding))
