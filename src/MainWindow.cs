@@ -32,6 +32,7 @@ namespace PelvoVo
             // pagar, autorizações e pagamentos
 
             // tesouraria
+            Item(tesouraria, "Movimentações financeiras", () => new MovimentacoesFinanceirasView());
 
             // receber
             var receber = Menu("Contas a receber");

@@ -4,8 +4,6 @@ using System.Linq;
 using ExcelUtility;
 using PelvoVo.ViewModels;
 using PelvoVo.ViewModels.GridCelula;
-using Infra.Value;
-using Infra.Value.Monetario;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using Presentation.Infra.Context;

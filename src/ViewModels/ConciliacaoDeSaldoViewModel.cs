@@ -60,10 +60,10 @@ namespace PelvoVo.ViewModels
 
 				// Old errors for Data are cleared first so that only the result of the fresh
 				// validation remains.
-				RemoveErrors(lb.Data.StringValue());
+				RemoveErrors(nameof(Data));
 				validaData();
 
-				OnPropertyChanged(lb.Data);
+				OnPropertyChanged(nameof(Data));
 			}
 		}
 
@@ -76,10 +76,10 @@ namespace PelvoVo.ViewModels
 
 				conciliacao.Saldo = value;
 
-				RemoveErrors(lb.Saldo.StringValue());
+				RemoveErrors(nameof(Saldo));
 				validaSaldoExtrato();
 
-				OnPropertyChanged(lb.Saldo);
+				OnPropertyChanged(nameof(Saldo));
 			}
 		}
 
@@ -146,27 +146,27 @@ namespace PelvoVo.ViewModels
 			// MinValue.
 			if (conciliacao.Data <= DateTime.MinValue)
 			{
-				AddError(lb.Data.StringValue(), "A data é obrigatória");
+				AddError(nameof(Data), "A data é obrigatória");
 
-				RaiseErrorsChanged(lb.Data.StringValue());
+				RaiseErrorsChanged(nameof(Data));
 
 				return;
 			}
 
 			if (conciliacao.Data < DateTime.Today.AddYears(-40))
 			{
-				AddError(lb.Data.StringValue(), "Data muito antiga");
+				AddError(nameof(Data), "Data muito antiga");
 
-				RaiseErrorsChanged(lb.Data.StringValue());
+				RaiseErrorsChanged(nameof(Data));
 
 				return;
 			}
 
 			if (conciliacao.Data > DateTime.Today)
 			{
-				AddError(lb.Data.StringValue(), "A data não pode estar no futuro");
+				AddError(nameof(Data), "A data não pode estar no futuro");
 
-				RaiseErrorsChanged(lb.Data.StringValue());
+				RaiseErrorsChanged(nameof(Data));
 
 				return;
 			}
@@ -175,9 +175,9 @@ namespace PelvoVo.ViewModels
 			// reconciliation skips it.
 			if (resumo.DataDaUltimaConciliacao != null && conciliacao.Data < resumo.DataDaUltimaConciliacao)
 			{
-				AddError(lb.Data.StringValue(), "Data anterior à última conciliação");
+				AddError(nameof(Data), "Data anterior à última conciliação");
 
-				RaiseErrorsChanged(lb.Data.StringValue());
+				RaiseErrorsChanged(nameof(Data));
 
 				return;
 			}
@@ -186,9 +186,9 @@ namespace PelvoVo.ViewModels
 			// would be counted in the reconciled balance.
 			if (conciliacao.Data < resumo.MaiorDataDeMovimentacao)
 			{
-				AddError(lb.Data.StringValue(), "Data anterior à da última movimentação");
+				AddError(nameof(Data), "Data anterior à da última movimentação");
 
-				RaiseErrorsChanged(lb.Data.StringValue());
+				RaiseErrorsChanged(nameof(Data));
 			}
 		}
 
@@ -198,9 +198,9 @@ namespace PelvoVo.ViewModels
 			// even 0.01, blocks saving.
 			if (conciliacao.Saldo != resumo.SaldoFinal)
 			{
-				AddError(lb.Saldo.StringValue(), "Saldo diferente do calculado");
+				AddError(nameof(Saldo), "Saldo diferente do calculado");
 
-				RaiseErrorsChanged(lb.Saldo.StringValue());
+				RaiseErrorsChanged(nameof(Saldo));
 			}
 		}
 		#endregion

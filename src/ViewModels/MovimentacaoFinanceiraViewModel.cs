@@ -1,3 +1,4 @@
+using Cache = Facilities.Caches.Cache;
 using DataTransfer.DTO;
 using DataTransfer.Proxy;
 using Domain.entity;
@@ -23,7 +24,7 @@ namespace PelvoVo.ViewModels
     /// Screen state for one cash or bank entry; every property writes straight through to the
     /// shared DTO passed in, so changes are seen by the caller even if Salva is never called.
     /// </summary>
-    public class MovimentacaoFinanceiraViewModel : VmBase
+    public partial class MovimentacaoFinanceiraViewModel : VmBase
     {
         private readonly IMovimentacaoFinanceiraView view;
         private readonly MovimentacaoFinanceiraDTO movimentacao;

@@ -1,3 +1,4 @@
+using Cache = Facilities.Caches.Cache;
 using DataTransfer.DTO;
 using Facilities.Caches;
 using Facilities.classes;
@@ -127,7 +128,7 @@ namespace PelvoVo.ViewModels
                 transferencia.DataVencimento = transferencia.Data;
 
                 notify(nameof(DataVencimento));
-                notify(lb.Data);
+                notify(nameof(Data));
             }
         }
 
@@ -141,7 +142,7 @@ namespace PelvoVo.ViewModels
 
                 transferencia.DataVencimento = value.FormatAndParse();
 
-                notify(lb.DataVencimento);
+                notify(nameof(DataVencimento));
             }
         }
 
@@ -171,7 +172,7 @@ namespace PelvoVo.ViewModels
 
                 view.showDefaultCursor();
 
-                notify(lb.IdTipoDeTransferencia);
+                notify(nameof(IdTipoDeTransferencia));
             }
         }
 
@@ -191,9 +192,9 @@ namespace PelvoVo.ViewModels
                 ContasDeDestino.ResetBindings();
                 notify(nameof(IdContaDeDestino));
 
-                notify(lb.ContaDeOrigem);
-                notify(lb.ContasDeDestino);
-                notify(lb.IdContaDeOrigem);
+                notify(nameof(ContaDeOrigem));
+                notify(nameof(ContasDeDestino));
+                notify(nameof(IdContaDeOrigem));
             }
         }
 
@@ -207,8 +208,8 @@ namespace PelvoVo.ViewModels
 
                 transferencia.MovimentacaoDeDestino.IdContaCorrente = value;
 
-                notify(lb.ContaDeDestino);
-                notify(lb.IdContaDeDestino);
+                notify(nameof(ContaDeDestino));
+                notify(nameof(IdContaDeDestino));
             }
         }
 
@@ -234,7 +235,7 @@ namespace PelvoVo.ViewModels
                 transferencia.NumeroDoDocumento = value;
 
                 notify(nameof(NumeroDeCaracteresDocumento));
-                notify(lb.NumeroDoDocumento);
+                notify(nameof(NumeroDoDocumento));
             }
         }
 
@@ -249,7 +250,7 @@ namespace PelvoVo.ViewModels
                 transferencia.Descricao = value;
 
                 notify(nameof(NumeroDeCaracteresDescricao));
-                notify(lb.Descricao);
+                notify(nameof(Descricao));
             }
         }
 
@@ -263,7 +264,7 @@ namespace PelvoVo.ViewModels
 
                 transferencia.Valor = value;
 
-                notify(lb.Valor);
+                notify(nameof(Valor));
             }
         }
 

@@ -1,4 +1,3 @@
-using RENRAVO.Presentation.Infra.Helpers;
 using GRBase.generico;
 using PelvoVo.Interfaces;
 using PelvoVo.ViewModels;

@@ -1,5 +1,4 @@
 using DataTransfer.DTO;
-using DataTransfer.DTO.Library;
 using DataTransfer.Proxy;
 using Domain.entity;
 using ExcelUtility;
@@ -241,7 +240,7 @@ namespace PelvoVo.Views
 		/// </summary>
 		public void ImportaExtrato(ContaCorrenteDTO contaCorrente, List<LancamentoBancarioDTO> lancamentosBancarios, decimal saldo)
         {
-            Form form = new ConciliacaoBancariaView(contaCorrente, lancamentosBancarios, saldo);
+            Form form = null; throw new NotSupportedException("Conciliação bancária ainda não está no build."); // pendente: new ConciliacaoBancariaView(contaCorrente, lancamentosBancarios, saldo);
 
             form.ShowDialog();
         }
@@ -251,7 +250,7 @@ namespace PelvoVo.Views
         /// </summary>
         public void EditaContaAPagar(ContaAPagar contaAPagar, bool isModoConsulta)
         {
-            Form form = new FEditaContaAPagar(contaAPagar, isModoConsulta);
+            Form form = null; throw new NotSupportedException("Edição de conta a pagar ainda não está no build."); // pendente: new FEditaContaAPagar(contaAPagar, isModoConsulta);
 
             form.ShowDialog();
         }
@@ -261,7 +260,7 @@ namespace PelvoVo.Views
         /// </summary>
         public void EditaContaAReceber(ContaAReceber contaAReceber, bool isModoConsulta)
         {
-            Form view = new ContaAReceberView(contaAReceber, isModoConsulta);
+            Form view = null; throw new NotSupportedException("Edição de conta a receber ainda não está no build."); // pendente: new ContaAReceberView(contaAReceber, isModoConsulta);
 
             view.ShowDialog();
         }
@@ -287,7 +286,7 @@ namespace PelvoVo.Views
         /// </summary>
         public void EditaRecibo(ReciboDTO recibo, byte[] logotipoDaEmpresa)
         {
-            Form view = new ReciboView(recibo, logotipoDaEmpresa);
+            Form view = null; throw new NotSupportedException("Recibo ainda não está no build."); // pendente: new ReciboView(recibo, logotipoDaEmpresa);
 
             view.ShowDialog();
         }

@@ -1,21 +1,12 @@
-using GRBase.Maybes;
 using GRBase.generico;
-using GRBase.exceptions;
 using PelvoVo.ViewModels;
-using PelvoVo.ViewModelControllers;
 using System;
 using System.Windows.Forms;
 using PelvoVo.Interfaces;
 using System.Drawing;
-using PelvoVo.Validation;
 using GRBase.components;
 using Facilities.classes;
 using System.Linq;
-using PelvoVo.ReportingControllers;
-using PelvoVo.ReportingModels;
-using Domain.constants;
-using static Facilities.classes.NullableConvertFacilities;
-using GRBase.vars;
 
 
 namespace PelvoVo.Views

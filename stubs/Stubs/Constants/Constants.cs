@@ -25,7 +25,7 @@ namespace Constants
 
         public static class NaturezaDeMovimentacaoFinanceira
         {
-            public static List<string> Naturezas => new List<string> { "ENTRADA", "SAÍDA" };
+            public static List<string> Naturezas => new List<string> { "ENTRADA", "SAIDA" };
         }
 
         public static class TiposDeContasCorrentes

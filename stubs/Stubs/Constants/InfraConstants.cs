@@ -7,6 +7,19 @@ namespace Infra.Constants
         public const int INCLUIR_CONTAS_CORRENTES = 101;
         public const int ALTERAR_CONTAS_CORRENTES = 102;
         public const int EXCLUIR_CONTAS_CORRENTES = 103;
+
+        // tesouraria (the codes that ConciliacaoBancariaViewModel checks: 399, 403, 405, 407)
+        public const int INCLUIR_MOVIMENTACOES_FINANCEIRAS = 399;
+        public const int ALTERAR_MOVIMENTACOES_FINANCEIRAS = 400;
+        public const int EXCLUIR_MOVIMENTACOES_FINANCEIRAS = 401;
+        public const int IMPLANTAR_SALDO_EM_CONTA_CORRENTE = 402;
+        public const int TRANSFERIR_ENTRE_CONTAS = 403;
+        public const int IMPORTAR_EXTRATOS_BANCARIOS = 404;
+        public const int CONFERIR_SALDOS = 405;
+        public const int VINCULAR_CONCILIACOES = 406;
+        public const int ALTERAR_SITUACAO_DE_MOVIMENTACOES = 407;
+        public const int EMITIR_RECIBOS = 408;
+        public const int NOTIFICAR_FAVORECIDOS = 409;
     }
 
     /// <summary>Names of the user preferences kept by Login.</summary>

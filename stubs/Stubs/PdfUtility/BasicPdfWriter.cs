@@ -12,6 +12,31 @@ namespace PdfUtility
         public const int HORIZONTAL_ALIGN_LEFT = Element.ALIGN_LEFT;
         public const int HORIZONTAL_ALIGN_CENTER = Element.ALIGN_CENTER;
         public const int HORIZONTAL_ALIGN_RIGHT = Element.ALIGN_RIGHT;
+        public const int VERTICAL_ALIGN_CENTER = Element.ALIGN_MIDDLE;
+
+        public static readonly BaseColor TABLE_HEADER_BACKGROUND_COLOR = new BaseColor(230, 230, 230);
+
+        /// <summary>The colours the builders name.</summary>
+        public static class Color
+        {
+            public static readonly BaseColor BLACK = BaseColor.Black;
+            public static readonly BaseColor WHITE = BaseColor.White;
+        }
+
+        /// <summary>The page footer a builder sets on the document.</summary>
+        public HeaderFooter pageFooter;
+
+        /// <summary>The paper chosen in the print settings: 0 A4, 1 letter, 2 legal, 3 A3.</summary>
+        public Rectangle getPageSize(int opcao)
+        {
+            switch (opcao)
+            {
+                case 1: return PageSize.Letter;
+                case 2: return PageSize.Legal;
+                case 3: return PageSize.A3;
+                default: return PageSize.A4;
+            }
+        }
 
         public static readonly Font ARIAL_6_NORMAL = FontFactory.GetFont(FontFactory.HELVETICA, 6, Font.NORMAL);
         public static readonly Font ARIAL_6_BOLD = FontFactory.GetFont(FontFactory.HELVETICA, 6, Font.BOLD);
@@ -49,6 +74,10 @@ namespace PdfUtility
             var celula = new PdfPCell(new Phrase(texto ?? string.Empty, currentFont)) { HorizontalAlignment = alinhamento };
             table.AddCell(celula);
         }
+
+        /// <summary>One cell holding the lines given, one under the other.</summary>
+        public void AddCell(System.Collections.Generic.IEnumerable<string> linhas) =>
+            AddCell(string.Join("\n", linhas), HORIZONTAL_ALIGN_LEFT);
 
         public MemoryStream GetMemoryStream()
         {

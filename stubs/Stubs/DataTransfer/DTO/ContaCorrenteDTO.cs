@@ -42,6 +42,25 @@ namespace DataTransfer.DTO
         public bool AceitarRepeticaoDeNomeDeRetorno { get; set; }
         public BeneficiarioFinalDTO BeneficiarioFinal { get; set; }
 
+        /// <summary>The account as the pickers show it: its name and the company's.</summary>
+        public string Descricao => string.IsNullOrEmpty(NomeDaEmpresa) ? Nome : Nome + " - " + NomeDaEmpresa;
+
+        /// <summary>
+        /// The next due date of a card account (DiaDeVencimento) for a purchase on data: that
+        /// day of the month, or of the next month when fewer than carencia days are left.
+        /// Without a due day, data itself.
+        /// </summary>
+        public System.DateTime ProximoVencimentoComCarencia(System.DateTime data, int carencia)
+        {
+            if (DiaDeVencimento == null || DiaDeVencimento == 0)
+                return data;
+            System.DateTime noMes(System.DateTime mes) => new System.DateTime(mes.Year, mes.Month, System.Math.Min(DiaDeVencimento.Value, System.DateTime.DaysInMonth(mes.Year, mes.Month)));
+            var vencimento = noMes(data);
+            if ((vencimento - data).TotalDays < carencia)
+                vencimento = noMes(data.AddMonths(1));
+            return vencimento;
+        }
+
         /// <summary>Copies every field of origem onto destino.</summary>
         public static void Copia(ContaCorrenteDTO origem, ContaCorrenteDTO destino)
         {

@@ -23,6 +23,19 @@ namespace Facilities.Caches
         public static List<ContaCorrenteDTO> ContasCorrentesPermitidas =>
             ContasCorrentes.Where(c => c.IdsUsuariosAutorizados == null || c.IdsUsuariosAutorizados.Count == 0 || c.IdsUsuariosAutorizados.Contains(Login.IdUsuario)).ToList();
 
+        private static List<Domain.entity.EventoFinanceiro> eventosFinanceiros;
+
+        /// <summary>The financial events, read once; a new event is added to this list by the screen that creates it.</summary>
+        public static List<Domain.entity.EventoFinanceiro> EventosFinanceiros
+        {
+            get => eventosFinanceiros ?? (eventosFinanceiros = ErpServer.Lista<Domain.entity.EventoFinanceiro>());
+            set => eventosFinanceiros = value;
+        }
+
+        public static List<Domain.entity.EventoFinanceiro> EventosFinanceirosDeEntrada => EventosFinanceiros.Where(e => e.Natureza == "ENTRADA" && e.Ativo).OrderBy(e => e.Nome).ToList();
+
+        public static List<Domain.entity.EventoFinanceiro> EventosFinanceirosDeSaida => EventosFinanceiros.Where(e => e.Natureza == "SAIDA" && e.Ativo).OrderBy(e => e.Nome).ToList();
+
         public static List<Usuario> Usuarios => ErpServer.Lista<Usuario>();
 
         public static List<Banco> Bancos => ErpServer.Lista<Banco>();

@@ -62,6 +62,8 @@ namespace Infra.Type
             ResetBindings();
         }
 
+        public void Add(IEnumerable<T> itens) => AddRange(itens);
+
         public void ClearAll()
         {
             dadosOriginais.Clear();

@@ -11,7 +11,7 @@ namespace IxsaVan.viewModel
 {
     public abstract class VmBase : INotifyPropertyChanged, INotifyDataErrorInfo
     {
-        private readonly Dictionary<string, List<string>> errors = new Dictionary<string, List<string>>();
+        protected readonly Dictionary<string, List<string>> errors = new Dictionary<string, List<string>>();
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -28,6 +28,11 @@ namespace IxsaVan.viewModel
         public void OnPropertyChanged(string propertyName) => notify(propertyName);
 
         public void notifyProperty<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
+
+        public void notify<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
+
+        /// <summary>Notifies the property named by the text or enum value given.</summary>
+        public void NotifyPropertyChanged(object propertyName) => notify(propertyName?.ToString());
 
         protected static string nomeDe(Expression body)
         {

@@ -20,6 +20,7 @@ namespace Facilities.Caches.Cache
     {
         public static List<ClienteFornecedorDTO> ClientesFornecedores => ErpServer.Lista<ClienteFornecedorDTO>();
         public static List<ClienteFornecedorDTO> ClientesAtivos => ClientesFornecedores.Where(c => c.IsCliente && c.Ativo).ToList();
+        public static List<ClienteFornecedorDTO> ClientesFornecedoresAtivos => ClientesFornecedores.Where(c => c.Ativo).ToList();
         public static ClienteFornecedorDTO Consulta(int? id) => id == null ? null : ErpServer.Consulta<ClienteFornecedorDTO>(id.Value);
     }
 
@@ -27,6 +28,12 @@ namespace Facilities.Caches.Cache
     {
         public static List<ContaContabilDTO> Contas => ErpServer.Lista<ContaContabilDTO>();
         public static ContaContabilDTO ConsultaContaPorId(int? id) => id == null ? null : ErpServer.Consulta<ContaContabilDTO>(id.Value);
+        /// <summary>The account whose id the system parameter of that name holds, or null when it is not set.</summary>
+        public static ContaContabilDTO ConsultaContaParametrizada(string nomeDoParametro)
+        {
+            var id = ParametroDeSistemaCache.ValorDeParametroAsInt(nomeDoParametro);
+            return id == 0 ? null : ConsultaContaPorId(id);
+        }
     }
 
     public static class UnidadeDeNegocioCache
@@ -44,6 +51,8 @@ namespace Facilities.Caches.Cache
 
         public static bool ValorDeParametroAsBool(string nome) =>
             string.Equals(ValorDeParametro(nome), "true", StringComparison.OrdinalIgnoreCase) || ValorDeParametro(nome) == "S";
+
+        public static bool IsVerticalAgricola => ValorDeParametroAsBool("VERTICAL_AGRICOLA");
 
         public static int ValorDeParametroAsInt(string nome) =>
             int.TryParse(ValorDeParametro(nome), out var valor) ? valor : 0;

@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DataTransfer.DTO;
+using DataTransfer.Proxy;
+using Domain.entity;
+using Domain.selectable;
+using GRBase.generico;
+using PelvoVo.Interfaces;
+using PelvoVo.ViewModels;
+
+namespace PelvoVo.Views
+{
+    /// <summary>
+    /// One cash or bank movement: nature, dates, operation, payee, description, document, value
+    /// and its accounting lines, over MovimentacaoFinanceiraViewModel.
+    /// </summary>
+    public class MovimentacaoFinanceiraView : GenericFormModal, IMovimentacaoFinanceiraView
+    {
+        private readonly MovimentacaoFinanceiraViewModel viewModel;
+        private readonly DataGridView gridPartidas = new DataGridView { AllowUserToAddRows = false, ReadOnly = true, Height = 90, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, RowHeadersVisible = false };
+        private LancamentoContabilDTO lancamentoContabil;
+
+        public MovimentacaoFinanceiraView(MovimentacaoFinanceiraDTO movimentacao, bool isNaturezaEditavel, bool isValorEditavel, bool isModoConsulta)
+        {
+            viewModel = new MovimentacaoFinanceiraViewModel(this, movimentacao, isNaturezaEditavel, isValorEditavel, isModoConsulta);
+            lancamentoContabil = movimentacao.LancamentoContabil;
+            var f = new FormularioSimples(this, isModoConsulta ? "Consulta de movimentação financeira" : "Movimentação financeira", 560, 520);
+            var natureza = f.Lista("Natureza:", viewModel.Naturezas, null, null, viewModel, nameof(viewModel.Natureza));
+            natureza.Enabled = isNaturezaEditavel && !isModoConsulta;
+            f.Texto("Data:", viewModel, nameof(viewModel.Data));
+            f.Texto("Vencimento:", viewModel, nameof(viewModel.DataVencimento));
+            var operacao = f.Lista("Operação:", viewModel.Operacoes, "Nome", "Id", viewModel, nameof(viewModel.IdOperacao));
+            var favorecido = f.Campo(viewModel.RotuloFavorecido, new Panel { Height = 24 });
+            var tbFavorecido = new TextBox { Dock = DockStyle.Fill, Name = "NomeFavorecido" };
+            tbFavorecido.DataBindings.Add("Text", viewModel, nameof(viewModel.NomeFavorecido), true, DataSourceUpdateMode.OnValidation);
+            var btFavorecido = new Button { Text = "...", Dock = DockStyle.Right, Width = 28 };
+            btFavorecido.Click += (s, e) => viewModel.SelecionaClienteFornecedor();
+            favorecido.Controls.Add(tbFavorecido);
+            favorecido.Controls.Add(btFavorecido);
+            var descricao = f.Campo("Descrição: *", new Panel { Height = 24 });
+            var tbDescricao = new TextBox { Dock = DockStyle.Fill, Name = "Descricao" };
+            tbDescricao.DataBindings.Add("Text", viewModel, nameof(viewModel.Descricao), true, DataSourceUpdateMode.OnValidation);
+            var btEvento = new Button { Text = "...", Dock = DockStyle.Right, Width = 28 };
+            btEvento.Click += (s, e) => viewModel.SelecionaEvento();
+            descricao.Controls.Add(tbDescricao);
+            descricao.Controls.Add(btEvento);
+            f.Texto(viewModel.RotuloNumeroDoDocumento, viewModel, nameof(viewModel.NumeroDoDocumento));
+            var valor = f.Valor("Valor: *", viewModel, nameof(viewModel.Valor));
+            valor.Enabled = isValorEditavel && !isModoConsulta;
+            if (viewModel.IsAnoAgricolaVisivel)
+                f.Lista("Ano agrícola:", viewModel.AnosAgricolas, "Text", "Id", viewModel, nameof(viewModel.IdAnoAgricola));
+            f.Campo("Lançamento contábil:", gridPartidas);
+            gridPartidas.DataSource = lancamentoContabil.Partidas.ToList();
+            f.SalvarECancelar(viewModel.Salva, isModoConsulta);
+            if (viewModel.IsParcelamentoPermitido && !isModoConsulta)
+                f.Botao("Parcelar...", viewModel.ExecutaParcelamento);
+            if (isModoConsulta)
+                foreach (Control c in new Control[] { operacao, tbFavorecido, btFavorecido, tbDescricao, btEvento })
+                    c.Enabled = false;
+        }
+
+        public void AtualizaPartidas() => gridPartidas.DataSource = lancamentoContabil.Partidas.ToList();
+
+        public void AtribuiLancamentoContabil(LancamentoContabilDTO lancamento) => lancamentoContabil = lancamento;
+
+        public NotaDeDebitoProxy SelecionaNotaDeDebito(List<NotaDeDebitoProxy> notasDeDebito)
+        {
+            var item = SelecionaItem("Notas de débito", notasDeDebito.Select(n => new SelectableItem(false, n.Id, $"{n.Id} - {n.NomeDoCliente}", n)));
+            return item?.Item as NotaDeDebitoProxy;
+        }
+
+        /// <summary>True when a line goes to the account of expenses to be refunded (parameter CONTA_CONTABIL_DESPESAS_A_REEMBOLSAR).</summary>
+        public bool ContemDespesasAReembolsar()
+        {
+            var conta = Facilities.Caches.Cache.ContaContabilCache.ConsultaContaParametrizada("CONTA_CONTABIL_DESPESAS_A_REEMBOLSAR");
+            return conta != null && lancamentoContabil.Partidas.Any(p => p.IdContaContabil == conta.Id);
+        }
+
+        /// <summary>Asks the number of monthly instalments and splits the value over them.</summary>
+        public bool EditaParcelamento(ParcelamentoDTO parcelamento)
+        {
+            using (var dialogo = new Form())
+            {
+                var f = new FormularioSimples(dialogo, "Parcelamento", 320, 160);
+                var numero = f.Campo("Número de parcelas:", new NumericUpDown { Minimum = 2, Maximum = 120, Value = Math.Max(2, parcelamento.NumeroDeParcelas) });
+                f.Botao("Cancelar", () => dialogo.DialogResult = DialogResult.Cancel);
+                f.Botao("OK", () => dialogo.DialogResult = DialogResult.OK);
+                if (dialogo.ShowDialog(this) != DialogResult.OK)
+                    return false;
+                parcelamento.NumeroDeParcelas = (int)numero.Value;
+                parcelamento.Parcelas = Enumerable.Range(1, parcelamento.NumeroDeParcelas)
+                    .Select(n => new ParcelamentoDTO.ParcelaDTO { Numero = n, Vencimento = parcelamento.VencimentoInicial.AddMonths(n - 1) }).ToList();
+                parcelamento.CalculaValorDasParcelas();
+                return true;
+            }
+        }
+
+        public EventoFinanceiro SelecionaEvento(string natureza)
+        {
+            using (var form = new FSelecionaEventoFinanceiro(natureza))
+                return form.ShowDialog(this) == DialogResult.OK ? form.EventoSelecionado : null;
+        }
+
+        public ContratoDeVendaDeGraosProxy SelecionaContratoDeVendaDeGraos(IEnumerable<ContratoDeVendaDeGraosProxy> contratos)
+        {
+            var item = SelecionaItem("Contratos de venda de grãos", contratos.Select(c => new SelectableItem(false, c.IdContrato, c.Numero, c)));
+            return item?.Item as ContratoDeVendaDeGraosProxy;
+        }
+    }
+}
