@@ -705,11 +705,9 @@ namespace PelvoVo.ViewModels
             {
                 var item = movimentoSelecionado(indices);
                 var movimentacao = Financeiro3.ConsultaMovimentacaoFinanceira(Login.SessionId, item.Id);
-                var partidas = movimentacao.LancamentoContabil?.Partidas ?? new List<LancamentoContabilDTO.Partida>();
-                if (partidas.Count == 0)
+                if (movimentacao.LancamentoContabil == null || movimentacao.LancamentoContabil.Partidas.Count == 0)
                     throw new Exception("O lançamento não possui lançamento contábil!");
-                view.showInfo(string.Join(Environment.NewLine, partidas.Select(p =>
-                    string.Format("{0,-40} D {1,15:#,##0.00} C {2,15:#,##0.00}", p.NomeDaContaContabil, p.ValorDebito ?? 0m, p.ValorCredito ?? 0m))));
+                view.ApresentaLancamentoContabil(movimentacao.LancamentoContabil);
             }
             catch (Exception ex)
             {

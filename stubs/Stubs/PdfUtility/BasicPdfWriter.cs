@@ -12,9 +12,6 @@ namespace PdfUtility
         public const int HORIZONTAL_ALIGN_LEFT = Element.ALIGN_LEFT;
         public const int HORIZONTAL_ALIGN_CENTER = Element.ALIGN_CENTER;
         public const int HORIZONTAL_ALIGN_RIGHT = Element.ALIGN_RIGHT;
-        public const int VERTICAL_ALIGN_CENTER = Element.ALIGN_MIDDLE;
-
-        public static readonly BaseColor TABLE_HEADER_BACKGROUND_COLOR = new BaseColor(230, 230, 230);
 
         /// <summary>The colours the builders name.</summary>
         public static class Color
@@ -26,23 +23,22 @@ namespace PdfUtility
         /// <summary>The page footer a builder sets on the document.</summary>
         public HeaderFooter pageFooter;
 
-        /// <summary>The paper chosen in the print settings: 0 A4, 1 letter, 2 legal, 3 A3.</summary>
-        public Rectangle getPageSize(int opcao)
-        {
-            switch (opcao)
-            {
-                case 1: return PageSize.Letter;
-                case 2: return PageSize.Legal;
-                case 3: return PageSize.A3;
-                default: return PageSize.A4;
-            }
-        }
-
         public static readonly Font ARIAL_6_NORMAL = FontFactory.GetFont(FontFactory.HELVETICA, 6, Font.NORMAL);
         public static readonly Font ARIAL_6_BOLD = FontFactory.GetFont(FontFactory.HELVETICA, 6, Font.BOLD);
         public static readonly Font ARIAL_8_NORMAL = FontFactory.GetFont(FontFactory.HELVETICA, 8, Font.NORMAL);
         public static readonly Font ARIAL_8_BOLD = FontFactory.GetFont(FontFactory.HELVETICA, 8, Font.BOLD);
         public static readonly Font ARIAL_10_BOLD = FontFactory.GetFont(FontFactory.HELVETICA, 10, Font.BOLD);
+
+        public const int VERTICAL_ALIGN_CENTER = Element.ALIGN_MIDDLE;
+        public static readonly BaseColor TABLE_HEADER_BACKGROUND_COLOR = new BaseColor(230, 230, 230);
+        public static readonly BaseColor TABLE_HEADER_BORDER_COLOR = new BaseColor(160, 160, 160);
+        public static readonly BaseColor TABLE_BODY_BACKGROUND_COLOR = BaseColor.White;
+        public static readonly BaseColor TABLE_BODY_BORDER_LIGHT_GRAY = new BaseColor(211, 211, 211);
+
+        public const string NUMERIC_ONLY_CELL_FORMAT = "#,##0";
+        public const string NUMERIC_2_DIGITS_CELL_FORMAT = "#,##0.00";
+        public const string DATE_CELL_FORMAT = "dd/MM/yyyy";
+        public const string TEXT_CELL_FORMAT = "";
 
         private readonly MemoryStream memoria = new MemoryStream();
         private string rodape;
@@ -78,6 +74,11 @@ namespace PdfUtility
         /// <summary>One cell holding the lines given, one under the other.</summary>
         public void AddCell(System.Collections.Generic.IEnumerable<string> linhas) =>
             AddCell(string.Join("\n", linhas), HORIZONTAL_ALIGN_LEFT);
+        /// <summary>A cell with the table's default cell settings (alignment, borders, colours).</summary>
+        public void AddCell(string texto) => table.AddCell(new Phrase(texto ?? string.Empty, currentFont));
+
+        /// <summary>0 A4, 1 Carta (letter), 2 Ofício (legal).</summary>
+        public Rectangle getPageSize(int opcao) => opcao == 1 ? PageSize.Letter : opcao == 2 ? PageSize.Legal : PageSize.A4;
 
         public MemoryStream GetMemoryStream()
         {
@@ -104,5 +105,25 @@ namespace PdfUtility
                     pagina.Width - document.RightMargin, 15, 0);
             }
         }
+    }
+
+    /// <summary>Which kind of value a grid column holds.</summary>
+    public static class DataTypeManager
+    {
+        private static Type semNulo(Type tipo) => tipo == null ? null : Nullable.GetUnderlyingType(tipo) ?? tipo;
+
+        public static bool IsIntegerType(Type tipo)
+        {
+            var t = semNulo(tipo);
+            return t == typeof(int) || t == typeof(long) || t == typeof(short) || t == typeof(byte);
+        }
+
+        public static bool IsDecimalType(Type tipo)
+        {
+            var t = semNulo(tipo);
+            return t == typeof(decimal) || t == typeof(double) || t == typeof(float);
+        }
+
+        public static bool IsDateTimeType(Type tipo) => semNulo(tipo) == typeof(DateTime);
     }
 }

@@ -10,6 +10,7 @@ namespace DataTransfer.DTO
         public int IdEmpresa { get; set; }
         public string NomeDaEmpresa { get; set; }
         public string Nome { get; set; }
+        public string Descricao => Nome;
         public string Situacao { get; set; }
         public bool IsAtiva => Situacao == "ATIVA";
         public string TipoDeConta { get; set; }
@@ -41,9 +42,6 @@ namespace DataTransfer.DTO
         public bool AceitarRepeticaoDeSequenciaDeRetorno { get; set; }
         public bool AceitarRepeticaoDeNomeDeRetorno { get; set; }
         public BeneficiarioFinalDTO BeneficiarioFinal { get; set; }
-
-        /// <summary>The account as the pickers show it: its name and the company's.</summary>
-        public string Descricao => string.IsNullOrEmpty(NomeDaEmpresa) ? Nome : Nome + " - " + NomeDaEmpresa;
 
         /// <summary>
         /// The next due date of a card account (DiaDeVencimento) for a purchase on data: that

@@ -1,5 +1,5 @@
-// Stand-in for the framework's filter button: a label showing the filter's text (click to change
-// it) and a close mark (click to clear it), side by side.
+// Stand-in for the framework's filter button: a link-like label that shows the filter's
+// description (Text) and a small close icon that removes the filter, each raising its own event.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -14,33 +14,30 @@ namespace IxsaVan.components
         public event TextClickHandler TextClick;
         public event CloseIconClickHandler CloseIconClick;
 
-        private readonly LinkLabel lbTexto = new LinkLabel { AutoSize = true, Dock = DockStyle.Left, Padding = new Padding(4, 6, 0, 0) };
-        private readonly LinkLabel lbFechar = new LinkLabel { AutoSize = true, Text = "x", Dock = DockStyle.Left, Padding = new Padding(2, 6, 4, 0) };
+        private readonly FlowLayoutPanel painel = new FlowLayoutPanel { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false, Dock = DockStyle.Fill };
 
         public FilterButton()
         {
+            Text = new LinkLabel { AutoSize = true, Margin = new Padding(3, 8, 0, 3) };
+            CloseIcon = new Label { Text = "×", AutoSize = true, Cursor = Cursors.Hand, Margin = new Padding(0, 8, 3, 3), ForeColor = Color.DimGray };
+            Text.Click += (s, e) => TextClick?.Invoke(this, e);
+            CloseIcon.Click += (s, e) => CloseIconClick?.Invoke(this, e);
+            painel.Controls.Add(Text);
+            painel.Controls.Add(CloseIcon);
+            Controls.Add(painel);
             AutoSize = true;
-            Controls.Add(lbFechar);
-            Controls.Add(lbTexto);
-            lbTexto.Click += (s, e) => OnTextClick();
-            lbFechar.Click += (s, e) => OnCloseIconClick();
+            AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            BorderStyle = BorderStyle.FixedSingle;
         }
 
-        public override string Text
-        {
-            get => lbTexto.Text;
-            set => lbTexto.Text = value;
-        }
+        /// <summary>The label that shows the filter's description (bind its Text).</summary>
+        public new Label Text { get; }
 
-        public bool IsCloseIconVisible
-        {
-            get => lbFechar.Visible;
-            set => lbFechar.Visible = value;
-        }
+        public Label CloseIcon { get; }
 
-        public void OnTextClick() => TextClick?.Invoke(this, EventArgs.Empty);
+        public void PerformTextClick() => TextClick?.Invoke(this, EventArgs.Empty);
 
-        public void OnCloseIconClick() => CloseIconClick?.Invoke(this, EventArgs.Empty);
+        public void PerformCloseIconClick() => CloseIconClick?.Invoke(this, EventArgs.Empty);
     }
 }
 

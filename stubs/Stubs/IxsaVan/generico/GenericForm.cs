@@ -13,17 +13,63 @@ namespace IxsaVan.generico
 {
     public class GenericForm : Form, GRBase.generico.IView, System.ComponentModel.INotifyPropertyChanged
     {
+        private readonly List<string> mensagens = new List<string>();
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
-        public void NotifyPropertyChanged(string propertyName) =>
-            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+        /// <summary>
+        /// After Load (where the screens add their bindings), whenever a binding's source tells of
+        /// a change (INotifyPropertyChanged), every binding to that source reads it again, as .NET
+        /// does: Mono's bindings only push the controls' values to the source.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            LigaBindings(this);
+        }
 
-        /// <summary>Shows in the grid only the list's items that contain the text searched for.</summary>
-        public void ApplyFilter<T>(DataGridView grid, Infra.Type.ExtendedBindingList<T> lista, string texto) => lista.Search(texto);
+        private readonly Dictionary<object, List<Binding>> bindingsPorFonte = new Dictionary<object, List<Binding>>();
 
-        public void SelectRow(DataGridView grid, int indice) => DataGridFacilities.SelectRow(grid, indice);
+        public void LigaBindings(Control raiz)
+        {
+            foreach (Binding binding in raiz.DataBindings)
+            {
+                if (!(binding.DataSource is System.ComponentModel.INotifyPropertyChanged fonte))
+                    continue;
+                if (!bindingsPorFonte.TryGetValue(fonte, out var bindings))
+                {
+                    bindingsPorFonte[fonte] = bindings = new List<Binding>();
+                    fonte.PropertyChanged += (s, a) =>
+                    {
+                        if (IsDisposed) return;
+                        foreach (var ligado in bindings.ToArray())
+                            if (ligado.Control != null && !ligado.Control.IsDisposed)
+                                ligado.ReadValue();
+                    };
+                }
+                if (!bindings.Contains(binding))
+                    bindings.Add(binding);
+            }
+            foreach (Control filho in raiz.Controls)
+                LigaBindings(filho);
+        }
 
-        /// <summary>Selects the row that shows the item given.</summary>
+        /// <summary>Tells the bindings to the form's own properties that one of them changed.</summary>
+        public void NotifyPropertyChanged(string propriedade) =>
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propriedade));
+
+        /// <summary>Keeps a message to be shown, with the others kept, by showMessages.</summary>
+        public void addMessage(string mensagem) => mensagens.Add(mensagem);
+
+        public void showMessages()
+        {
+            if (mensagens.Count == 0) return;
+            var texto = string.Join(Environment.NewLine, mensagens);
+            mensagens.Clear();
+            showMessage(texto);
+        }
+
+        /// <summary>Selects the grid's row that shows the given item.</summary>
         public void SelectRow(DataGridView grid, object item)
         {
             foreach (DataGridViewRow linha in grid.Rows)
@@ -33,6 +79,42 @@ namespace IxsaVan.generico
                     return;
                 }
         }
+
+        /// <summary>Edits the period in place; false when the dialog is cancelled.</summary>
+        public bool EditaPeriodo(DataTransfer.DTO.BasicPeriodoDTO periodo) => EditaPeriodo(periodo, 0);
+
+        /// <summary>As EditaPeriodo; with maximoDeDias above 0 a longer period is refused.</summary>
+        public bool EditaPeriodo(DataTransfer.DTO.BasicPeriodoDTO periodo, int maximoDeDias)
+        {
+            using (var dialogo = new EdicaoDePeriodoView(periodo, maximoDeDias))
+                return dialogo.ShowDialog(this) == DialogResult.OK;
+        }
+
+        /// <summary>The companies checked, or null when the dialog is cancelled.</summary>
+        public List<DataTransfer.DTO.EmpresaDTO> SelecionaEmpresas(List<DataTransfer.DTO.EmpresaDTO> empresas, List<int> idsSelecionados)
+        {
+            var ids = SelecionaMultiplosItens("Selecione as empresas", new ExtendedSelectableListFactory().Create(empresas), idsSelecionados, true);
+            return ids == null ? null : empresas.FindAll(e => ids.Contains(e.Id));
+        }
+
+        /// <summary>The ids of the customers/suppliers checked, or null when the dialog is cancelled.</summary>
+        public List<int> SelecionaClientesFornecedores(List<DataTransfer.DTO.ClienteFornecedorDTO> clientesFornecedores, List<int> idsSelecionados) =>
+            SelecionaMultiplosItens("Selecione os clientes/fornecedores", new ExtendedSelectableListFactory().Create(clientesFornecedores), idsSelecionados, true);
+
+        /// <summary>The ids of the accounts checked, or null when the dialog is cancelled.</summary>
+        public List<int> SelecionaContasContabeis(List<DataTransfer.DTO.ContaContabilDTO> contas, List<int> idsSelecionados) =>
+            SelecionaMultiplosItens("Selecione as contas contábeis", new ExtendedSelectableListFactory().Create(contas), idsSelecionados, true);
+
+        /// <summary>Shows an accounting entry and its debits and credits; true when closed with OK.</summary>
+        public bool ApresentaLancamentoContabil(DataTransfer.DTO.LancamentoContabilDTO lancamento)
+        {
+            using (var dialogo = new LancamentoContabilView(lancamento))
+                return dialogo.ShowDialog(this) == DialogResult.OK;
+        }
+
+        /// <summary>The server stand-in keeps no transaction log: says so.</summary>
+        public void ApresentaHistoricoDeTransacoes(string tabela, int id, string caption) =>
+            showInfo($"{caption} {id}: nenhuma transação registrada.");
 
         public virtual void AtribuiDataSources() { }
         public virtual void AtribuiDataBindings() { }
@@ -88,6 +170,11 @@ namespace IxsaVan.generico
                 return selecao.ShowDialog(this) == DialogResult.OK ? selecao.ItensSelecionados.ConvertAll(i => i.Id) : null;
         }
 
+        /// <summary>Shows in the grid only the list's items that contain the text searched for.</summary>
+        public void ApplyFilter<T>(DataGridView grid, Infra.Type.ExtendedBindingList<T> lista, string texto) => lista.Search(texto);
+
+        public void SelectRow(DataGridView grid, int indice) => DataGridFacilities.SelectRow(grid, indice);
+
         /// <summary>The customer or supplier chosen, or null when the dialog is cancelled.</summary>
         public DataTransfer.DTO.ClienteFornecedorDTO SelecionaClienteFornecedor(List<DataTransfer.DTO.ClienteFornecedorDTO> clientesFornecedores)
         {
@@ -114,19 +201,6 @@ namespace IxsaVan.generico
         {
             using (var dialogo = new EdicaoDeDataView("Data", dataMinima, dataMaxima, ("Data:", data)))
                 return dialogo.ShowDialog(this) == DialogResult.OK ? dialogo.Data(0) : (DateTime?)null;
-        }
-
-        /// <summary>Edits the period in place; false when the dialog is cancelled.</summary>
-        public bool EditaPeriodo(DataTransfer.DTO.BasicPeriodoDTO periodo)
-        {
-            using (var dialogo = new EdicaoDeDataView("Período", DateTime.MinValue, DateTime.MaxValue, ("Data inicial:", periodo.DataInicial), ("Data final:", periodo.DataFinal)))
-            {
-                if (dialogo.ShowDialog(this) != DialogResult.OK)
-                    return false;
-                periodo.DataInicial = dialogo.Data(0);
-                periodo.DataFinal = dialogo.Data(1);
-                return true;
-            }
         }
 
         public void Fecha(bool resultado)

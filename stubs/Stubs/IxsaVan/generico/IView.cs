@@ -22,5 +22,12 @@ namespace IxsaVan.generico
         bool SelecionaOpcoesDeAutoFiltro(ExtendedSelectableList opcoes);
         DateTime? EditaData(DateTime data, DateTime dataMinima, DateTime dataMaxima);
         bool EditaPeriodo(DataTransfer.DTO.BasicPeriodoDTO periodo);
+        bool EditaPeriodo(DataTransfer.DTO.BasicPeriodoDTO periodo, int maximoDeDias);
+        List<DataTransfer.DTO.EmpresaDTO> SelecionaEmpresas(List<DataTransfer.DTO.EmpresaDTO> empresas, List<int> idsSelecionados);
+        List<int> SelecionaClientesFornecedores(List<DataTransfer.DTO.ClienteFornecedorDTO> clientesFornecedores, List<int> idsSelecionados);
+        List<int> SelecionaContasContabeis(List<DataTransfer.DTO.ContaContabilDTO> contas, List<int> idsSelecionados);
+        bool ApresentaLancamentoContabil(DataTransfer.DTO.LancamentoContabilDTO lancamento);
+        void ApresentaHistoricoDeTransacoes(string tabela, int id, string caption);
+        void AtribuiPermissoes();
     }
 }

@@ -33,6 +33,12 @@ namespace IxsaVan.viewModel
 
         /// <summary>Notifies the property named by the text or enum value given.</summary>
         public void NotifyPropertyChanged(object propertyName) => notify(propertyName?.ToString());
+        /// <summary>Notifies each of the named properties.</summary>
+        public void Changed(params Expression<Func<object>>[] propriedades)
+        {
+            foreach (var propriedade in propriedades)
+                notify(nomeDe(propriedade.Body));
+        }
 
         protected static string nomeDe(Expression body)
         {

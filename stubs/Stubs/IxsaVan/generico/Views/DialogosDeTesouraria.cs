@@ -1,5 +1,4 @@
-// Stand-ins for the framework's dialogs that the tesouraria screens open: the print settings
-// (paper and orientation), the picker of one account or several, and the document templates
+// Stand-ins for the framework's dialogs that the tesouraria screens open: the picker of one account or several, and the document templates
 // of a kind (a plain list to add, rename and remove templates, kept on the server stand-in).
 using System;
 using System.Collections.Generic;
@@ -8,38 +7,6 @@ using System.Windows.Forms;
 using DataTransfer.DTO;
 using Domain.selectable;
 using WebserviceClients;
-
-namespace IxsaVan.generico
-{
-    public class FConfiguraImpressao : Form
-    {
-        public ComboBox cbPapel = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Left = 100, Top = 10, Width = 150 };
-        public ComboBox cbOrientacao = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Left = 100, Top = 40, Width = 150 };
-
-        public FConfiguraImpressao()
-        {
-            Text = "Configuração de impressão";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            Width = 290;
-            Height = 150;
-            cbPapel.Items.AddRange(new object[] { "A4", "Carta", "Ofício", "A3" });
-            cbPapel.SelectedIndex = 0;
-            cbOrientacao.Items.AddRange(new object[] { "Retrato", "Paisagem" });
-            cbOrientacao.SelectedIndex = 1;
-            var btOk = new Button { Text = "OK", Left = 100, Top = 75, DialogResult = DialogResult.OK };
-            var btCancelar = new Button { Text = "Cancelar", Left = 180, Top = 75, DialogResult = DialogResult.Cancel };
-            Controls.AddRange(new Control[] { new Label { Text = "Papel:", Left = 10, Top = 13 }, cbPapel, new Label { Text = "Orientação:", Left = 10, Top = 43 }, cbOrientacao, btOk, btCancelar });
-            AcceptButton = btOk;
-            CancelButton = btCancelar;
-        }
-    }
-}
-
-namespace GRBase.generico
-{
-    public class FConfiguraImpressao : IxsaVan.generico.FConfiguraImpressao { }
-}
 
 namespace IxsaVan.selecao.Views
 {

@@ -1,6 +1,5 @@
-// Stand-in for the framework's observable collection for WPF grids: add, sort by property name
-// (again by the same name reverses the order) and search, keeping the last rows (totals) fixed.
-using System;
+// Stand-in for the framework's observable collection for WPF grids: items added one by one,
+// a search over the loaded items, and sorting by property name.
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -11,9 +10,8 @@ namespace Presentation.Infra.Collections
     public class ExtendedObservableCollection<T> : ObservableCollection<T>
     {
         private List<T> dadosOriginais = new List<T>();
-        private string ordem;
 
-        public ListSortDirection? SortDirection { get; private set; }
+        public ListSortDirection SortDirection { get; private set; } = ListSortDirection.Ascending;
 
         public void AddItem(T item)
         {
@@ -23,44 +21,61 @@ namespace Presentation.Infra.Collections
 
         protected override void ClearItems()
         {
-            dadosOriginais.Clear();
             base.ClearItems();
         }
 
-        private void mostra(IEnumerable<T> itens)
+        public new void Clear()
         {
-            var lista = itens.ToList();
-            Items.Clear();
-            foreach (var item in lista)
-                Items.Add(item);
-            OnCollectionChanged(new System.Collections.Specialized.NotifyCollectionChangedEventArgs(System.Collections.Specialized.NotifyCollectionChangedAction.Reset));
+            dadosOriginais.Clear();
+            base.Clear();
         }
 
-        public void Sort(string nomeDaPropriedade)
+        /// <summary>Shows only the loaded items in which some property's text contains the text, ignoring case.</summary>
+        public void Search(string texto)
+        {
+            var propriedades = TypeDescriptor.GetProperties(typeof(T)).Cast<PropertyDescriptor>().ToList();
+            var encontrados = string.IsNullOrWhiteSpace(texto) ? dadosOriginais
+                : dadosOriginais.Where(i => i != null && propriedades.Any(p =>
+                    p.GetValue(i)?.ToString().IndexOf(texto.Trim(), System.StringComparison.OrdinalIgnoreCase) >= 0)).ToList();
+            base.ClearItems();
+            foreach (var item in encontrados)
+                Add(item);
+        }
+
+        public void Sort(string nomeDaPropriedade, ListSortDirection direcao)
         {
             var propriedade = TypeDescriptor.GetProperties(typeof(T)).Find(nomeDaPropriedade, true);
             if (propriedade == null)
                 return;
-            SortDirection = ordem == nomeDaPropriedade && SortDirection == ListSortDirection.Ascending ? ListSortDirection.Descending : ListSortDirection.Ascending;
-            ordem = nomeDaPropriedade;
-            List<T> ordena(IEnumerable<T> itens) => SortDirection == ListSortDirection.Ascending
-                ? itens.OrderBy(i => propriedade.GetValue(i)).ToList() : itens.OrderByDescending(i => propriedade.GetValue(i)).ToList();
-            dadosOriginais = ordena(dadosOriginais);
-            mostra(ordena(Items));
+            SortDirection = direcao;
+            var ordenados = direcao == ListSortDirection.Ascending
+                ? this.OrderBy(i => propriedade.GetValue(i)).ToList()
+                : this.OrderByDescending(i => propriedade.GetValue(i)).ToList();
+            base.ClearItems();
+            foreach (var item in ordenados)
+                Add(item);
         }
 
-        /// <summary>
-        /// Shows the items in which some property's text contains the text searched for; the
-        /// last linhasFixas items (totals) always stay at the end.
-        /// </summary>
-        public void Search(string texto, int linhasFixas = 0)
+        private string ordem;
+
+        /// <summary>Sorts by the property; sorting again by the same one reverses the order.</summary>
+        public void Sort(string nomeDaPropriedade)
         {
-            var fixas = dadosOriginais.Skip(Math.Max(0, dadosOriginais.Count - linhasFixas)).ToList();
-            var demais = dadosOriginais.Take(dadosOriginais.Count - fixas.Count);
-            var propriedades = TypeDescriptor.GetProperties(typeof(T)).Cast<PropertyDescriptor>().ToList();
-            var encontrados = string.IsNullOrWhiteSpace(texto) ? demais.ToList()
-                : demais.Where(i => propriedades.Any(p => p.GetValue(i)?.ToString().IndexOf(texto.Trim(), StringComparison.OrdinalIgnoreCase) >= 0)).ToList();
-            mostra(encontrados.Concat(fixas));
+            var direcao = ordem == nomeDaPropriedade && SortDirection == ListSortDirection.Ascending ? ListSortDirection.Descending : ListSortDirection.Ascending;
+            ordem = nomeDaPropriedade;
+            Sort(nomeDaPropriedade, direcao);
+        }
+
+        /// <summary>As Search, keeping the last linhasFixas loaded items (totals) at the end whatever the text.</summary>
+        public void Search(string texto, int linhasFixas)
+        {
+            var fixas = dadosOriginais.Skip(System.Math.Max(0, dadosOriginais.Count - linhasFixas)).ToList();
+            Search(texto);
+            foreach (var item in fixas)
+            {
+                Remove(item);
+                Add(item);
+            }
         }
     }
 }
