@@ -41,7 +41,7 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
-        public void ImplantacaoDeSaldoEntraNoExtratoDaConta()
+        public void ImplantaSaldoEIncluiMovimentacaoComSaldoCorrente()
         {
             Ui.Run(() =>
             {
@@ -56,11 +56,81 @@ namespace PelvoVo.Tests
                     clica(f, "btSalvar");
                 });
                 Assert.Single(d1);
+                var d2 = Ui.Answering(() => modelo.IncluiMovimentacao(), f =>
+                {
+                    digita(f, "NomeFavorecido", "Posto Central");
+                    digita(f, "Descricao", "COMBUSTÍVEL");
+                    digita(f, "Valor", "250");
+                    clica(f, "btSalvar");
+                });
+                Assert.Equal(new string[0], d2.Skip(1));
                 var itens = modelo.Itens.ToList();
-                Assert.Equal(new[] { "SALDO ANTERIOR", "IMPLANTAÇÃO DE SALDO" }, itens.Select(i => i.Descricao));
+                Assert.Equal(new[] { "SALDO ANTERIOR", "IMPLANTAÇÃO DE SALDO", "COMBUSTÍVEL" }, itens.Select(i => i.Descricao));
                 Assert.Equal(1000m, itens[1].ValorEntrada);
-                Assert.Equal(1000m, itens[1].ValorSaldo);
-                Assert.Equal(2, Ui.Find<DataGridView>(view, "grid").RowCount);
+                Assert.Equal(250m, itens[2].ValorSaida);
+                Assert.Equal(750m, itens[2].ValorSaldo);
+                Assert.Equal(3, Ui.Find<DataGridView>(view, "grid").RowCount);
+            });
+        }
+
+        [Fact]
+        public void TransferenciaGeraSaidaNaOrigemEEntradaNoDestino()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var modelo = vm(abreMovimentacoes(main));
+                var d = Ui.Answering(() => modelo.IncluiTransferencia(), f =>
+                {
+                    Ui.Find<ComboBox>(f, "IdContaDeDestino").SelectedValue = 2;
+                    digita(f, "Descricao", "SUPRIMENTO DE CAIXA");
+                    digita(f, "Valor", "300");
+                    clica(f, "btSalvar");
+                });
+                Assert.Single(d);
+                var saida = modelo.Itens.Single(i => i.Descricao == "SUPRIMENTO DE CAIXA");
+                Assert.Equal(300m, saida.ValorSaida);
+                Assert.Equal(-300m, saida.ValorSaldo);
+                var entrada = ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.IdContaCorrente == 2).Single();
+                Assert.Equal("ENTRADA", entrada.Natureza);
+                Assert.Equal(300m, entrada.Valor);
+            });
+        }
+
+        [Fact]
+        public void ConciliadoNaoSeExcluiENaoConciliadoSeExcluiAposConfirmacao()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var modelo = vm(abreMovimentacoes(main));
+                Ui.Answering(() => modelo.ImplantaSaldo(), f => { digita(f, "Valor", "500"); clica(f, "btSalvar"); });
+                modelo.MarcaComoConciliado(new System.Collections.Generic.List<int> { 1 });
+                Assert.Equal("C", modelo.Itens[1].TextoSituacao);
+                var d1 = Ui.Answering(() => modelo.ExcluiMovimentacao(new System.Collections.Generic.List<int> { 1 }));
+                Assert.Contains(d1, t => t.Contains("conciliado não pode ser excluído"));
+                modelo.MarcaComoNaoConciliado(new System.Collections.Generic.List<int> { 1 });
+                var d2 = Ui.Answering(() => modelo.ExcluiMovimentacao(new System.Collections.Generic.List<int> { 1 }), Ui.Close(DialogResult.Yes));
+                Assert.Single(d2);
+                Assert.Single(modelo.Itens);
+                Assert.True(modelo.Itens[0].IsSaldo);
+            });
+        }
+
+        [Fact]
+        public void ExportaExtratoEmPdf()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var modelo = vm(abreMovimentacoes(main));
+                Ui.Answering(() => modelo.ImplantaSaldo(), f => { digita(f, "Valor", "500"); clica(f, "btSalvar"); });
+                var arquivo = modelo.ExportaParaPdf(0, true);
+                Assert.True(new System.IO.FileInfo(arquivo).Length > 500);
+                Assert.StartsWith("%PDF", System.IO.File.ReadAllText(arquivo).Substring(0, 4));
             });
         }
     }
