@@ -33,6 +33,7 @@ namespace PelvoVo
 
             // tesouraria
             Item(tesouraria, "Movimentações financeiras", () => new MovimentacoesFinanceirasView());
+            Item(tesouraria, "Substituição de baixas", () => new SubstituicaoDeBaixasView());
 
             // receber
             var receber = Menu("Contas a receber");

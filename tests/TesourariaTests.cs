@@ -133,5 +133,35 @@ namespace PelvoVo.Tests
                 Assert.StartsWith("%PDF", System.IO.File.ReadAllText(arquivo).Substring(0, 4));
             });
         }
+
+        [Fact]
+        public void SubstituicaoDeBaixasAplicaPagamentoNaContaESalva()
+        {
+            Ui.Run(() =>
+            {
+                ErpServer.Salva(new Newtonsoft.Json.Linq.JObject { ["Id"] = 0, ["IdFornecedor"] = 3, ["NumeroDocumento"] = "NF 10", ["DataVencimento"] = new System.DateTime(2026, 12, 1), ["NumeroParcela"] = "1/1", ["Valor"] = 400m }, "ContaAPagar");
+                ErpServer.Salva(new MovimentacaoFinanceiraDTO { IdContaCorrente = 1, IdEmpresa = 1, Natureza = "SAIDA", IdClienteFornecedor = 3, NomeFavorecido = "Insumos Rurais Ltda", Data = new System.DateTime(2026, 12, 2), Valor = 300m, NumeroDoDocumento = "TED 7" });
+                var main = new MainWindow();
+                main.Show();
+                var item = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>()
+                    .SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).First(i => i.Text == "Substituição de baixas");
+                decimal saldoDaConta = -1, saldoDoPagamento = -1;
+                var dialogos = Ui.Answering(item.PerformClick, f =>
+                {
+                    var modelo = (SubstituicaoDeBaixasViewModel)f.GetType().GetField("viewModel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+                    modelo.IdFornecedor = 3;
+                    modelo.AdicionaBaixa(0, 0);
+                    saldoDaConta = modelo.DetalhesContasAPagar[0].SaldoAPagar;
+                    saldoDoPagamento = modelo.DetalhesPagamentos[0].SaldoDisponivel;
+                    modelo.Salva();
+                    f.Close();
+                });
+                Assert.Equal(100m, saldoDaConta);
+                Assert.Equal(0m, saldoDoPagamento);
+                Assert.Contains(dialogos, t => t.Contains("Baixas substituídas"));
+                var baixa = ErpServer.Lista<PosicaoDeBaixasDoFornecedorDTO.Baixa>("BaixaDeContaAPagar").Single();
+                Assert.Equal(300m, baixa.ValorPago);
+            });
+        }
     }
 }

@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using ExcelUtility;
 using PelvoVo.ViewModels;
-using PelvoVo.ViewModels.GridCelula;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using Presentation.Infra.Context;

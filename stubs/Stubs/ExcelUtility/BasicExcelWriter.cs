@@ -58,6 +58,13 @@ namespace ExcelUtility
             celula.CellStyle = estilo;
         }
 
+        protected void WriteCellValue(System.DateTime valor, IRow linha, int coluna, ICellStyle estilo)
+        {
+            var celula = linha.GetCell(coluna) ?? linha.CreateCell(coluna);
+            celula.SetCellValue(valor);
+            celula.CellStyle = estilo;
+        }
+
         protected ICellStyle CreateCellStyle(HorizontalAlignment alinhamento, BorderStyle borda, short corDaBorda, string formato = null)
         {
             var estilo = workbook.CreateCellStyle();
