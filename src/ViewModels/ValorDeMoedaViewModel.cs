@@ -39,7 +39,7 @@ namespace PelvoVo.ViewModels
 
                 valorDeMoeda.Data = value;
 
-                notify(lb.Data);
+                notify(nameof(Data));
             }
         }
 
@@ -53,7 +53,7 @@ namespace PelvoVo.ViewModels
 
                 valorDeMoeda.ValorCompra = value;
 
-                notify(lb.ValorCompra);
+                notify(nameof(ValorCompra));
             }
         }
 
@@ -67,7 +67,7 @@ namespace PelvoVo.ViewModels
 
                 valorDeMoeda.ValorVenda = value;
 
-                notify(lb.ValorVenda);
+                notify(nameof(ValorVenda));
             }
         }
         #endregion

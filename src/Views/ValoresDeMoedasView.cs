@@ -2,6 +2,7 @@ using DataTransfer.DTO;
 using ExcelUtility;
 using Facilities.classes;
 using IxsaVan.generico;
+using PelvoVo.Configurations.Constants;
 using PelvoVo.Interfaces;
 using PelvoVo.ViewModels;
 using Infra.TypeExtension;

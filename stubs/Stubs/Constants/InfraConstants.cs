@@ -20,6 +20,8 @@ namespace Infra.Constants
         public const int ALTERAR_SITUACAO_DE_MOVIMENTACOES = 407;
         public const int EMITIR_RECIBOS = 408;
         public const int NOTIFICAR_FAVORECIDOS = 409;
+        public const int MANTER_MOEDAS = 410;
+        public const int MANTER_COTACOES_DE_MOEDAS = 411;
     }
 
     /// <summary>Names of the user preferences kept by Login.</summary>

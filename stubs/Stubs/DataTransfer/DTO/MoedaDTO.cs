@@ -7,5 +7,10 @@ namespace DataTransfer.DTO
 {
     public class MoedaDTO
     {
+        public int Id { get; set; }
+        public string Nome { get; set; }
+        public string Simbolo { get; set; }
+        public string TimeStamp { get; set; }
+        public override string ToString() => Nome;
     }
 }
