@@ -71,6 +71,14 @@ namespace Infra.Type
 
         public void Add(IEnumerable<T> itens) => AddRange(itens);
 
+        /// <summary>Inserts the item at the position given, among the shown and the loaded items.</summary>
+        public void InsertNewItem(int indice, T item)
+        {
+            dadosOriginais.Insert(System.Math.Min(indice, dadosOriginais.Count), item);
+            Insert(indice, item);
+        }
+
+
         public void ClearAll()
         {
             dadosOriginais.Clear();

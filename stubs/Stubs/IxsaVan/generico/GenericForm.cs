@@ -183,7 +183,7 @@ namespace IxsaVan.generico
         }
 
         /// <summary>Lets the user check the values a column filter keeps; false when cancelled.</summary>
-        public bool SelecionaOpcoesDeAutoFiltro(ExtendedSelectableList opcoes)
+        public bool SelecionaOpcoesDeAutoFiltro(IList<SelectableItem> opcoes)
         {
             using (var selecao = new SelecionaMultiplosItensView("Filtro", opcoes, true))
             {

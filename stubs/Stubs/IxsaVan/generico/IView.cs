@@ -19,7 +19,7 @@ namespace IxsaVan.generico
         SelectableItem SelecionaItem(string titulo, string subtitulo, IEnumerable<SelectableItem> itens, bool permiteNulo, bool mostraCodigo);
         List<int> SelecionaMultiplosItens(string titulo, IEnumerable<SelectableItem> itens, List<int> selecionados, bool exigeSelecao);
         DataTransfer.DTO.ClienteFornecedorDTO SelecionaClienteFornecedor(List<DataTransfer.DTO.ClienteFornecedorDTO> clientesFornecedores);
-        bool SelecionaOpcoesDeAutoFiltro(ExtendedSelectableList opcoes);
+        bool SelecionaOpcoesDeAutoFiltro(IList<SelectableItem> opcoes);
         DateTime? EditaData(DateTime data, DateTime dataMinima, DateTime dataMaxima);
         bool EditaPeriodo(DataTransfer.DTO.BasicPeriodoDTO periodo);
         bool EditaPeriodo(DataTransfer.DTO.BasicPeriodoDTO periodo, int maximoDeDias);

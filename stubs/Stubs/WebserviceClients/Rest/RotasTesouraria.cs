@@ -61,3 +61,55 @@ namespace WebserviceClients.Rest
         }
     }
 }
+
+namespace WebserviceClients.Rest
+{
+    public static class RotasTesourariaConsolidada
+    {
+        /// <summary>
+        /// The movements of the accounts chosen (by company, account and business unit) in the
+        /// period: a first row with their balance before it, then each movement by date with the
+        /// running balance of them all.
+        /// </summary>
+        [Rota("FinanceiroAPI/MovimentacaoFinanceiraConsolidada/Lista")]
+        public static MovimentacaoFinanceiraConsolidadaDTO Lista(FiltroMovimentacaoFinanceiraConsolidadaDTO filtro)
+        {
+            var contas = ErpServer.Lista<ContaCorrenteDTO>().Where(c =>
+                (!filtro.IsFiltrarEmpresas || filtro.IdsEmpresas.Contains(c.IdEmpresa)) &&
+                (!filtro.IsFiltrarContasCorrentes || filtro.IdsContasCorrentes.Contains(c.Id)) &&
+                (!filtro.IsFiltrarUnidadesDeNegocio || (c.IdUnidadeDeNegocio != null && filtro.IdsUnidadesDeNegocio.Contains(c.IdUnidadeDeNegocio.Value)))).ToDictionary(c => c.Id);
+            var movimentos = ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => contas.ContainsKey(m.IdContaCorrente));
+            decimal comSinal(MovimentacaoFinanceiraDTO m) => m.Natureza == "ENTRADA" ? m.Valor : -m.Valor;
+            var inicio = filtro.Periodo.DataInicial.Date;
+            var fim = filtro.Periodo.DataFinal.Date;
+            var saldo = movimentos.Where(m => m.Data.Date < inicio).Sum(comSinal);
+            var resultado = new MovimentacaoFinanceiraConsolidadaDTO();
+            resultado.Itens.Add(new MovimentacaoFinanceiraConsolidadaDTO.Item { Descricao = "SALDO ANTERIOR", DataEmissao = inicio, ValorSaldo = saldo });
+            foreach (var m in movimentos.Where(m => m.Data.Date >= inicio && m.Data.Date <= fim).OrderBy(m => m.Data).ThenBy(m => m.Id))
+            {
+                saldo += comSinal(m);
+                var conta = contas[m.IdContaCorrente];
+                var favorecido = m.IdClienteFornecedor == 0 ? null : ErpServer.Consulta<ClienteFornecedorDTO>(m.IdClienteFornecedor);
+                var unidade = conta.IdUnidadeDeNegocio == null ? null : ErpServer.Consulta<UnidadeDeNegocioDTO>(conta.IdUnidadeDeNegocio.Value);
+                resultado.Itens.Add(new MovimentacaoFinanceiraConsolidadaDTO.Item
+                {
+                    IdMovimentacao = m.Id,
+                    IdContaCorrente = conta.Id,
+                    DataEmissao = m.Data,
+                    DataVencimento = m.DataVencimento,
+                    NomeEmpresa = conta.NomeDaEmpresa,
+                    NomeContaCorrente = conta.Nome,
+                    UnidadesDeNegocioVinculadas = unidade == null ? null : new List<UnidadeDeNegocioDTO> { unidade },
+                    NomeFavorecido = m.NomeFavorecido,
+                    CnpjCpfFavorecido = favorecido?.CpfCnpj,
+                    Descricao = m.Descricao,
+                    NumeroDoDocumento = m.NumeroDoDocumento,
+                    ValorEntrada = m.Natureza == "ENTRADA" ? m.Valor : (decimal?)null,
+                    ValorSaida = m.Natureza == "ENTRADA" ? (decimal?)null : m.Valor,
+                    ValorSaldo = saldo
+                });
+            }
+            return resultado;
+        }
+    }
+}

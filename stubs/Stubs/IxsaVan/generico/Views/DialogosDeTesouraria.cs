@@ -25,7 +25,7 @@ namespace IxsaVan.selecao.Views
         public SelecaoDeContasCorrentesView(List<ContaCorrenteDTO> contas, List<int> idsSelecionados)
             : base("Seleção de contas correntes", contas.Select(c => new SelectableItem(idsSelecionados != null && idsSelecionados.Contains(c.Id), c.Id, c.Nome + " - " + c.NomeDaEmpresa, c))) { }
 
-        public List<ContaCorrenteDTO> ContasSelecionadas => ItensSelecionados.Select(i => (ContaCorrenteDTO)i.Item).ToList();
+        public List<ContaCorrenteDTO> ContasCorrentesSelecionadas => ItensSelecionados.Select(i => (ContaCorrenteDTO)i.Item).ToList();
     }
 
     /// <summary>The document templates of a kind: add, rename and remove.</summary>

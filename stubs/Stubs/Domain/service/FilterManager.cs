@@ -5,12 +5,12 @@ using System.ComponentModel;
 using System.Linq;
 using Domain.selectable;
 
-namespace Infra.Service
+namespace Domain.service
 {
     public class FilterManager<T>
     {
         private List<T> dadosOriginais;
-        private Dictionary<string, ExtendedSelectableList> opcoes = new Dictionary<string, ExtendedSelectableList>();
+        private Dictionary<string, SelectableList> opcoes = new Dictionary<string, SelectableList>();
 
         public FilterManager(List<T> dados)
         {
@@ -24,11 +24,11 @@ namespace Infra.Service
             TypeDescriptor.GetProperties(typeof(T)).Find(propriedade, true)?.GetValue(item)?.ToString() ?? "";
 
         /// <summary>The distinct values of the property, checked when they are shown.</summary>
-        public ExtendedSelectableList GetOptions(string propriedade)
+        public SelectableList GetOptions(string propriedade)
         {
             var valores = dadosOriginais.Select(i => texto(i, propriedade)).Distinct().OrderBy(v => v).ToList();
             opcoes.TryGetValue(propriedade, out var atuais);
-            var lista = new ExtendedSelectableList();
+            var lista = new SelectableList();
             var indice = 0;
             foreach (var valor in valores)
                 lista.Add(new SelectableItem(atuais == null || atuais.Any(o => o.Selected && o.Caption == valor), indice++, valor));
@@ -52,7 +52,7 @@ namespace Infra.Service
             var clone = new FilterManager<T>(dadosOriginais);
             foreach (var o in opcoes)
             {
-                var lista = new ExtendedSelectableList();
+                var lista = new SelectableList();
                 lista.AddRange(o.Value.Select(v => new SelectableItem(v.Selected, v.Id, v.Caption)));
                 clone.opcoes[o.Key] = lista;
             }
