@@ -40,6 +40,7 @@ namespace DataTransfer.DTO
             public string CodigoReduzidoDaContaContabil { get; set; }
             public int? IdClienteFornecedor { get; set; }
             public int? IdCentroDeCusto { get; set; }
+            public int? IdUnidadeDeNegocio { get; set; }
             public decimal? ValorDebito { get; set; }
             public decimal? ValorCredito { get; set; }
             public string Historico { get; set; }

@@ -179,6 +179,39 @@ namespace IxsaVan.generico
                 return selecao.ShowDialog(this) == DialogResult.OK ? selecao.ItensSelecionados.ConvertAll(i => i.Id) : null;
         }
 
+        /// <summary>Shows in the grid only the list's items that contain the text searched for.</summary>
+        public void ApplyFilter<T>(DataGridView grid, Infra.Type.ExtendedBindingList<T> lista, string texto) => lista.Search(texto);
+
+        public void SelectRow(DataGridView grid, int indice) => DataGridFacilities.SelectRow(grid, indice);
+
+        /// <summary>The customer or supplier chosen, or null when the dialog is cancelled.</summary>
+        public DataTransfer.DTO.ClienteFornecedorDTO SelecionaClienteFornecedor(List<DataTransfer.DTO.ClienteFornecedorDTO> clientesFornecedores)
+        {
+            using (var selecao = new IxsaVan.selecao.FSelecionaClienteFornecedor(clientesFornecedores))
+                return selecao.ShowDialog(this) == DialogResult.OK ? selecao.ClienteFornecedorSelecionado : null;
+        }
+
+        /// <summary>Lets the user check the values a column filter keeps; false when cancelled.</summary>
+        public bool SelecionaOpcoesDeAutoFiltro(IList<SelectableItem> opcoes)
+        {
+            using (var selecao = new SelecionaMultiplosItensView("Filtro", opcoes, true))
+            {
+                if (selecao.ShowDialog(this) != DialogResult.OK)
+                    return false;
+                var marcados = selecao.ItensSelecionados.ConvertAll(i => i.Id);
+                foreach (var opcao in opcoes)
+                    opcao.Selected = marcados.Contains(opcao.Id);
+                return true;
+            }
+        }
+
+        /// <summary>The date typed, or null when the dialog is cancelled.</summary>
+        public DateTime? EditaData(DateTime data, DateTime dataMinima, DateTime dataMaxima)
+        {
+            using (var dialogo = new EdicaoDeDataView("Data", dataMinima, dataMaxima, ("Data:", data)))
+                return dialogo.ShowDialog(this) == DialogResult.OK ? dialogo.Data(0) : (DateTime?)null;
+        }
+
         public void Fecha(bool resultado)
         {
             DialogResult = resultado ? DialogResult.OK : DialogResult.Cancel;

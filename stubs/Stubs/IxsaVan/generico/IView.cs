@@ -18,6 +18,9 @@ namespace IxsaVan.generico
         SelectableItem SelecionaItem(string titulo, IEnumerable<SelectableItem> itens);
         SelectableItem SelecionaItem(string titulo, string subtitulo, IEnumerable<SelectableItem> itens, bool permiteNulo, bool mostraCodigo);
         List<int> SelecionaMultiplosItens(string titulo, IEnumerable<SelectableItem> itens, List<int> selecionados, bool exigeSelecao);
+        DataTransfer.DTO.ClienteFornecedorDTO SelecionaClienteFornecedor(List<DataTransfer.DTO.ClienteFornecedorDTO> clientesFornecedores);
+        bool SelecionaOpcoesDeAutoFiltro(IList<SelectableItem> opcoes);
+        DateTime? EditaData(DateTime data, DateTime dataMinima, DateTime dataMaxima);
         bool EditaPeriodo(DataTransfer.DTO.BasicPeriodoDTO periodo);
         bool EditaPeriodo(DataTransfer.DTO.BasicPeriodoDTO periodo, int maximoDeDias);
         List<DataTransfer.DTO.EmpresaDTO> SelecionaEmpresas(List<DataTransfer.DTO.EmpresaDTO> empresas, List<int> idsSelecionados);

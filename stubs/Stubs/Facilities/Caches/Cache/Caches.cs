@@ -48,10 +48,23 @@ namespace Facilities.Caches
             /// <summary>The deepest level of the chart of accounts (its analytic accounts' level).</summary>
             public static int MaiorGrau => Contas.Select(c => c.Grau).DefaultIfEmpty(0).Max();
             public static ContaContabilDTO ConsultaContaPorId(int? id) => id == null ? null : ErpServer.Consulta<ContaContabilDTO>(id.Value);
+            /// <summary>The account whose id the system parameter of that name holds, or null when it is not set.</summary>
+            public static ContaContabilDTO ConsultaContaParametrizada(string nomeDoParametro)
+            {
+                var id = ParametroDeSistemaCache.ValorDeParametroAsInt(nomeDoParametro);
+                return id == 0 ? null : ConsultaContaPorId(id);
+            }
         }
 
-        /// <summary>Crop years: only refreshed here (Cache.Atualiza).</summary>
-        public class AnoAgricolaCache : CacheBase { }
+        /// <summary>Crop years: the seed's table AnoAgricolaDTO.</summary>
+        public class AnoAgricolaCache : CacheBase
+        {
+            public static List<AnoAgricolaDTO> AnosAgricolas => ErpServer.Lista<AnoAgricolaDTO>();
+            public static List<AnoAgricolaDTO> AnosAgricolasAtivos => AnosAgricolas.Where(a => a.Ativo).OrderBy(a => a.DataInicial).ToList();
+            public static AnoAgricolaDTO Consulta(int id) => ErpServer.Consulta<AnoAgricolaDTO>(id);
+            /// <summary>The crop year whose period holds the date, or null.</summary>
+            public static AnoAgricolaDTO Consulta(DateTime data) => AnosAgricolas.FirstOrDefault(a => data.Date >= a.DataInicial.Date && data.Date <= a.DataFinal.Date);
+        }
 
         public class UnidadeDeNegocioCache : CacheBase
         {
@@ -68,6 +81,8 @@ namespace Facilities.Caches
 
             public static bool ValorDeParametroAsBool(string nome) =>
                 string.Equals(ValorDeParametro(nome), "true", StringComparison.OrdinalIgnoreCase) || ValorDeParametro(nome) == "S";
+
+            public static bool IsVerticalAgricola => ValorDeParametroAsBool("VERTICAL_AGRICOLA");
 
             public static int ValorDeParametroAsInt(string nome) =>
                 int.TryParse(ValorDeParametro(nome), out var valor) ? valor : 0;

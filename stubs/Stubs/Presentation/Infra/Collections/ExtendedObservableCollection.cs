@@ -55,5 +55,27 @@ namespace Presentation.Infra.Collections
             foreach (var item in ordenados)
                 Add(item);
         }
+
+        private string ordem;
+
+        /// <summary>Sorts by the property; sorting again by the same one reverses the order.</summary>
+        public void Sort(string nomeDaPropriedade)
+        {
+            var direcao = ordem == nomeDaPropriedade && SortDirection == ListSortDirection.Ascending ? ListSortDirection.Descending : ListSortDirection.Ascending;
+            ordem = nomeDaPropriedade;
+            Sort(nomeDaPropriedade, direcao);
+        }
+
+        /// <summary>As Search, keeping the last linhasFixas loaded items (totals) at the end whatever the text.</summary>
+        public void Search(string texto, int linhasFixas)
+        {
+            var fixas = dadosOriginais.Skip(System.Math.Max(0, dadosOriginais.Count - linhasFixas)).ToList();
+            Search(texto);
+            foreach (var item in fixas)
+            {
+                Remove(item);
+                Add(item);
+            }
+        }
     }
 }
