@@ -57,6 +57,10 @@ namespace PelvoVo.Tests
                     {
                         foreach (var form in Application.OpenForms.Cast<Form>().ToList())
                             form.Dispose();
+                        // Finalizers of images and fonts run now, while nothing draws: Mono's
+                        // drawing library is not safe to use from two threads at once.
+                        GC.Collect();
+                        GC.WaitForPendingFinalizers();
                         pronto.Set();
                     }
                 });

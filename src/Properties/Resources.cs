@@ -8,7 +8,9 @@ namespace PelvoVo.Properties
     /// </summary>
     internal static class Resources
     {
-        private static Bitmap blank() => new Bitmap(16, 16);
+        private static readonly Bitmap vazia = new Bitmap(16, 16);
+
+        private static Bitmap blank() => vazia;
 
         internal static Bitmap accept => blank();
         internal static Bitmap alert_circle_outline => blank();

@@ -69,7 +69,9 @@ namespace GRBase.Properties
     /// <summary>The framework's images, as blank placeholders.</summary>
     public static class Resources
     {
-        private static Bitmap blank() => new Bitmap(16, 16);
+        private static readonly Bitmap vazia = new Bitmap(16, 16);
+
+        private static Bitmap blank() => vazia;
 
         public static Bitmap alarm_16dp_red => blank();
         public static Bitmap bullet_branco => blank();
