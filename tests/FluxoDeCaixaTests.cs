@@ -270,5 +270,39 @@ namespace PelvoVo.Tests
                 Assert.Equal(11200d, planilha.GetRow(3).GetCell(1).NumericCellValue);
             });
         }
+
+        [Fact]
+        public void AlteracaoDaDataDoFluxoDeCaixaMudaAColunaDoTitulo()
+        {
+            Ui.Run(() =>
+            {
+                Titulos.Grava();
+                // NF 100 (payable 1) falls on today + 3; moved to today + 5 it leaves that column.
+                using (var altera = new FAlteraDataFluxoDeCaixa("ContaAPagar", 1, DateTime.Today.AddDays(3), DateTime.Today.AddDays(3)))
+                    Ui.Answering(() => altera.ShowDialog(), f =>
+                    {
+                        Ui.Find<DateTimePicker>(f, "tbDataFluxoDeCaixa").Value = DateTime.Today.AddDays(5);
+                        Clica(f, "btSalvar");
+                    });
+                var tela = AbreDoMenu("Fluxo de caixa layout II");
+                var grid = Ui.Find<DataGridView>(tela, "grid");
+                Assert.Null(Celula(grid, "SAÍDAS", 4));
+                Assert.Equal(1500m, Celula(grid, "SAÍDAS", 6));
+
+                // A receivable goes through the receivables' service; an unknown title is refused:
+                // the error is shown and the dialog does not close with OK.
+                var erros = 0;
+                var resultado = DialogResult.None;
+                using (var altera = new FAlteraDataFluxoDeCaixa("ContaAReceber", 99, DateTime.Today, DateTime.Today))
+                    Ui.Answering(() => altera.ShowDialog(), f =>
+                    {
+                        erros = Ui.Answering(() => Clica(f, "btSalvar")).Count;
+                        resultado = f.DialogResult;
+                        f.Close();
+                    });
+                Assert.Equal(1, erros);
+                Assert.NotEqual(DialogResult.OK, resultado);
+            });
+        }
     }
 }

@@ -21,17 +21,27 @@ namespace Facilities.classes
         public static void SalvaPreferencias(string nomeDaTela, DataGridViewColumnCollection colunas) =>
             colunasOcultas[nomeDaTela] = new HashSet<string>(colunas.Cast<DataGridViewColumn>().Where(c => !c.Visible).Select(c => c.Name));
 
-        /// <summary>The same for a WPF grid, whose columns are known by their headers.</summary>
-        public static void AplicaPreferencias(string nomeDaTela, System.Windows.Controls.DataGrid grid)
+        /// <summary>
+        /// The same for a WPF grid (System.Windows.Controls.DataGrid), whose columns are known by
+        /// their headers. (Typed object, with no lambda over WPF types, so that this assembly's
+        /// types can be listed where WPF is missing, as the server stand-in does under Mono.)
+        /// </summary>
+        public static void AplicaPreferencias(string nomeDaTela, object gridWpf)
         {
             if (!colunasOcultas.TryGetValue(nomeDaTela, out var ocultas))
                 return;
-            foreach (var coluna in grid.Columns)
+            foreach (var coluna in ((System.Windows.Controls.DataGrid)gridWpf).Columns)
                 coluna.Visibility = ocultas.Contains(coluna.Header?.ToString()) ? System.Windows.Visibility.Collapsed : System.Windows.Visibility.Visible;
         }
 
-        public static void SalvaPreferencias(string nomeDaTela, System.Windows.Controls.DataGrid grid) =>
-            colunasOcultas[nomeDaTela] = new HashSet<string>(grid.Columns.Where(c => c.Visibility != System.Windows.Visibility.Visible).Select(c => c.Header?.ToString()));
+        public static void SalvaPreferencias(string nomeDaTela, object gridWpf)
+        {
+            var ocultas = new HashSet<string>();
+            foreach (var coluna in ((System.Windows.Controls.DataGrid)gridWpf).Columns)
+                if (coluna.Visibility != System.Windows.Visibility.Visible)
+                    ocultas.Add(coluna.Header?.ToString());
+            colunasOcultas[nomeDaTela] = ocultas;
+        }
     }
 
     public class FSelecionaColunas : Form
