@@ -93,32 +93,38 @@ namespace PelvoVo.Tests
                 Assert.Null(Celula(grid, "SAÍDAS", 1));
 
                 // Counts the overdue payables, saves the filter as "Vencidos" and confirms.
-                Ui.Answering(Botao(tela, "btFiltro").PerformClick, filtro =>
-                {
-                    Ui.Find<CheckBox>(filtro, "ckContasAPagarVencidas").Checked = true;
-                    Ui.Answering(() => Clica(filtro, "btSalvarFiltro"), salva =>
+                Ui.Answering(Botao(tela, "btFiltro").PerformClick,
+                    filtro =>
+                    {
+                        Ui.Find<CheckBox>(filtro, "ckContasAPagarVencidas").Checked = true;
+                        Clica(filtro, "btSalvarFiltro");
+                        Clica(filtro, "btOk");
+                    },
+                    salva =>
                     {
                         Ui.Find<TextBox>(salva, "tbNome").Text = "Vencidos";
                         Clica(salva, "btSalvar");
                     });
-                    Clica(filtro, "btOk");
-                });
                 Assert.Equal(300m, Celula(grid, "SAÍDAS", 1));
                 Assert.Equal("097 - Fluxo de caixa - Vencidos", tela.Text);
 
                 // Leaving the overdue out again, then picking the saved filter, brings them back.
-                Ui.Answering(Botao(tela, "btFiltro").PerformClick, filtro =>
-                {
-                    Ui.Find<CheckBox>(filtro, "ckContasAPagarVencidas").Checked = false;
-                    Ui.Answering(() => Clica(filtro, "btSelecionarFiltro"), seleciona =>
+                var marcado = false;
+                Ui.Answering(Botao(tela, "btFiltro").PerformClick,
+                    filtro =>
+                    {
+                        Ui.Find<CheckBox>(filtro, "ckContasAPagarVencidas").Checked = false;
+                        Clica(filtro, "btSelecionarFiltro");
+                        marcado = Ui.Find<CheckBox>(filtro, "ckContasAPagarVencidas").Checked;
+                        Clica(filtro, "btOk");
+                    },
+                    seleciona =>
                     {
                         Ui.Pump();
                         Ui.Find<DataGridView>(seleciona, "grid").Rows[0].Selected = true;
                         Clica(seleciona, "btOk");
                     });
-                    Assert.True(Ui.Find<CheckBox>(filtro, "ckContasAPagarVencidas").Checked);
-                    Clica(filtro, "btOk");
-                });
+                Assert.True(marcado);
                 Assert.Equal(300m, Celula(grid, "SAÍDAS", 1));
             });
         }
@@ -291,16 +297,13 @@ namespace PelvoVo.Tests
 
                 // A receivable goes through the receivables' service; an unknown title is refused:
                 // the error is shown and the dialog does not close with OK.
-                var erros = 0;
+                string mensagem = null;
                 var resultado = DialogResult.None;
                 using (var altera = new FAlteraDataFluxoDeCaixa("ContaAReceber", 99, DateTime.Today, DateTime.Today))
-                    Ui.Answering(() => altera.ShowDialog(), f =>
-                    {
-                        erros = Ui.Answering(() => Clica(f, "btSalvar")).Count;
-                        resultado = f.DialogResult;
-                        f.Close();
-                    });
-                Assert.Equal(1, erros);
+                    Ui.Answering(() => altera.ShowDialog(),
+                        f => { Clica(f, "btSalvar"); resultado = f.DialogResult; f.Close(); },
+                        m => { mensagem = Ui.Texto(m); m.DialogResult = DialogResult.OK; });
+                Assert.Equal("Título não encontrado!", mensagem);
                 Assert.NotEqual(DialogResult.OK, resultado);
             });
         }

@@ -39,12 +39,24 @@ namespace IxsaVan.generico
                 if (!bindingsPorFonte.TryGetValue(fonte, out var bindings))
                 {
                     bindingsPorFonte[fonte] = bindings = new List<Binding>();
+                    var lendo = false;
                     fonte.PropertyChanged += (s, a) =>
                     {
-                        if (IsDisposed) return;
-                        foreach (var ligado in bindings.ToArray())
-                            if (ligado.Control != null && !ligado.Control.IsDisposed)
-                                ligado.ReadValue();
+                        // Not again while reading (a control that writes back would loop), and not
+                        // into a control that the user is typing in (as .NET leaves the binding
+                        // that is writing).
+                        if (IsDisposed || lendo) return;
+                        lendo = true;
+                        try
+                        {
+                            foreach (var ligado in bindings.ToArray())
+                                if (ligado.Control != null && !ligado.Control.IsDisposed && !ligado.Control.Focused)
+                                    ligado.ReadValue();
+                        }
+                        finally
+                        {
+                            lendo = false;
+                        }
                     };
                 }
                 if (!bindings.Contains(binding))
