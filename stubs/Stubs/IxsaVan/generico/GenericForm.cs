@@ -29,8 +29,6 @@ namespace IxsaVan.generico
             LigaBindings(this);
         }
 
-        private bool lendoBindings;
-
         private readonly Dictionary<object, List<Binding>> bindingsPorFonte = new Dictionary<object, List<Binding>>();
 
         public void LigaBindings(Control raiz)
@@ -42,18 +40,26 @@ namespace IxsaVan.generico
                 if (!bindingsPorFonte.TryGetValue(fonte, out var bindings))
                 {
                     bindingsPorFonte[fonte] = bindings = new List<Binding>();
+                    var lendo = false;
                     fonte.PropertyChanged += (s, a) =>
                     {
-                        if (IsDisposed || lendoBindings) return;
-                        lendoBindings = true;
+                        // Not again while reading (a control that writes back would loop), and not
+                        // into a control that the user is typing in (as .NET leaves the binding
+                        // that is writing); only the bindings of the property that changed (all,
+                        // for an empty name), as .NET does.
+                        if (IsDisposed || lendo) return;
+                        lendo = true;
                         try
                         {
                             foreach (var ligado in bindings.ToArray())
-                                if (ligado.Control != null && !ligado.Control.IsDisposed
-                                    && (string.IsNullOrEmpty(a.PropertyName) || ligado.BindingMemberInfo.BindingField == a.PropertyName))
+                                if (ligado.Control != null && !ligado.Control.IsDisposed && !ligado.Control.Focused
+                                    && (string.IsNullOrEmpty(a.PropertyName) || string.Equals(ligado.BindingMemberInfo.BindingField, a.PropertyName, StringComparison.OrdinalIgnoreCase)))
                                     ligado.ReadValue();
                         }
-                        finally { lendoBindings = false; }
+                        finally
+                        {
+                            lendo = false;
+                        }
                     };
                 }
                 if (!bindings.Contains(binding))
