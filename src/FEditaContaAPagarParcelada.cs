@@ -12,7 +12,6 @@ using Presentation.Infra.Lookup;
 using DataTransfer.DTO;
 
 using Infra.Type;
-using Infra.Service;
 
 using Constants;
 
@@ -22,7 +21,6 @@ using Facilities.Caches;
 using PelvoVo.Interfaces;
 using GRBase.selecao;
 using GRBase.selecao.Views;
-using PelvoVo.Factories;
 using PelvoVo.Views;
 using GRBase.generico;
 using PelvoVo.ViewModels;

@@ -9,7 +9,6 @@ using Facilities.classes;
 using GRBase.generico;
 using GRBase.components;
 using GRBase.selecao;
-using PelvoVo.Factories;
 using PelvoVo.Interfaces;
 using PelvoVo.ViewModels;
 using PelvoVo.Views;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DataTransfer.DTO;
-using Domain.dto;
 using Domain.entity;
 using DataTransfer.Proxy;
 using Constants;

@@ -2,6 +2,7 @@ using Domain.entity;
 using Facilities;
 using Facilities.classes;
 using Facilities.Caches;
+using Cache = Facilities.Caches.Cache;
 using GRBase.viewModel;
 using PelvoVo.Interfaces;
 using Infra.TypeExtension;
@@ -32,7 +33,7 @@ namespace PelvoVo.ViewModels
 
 				data = value;
 
-				OnPropertyChanged(lb.DataSelecionada);
+				OnPropertyChanged(nameof(DataSelecionada));
 			}
 		}
 

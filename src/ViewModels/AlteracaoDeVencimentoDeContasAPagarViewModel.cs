@@ -1,6 +1,7 @@
 using Domain.entity;
 using Facilities;
 using Facilities.Caches;
+using Cache = Facilities.Caches.Cache;
 using Facilities.classes;
 using System;
 using System.Collections.Generic;
@@ -48,7 +49,7 @@ namespace PelvoVo.ViewModels
 				// The text is parsed into the date here; an unset date is caught later by valida.
 				dataSelecionada = value.FormatAndParse();
 
-				OnPropertyChanged(lb.DataVencimento);
+				OnPropertyChanged(nameof(DataVencimento));
 			}
 		}
 

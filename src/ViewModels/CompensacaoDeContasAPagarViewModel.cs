@@ -1,6 +1,7 @@
 using DataTransfer.DTO;
 using Domain.entity;
 using Facilities.Caches;
+using Cache = Facilities.Caches.Cache;
 using Facilities.classes;
 using GRBase.viewModel;
 using PelvoVo.Interfaces;
@@ -61,7 +62,7 @@ namespace PelvoVo.ViewModels
                 // again raises no notification.
                 if (string.Equals(DataDaBaixa, value, StringComparison.Ordinal)) return;
                 compensacao.DataDaBaixa = value.FormatAndParse();
-                lb.DataDaBaixa.OnPropertyChanged();
+                OnPropertyChanged(nameof(DataDaBaixa));
             }
         }
 
@@ -83,7 +84,7 @@ namespace PelvoVo.ViewModels
                 compensacao.ClassificacaoDesconto.CodigoReduzidoDaConta = value;
                 atualizaContaContabil(compensacao.ClassificacaoDesconto);
                 notify(nameof(NomeContaDesconto));
-                lb.CodigoContaDesconto.OnPropertyChanged();
+                OnPropertyChanged(nameof(CodigoContaDesconto));
             }
         }
         public string NomeContaDesconto => compensacao.ClassificacaoDesconto.NomeDaConta;
@@ -106,7 +107,7 @@ namespace PelvoVo.ViewModels
                 atualizaUnidadeDeNegocio(compensacao.ClassificacaoDesconto);
                 atualizaCentroDeCusto(compensacao.ClassificacaoDesconto);
                 notify(nameof(NomeUnidadeDesconto));
-                lb.IdUnidadeDesconto.OnPropertyChanged();
+                OnPropertyChanged(nameof(IdUnidadeDesconto));
             }
         }
         public string NomeUnidadeDesconto => compensacao.ClassificacaoDesconto.ExigeCentroDeCustos ? compensacao.ClassificacaoDesconto.NomeDoCentroDeCusto : compensacao.ClassificacaoDesconto.NomeDaUnidadeDeNegocio;
@@ -124,7 +125,7 @@ namespace PelvoVo.ViewModels
                 compensacao.ClassificacaoMulta.CodigoReduzidoDaConta = value;
                 atualizaContaContabil(compensacao.ClassificacaoMulta);
                 notify(nameof(NomeContaMulta));
-                lb.CodigoContaMulta.OnPropertyChanged();
+                OnPropertyChanged(nameof(CodigoContaMulta));
             }
         }
         public string NomeContaMulta => compensacao.ClassificacaoMulta.NomeDaConta;
@@ -142,7 +143,7 @@ namespace PelvoVo.ViewModels
                 atualizaUnidadeDeNegocio(compensacao.ClassificacaoMulta);
                 atualizaCentroDeCusto(compensacao.ClassificacaoMulta);
                 notify(nameof(NomeUnidadeMulta));
-                lb.IdUnidadeMulta.OnPropertyChanged();
+                OnPropertyChanged(nameof(IdUnidadeMulta));
             }
         }
         public string NomeUnidadeMulta => compensacao.ClassificacaoMulta.ExigeCentroDeCustos ? compensacao.ClassificacaoMulta.NomeDoCentroDeCusto : compensacao.ClassificacaoMulta.NomeDaUnidadeDeNegocio;
@@ -160,7 +161,7 @@ namespace PelvoVo.ViewModels
                 compensacao.ClassificacaoJuros.CodigoReduzidoDaConta = value;
                 atualizaContaContabil(compensacao.ClassificacaoJuros);
                 notify(nameof(NomeContaJuros));
-                lb.CodigoContaJuros.OnPropertyChanged();
+                OnPropertyChanged(nameof(CodigoContaJuros));
             }
         }
         public string NomeContaJuros => compensacao.ClassificacaoJuros.NomeDaConta;
@@ -178,7 +179,7 @@ namespace PelvoVo.ViewModels
                 atualizaUnidadeDeNegocio(compensacao.ClassificacaoJuros);
                 atualizaCentroDeCusto(compensacao.ClassificacaoJuros);
                 notify(nameof(NomeUnidadeJuros));
-                lb.IdUnidadeJuros.OnPropertyChanged();
+                OnPropertyChanged(nameof(IdUnidadeJuros));
             }
         }
         public string NomeUnidadeJuros => compensacao.ClassificacaoJuros.ExigeCentroDeCustos ? compensacao.ClassificacaoJuros.NomeDoCentroDeCusto : compensacao.ClassificacaoJuros.NomeDaUnidadeDeNegocio;
@@ -196,7 +197,7 @@ namespace PelvoVo.ViewModels
                 compensacao.ClassificacaoOutrosAcrescimos.CodigoReduzidoDaConta = value;
                 atualizaContaContabil(compensacao.ClassificacaoOutrosAcrescimos);
                 notify(nameof(NomeContaOutrosAcrescimos));
-                lb.CodigoContaOutrosAcrescimos.OnPropertyChanged();
+                OnPropertyChanged(nameof(CodigoContaOutrosAcrescimos));
             }
         }
         public string NomeContaOutrosAcrescimos => compensacao.ClassificacaoOutrosAcrescimos.NomeDaConta;
@@ -214,7 +215,7 @@ namespace PelvoVo.ViewModels
                 atualizaUnidadeDeNegocio(compensacao.ClassificacaoOutrosAcrescimos);
                 atualizaCentroDeCusto(compensacao.ClassificacaoOutrosAcrescimos);
                 notify(nameof(NomeUnidadeOutrosAcrescimos));
-                lb.IdUnidadeOutrosAcrescimos.OnPropertyChanged();
+                OnPropertyChanged(nameof(IdUnidadeOutrosAcrescimos));
             }
         }
         public string NomeUnidadeOutrosAcrescimos => compensacao.ClassificacaoOutrosAcrescimos.ExigeCentroDeCustos ? compensacao.ClassificacaoOutrosAcrescimos.NomeDoCentroDeCusto : compensacao.ClassificacaoOutrosAcrescimos.NomeDaUnidadeDeNegocio;
@@ -232,7 +233,7 @@ namespace PelvoVo.ViewModels
                 compensacao.ClassificacaoVariacaoCambial.CodigoReduzidoDaConta = value;
                 atualizaContaContabil(compensacao.ClassificacaoVariacaoCambial);
                 notify(nameof(NomeContaVariacaoCambial));
-                lb.CodigoContaVariacaoCambial.OnPropertyChanged();
+                OnPropertyChanged(nameof(CodigoContaVariacaoCambial));
             }
         }
         public string NomeContaVariacaoCambial => compensacao.ClassificacaoVariacaoCambial.NomeDaConta;
@@ -250,7 +251,7 @@ namespace PelvoVo.ViewModels
                 atualizaUnidadeDeNegocio(compensacao.ClassificacaoVariacaoCambial);
                 atualizaCentroDeCusto(compensacao.ClassificacaoVariacaoCambial);
                 notify(nameof(NomeUnidadeVariacaoCambial));
-                lb.IdUnidadeVariacaoCambial.OnPropertyChanged();
+                OnPropertyChanged(nameof(IdUnidadeVariacaoCambial));
             }
         }
         public string NomeUnidadeVariacaoCambial => compensacao.ClassificacaoVariacaoCambial.ExigeCentroDeCustos ? compensacao.ClassificacaoVariacaoCambial.NomeDoCentroDeCusto : compensacao.ClassificacaoVariacaoCambial.NomeDaUnidadeDeNegocio;

@@ -37,31 +37,31 @@ namespace PelvoVo.ViewModels
         /// IsPrevisao and IsTitulo are two views of the single Tipo field; setting one to false
         /// selects the other type.
         /// </summary>
-        public bool IsPrevisao { get => contaAPagar.Tipo == ContaAPagarDTO.PREVISAO; set { if (IsPrevisao == value) return; contaAPagar.Tipo = value ? ContaAPagarDTO.PREVISAO : ContaAPagarDTO.TITULO; notify(lb.IsPrevisao); } }
+        public bool IsPrevisao { get => contaAPagar.Tipo == ContaAPagarDTO.PREVISAO; set { if (IsPrevisao == value) return; contaAPagar.Tipo = value ? ContaAPagarDTO.PREVISAO : ContaAPagarDTO.TITULO; notify(nameof(IsPrevisao)); } }
 
-        public bool IsTitulo { get => contaAPagar.Tipo == ContaAPagarDTO.TITULO; set { if (IsTitulo == value) return; contaAPagar.Tipo = value ? ContaAPagarDTO.TITULO : ContaAPagarDTO.PREVISAO; notify(lb.IsTitulo); } }
+        public bool IsTitulo { get => contaAPagar.Tipo == ContaAPagarDTO.TITULO; set { if (IsTitulo == value) return; contaAPagar.Tipo = value ? ContaAPagarDTO.TITULO : ContaAPagarDTO.PREVISAO; notify(nameof(IsTitulo)); } }
 
-        public string NumeroDocumento { get => contaAPagar.NumeroDocumento; set { if (string.Equals(NumeroDocumento, value)) return; contaAPagar.NumeroDocumento = value; notify(lb.NumeroDocumento); } }
+        public string NumeroDocumento { get => contaAPagar.NumeroDocumento; set { if (string.Equals(NumeroDocumento, value)) return; contaAPagar.NumeroDocumento = value; notify(nameof(NumeroDocumento)); } }
 
-        public string NumeroPedido { get => contaAPagar.NumeroDoPedido; set { if (string.Equals(NumeroPedido, value)) return; contaAPagar.NumeroDoPedido = value; notify(lb.NumeroPedido); } }
+        public string NumeroPedido { get => contaAPagar.NumeroDoPedido; set { if (string.Equals(NumeroPedido, value)) return; contaAPagar.NumeroDoPedido = value; notify(nameof(NumeroPedido)); } }
 
         /// <summary>
         /// Setting the due date also moves the cash flow date to the same value.
         /// </summary>
-        public DateTime DataVencimento { get => contaAPagar.DataVencimento; set { if (DataVencimento.Equals(value)) return; contaAPagar.DataVencimento = value; contaAPagar.DataFluxoDeCaixa = value; notify(lb.DataVencimento); } }
+        public DateTime DataVencimento { get => contaAPagar.DataVencimento; set { if (DataVencimento.Equals(value)) return; contaAPagar.DataVencimento = value; contaAPagar.DataFluxoDeCaixa = value; notify(nameof(DataVencimento)); } }
 
-        public DateTime? DataEmissao { get => contaAPagar.DataEmissao; set { if (DataEmissao.Equals(value)) return; contaAPagar.DataEmissao = value; notify(lb.DataEmissao); } }
+        public DateTime? DataEmissao { get => contaAPagar.DataEmissao; set { if (DataEmissao.Equals(value)) return; contaAPagar.DataEmissao = value; notify(nameof(DataEmissao)); } }
 
-        public string NumeroParcela { get => contaAPagar.NumeroParcela; set { if (string.Equals(NumeroParcela, value)) return; contaAPagar.NumeroParcela = value; notify(lb.NumeroParcela); } }
+        public string NumeroParcela { get => contaAPagar.NumeroParcela; set { if (string.Equals(NumeroParcela, value)) return; contaAPagar.NumeroParcela = value; notify(nameof(NumeroParcela)); } }
 
-        public decimal Valor { get => contaAPagar.Valor; set { if (Valor.Equals(value)) return; contaAPagar.Valor = value; notify(lb.Valor); } }
+        public decimal Valor { get => contaAPagar.Valor; set { if (Valor.Equals(value)) return; contaAPagar.Valor = value; notify(nameof(Valor)); } }
 
-        public string Tipo { get => contaAPagar.Tipo; set { if (string.Equals(Tipo, value)) return; contaAPagar.Tipo = value; notify(lb.Tipo); } }
+        public string Tipo { get => contaAPagar.Tipo; set { if (string.Equals(Tipo, value)) return; contaAPagar.Tipo = value; notify(nameof(Tipo)); } }
 
         /// <summary>
         /// Raises NomeDaUnidadeDeNegocio as well, since that name is derived from this Id.
         /// </summary>
-        public int? IdUnidadeDeNegocio { get => contaAPagar.IdUnidadeDeNegocio; set { if (IdUnidadeDeNegocio.Equals(value)) return; contaAPagar.IdUnidadeDeNegocio = value; notify(lb.NomeDaUnidadeDeNegocio); notify(lb.IdUnidadeDeNegocio); } }
+        public int? IdUnidadeDeNegocio { get => contaAPagar.IdUnidadeDeNegocio; set { if (IdUnidadeDeNegocio.Equals(value)) return; contaAPagar.IdUnidadeDeNegocio = value; notify(nameof(NomeDaUnidadeDeNegocio)); notify(nameof(IdUnidadeDeNegocio)); } }
 
         public string NomeDaUnidadeDeNegocio
         {
@@ -120,9 +120,9 @@ namespace PelvoVo.ViewModels
             }
         }
 
-        public string ValorDaTag1 { get => contaAPagar.Tag1; set { if (string.Equals(ValorDaTag1, value)) return; contaAPagar.Tag1 = value; notify(lb.ValorDaTag1); } }
+        public string ValorDaTag1 { get => contaAPagar.Tag1; set { if (string.Equals(ValorDaTag1, value)) return; contaAPagar.Tag1 = value; notify(nameof(ValorDaTag1)); } }
 
-        public string ValorDaTag2 { get => contaAPagar.Tag2; set { if (string.Equals(ValorDaTag2, value)) return; contaAPagar.Tag2 = value; notify(lb.ValorDaTag2); } }
+        public string ValorDaTag2 { get => contaAPagar.Tag2; set { if (string.Equals(ValorDaTag2, value)) return; contaAPagar.Tag2 = value; notify(nameof(ValorDaTag2)); } }
 
         public List<string> ValoresDaTag1
         {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Constants.VO;
-using Domain.dto;
 using Domain.entity;
 using Domain.selectable;
 using DataTransfer.DTO;

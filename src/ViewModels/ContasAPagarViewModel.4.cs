@@ -1,13 +1,8 @@
 using DataTransfer.DTO;
-using DataTransfer.Enums;
-using DataTransfer.Requests;
-using Domain.dto;
 using Domain.entity;
 using Domain.selectable;
 using Facilities.classes;
-using Facilities.utility;
 using PelvoVo.Interfaces;
-using PelvoVo.Resources;
 using Infra;
 using Infra.Type;
 using Infra.TypeExtension;
@@ -22,7 +17,7 @@ using WebserviceClients.Services;
 
 namespace PelvoVo.ViewModels
 {
-    public partial class ContasAPagarViewModel : IxsaVan.viewModel.VmBase
+    public partial class ContasAPagarViewModel : GRBase.viewModel.VmBase
     {
         public void ConsultaOrigens(IEnumerable<int> indices)
         {

@@ -1,5 +1,4 @@
 using DataTransfer.DTO;
-using Domain.dto;
 using Domain.entity;
 using Facilities.Caches;
 using PelvoVo.Properties;

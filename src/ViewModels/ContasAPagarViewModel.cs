@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using DataTransfer.DTO;
-using DataTransfer.Generic;
 using DataTransfer.Proxy;
 using Domain.type;
 using Facilities.Caches;

@@ -1,5 +1,6 @@
 using DataTransfer.DTO;
 using Facilities.Caches;
+using Cache = Facilities.Caches.Cache;
 using GRBase.viewModel;
 using Infra.Type;
 using System;

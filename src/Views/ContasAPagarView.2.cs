@@ -1,5 +1,4 @@
-using GRBase.actions;
-using GRBase.generico;
+using IxsaVan.generico;
 using PelvoVo.ViewModels;
 using ExcelUtility;
 using System.Windows.Forms;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DataTransfer.DTO;
 using Domain.entity;
-using Domain.nonEntity;
 using ExcelUtility;
 using Facilities.Caches;
 using Facilities.classes;

@@ -67,6 +67,22 @@ namespace IxsaVan.generico
                 return selecao.ShowDialog(this) == DialogResult.OK ? selecao.ItensSelecionados.ConvertAll(i => i.Id) : null;
         }
 
+        /// <summary>
+        /// A due date on a weekend: Yes moves it to the next Monday, No keeps it, Cancel gives null.
+        /// </summary>
+        public DateTime? AjustaDataDeVencimento(DateTime data)
+        {
+            if (data.DayOfWeek != DayOfWeek.Saturday && data.DayOfWeek != DayOfWeek.Sunday)
+                return data;
+            var proxima = data.AddDays(data.DayOfWeek == DayOfWeek.Saturday ? 2 : 1);
+            switch (MessageBox.Show(this, $"O vencimento {data:dd/MM/yyyy} cai em um final de semana. Ajustar para {proxima:dd/MM/yyyy}?", Text, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question))
+            {
+                case DialogResult.Yes: return proxima;
+                case DialogResult.No: return data;
+                default: return null;
+            }
+        }
+
         public void Fecha(bool resultado)
         {
             DialogResult = resultado ? DialogResult.OK : DialogResult.Cancel;

@@ -17,6 +17,7 @@ namespace IxsaVan.generico
         void Fecha(bool resultado);
         SelectableItem SelecionaItem(string titulo, IEnumerable<SelectableItem> itens);
         SelectableItem SelecionaItem(string titulo, string subtitulo, IEnumerable<SelectableItem> itens, bool permiteNulo, bool mostraCodigo);
+        DateTime? AjustaDataDeVencimento(DateTime data);
         List<int> SelecionaMultiplosItens(string titulo, IEnumerable<SelectableItem> itens, List<int> selecionados, bool exigeSelecao);
     }
 }

@@ -16,7 +16,7 @@ namespace Facilities.Caches.Cache
         public static EmpresaDTO Consulta(int id) => ErpServer.Consulta<EmpresaDTO>(id);
     }
 
-    public static class ClienteFornecedorCache
+    public static partial class ClienteFornecedorCache
     {
         public static List<ClienteFornecedorDTO> ClientesFornecedores => ErpServer.Lista<ClienteFornecedorDTO>();
         public static List<ClienteFornecedorDTO> ClientesAtivos => ClientesFornecedores.Where(c => c.IsCliente && c.Ativo).ToList();
@@ -37,7 +37,7 @@ namespace Facilities.Caches.Cache
     }
 
     /// <summary>System parameters: the seed's table "ParametroDeSistema", records of Nome and Valor.</summary>
-    public static class ParametroDeSistemaCache
+    public static partial class ParametroDeSistemaCache
     {
         public static string ValorDeParametro(string nome) =>
             (string)ErpServer.Lista<JObject>("ParametroDeSistema").FirstOrDefault(p => (string)p["Nome"] == nome)?["Valor"];

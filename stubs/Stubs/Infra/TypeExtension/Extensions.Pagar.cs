@@ -1,0 +1,45 @@
+// Stand-in for the framework's type extensions used by the payables screens.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text.RegularExpressions;
+
+namespace Infra.TypeExtension
+{
+    public static class ExtensionsPagar
+    {
+        public static bool IsSabadoOuDomingo(this DateTime data) => data.DayOfWeek == DayOfWeek.Saturday || data.DayOfWeek == DayOfWeek.Sunday;
+
+        public static string Left(this string texto, int tamanho) => texto == null ? null : texto.Substring(0, Math.Min(tamanho, texto.Length));
+
+        public static string Right(this string texto, int tamanho) => texto == null ? null : texto.Substring(Math.Max(0, texto.Length - tamanho));
+
+        public static string RemoveNonNumericChars(this string texto) => texto == null ? null : new string(texto.Where(char.IsDigit).ToArray());
+
+        /// <summary>The part of the text that exists from inicio on, up to tamanho characters.</summary>
+        public static string TrySubstring(this string texto, int inicio, int tamanho) =>
+            texto == null || inicio >= texto.Length ? string.Empty : texto.Substring(inicio, Math.Min(tamanho, texto.Length - inicio));
+
+        /// <summary>11 digits as 000.000.000-00, 14 as 00.000.000/0000-00; other texts as they are.</summary>
+        public static string FormataCnpjCpf(this string texto)
+        {
+            var d = texto.RemoveNonNumericChars();
+            if (d == null) return null;
+            if (d.Length == 11) return Convert.ToUInt64(d).ToString(@"000\.000\.000\-00");
+            if (d.Length == 14) return Convert.ToUInt64(d).ToString(@"00\.000\.000\/0000\-00");
+            return texto;
+        }
+
+        public static string CapitalizeAll(this string texto) =>
+            texto == null ? null : CultureInfo.GetCultureInfo("pt-BR").TextInfo.ToTitleCase(texto.ToLower());
+
+        public static string FromList(this IEnumerable<string> itens, string separador) => string.Join(separador, itens);
+    }
+
+    public static class StringExtension
+    {
+        /// <summary>True for null/empty or texts of printable ASCII only (what the Receita Federal files take).</summary>
+        public static bool IsAsciiReceitaFederal(string texto) => string.IsNullOrEmpty(texto) || Regex.IsMatch(texto, @"^[\x20-\x7E]*$");
+    }
+}
