@@ -8,6 +8,7 @@ using DataTransfer.DTO;
 using DataTransfer.Proxy;
 using Services = WebserviceClients.Services;
 using Facilities.Caches;
+using Cache = Facilities.Caches.Cache;
 using Facilities.classes;
 using Domain.entity;
 using IxsaVan.generico;

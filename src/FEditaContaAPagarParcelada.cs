@@ -12,15 +12,18 @@ using Presentation.Infra.Lookup;
 using DataTransfer.DTO;
 
 using Infra.Type;
+using Infra.Service;
 
 using Constants;
 
 using Domain.entity;
 using Facilities;
 using Facilities.Caches;
+using Cache = Facilities.Caches.Cache;
 using PelvoVo.Interfaces;
 using GRBase.selecao;
 using GRBase.selecao.Views;
+using PelvoVo.Factories;
 using PelvoVo.Views;
 using GRBase.generico;
 using PelvoVo.ViewModels;

@@ -11,6 +11,7 @@ using PelvoVo.Interfaces;
 using Infra.Type;
 using Facilities.classes;
 using Facilities.Caches;
+using Cache = Facilities.Caches.Cache;
 using WebserviceClients.Services;
 using Newtonsoft.Json;
 using WebserviceClients.Rest;

@@ -7,6 +7,7 @@ using Domain.entity;
 using Infra.Type;
 using Facilities.classes;
 using WebserviceClients;
+using Services = WebserviceClients.Services;
 using PelvoVo.Interfaces;
 
 namespace PelvoVo.ViewModels

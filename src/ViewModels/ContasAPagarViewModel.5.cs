@@ -1,6 +1,7 @@
 using DataTransfer.DTO;
 using Domain.entity;
 using Facilities.Caches;
+using Cache = Facilities.Caches.Cache;
 using PelvoVo.Properties;
 using Infra.Type;
 using Infra.TypeExtension;

@@ -6,6 +6,7 @@ using DataTransfer.DTO;
 using DataTransfer.Proxy;
 using Domain.type;
 using Facilities.Caches;
+using Cache = Facilities.Caches.Cache;
 using Facilities.classes;
 using GRBase.viewModel;
 using PelvoVo.Interfaces;

@@ -7,6 +7,7 @@ using DataTransfer.DTO;
 using Domain.entity;
 using ExcelUtility;
 using Facilities.Caches;
+using Cache = Facilities.Caches.Cache;
 using Facilities.classes;
 using IxsaVan.generico;
 using IxsaVan.generico.Views;
@@ -446,7 +447,6 @@ namespace PelvoVo.Views
 			viewModel.IndicesDasContasSelecionadas = DataGridFacilities.SelectedIndexes(grid);
 		}
 
-		readonly ToolTip tooltip = new ToolTip();
 		/// <summary>
 		/// Shows the row's alert message only over the first column, and never over the header row.
 		/// Rows with no alert show nothing.

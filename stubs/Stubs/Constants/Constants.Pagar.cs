@@ -35,14 +35,17 @@ namespace Constants
         }
     }
 
-    public static class FrequenciasDeRecorrencias
-    {
-        public const string Mensal = "Mensal";
-    }
-
     /// <summary>Access rights (ids of the user's rights in the seed data).</summary>
     public enum TipoFuncionalidade
     {
         ContaAPagarFaturar = 1098,
+    }
+}
+
+namespace DataTransfer.DTO
+{
+    public static class FrequenciasDeRecorrencias
+    {
+        public const string Mensal = "Mensal";
     }
 }

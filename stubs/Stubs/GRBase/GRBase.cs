@@ -48,6 +48,11 @@ namespace GRBase.selecao
         public FSelecionaUnidadeDeNegocio(IEnumerable<UnidadeDeNegocioDTO> unidades) : base(unidades) { }
     }
 
+    public class FSelecionaNotaDeDebito : IxsaVan.selecao.FSelecionaNotaDeDebito
+    {
+        public FSelecionaNotaDeDebito(IEnumerable<NotaDeDebitoDTO> notas, int idEmpresa) : base(notas, idEmpresa) { }
+    }
+
     public class FSelecionaClienteFornecedor : IxsaVan.selecao.FSelecionaClienteFornecedor
     {
         public FSelecionaClienteFornecedor(IEnumerable<ClienteFornecedorDTO> clientesFornecedores) : base(clientesFornecedores) { }

@@ -1,11 +1,15 @@
-// Stand-in for the ERP type of the same name: the members that PelvoVo uses.
+// Stand-in for the ERP's annotation DTO: a note tied to a record (IdVinculo kind, IdObjeto).
 using System;
-using System.Collections.Generic;
 
 namespace DataTransfer.DTO
 {
     public class AnotacaoDTO
     {
-
+        public int Id { get; set; }
+        public int IdVinculo { get; set; }
+        public int IdObjeto { get; set; }
+        public int IdUsuario { get; set; }
+        public DateTime DataDeCriacao { get; set; }
+        public string Texto { get; set; }
     }
 }

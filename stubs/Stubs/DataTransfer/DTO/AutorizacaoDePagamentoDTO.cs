@@ -1,11 +1,12 @@
-// Stand-in for the ERP type of the same name: the members that PelvoVo uses.
+// Stand-in for the ERP's payment authorization DTO: the members that PelvoVo uses.
 using System;
-using System.Collections.Generic;
 
 namespace DataTransfer.DTO
 {
     public class AutorizacaoDePagamentoDTO
     {
-
+        public int Id { get; set; }
+        public int IdEmpresa { get; set; }
+        public DateTime DataDeReferencia { get; set; }
     }
 }

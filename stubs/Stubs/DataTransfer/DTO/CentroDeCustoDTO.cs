@@ -1,11 +1,11 @@
-// Stand-in for the ERP type of the same name: the members that PelvoVo uses.
-using System;
-using System.Collections.Generic;
-
+// Stand-in for the ERP's cost centre DTO.
 namespace DataTransfer.DTO
 {
     public class CentroDeCustoDTO
     {
-
+        public int Id { get; set; }
+        public string Nome { get; set; }
+        public bool Ativo { get; set; } = true;
+        public override string ToString() => Nome;
     }
 }

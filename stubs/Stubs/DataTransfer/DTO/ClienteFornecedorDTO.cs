@@ -24,6 +24,9 @@ namespace DataTransfer.DTO
         public string Cep { get; set; }
         public string Email { get; set; }
         public MunicipioDTO Municipio { get; set; }
+        public string CpfCnpjFormatado => Infra.TypeExtension.ExtensionsPagar.FormataCnpjCpf(CpfCnpj);
+        public string FormaDeCobranca { get; set; }
+        public bool IsEstrangeiro { get; set; }
         public override string ToString() => Nome;
     }
 }

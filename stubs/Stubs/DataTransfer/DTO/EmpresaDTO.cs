@@ -8,6 +8,8 @@ namespace DataTransfer.DTO
         public string RazaoSocial { get; set; }
         public string CnpjCpf { get; set; }
         public bool Ativa { get; set; } = true;
+        public string NomeFantasia { get; set; }
+        public byte[] Logotipo { get; set; }
         public override string ToString() => Nome;
     }
 }

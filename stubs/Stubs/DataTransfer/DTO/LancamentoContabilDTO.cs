@@ -20,6 +20,9 @@ namespace DataTransfer.DTO
         public bool IsPrevisao { get; set; }
         public List<Partida> Partidas { get; set; } = new List<Partida>();
 
+        /// <summary>True when some debit line is on the account.</summary>
+        public bool ContemDebito(int idContaContabil) => Partidas.Any(p => p.IdContaContabil == idContaContabil && (p.ValorDebito ?? 0) != 0);
+
         public decimal TotalDebitos => Partidas.Sum(p => p.ValorDebito ?? 0);
         public decimal TotalCreditos => Partidas.Sum(p => p.ValorCredito ?? 0);
 
@@ -28,7 +31,7 @@ namespace DataTransfer.DTO
             public int Id { get; set; }
             public int IdLancamento { get; set; }
             public int? IdContaContabil { get; set; }
-            public int CodigoReduzidoDaContaContabil { get; set; }
+            public int? CodigoReduzidoDaContaContabil { get; set; }
             public string NomeDaContaContabil { get; set; }
             public int? IdClienteFornecedor { get; set; }
             public int? IdUnidadeDeNegocio { get; set; }

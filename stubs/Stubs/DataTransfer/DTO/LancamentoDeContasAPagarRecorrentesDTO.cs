@@ -10,8 +10,7 @@ namespace DataTransfer.DTO
     {
         public string Frequencia { get; set; }
         public List<RecorrenciaDTO> Recorrencias { get; set; } = new List<RecorrenciaDTO>();
-        public decimal? ValorTotalEmMoedaEstrangeira => DocumentoEmMoedaEstrangeira == null ? (decimal?)null
-            : DocumentoEmMoedaEstrangeira.ValorPrincipal + DocumentoEmMoedaEstrangeira.ValorDosJuros;
+        public decimal? ValorTotalEmMoedaEstrangeira { get; set; }
 
         public class RecorrenciaDTO
         {

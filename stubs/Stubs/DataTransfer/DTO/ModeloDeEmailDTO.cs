@@ -1,11 +1,13 @@
-// Stand-in for the ERP type of the same name: the members that PelvoVo uses.
-using System;
-using System.Collections.Generic;
-
+// Stand-in for the ERP's e-mail template DTO (per company and kind).
 namespace DataTransfer.DTO
 {
     public class ModeloDeEmailDTO
     {
-
+        public int Id { get; set; }
+        public int IdEmpresa { get; set; }
+        public string Tipo { get; set; }
+        public int? IdContaDeEmail { get; set; }
+        public string Assunto { get; set; }
+        public string Corpo { get; set; }
     }
 }

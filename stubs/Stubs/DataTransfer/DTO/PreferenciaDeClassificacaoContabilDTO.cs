@@ -1,11 +1,11 @@
-// Stand-in for the ERP type of the same name: the members that PelvoVo uses.
-using System;
-using System.Collections.Generic;
-
+// Stand-in for the ERP's remembered accounting classification (account, cost centre, unit, party).
 namespace DataTransfer.DTO
 {
     public class PreferenciaDeClassificacaoContabilDTO
     {
-
+        public int? IdContaContabil { get; set; }
+        public int? IdCentroDeCustos { get; set; }
+        public int? IdUnidadeDeNegocio { get; set; }
+        public int? IdClienteFornecedor { get; set; }
     }
 }

@@ -59,6 +59,9 @@ namespace Domain.entity
         public int? IdNotaDeDebito { get; set; }
         public string DescricaoDaNotaDeDebito { get; set; }
         public int? IdContratoDeFinanciamento { get; set; }
+        public string NumeroDoContratoDeFinanciamento { get; set; }
+        public string CodigoDeBarras { get; set; }
+        public int IdOrigem { get; set; }
         public decimal ValorPrincipal { get; set; }
         public decimal ValorDosDescontos { get; set; }
         public decimal ValorDaMulta { get; set; }
@@ -82,6 +85,8 @@ namespace Domain.entity
         public int IdContaDeCreditoDaProvisaoDeJuros { get; set; }
         public int CodigoDaContaDeCreditoDaProvisaoDeJuros { get; set; }
         public string NomeDaContaDeCreditoDaProvisaoDeJuros { get; set; }
+        public decimal? ValorPrincipalEmMoedaEstrangeira { get; set; }
+        public decimal? ValorOriginalDosJurosEmMoedaEstrangeira { get; set; }
         public LancamentoContabilDTO LancamentoContabil { get; set; } = new LancamentoContabilDTO();
         public DocumentoEmMoedaEstrangeiraDTO DocumentoEmMoedaEstrangeira { get; set; }
     }

@@ -26,5 +26,9 @@ namespace Facilities.Caches
         public static List<Usuario> Usuarios => ErpServer.Lista<Usuario>();
 
         public static List<Banco> Bancos => ErpServer.Lista<Banco>();
+
+        public static List<ContaDeEmailDTO> ContasDeEmail => ErpServer.Lista<ContaDeEmailDTO>();
+
+        public static List<CentroDeCustoDTO> CentrosDeCustosAtivos => ErpServer.Lista<CentroDeCustoDTO>().Where(c => c.Ativo).ToList();
     }
 }

@@ -18,14 +18,16 @@ namespace Facilities.classes
         }
 
         /// <summary>The indexes of the selected rows (of the selected cells' rows), in order.</summary>
-        public static List<int> SelectedIndexes(DataGridView grid)
+        public static IndicesSelecionados SelectedIndexes(DataGridView grid)
         {
             var indices = grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index)
                 .Concat(grid.SelectedCells.Cast<DataGridViewCell>().Select(c => c.RowIndex))
                 .Where(i => i >= 0).Distinct().OrderBy(i => i).ToList();
             if (indices.Count == 0 && grid.CurrentRow != null)
                 indices.Add(grid.CurrentRow.Index);
-            return indices;
+            var resultado = new IndicesSelecionados();
+            resultado.AddRange(indices);
+            return resultado;
         }
 
         public static void SelectRow(DataGridView grid, int indice)
@@ -39,7 +41,39 @@ namespace Facilities.classes
             grid.Rows[indice].Selected = true;
         }
 
+        /// <summary>Copies the selected cells to the clipboard.</summary>
+        public static void Copy(DataGridView grid)
+        {
+            var conteudo = grid.GetClipboardContent();
+            if (conteudo != null)
+                Clipboard.SetDataObject(conteudo);
+        }
+
+        /// <summary>Pastes the clipboard's tab-separated text from the current cell on.</summary>
+        public static void Paste(DataGridView grid)
+        {
+            if (grid.CurrentCell == null || !Clipboard.ContainsText())
+                return;
+            var linhas = Clipboard.GetText().TrimEnd('\r', '\n').Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
+            for (var l = 0; l < linhas.Length && grid.CurrentCell.RowIndex + l < grid.RowCount; l++)
+            {
+                var valores = linhas[l].Split('\t');
+                for (var c = 0; c < valores.Length && grid.CurrentCell.ColumnIndex + c < grid.ColumnCount; c++)
+                {
+                    var celula = grid.Rows[grid.CurrentCell.RowIndex + l].Cells[grid.CurrentCell.ColumnIndex + c];
+                    if (!celula.ReadOnly)
+                        celula.Value = valores[c];
+                }
+            }
+        }
+
         public static void WrapColumnHeaders(DataGridView grid) =>
             grid.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.True;
+    }
+
+    /// <summary>Grid indices: a list that also passes where an int[] is taken.</summary>
+    public class IndicesSelecionados : List<int>
+    {
+        public static implicit operator int[](IndicesSelecionados indices) => indices.ToArray();
     }
 }

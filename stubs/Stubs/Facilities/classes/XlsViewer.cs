@@ -9,6 +9,10 @@ namespace Facilities.classes
         public static void View(DataGridView grid, string nomeDoAplicativo, string titulo) =>
             View(FileWriter.Write(new GridExcelWriter().Build(grid, titulo), null, null, ".xlsx"));
 
+        /// <summary>The grid with the filter descriptions under the title.</summary>
+        public static void View(DataGridView grid, string nomeDoAplicativo, string titulo, string filtros) =>
+            View(FileWriter.Write(new GridExcelWriter().Build(grid, string.IsNullOrEmpty(filtros) ? titulo : titulo + " - " + filtros.Replace(System.Environment.NewLine, "; ")), null, null, ".xlsx"));
+
         public static void View(string caminho) => Visualizador.Abre(caminho);
     }
 }

@@ -53,6 +53,34 @@ namespace Infra.Type
                 ResetBindings();
         }
 
+        /// <summary>The index of the last item (Count - 1).</summary>
+        public int LastIndex => Count - 1;
+
+        /// <summary>Inserts the item at the index, in the loaded items too.</summary>
+        public void InsertNewItem(int indice, T item)
+        {
+            var original = indice < Count ? dadosOriginais.IndexOf(this[indice]) : dadosOriginais.Count;
+            dadosOriginais.Insert(original < 0 ? dadosOriginais.Count : original, item);
+            Insert(indice, item);
+        }
+
+        /// <summary>As Search, but the last fixos loaded items (totals rows) are always kept, at the end.</summary>
+        public void Search(string texto, int fixos)
+        {
+            var finais = dadosOriginais.Skip(dadosOriginais.Count - fixos).ToList();
+            var propriedades = TypeDescriptor.GetProperties(typeof(T)).Cast<PropertyDescriptor>().ToList();
+            var encontrados = dadosOriginais.Take(dadosOriginais.Count - fixos).Where(i => string.IsNullOrWhiteSpace(texto) || propriedades.Any(p =>
+                p.GetValue(i)?.ToString().IndexOf(texto.Trim(), System.StringComparison.OrdinalIgnoreCase) >= 0)).ToList();
+            var avisar = RaiseListChangedEvents;
+            RaiseListChangedEvents = false;
+            ClearItems();
+            foreach (var item in encontrados.Concat(finais))
+                Add(item);
+            RaiseListChangedEvents = avisar;
+            if (avisar)
+                ResetBindings();
+        }
+
         public void AddRange(IEnumerable<T> itens)
         {
             RaiseListChangedEvents = false;

@@ -2,6 +2,7 @@
 // confirmations and cursors that the view models call.
 using System;
 using System.Collections.Generic;
+using DataTransfer.DTO;
 using Domain.selectable;
 
 namespace IxsaVan.generico
@@ -18,6 +19,13 @@ namespace IxsaVan.generico
         SelectableItem SelecionaItem(string titulo, IEnumerable<SelectableItem> itens);
         SelectableItem SelecionaItem(string titulo, string subtitulo, IEnumerable<SelectableItem> itens, bool permiteNulo, bool mostraCodigo);
         DateTime? AjustaDataDeVencimento(DateTime data);
+        bool EditaPeriodo(PeriodoDTO periodo);
+        EmpresaDTO SelecionaEmpresa();
+        ClienteFornecedorDTO SelecionaClienteFornecedor(IEnumerable<ClienteFornecedorDTO> clientesFornecedores);
+        List<int> SelecionaClientesFornecedores(IEnumerable<ClienteFornecedorDTO> clientesFornecedores, List<int> selecionados);
+        bool EditaClassificacaoContabil(string titulo, bool permiteRateio, ClassificacaoContabilDTO classificacao);
+        void ApresentaHistoricoDeTransacoes(string tabela, int id, string identificadorExtra);
+        void ConsultaDocumentosVinculados(string descricao, string tipoDeVinculo, int idVinculo);
         List<int> SelecionaMultiplosItens(string titulo, IEnumerable<SelectableItem> itens, List<int> selecionados, bool exigeSelecao);
     }
 }

@@ -11,7 +11,7 @@ namespace IxsaVan.viewModel
 {
     public abstract class VmBase : INotifyPropertyChanged, INotifyDataErrorInfo
     {
-        private readonly Dictionary<string, List<string>> errors = new Dictionary<string, List<string>>();
+        protected readonly Dictionary<string, List<string>> errors = new Dictionary<string, List<string>>();
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -27,7 +27,16 @@ namespace IxsaVan.viewModel
 
         public void OnPropertyChanged(string propertyName) => notify(propertyName);
 
+        public void OnPropertyChanged<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
+
+        public void Notify(string propertyName) => notify(propertyName);
+
+        /// <summary>Tells the bindings that every property changed.</summary>
+        public void NotifyAll() => notify(string.Empty);
+
         public void notifyProperty<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
+
+        public void Notifica<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
 
         protected static string nomeDe(Expression body)
         {

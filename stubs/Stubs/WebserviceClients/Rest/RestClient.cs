@@ -19,10 +19,17 @@ namespace WebserviceClients.Rest
     public static class RestClient
     {
         private static readonly Dictionary<string, MethodInfo> rotas =
-            typeof(RestClient).Assembly.GetTypes()
+            tipos().Where(t => t.Namespace == typeof(RestClient).Namespace)
                 .SelectMany(t => t.GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
                 .Where(m => m.GetCustomAttribute<RotaAttribute>() != null)
                 .ToDictionary(m => m.GetCustomAttribute<RotaAttribute>().Rota, StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>The assembly's types that load (under Mono the WPF stand-ins do not); routes are looked for in this namespace only.</summary>
+        private static IEnumerable<Type> tipos()
+        {
+            try { return typeof(RestClient).Assembly.GetTypes(); }
+            catch (ReflectionTypeLoadException ex) { return ex.Types.Where(t => t != null); }
+        }
 
         private static object chama(string rota, object[] argumentos)
         {

@@ -1,12 +1,33 @@
 // Stand-in for the ERP server's REST routes of contas a pagar, answered by ErpServer.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using DataTransfer.DTO;
 using Domain.entity;
+using WebserviceClients.Services;
 
 namespace WebserviceClients.Rest
 {
     public static class RotasPagar
     {
+        /// <summary>The payables that pass the filter, as list rows.</summary>
+        [Rota("FinanceiroAPI/ContasAPagar/Lista")]
+        public static ContasAPagarDTO Lista(FiltroContasAPagarDTO filtro)
+        {
+            var contas = ErpServer.Lista<ContaAPagar>().Where(c =>
+                ((filtro.IsConsiderarPrevisoes && c.IsPrevisao) || (filtro.IsConsiderarTitulos && c.IsTitulo))
+                && ((filtro.IsConsiderarComSaldoAPagar && c.Valor - c.ValorPago > 0) || (filtro.IsConsiderarQuitados && c.Valor - c.ValorPago <= 0))
+                && (!filtro.IdsEmpresas.Any() || filtro.IdsEmpresas.Contains(c.IdEmpresa))
+                && (!filtro.IdsFornecedores.Any() || filtro.IdsFornecedores.Contains(c.IdFornecedor))
+                && (!filtro.IdsUnidadesDeNegocio.Any() || (c.IdUnidadeDeNegocio.HasValue && filtro.IdsUnidadesDeNegocio.Contains(c.IdUnidadeDeNegocio.Value)))
+                && (!filtro.FormasDeCobranca.Any() || filtro.FormasDeCobranca.Contains(c.FormaDeCobranca))
+                && filtro.PeriodoDeEmissao.Contem(c.DataEmissao)
+                && filtro.PeriodoDeVencimento.Contem(c.DataVencimento)
+                && filtro.PeriodoDeFluxo.Contem(c.DataFluxoDeCaixa)
+                && filtro.PeriodoDePagamento.Contem(c.DataDoUltimoPagamento));
+            return new ContasAPagarDTO { Itens = contas.Select(Financeiro.ItemDe).ToList() };
+        }
+
         /// <summary>Sets the due date (and cash-flow date) of the payables.</summary>
         [Rota("FinanceiroAPI/ContasAPagar/AlteraVencimento")]
         public static void AlteraVencimento(AlteracaoDeVencimentoDeContasAPagarDTO alteracao)
@@ -19,5 +40,85 @@ namespace WebserviceClients.Rest
                 ErpServer.Salva(conta);
             }
         }
+
+        /// <summary>The origins (table OrigemDeContaAPagarDTO) of the payables.</summary>
+        [Rota("FinanceiroAPI/ContasAPagar/ListaOrigens")]
+        public static List<OrigemDeContaAPagarDTO> ListaOrigens(int[] ids) =>
+            ErpServer.Lista<OrigemDeContaAPagarDTO>(o => ids.Contains(o.IdContaAPagar));
+
+        /// <summary>The debit lines of the payables (their rural property).</summary>
+        [Rota("FinanceiroAPI/ContasAPagar/ListaDebitos")]
+        public static List<DebitoDeContaAPagarDTO> ListaDebitos(List<int> ids) =>
+            ErpServer.Lista<DebitoDeContaAPagarDTO>(d => ids.Contains(d.IdContaAPagar));
+
+        /// <summary>
+        /// The company's advance account with the supplier, and the supplier's advance balances
+        /// (table ContaDeAdiantamentoDTO) that can settle payables.
+        /// </summary>
+        [Rota("FinanceiroAPI/AdiantamentosAFornecedoresParaBaixa")]
+        public static AdiantamentosAFornecedoresParaBaixaDTO AdiantamentosAFornecedoresParaBaixa(int idEmpresa, int idFornecedor)
+        {
+            var contas = ErpServer.Lista<ContaDeAdiantamentoDTO>(c => c.IdFornecedor == idFornecedor);
+            var propria = contas.FirstOrDefault(c => c.IdEmpresa == idEmpresa);
+            if (propria == null)
+                return null;
+            var fornecedor = ErpServer.Consulta<ClienteFornecedorDTO>(idFornecedor);
+            return new AdiantamentosAFornecedoresParaBaixaDTO
+            {
+                IdEmpresa = idEmpresa,
+                IdFornecedor = idFornecedor,
+                IdContaDeAdiantamento = propria.Id,
+                IdContaContabil = propria.IdContaContabil,
+                Saldos = contas.Where(c => c.Saldo > 0).Select(c =>
+                {
+                    var empresa = ErpServer.Consulta<EmpresaDTO>(c.IdEmpresa);
+                    return new AdiantamentosAFornecedoresParaBaixaDTO.SaldoDTO
+                    {
+                        IdContaDeAdiantamento = c.Id,
+                        Valor = c.Saldo,
+                        Empresa = new AdiantamentosAFornecedoresParaBaixaDTO.Pessoa { Id = c.IdEmpresa, NomeFantasia = empresa?.NomeFantasia ?? empresa?.Nome, Cnpj = empresa?.CnpjCpf },
+                        Fornecedor = new AdiantamentosAFornecedoresParaBaixaDTO.Pessoa { Id = idFornecedor, NomeFantasia = fornecedor?.NomeFantasia ?? fornecedor?.Nome, Cnpj = fornecedor?.Cnpj, Cpf = fornecedor?.Cpf },
+                    };
+                }).ToList(),
+            };
+        }
+
+        /// <summary>
+        /// Settles the payables with the advance account of origin: each payable's paid amounts
+        /// grow by its settlement and the account's balance falls by the total.
+        /// </summary>
+        [Rota("FinanceiroAPI/ContasAPagar/Compensa")]
+        public static ContasAPagarDTO Compensa(CompensacaoDeContasAPagarDTO compensacao)
+        {
+            var conta = ErpServer.Consulta<ContaDeAdiantamentoDTO>(compensacao.IdContaDeAdiantamentoDeOrigem) ?? throw new Exception("Adiantamento não encontrado!");
+            var total = compensacao.Baixas.Sum(b => b.ValorDaBaixa);
+            if (conta.Saldo < total)
+                throw new Exception("Valor insuficiente de adiantamentos!");
+            var atualizadas = new ContasAPagarDTO();
+            foreach (var baixa in compensacao.Baixas)
+            {
+                var titulo = ErpServer.Consulta<ContaAPagar>(baixa.IdContaAPagar) ?? throw new Exception($"Conta a pagar {baixa.IdContaAPagar} não encontrada!");
+                titulo.ValorPago += baixa.ValorDaBaixa;
+                titulo.ValorPrincipalPago += baixa.ValorPrincipal;
+                titulo.ValorDaMultaPaga += baixa.ValorDaMulta;
+                titulo.ValorDeOutrosAcrescimosPagos += baixa.ValorDeOutrosAcrescimos;
+                titulo.ValorDaVariacaoCambialPaga += baixa.ValorDaVariacaoCambial;
+                titulo.DataDoUltimoPagamento = compensacao.DataDaBaixa;
+                titulo.SaldoAPagar = titulo.Valor - titulo.ValorPago;
+                ErpServer.Salva(titulo);
+                atualizadas.Itens.Add(Financeiro.ItemDe(titulo));
+            }
+            conta.Saldo -= total;
+            ErpServer.Salva(conta);
+            return atualizadas;
+        }
+
+        /// <summary>The company's e-mail template of the kind, or null.</summary>
+        [Rota("AdministracaoAPI/ModelosDeEmail/Modelo")]
+        public static ModeloDeEmailDTO ModeloDeEmail(string tipo, int idEmpresa) =>
+            ErpServer.Lista<ModeloDeEmailDTO>(m => m.Tipo == tipo && m.IdEmpresa == idEmpresa).FirstOrDefault();
+
+        [Rota("AdministracaoAPI/ModelosDeEmail/Salva")]
+        public static int SalvaModeloDeEmail(ModeloDeEmailDTO modelo) => ErpServer.Salva(modelo);
     }
 }

@@ -1,9 +1,12 @@
-// Stand-in for the ERP server's finance services (receipts, exchange fixing of payables),
-// answered by ErpServer.
+// Stand-in for the ERP server's finance services used by the payables screens (receipts,
+// exchange fixing, currency values, financing contracts, cheques to issue), answered by
+// ErpServer.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using DataTransfer.DTO;
+using DataTransfer.Proxy;
+using Domain.entity;
 
 namespace WebserviceClients.Services
 {
@@ -17,6 +20,47 @@ namespace WebserviceClients.Services
                 throw new Exception("Recibo não encontrado!");
         }
 
+        /// <summary>The record's receipt, or null when none was generated.</summary>
+        public static ReciboDTO ConsultaRecibo(string sessionId, string origem, int idOrigem) =>
+            ErpServer.Lista<ReciboDTO>(r => r.Origem == origem && r.IdOrigem == idOrigem).FirstOrDefault();
+
+        /// <summary>
+        /// Generates (and stores) the payable's receipt from the template: the variables
+        /// [FORNECEDOR], [CNPJ_CPF], [EMPRESA], [VALOR], [DOCUMENTO], [VENCIMENTO] and [DATA] are
+        /// replaced by the payable's data.
+        /// </summary>
+        public static ReciboDTO GeraReciboDeContaAPagar(string sessionId, int idContaAPagar, int idModelo)
+        {
+            var conta = ErpServer.Consulta<ContaAPagar>(idContaAPagar) ?? throw new Exception("Conta a pagar não encontrada!");
+            var modelo = ErpServer.Consulta<ModeloDeDocumentoDTO>(idModelo) ?? throw new Exception("Modelo não encontrado!");
+            var fornecedor = ErpServer.Consulta<ClienteFornecedorDTO>(conta.IdFornecedor);
+            var texto = (modelo.Texto ?? string.Empty)
+                .Replace("[FORNECEDOR]", conta.NomeDoFornecedor ?? string.Empty)
+                .Replace("[CNPJ_CPF]", fornecedor?.CpfCnpjFormatado ?? string.Empty)
+                .Replace("[EMPRESA]", conta.NomeDaEmpresa ?? string.Empty)
+                .Replace("[VALOR]", conta.Valor.ToString("#,##0.00"))
+                .Replace("[DOCUMENTO]", conta.NumeroDocumento ?? string.Empty)
+                .Replace("[VENCIMENTO]", conta.DataVencimento.ToString("dd/MM/yyyy"))
+                .Replace("[DATA]", DateTime.Today.ToString("dd/MM/yyyy"));
+            var recibo = new ReciboDTO { Origem = "Conta a Pagar", IdOrigem = idContaAPagar, IdModelo = idModelo, Texto = texto.StartsWith("{\\rtf") ? texto : paraRtf(texto) };
+            recibo.Id = ErpServer.Salva(ErpServer.Copia<ReciboDTO>(recibo));
+            return recibo;
+        }
+
+        /// <summary>A plain text as RTF: one paragraph a line, other than ASCII as \\u escapes.</summary>
+        private static string paraRtf(string texto)
+        {
+            var rtf = new System.Text.StringBuilder("{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 Arial;}}\\f0\\fs22 ");
+            foreach (var c in texto.Replace("\r", ""))
+            {
+                if (c == '\n') rtf.Append("\\par ");
+                else if (c == '\\' || c == '{' || c == '}') rtf.Append('\\').Append(c);
+                else if (c > 127) rtf.Append("\\u").Append((int)c).Append('?');
+                else rtf.Append(c);
+            }
+            return rtf.Append('}').ToString();
+        }
+
         /// <summary>Stores each document with its rates and recomputed amounts.</summary>
         public static void SalvaFixacaoDeCambio(string sessionId, FixacaoDeCambioDTO fixacao)
         {
@@ -26,6 +70,50 @@ namespace WebserviceClients.Services
                 copia.Calcula();
                 documento.Id = ErpServer.Salva(copia);
             }
+        }
+
+        /// <summary>The currency's last value on or before the date, or null.</summary>
+        public static ValorDeMoedaDTO ConsultaValorDeMoeda(string sessionId, int idMoeda, DateTime data) =>
+            ErpServer.Lista<ValorDeMoedaDTO>(v => v.IdMoeda == idMoeda && v.Data.Date <= data.Date).OrderBy(v => v.Data).LastOrDefault();
+
+        public static List<ContratoDeFinanciamentoProxy> ListaContratosDeFinanciamentoDaEmpresaEFornecedor(string sessionId, int idEmpresa, int idFornecedor) =>
+            ErpServer.Lista<ContratoDeFinanciamentoProxy>(c => c.IdEmpresa == idEmpresa && c.IdFornecedor == idFornecedor);
+
+        /// <summary>Stores the contract (giving its id to contrato) and links the payables to it.</summary>
+        public static void CriaContratoDeFinanciamentoEVinculaContasAPagar(string sessionId, ContratoDeFinanciamentoProxy contrato, List<int> idsContasAPagar)
+        {
+            contrato.Id = ErpServer.Salva(ErpServer.Copia<ContratoDeFinanciamentoProxy>(contrato));
+            VinculaContasAPagarAContratoDeFinanciamento(sessionId, idsContasAPagar, contrato.Id);
+        }
+
+        public static void VinculaContasAPagarAContratoDeFinanciamento(string sessionId, List<int> idsContasAPagar, int idContrato)
+        {
+            var contrato = ErpServer.Consulta<ContratoDeFinanciamentoProxy>(idContrato) ?? throw new Exception("Contrato não encontrado!");
+            foreach (var id in idsContasAPagar)
+            {
+                var conta = ErpServer.Consulta<ContaAPagar>(id) ?? throw new Exception($"Conta a pagar {id} não encontrada!");
+                conta.IdContratoDeFinanciamento = contrato.Id;
+                conta.NumeroDoContratoDeFinanciamento = contrato.NumeroDoContrato;
+                ErpServer.Salva(conta);
+            }
+        }
+
+        public static void DesvinculaContasAPagarDeContratoDeFinanciamento(string sessionId, List<int> idsContasAPagar, int idContrato)
+        {
+            foreach (var id in idsContasAPagar)
+            {
+                var conta = ErpServer.Consulta<ContaAPagar>(id);
+                if (conta == null || conta.IdContratoDeFinanciamento != idContrato) continue;
+                conta.IdContratoDeFinanciamento = null;
+                conta.NumeroDoContratoDeFinanciamento = null;
+                ErpServer.Salva(conta);
+            }
+        }
+
+        public static void CriaChequesAEmitir(string sessionId, List<ChequeAEmitirDTO> cheques)
+        {
+            foreach (var cheque in cheques)
+                cheque.Id = ErpServer.Salva(ErpServer.Copia<ChequeAEmitirDTO>(cheque));
         }
     }
 }

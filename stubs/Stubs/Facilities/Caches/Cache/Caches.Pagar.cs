@@ -10,6 +10,9 @@ namespace Facilities.Caches.Cache
 {
     public static partial class ParametroDeSistemaCache
     {
+        /// <summary>The parameter's record (Nome, Valor) or an empty one when missing.</summary>
+        public static ParametroDeSistemaDTO Consulta(string nome) => new ParametroDeSistemaDTO { Nome = nome, Valor = ValorDeParametro(nome) };
+
         public static bool IsVerticalAgricola => ValorDeParametroAsBool("VERTICAL_AGRICOLA");
         public static bool IsAvisarSobreVencimentoDeContasAPagarEmFinalDeSemana => ValorDeParametroAsBool("AVISAR_SOBRE_VENCIMENTO_DE_CONTAS_A_PAGAR_EM_FINAL_DE_SEMANA");
         public static bool IsAceitarVencimentosDeContasAPagarEmFinalDeSemana => ValorDeParametroAsBool("ACEITAR_VENCIMENTOS_DE_CONTAS_A_PAGAR_EM_FINAL_DE_SEMANA");
@@ -35,5 +38,51 @@ namespace Facilities.Caches.Cache
         public static AnoAgricolaDTO Consulta(int id) => ErpServer.Consulta<AnoAgricolaDTO>(id);
         /// <summary>The crop year whose period holds the date.</summary>
         public static AnoAgricolaDTO Consulta(DateTime data) => AnosAgricolas.FirstOrDefault(a => a.DataInicial <= data && data <= a.DataFinal);
+    }
+}
+
+namespace Facilities.Caches.Cache
+{
+    using System.Linq;
+    using DataTransfer.DTO;
+    using WebserviceClients;
+
+    /// <summary>Tags: the seed's tables "TagDTO" and "Associacao" (TagDTO.Associacao records).</summary>
+    public static class TagCache
+    {
+        public static TagDTO.Associacao ConsultaAssociacao(string campo) =>
+            ErpServer.Lista<TagDTO.Associacao>("Associacao").FirstOrDefault(a => a.Campo == campo);
+
+        public static TagDTO ConsultaTagAssociada(string campo)
+        {
+            var associacao = ConsultaAssociacao(campo);
+            return associacao == null ? null : ErpServer.Consulta<TagDTO>(associacao.IdTag);
+        }
+    }
+}
+
+namespace Facilities.Caches.Cache
+{
+    using System.Collections.Generic;
+    using System.Linq;
+    using DataTransfer.DTO;
+    using WebserviceClients;
+
+    public static partial class ContaContabilCache
+    {
+        public static ContaContabilDTO ConsultaContaPorCodigo(int codigoReduzido) => Contas.FirstOrDefault(c => c.CodigoReduzido == codigoReduzido);
+
+        /// <summary>The account of expenses to bill back (system parameter CONTA_DESPESAS_A_REEMBOLSAR, a reduced code).</summary>
+        public static ContaContabilDTO ContaDeDespesasAReembolsar => ConsultaContaPorCodigo(ParametroDeSistemaCache.ValorDeParametroAsInt("CONTA_DESPESAS_A_REEMBOLSAR"));
+    }
+
+    public static class ModeloDeDocumentoCache
+    {
+        public static List<ModeloDeDocumentoDTO> Lista(string tipo) => ErpServer.Lista<ModeloDeDocumentoDTO>(m => m.Tipo == tipo);
+    }
+
+    public static class CategoriaDeClienteFornecedorCache
+    {
+        public static List<CategoriaDeClienteFornecedorDTO> Categorias => ErpServer.Lista<CategoriaDeClienteFornecedorDTO>();
     }
 }

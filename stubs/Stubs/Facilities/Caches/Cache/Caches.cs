@@ -23,7 +23,7 @@ namespace Facilities.Caches.Cache
         public static ClienteFornecedorDTO Consulta(int? id) => id == null ? null : ErpServer.Consulta<ClienteFornecedorDTO>(id.Value);
     }
 
-    public static class ContaContabilCache
+    public static partial class ContaContabilCache
     {
         public static List<ContaContabilDTO> Contas => ErpServer.Lista<ContaContabilDTO>();
         public static ContaContabilDTO ConsultaContaPorId(int? id) => id == null ? null : ErpServer.Consulta<ContaContabilDTO>(id.Value);

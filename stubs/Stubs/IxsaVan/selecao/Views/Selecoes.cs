@@ -40,3 +40,17 @@ namespace IxsaVan.selecao.Views
         public ContaContabilDTO ContaSelecionada => RegistroSelecionado;
     }
 }
+
+namespace IxsaVan.selecao
+{
+    using System.Collections.Generic;
+    using DataTransfer.DTO;
+    using IxsaVan.selecao.Views;
+
+    /// <summary>Stand-in for the framework's selection of an open debit note of the company.</summary>
+    public class FSelecionaNotaDeDebito : SelecaoDeRegistroView<NotaDeDebitoDTO>
+    {
+        public FSelecionaNotaDeDebito(IEnumerable<NotaDeDebitoDTO> notas, int idEmpresa) : base("Seleção de nota de débito", notas) { }
+        public NotaDeDebitoDTO NotaSelecionada => RegistroSelecionado;
+    }
+}
