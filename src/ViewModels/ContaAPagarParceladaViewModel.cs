@@ -1,7 +1,7 @@
 using Constants.VO;
 using DataTransfer.DTO;
 using Domain.entity;
-using Facilities.Caches.Cache;
+using static Facilities.Caches.Cache;
 using Facilities.classes;
 using IxsaVan.viewModel;
 using PelvoVo.Interfaces;

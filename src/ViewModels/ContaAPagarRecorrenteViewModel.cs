@@ -1,6 +1,6 @@
 using Constants.VO;
 using DataTransfer.DTO;
-using Facilities.Caches.Cache;
+using static Facilities.Caches.Cache;
 using Facilities.classes;
 using IxsaVan.viewModel;
 using PelvoVo.Interfaces;

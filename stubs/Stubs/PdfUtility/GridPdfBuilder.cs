@@ -9,10 +9,12 @@ namespace PdfUtility
 {
     public class GridPdfBuilder : BasicPdfWriter
     {
-        public MemoryStream Build(DataGridView grid, string titulo, string filtros, string rodape, bool paisagem, Rectangle tamanho = null)
+        public MemoryStream Build(DataGridView grid, string titulo, string filtros, string rodape, bool paisagem) =>
+            Build(grid, titulo, filtros, rodape, paisagem, paisagem ? PageSize.A4.Rotate() : PageSize.A4);
+
+        public MemoryStream Build(DataGridView grid, string titulo, string filtros, string rodape, bool paisagem, Rectangle papel)
         {
-            tamanho = tamanho ?? PageSize.A4;
-            initDocument(paisagem ? tamanho.Rotate() : tamanho, 20, 20, 20, 10);
+            initDocument(papel, 20, 20, 20, 10);
             reportTitle = titulo;
             initPageHeader();
             initPageFooter(rodape);

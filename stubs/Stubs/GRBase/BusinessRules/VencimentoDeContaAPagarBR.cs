@@ -3,14 +3,14 @@
 // LIMITE_MIN_DIAS_VENC_CONTAS_A_PAGAR (0 or less: no limit).
 using System;
 using Domain.entity;
-using Facilities.Caches.Cache;
+using Facilities.Caches;
 
 namespace GRBase.BusinessRules
 {
     public static class VencimentoDeContaAPagarBR
     {
         public static int LimiteMinimoDeDiasDeVencimento(ContaAPagar conta) =>
-            ParametroDeSistemaCache.ValorDeParametroAsInt("LIMITE_MIN_DIAS_VENC_CONTAS_A_PAGAR");
+            Cache.ParametroDeSistemaCache.ValorDeParametroAsInt("LIMITE_MIN_DIAS_VENC_CONTAS_A_PAGAR");
 
         /// <summary>
         /// True when the payable's (new) due date is at least the minimum days ahead of today, or

@@ -53,7 +53,11 @@ namespace Infra.Type
                 ResetBindings();
         }
 
-        /// <summary>The index of the last item (Count - 1).</summary>
+        /// <summary>As Search, but a text shorter than tamanhoMinimo shows all the items.</summary>
+        public void Search(string texto, int tamanhoMinimo) =>
+            Search((texto ?? string.Empty).Trim().Length < tamanhoMinimo ? string.Empty : texto);
+
+        /// <summary>The index of the last item (-1 when empty).</summary>
         public int LastIndex => Count - 1;
 
         /// <summary>Inserts the item at the index, in the loaded items too.</summary>
@@ -62,23 +66,6 @@ namespace Infra.Type
             var original = indice < Count ? dadosOriginais.IndexOf(this[indice]) : dadosOriginais.Count;
             dadosOriginais.Insert(original < 0 ? dadosOriginais.Count : original, item);
             Insert(indice, item);
-        }
-
-        /// <summary>As Search, but the last fixos loaded items (totals rows) are always kept, at the end.</summary>
-        public void Search(string texto, int fixos)
-        {
-            var finais = dadosOriginais.Skip(dadosOriginais.Count - fixos).ToList();
-            var propriedades = TypeDescriptor.GetProperties(typeof(T)).Cast<PropertyDescriptor>().ToList();
-            var encontrados = dadosOriginais.Take(dadosOriginais.Count - fixos).Where(i => string.IsNullOrWhiteSpace(texto) || propriedades.Any(p =>
-                p.GetValue(i)?.ToString().IndexOf(texto.Trim(), System.StringComparison.OrdinalIgnoreCase) >= 0)).ToList();
-            var avisar = RaiseListChangedEvents;
-            RaiseListChangedEvents = false;
-            ClearItems();
-            foreach (var item in encontrados.Concat(finais))
-                Add(item);
-            RaiseListChangedEvents = avisar;
-            if (avisar)
-                ResetBindings();
         }
 
         public void AddRange(IEnumerable<T> itens)
@@ -133,6 +120,23 @@ namespace Infra.Type
                 Add(item);
             RaiseListChangedEvents = true;
             ResetBindings();
+        }
+    }
+
+    /// <summary>Checks the indexes of the rows chosen on a grid.</summary>
+    public static class ValidadorDeIndices
+    {
+        /// <summary>
+        /// No index, or one outside 0..ultimoIndice, throws ArgumentOutOfRangeException (callers
+        /// take it as "nothing chosen"); with apenasUm, more than one index is refused.
+        /// </summary>
+        public static void Valida(IEnumerable<int> indices, int ultimoIndice = int.MaxValue, bool apenasUm = false)
+        {
+            var lista = indices?.ToList() ?? new List<int>();
+            if (!lista.Any() || lista.Any(i => i < 0 || i > ultimoIndice))
+                throw new System.ArgumentOutOfRangeException(nameof(indices), "Nenhum registro selecionado!");
+            if (apenasUm && lista.Count > 1)
+                throw new System.Exception("Selecione apenas um registro!");
         }
     }
 }

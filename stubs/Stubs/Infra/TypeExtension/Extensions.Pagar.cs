@@ -21,20 +21,8 @@ namespace Infra.TypeExtension
         public static string TrySubstring(this string texto, int inicio, int tamanho) =>
             texto == null || inicio >= texto.Length ? string.Empty : texto.Substring(inicio, Math.Min(tamanho, texto.Length - inicio));
 
-        /// <summary>11 digits as 000.000.000-00, 14 as 00.000.000/0000-00; other texts as they are.</summary>
-        public static string FormataCnpjCpf(this string texto)
-        {
-            var d = texto.RemoveNonNumericChars();
-            if (d == null) return null;
-            if (d.Length == 11) return Convert.ToUInt64(d).ToString(@"000\.000\.000\-00");
-            if (d.Length == 14) return Convert.ToUInt64(d).ToString(@"00\.000\.000\/0000\-00");
-            return texto;
-        }
-
         public static string CapitalizeAll(this string texto) =>
             texto == null ? null : CultureInfo.GetCultureInfo("pt-BR").TextInfo.ToTitleCase(texto.ToLower());
-
-        public static string FromList(this IEnumerable<string> itens, string separador) => string.Join(separador, itens);
     }
 
     public static class StringExtension

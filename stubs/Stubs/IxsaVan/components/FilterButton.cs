@@ -1,7 +1,6 @@
-// Stand-in for the framework's filter button: the filter's description (Text) that opens its
-// editor when clicked (TextClick), and a close mark that clears it (CloseIconClick).
+// Stand-in for the framework's filter button: a link-like label that shows the filter's
+// description (Text) and a small close icon that removes the filter, each raising its own event.
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -9,33 +8,32 @@ namespace IxsaVan.components
 {
     public class FilterButton : UserControl
     {
-        private readonly Button texto = new Button { Name = "texto", AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, FlatStyle = FlatStyle.Flat, Dock = DockStyle.Fill };
-        private readonly Button fechar = new Button { Name = "fechar", Text = "x", Width = 22, FlatStyle = FlatStyle.Flat, Dock = DockStyle.Right };
-
         public delegate void TextClickHandler(object sender, EventArgs e);
         public delegate void CloseIconClickHandler(object sender, EventArgs e);
 
         public event TextClickHandler TextClick;
         public event CloseIconClickHandler CloseIconClick;
 
+        private readonly FlowLayoutPanel painel = new FlowLayoutPanel { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false, Dock = DockStyle.Fill };
+
         public FilterButton()
         {
-            Height = 24;
-            Controls.Add(texto);
-            Controls.Add(fechar);
-            texto.Click += (s, e) => TextClick?.Invoke(this, e);
-            fechar.Click += (s, e) => CloseIconClick?.Invoke(this, e);
+            Text = new LinkLabel { AutoSize = true, Margin = new Padding(3, 8, 0, 3) };
+            CloseIcon = new Label { Text = "×", AutoSize = true, Cursor = Cursors.Hand, Margin = new Padding(0, 8, 3, 3), ForeColor = Color.DimGray };
+            Text.Click += (s, e) => TextClick?.Invoke(this, e);
+            CloseIcon.Click += (s, e) => CloseIconClick?.Invoke(this, e);
+            painel.Controls.Add(Text);
+            painel.Controls.Add(CloseIcon);
+            Controls.Add(painel);
+            AutoSize = true;
+            AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            BorderStyle = BorderStyle.FixedSingle;
         }
 
-        [Browsable(true)]
-        [EditorBrowsable(EditorBrowsableState.Always)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
-        [Bindable(true)]
-        public override string Text
-        {
-            get => texto.Text;
-            set { texto.Text = value; Width = TextRenderer.MeasureText(value ?? string.Empty, texto.Font).Width + fechar.Width + 20; OnTextChanged(EventArgs.Empty); }
-        }
+        /// <summary>The label that shows the filter's description (bind its Text).</summary>
+        public new Label Text { get; }
+
+        public Label CloseIcon { get; }
 
         public void PerformTextClick() => TextClick?.Invoke(this, EventArgs.Empty);
 

@@ -8,17 +8,20 @@ using System.Linq;
 using System.Windows.Forms;
 using DataTransfer.DTO;
 using Domain.selectable;
-using Facilities.Caches.Cache;
+using Facilities.Caches;
 using IxsaVan.generico.Views;
 using WebserviceClients;
 
 namespace IxsaVan.generico
 {
-    public partial class GenericForm : INotifyPropertyChanged
+    public partial class GenericForm
     {
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        protected void NotifyPropertyChanged(string propriedade) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propriedade));
+        /// <summary>Bindings that a screen adds when it is shown are joined too (see LigaBindings).</summary>
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            LigaBindings(this);
+        }
 
         /// <summary>Removes the control's binding of the property, when there is one.</summary>
         protected void removeDataBinding(Control controle, string propriedade)
@@ -39,16 +42,25 @@ namespace IxsaVan.generico
             }
         }
 
-        /// <summary>Asks for the period's ends (each one counted when checked).</summary>
-        public bool EditaPeriodo(PeriodoDTO periodo)
+        /// <summary>
+        /// A due date on a weekend: Yes moves it to the next Monday, No keeps it, Cancel gives null.
+        /// </summary>
+        public DateTime? AjustaDataDeVencimento(DateTime data)
         {
-            using (var form = new EdicaoDePeriodoView(periodo))
-                return form.ShowDialog(this) == DialogResult.OK;
+            if (data.DayOfWeek != DayOfWeek.Saturday && data.DayOfWeek != DayOfWeek.Sunday)
+                return data;
+            var proxima = data.AddDays(data.DayOfWeek == DayOfWeek.Saturday ? 2 : 1);
+            switch (MessageBox.Show(this, $"O vencimento {data:dd/MM/yyyy} cai em um final de semana. Ajustar para {proxima:dd/MM/yyyy}?", Text, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question))
+            {
+                case DialogResult.Yes: return proxima;
+                case DialogResult.No: return data;
+                default: return null;
+            }
         }
 
         public EmpresaDTO SelecionaEmpresa()
         {
-            var itens = EmpresaCache.EmpresasAtivas.Select(e => new SelectableItem(false, e.Id, e.Nome, e));
+            var itens = Cache.EmpresaCache.EmpresasAtivas.Select(e => new SelectableItem(false, e.Id, e.Nome, e));
             return SelecionaItem("Selecione a empresa", itens)?.Item as EmpresaDTO;
         }
 
@@ -75,15 +87,6 @@ namespace IxsaVan.generico
             }
         }
 
-        /// <summary>The log of the record's transactions (table "HistoricoDeTransacao").</summary>
-        public void ApresentaHistoricoDeTransacoes(string tabela, int id, string identificadorExtra)
-        {
-            var linhas = ErpServer.Lista<Newtonsoft.Json.Linq.JObject>("HistoricoDeTransacao")
-                .Where(h => (string)h["Tabela"] == tabela && (int?)h["IdRegistro"] == id)
-                .Select(h => $"{(DateTime?)h["Data"]:dd/MM/yyyy HH:mm} {(string)h["Usuario"]}: {(string)h["Descricao"]}").ToList();
-            showInfo(identificadorExtra + Environment.NewLine + (linhas.Any() ? string.Join(Environment.NewLine, linhas) : "Nenhuma transação registrada."));
-        }
-
         /// <summary>The documents attached to the record (table "DocumentoVinculado").</summary>
         public void ConsultaDocumentosVinculados(string descricao, string tipoDeVinculo, int idVinculo)
         {
@@ -91,33 +94,6 @@ namespace IxsaVan.generico
                 .Where(d => (string)d["TipoDeVinculo"] == tipoDeVinculo && (int?)d["IdVinculo"] == idVinculo)
                 .Select(d => (string)d["Nome"]).ToList();
             showInfo(descricao + Environment.NewLine + (nomes.Any() ? string.Join(Environment.NewLine, nomes) : "Nenhum documento anexado."));
-        }
-    }
-
-    /// <summary>The period dialog: two checked dates.</summary>
-    public class EdicaoDePeriodoView : Form
-    {
-        public EdicaoDePeriodoView(PeriodoDTO periodo)
-        {
-            Text = "Período";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new System.Drawing.Size(300, 110);
-            var inicial = new DateTimePicker { Name = "dtInicial", Format = DateTimePickerFormat.Short, ShowCheckBox = true, Left = 80, Top = 10, Width = 130, Value = periodo.DataInicial, Checked = periodo.ConsiderarDataInicial };
-            var final = new DateTimePicker { Name = "dtFinal", Format = DateTimePickerFormat.Short, ShowCheckBox = true, Left = 80, Top = 40, Width = 130, Value = periodo.DataFinal, Checked = periodo.ConsiderarDataFinal };
-            var ok = new Button { Name = "btOk", Text = "OK", Left = 130, Top = 75, DialogResult = DialogResult.OK };
-            var cancelar = new Button { Name = "btCancelar", Text = "Cancelar", Left = 210, Top = 75, DialogResult = DialogResult.Cancel };
-            Controls.AddRange(new Control[] { new Label { Text = "De:", Left = 10, Top = 14, AutoSize = true }, inicial, new Label { Text = "Até:", Left = 10, Top = 44, AutoSize = true }, final, ok, cancelar });
-            AcceptButton = ok;
-            CancelButton = cancelar;
-            FormClosing += (s, e) =>
-            {
-                if (DialogResult != DialogResult.OK) return;
-                periodo.ConsiderarDataInicial = inicial.Checked;
-                periodo.DataInicial = inicial.Value.Date;
-                periodo.ConsiderarDataFinal = final.Checked;
-                periodo.DataFinal = final.Value.Date;
-            };
         }
     }
 }

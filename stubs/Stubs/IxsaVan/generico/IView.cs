@@ -19,13 +19,19 @@ namespace IxsaVan.generico
         SelectableItem SelecionaItem(string titulo, IEnumerable<SelectableItem> itens);
         SelectableItem SelecionaItem(string titulo, string subtitulo, IEnumerable<SelectableItem> itens, bool permiteNulo, bool mostraCodigo);
         DateTime? AjustaDataDeVencimento(DateTime data);
-        bool EditaPeriodo(PeriodoDTO periodo);
         EmpresaDTO SelecionaEmpresa();
         ClienteFornecedorDTO SelecionaClienteFornecedor(IEnumerable<ClienteFornecedorDTO> clientesFornecedores);
         List<int> SelecionaClientesFornecedores(IEnumerable<ClienteFornecedorDTO> clientesFornecedores, List<int> selecionados);
         bool EditaClassificacaoContabil(string titulo, bool permiteRateio, ClassificacaoContabilDTO classificacao);
-        void ApresentaHistoricoDeTransacoes(string tabela, int id, string identificadorExtra);
         void ConsultaDocumentosVinculados(string descricao, string tipoDeVinculo, int idVinculo);
         List<int> SelecionaMultiplosItens(string titulo, IEnumerable<SelectableItem> itens, List<int> selecionados, bool exigeSelecao);
+        bool EditaPeriodo(DataTransfer.DTO.BasicPeriodoDTO periodo);
+        bool EditaPeriodo(DataTransfer.DTO.BasicPeriodoDTO periodo, int maximoDeDias);
+        List<DataTransfer.DTO.EmpresaDTO> SelecionaEmpresas(List<DataTransfer.DTO.EmpresaDTO> empresas, List<int> idsSelecionados);
+        List<int> SelecionaClientesFornecedores(List<DataTransfer.DTO.ClienteFornecedorDTO> clientesFornecedores, List<int> idsSelecionados);
+        List<int> SelecionaContasContabeis(List<DataTransfer.DTO.ContaContabilDTO> contas, List<int> idsSelecionados);
+        bool ApresentaLancamentoContabil(DataTransfer.DTO.LancamentoContabilDTO lancamento);
+        void ApresentaHistoricoDeTransacoes(string tabela, int id, string caption);
+        void AtribuiPermissoes();
     }
 }

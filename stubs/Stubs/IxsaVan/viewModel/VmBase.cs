@@ -37,6 +37,12 @@ namespace IxsaVan.viewModel
         public void notifyProperty<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
 
         public void Notifica<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
+        /// <summary>Notifies each of the named properties.</summary>
+        public void Changed(params Expression<Func<object>>[] propriedades)
+        {
+            foreach (var propriedade in propriedades)
+                notify(nomeDe(propriedade.Body));
+        }
 
         protected static string nomeDe(Expression body)
         {
