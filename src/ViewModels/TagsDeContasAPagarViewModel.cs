@@ -72,7 +72,7 @@ namespace PelvoVo.ViewModels
             {
                 // Comparing against the shown value means a blank box over mixed values ignores a
                 // blank entry instead of clearing every bill.
-                if (ValorDaTag1.Equals(value))
+                if (string.Equals(ValorDaTag1, value))
                 {
                     return;
                 }
@@ -101,7 +101,7 @@ namespace PelvoVo.ViewModels
             }
             set
             {
-                if (ValorDaTag2.Equals(value))
+                if (string.Equals(ValorDaTag2, value))
                 {
                     return;
                 }

@@ -32,16 +32,16 @@ namespace PelvoVo.Views
 
         public override void AtribuiDataBindings()
         {
-            filtroDeTipos.DataBindings.Add("Text", viewModel, nameof(viewModel.Tipos));
-            filtroDeSituacoes.DataBindings.Add("Text", viewModel, nameof(viewModel.Situacoes));
-            filtroDeEmpresas.DataBindings.Add("Text", viewModel, nameof(viewModel.NomesDasEmpresas));
-            filtroDeFornecedores.DataBindings.Add("Text", viewModel, nameof(viewModel.NomesDosFornecedores));
-            filtroDeUnidadesDeNegocio.DataBindings.Add("Text", viewModel, nameof(viewModel.NomesDasUnidadesDeNegocio));
-            filtroDePeriodoDeEmissao.DataBindings.Add("Text", viewModel, nameof(viewModel.PeriodoDeEmissao));
-            filtroDePeriodoDeVencimento.DataBindings.Add("Text", viewModel, nameof(viewModel.PeriodoDeVencimento));
-            filtroDePeriodoDeFluxo.DataBindings.Add("Text", viewModel, nameof(viewModel.PeriodoDeFluxo));
-            filtroDePeriodoDePagamento.DataBindings.Add("Text", viewModel, nameof(viewModel.PeriodoDePagamento));
-            filtroDeFormasDeCobranca.DataBindings.Add("Text", viewModel, nameof(viewModel.FormasDeCobranca));
+            filtroDeTipos.Text.DataBindings.Add("Text", viewModel, nameof(viewModel.Tipos));
+            filtroDeSituacoes.Text.DataBindings.Add("Text", viewModel, nameof(viewModel.Situacoes));
+            filtroDeEmpresas.Text.DataBindings.Add("Text", viewModel, nameof(viewModel.NomesDasEmpresas));
+            filtroDeFornecedores.Text.DataBindings.Add("Text", viewModel, nameof(viewModel.NomesDosFornecedores));
+            filtroDeUnidadesDeNegocio.Text.DataBindings.Add("Text", viewModel, nameof(viewModel.NomesDasUnidadesDeNegocio));
+            filtroDePeriodoDeEmissao.Text.DataBindings.Add("Text", viewModel, nameof(viewModel.PeriodoDeEmissao));
+            filtroDePeriodoDeVencimento.Text.DataBindings.Add("Text", viewModel, nameof(viewModel.PeriodoDeVencimento));
+            filtroDePeriodoDeFluxo.Text.DataBindings.Add("Text", viewModel, nameof(viewModel.PeriodoDeFluxo));
+            filtroDePeriodoDePagamento.Text.DataBindings.Add("Text", viewModel, nameof(viewModel.PeriodoDePagamento));
+            filtroDeFormasDeCobranca.Text.DataBindings.Add("Text", viewModel, nameof(viewModel.FormasDeCobranca));
             panelBotoesDoFiltro.DataBindings.Add("Visible", viewModel, nameof(viewModel.IsBotoesDoFiltroVisiveis));
             toolBar.DataBindings.Add("Enabled", viewModel, nameof(viewModel.IsToolbarHabilitada));
             grid.DataBindings.Add("Enabled", viewModel, nameof(viewModel.IsGridHabilitado));

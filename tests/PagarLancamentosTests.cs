@@ -1,0 +1,536 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataTransfer.DTO;
+using Domain.entity;
+using PelvoVo.Views;
+using WebserviceClients;
+using Xunit;
+
+namespace PelvoVo.Tests
+{
+    /// <summary>The jobs of "pagar, lançamentos", from the main window's ContasAPagarView.</summary>
+    public class PagarLancamentosTests
+    {
+        // The seed lists four payables with a balance (1000 + 2500 + 800 + 3000).
+        private static ContasAPagarView abre()
+        {
+            var main = new MainWindow();
+            main.Show();
+            var item = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "Contas a pagar")
+                .DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Contas a pagar");
+            item.PerformClick();
+            var tela = main.MdiChildren.OfType<ContasAPagarView>().Single();
+            Ui.Pump();
+            return tela;
+        }
+
+        private static T campo<T>(object objeto, string nome) =>
+            (T)objeto.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(objeto);
+
+        private static DataGridView grid(Form tela) => campo<DataGridView>(tela, "grid");
+
+        private static void seleciona(Form tela, params int[] linhas)
+        {
+            var g = grid(tela);
+            g.ClearSelection();
+            g.CurrentCell = g.Rows[linhas[0]].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            foreach (var linha in linhas)
+                g.Rows[linha].Selected = true;
+        }
+
+        private static List<string> clica(Form tela, string item, params Action<Form>[] respostas) =>
+            Ui.Answering(() => campo<ToolStripItem>(tela, item).PerformClick(), respostas);
+
+        private static int linhaDoDocumento(Form tela, string documento) =>
+            grid(tela).Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["NumeroDocumento"].Value == documento).Index;
+
+        private static object valor(Form tela, int linha, string coluna) => grid(tela).Rows[linha].Cells[coluna].Value;
+
+        /// <summary>Fills the dialog and confirms it; a dialog left open (refused) is then cancelled.</summary>
+        private static Action<Form> ok(Action<Form> preenche) => f =>
+        {
+            preenche(f);
+            Ui.Pump();
+            if (!f.IsDisposed && f.Visible && f.DialogResult == DialogResult.None)
+                f.DialogResult = DialogResult.Cancel;
+        };
+
+        /// <summary>The messages that the answered message boxes showed (Mono keeps the text off its controls).</summary>
+        private static readonly List<string> mensagens = new List<string>();
+
+        /// <summary>Closes a message box with the result, keeping its text in mensagens.</summary>
+        private static Action<Form> responde(DialogResult resultado) => f =>
+        {
+            mensagens.Add(f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as string ?? f.Text);
+            f.DialogResult = resultado;
+        };
+
+        /// <summary>Chooses the first item shown in a selection dialog, as a click on it and OK.</summary>
+        private static void escolhePrimeiro(IxsaVan.selecao.Views.SelecaoView selecao)
+        {
+            selecao.Controls.OfType<ListBox>().First().SelectedIndex = 0;
+            selecao.Confirma();
+        }
+
+        private static T controle<T>(Form f, string nome) where T : Control => Ui.Find<T>(f, nome);
+
+        /// <summary>A bank slip's bar code (44 digits) with its check digit, due date and amount.</summary>
+        private static string codigoDeBarras(DateTime vencimento, decimal valor)
+        {
+            var fator = 1000 + (vencimento - new DateTime(2025, 2, 22)).Days;
+            var semDv = "0019" + fator.ToString("0000") + ((long)(valor * 100)).ToString("0000000000") + new string('1', 25);
+            var dv = new Infra.Service.CalculadorDeDigitoVerificador().CalculaDVModulo11(semDv);
+            return semDv.Substring(0, 4) + dv + semDv.Substring(4);
+        }
+
+        [Fact]
+        public void ListsTheOpenPayablesWithATotalsRow()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                Assert.Equal(5, grid(tela).RowCount);
+                Assert.Equal(7300m, valor(tela, 4, "Valor"));
+                Assert.Equal("Titulo", valor(tela, 0, "Tipo"));
+            });
+        }
+
+        [Fact]
+        public void SearchBoxKeepsTheMatchingRowsAndTheTotals()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                controle<TextBox>(tela, "tbLocalizar").Text = "Horizonte";
+                Ui.Pump(1200);
+                Assert.Equal(1, grid(tela).RowCount);
+                Assert.Equal(800m, valor(tela, 0, "Valor"));
+            });
+        }
+
+        [Fact]
+        public void FilterOfPaidTitlesListsThemAfterApplying()
+        {
+            Ui.Run(() =>
+            {
+                var paga = ErpServer.Consulta<ContaAPagar>(3);
+                paga.ValorPago = paga.Valor;
+                ErpServer.Salva(paga);
+                var tela = abre();
+                Assert.Equal(4, grid(tela).RowCount);
+                var situacoes = campo<ContextMenuStrip>(tela, "mnSituacoes");
+                campo<IxsaVan.components.FilterButton>(tela, "filtroDeSituacoes").PerformTextClick();
+                typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(situacoes, new object[] { new ToolStripItemClickedEventArgs(situacoes.Items["mnQuitados"]) });
+                situacoes.Close();
+                Assert.True(campo<Control>(tela, "panelBotoesDoFiltro").Visible);
+                Assert.False(grid(tela).Enabled);
+                mensagens.Clear();
+                Ui.Answering(() => campo<Button>(tela, "btAplicarFiltro").PerformClick(), responde(DialogResult.Yes));
+                Assert.Contains(mensagens, m => m.Contains("muito lento"));
+                Assert.Equal(5, grid(tela).RowCount);
+                Assert.True(grid(tela).Enabled);
+            });
+        }
+
+        [Fact]
+        public void RefreshReadsWhatTheServerHoldsNow()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                var conta = ErpServer.Consulta<ContaAPagar>(3);
+                conta.Valor = 900m;
+                ErpServer.Salva(conta);
+                campo<ToolStripItem>(tela, "btAtualizar").PerformClick();
+                Ui.Pump();
+                Assert.Equal(7400m, valor(tela, grid(tela).RowCount - 1, "Valor"));
+            });
+        }
+
+        [Fact]
+        public void IncludesAPayableThroughItsForm()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                mensagens.Clear();
+                clica(tela, "mnIncluirContaAPagar", ok(f =>
+                {
+                    Assert.IsType<FEditaContaAPagar>(f);
+                    controle<ComboBox>(f, "cbSacados").SelectedIndex = 0;
+                    var fornecedor = controle<TextBox>(f, "tbIdFornecedor");
+                    fornecedor.Text = "3";
+                    fornecedor.DataBindings[0].WriteValue();
+                    controle<RadioButton>(f, "rbTitulo").Checked = true;
+                    controle<TextBox>(f, "tbNumeroDocumento").Text = "NF 2000";
+                    controle<ComboBox>(f, "cbFormaDeCobranca").SelectedItem = "Boleto";
+                    var principal = controle<TextBox>(f, "tbValorPrincipal");
+                    principal.Text = "150";
+                    f.ValidateChildren();
+                    controle<Button>(f, "btSalvar").PerformClick();
+                }), responde(DialogResult.OK));
+                Assert.True(ErpServer.Lista<ContaAPagar>().Any(c => c.NumeroDocumento == "NF 2000"), string.Join(" | ", mensagens));
+                var nova = ErpServer.Lista<ContaAPagar>().Single(c => c.NumeroDocumento == "NF 2000");
+                Assert.Equal(3, nova.IdFornecedor);
+                Assert.Equal(150m, nova.Valor);
+                Assert.Equal(6, grid(tela).RowCount);
+                Assert.Equal(7450m, valor(tela, 5, "Valor"));
+            });
+        }
+
+        [Fact]
+        public void IncludingWithoutSupplierIsRefusedAndNothingIsSaved()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                mensagens.Clear();
+                clica(tela, "mnIncluirContaAPagar", ok(f => controle<Button>(f, "btSalvar").PerformClick()), responde(DialogResult.OK));
+                Assert.Contains(mensagens, d => d.Contains("Selecione o fornecedor!"));
+                Assert.Equal(5, ErpServer.Lista<ContaAPagar>().Count);
+            });
+        }
+
+        [Fact]
+        public void IncludesARecurringPayableOnePerMonth()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                mensagens.Clear();
+                clica(tela, "mnIncluirContaAPagarRecorrente", ok(f =>
+                {
+                    Assert.IsType<FEditaContaAPagarRecorrente>(f);
+                    controle<ComboBox>(f, "cbSacados").SelectedIndex = 0;
+                    var fornecedor = controle<TextBox>(f, "tbIdFornecedor");
+                    fornecedor.Text = "3";
+                    fornecedor.DataBindings[0].WriteValue();
+                    controle<TextBox>(f, "tbNumeroDocumento").Text = "ALUGUEL";
+                    var principal = controle<TextBox>(f, "tbValorPrincipal");
+                    principal.Text = "700";
+                    principal.DataBindings[0].WriteValue();
+                    controle<TextBox>(f, "tbRecorrencia").Text = "3";
+                    controle<Button>(f, "btSalvar").PerformClick();
+                }), responde(DialogResult.OK));
+                Assert.True(ErpServer.Lista<ContaAPagar>().Any(c => c.NumeroDocumento == "ALUGUEL"), string.Join(" | ", mensagens));
+                var criadas = ErpServer.Lista<ContaAPagar>().Where(c => c.NumeroDocumento == "ALUGUEL").OrderBy(c => c.DataVencimento).ToList();
+                Assert.Equal(3, criadas.Count);
+                Assert.Equal(criadas[0].DataVencimento.AddMonths(2), criadas[2].DataVencimento);
+                Assert.Equal(8, grid(tela).RowCount);
+            });
+        }
+
+        [Fact]
+        public void DeletesTheSelectedPayableAfterConfirmation()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                seleciona(tela, linhaDoDocumento(tela, "NF 77"));
+                clica(tela, "mnExcluir", responde(DialogResult.Yes));
+                Assert.Null(ErpServer.Consulta<ContaAPagar>(3));
+                Assert.Equal(4, grid(tela).RowCount);
+            });
+        }
+
+        [Fact]
+        public void ChangesTheDueDateOfTheSelectedPayables()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                seleciona(tela, linhaDoDocumento(tela, "NF 77"));
+                clica(tela, "mnAlterarVencimento", ok(f =>
+                {
+                    controle<TextBox>(f, "tbDataVencimento").Text = "15/01/2027";
+                    controle<Button>(f, "btOk").PerformClick();
+                }));
+                Assert.Equal(new DateTime(2027, 1, 15), ErpServer.Consulta<ContaAPagar>(3).DataVencimento);
+                Assert.Equal(new DateTime(2027, 1, 15), valor(tela, linhaDoDocumento(tela, "NF 77"), "DataVencimento"));
+            });
+        }
+
+        [Fact]
+        public void ChangesTheCashFlowDateOnly()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                seleciona(tela, linhaDoDocumento(tela, "NF 77"));
+                clica(tela, "mnAlterarDataDoFluxoDeCaixa", ok(f =>
+                {
+                    controle<DateTimePicker>(f, "dtData").Value = new DateTime(2027, 1, 20);
+                    controle<Button>(f, "btOk").PerformClick();
+                }));
+                var conta = ErpServer.Consulta<ContaAPagar>(3);
+                Assert.Equal(new DateTime(2027, 1, 20), conta.DataFluxoDeCaixa);
+                Assert.Equal(new DateTime(2027, 1, 5), conta.DataVencimento);
+            });
+        }
+
+        [Fact]
+        public void ConsolidatesTwoPayablesOfTheSameSupplierIntoOne()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                seleciona(tela, linhaDoDocumento(tela, "NF 1001"), linhaDoDocumento(tela, "NF 1002"));
+                clica(tela, "mnConsolidar", ok(f =>
+                {
+                    Assert.IsType<ConsolidacaoDeContaAPagarView>(f);
+                    controle<TextBox>(f, "tbNumeroDocumento").Text = "CONSOLIDADA";
+                    f.ValidateChildren();
+                    controle<Button>(f, "btSalvar").PerformClick();
+                }));
+                var contas = ErpServer.Lista<ContaAPagar>();
+                Assert.Null(ErpServer.Consulta<ContaAPagar>(1));
+                Assert.Null(ErpServer.Consulta<ContaAPagar>(2));
+                Assert.Equal(3500m, contas.Single(c => c.NumeroDocumento == "CONSOLIDADA").Valor);
+                Assert.Equal(4, grid(tela).RowCount);
+            });
+        }
+
+        [Fact]
+        public void ConsolidatingASinglePayableIsRefused()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                seleciona(tela, 0);
+                mensagens.Clear();
+                Ui.Answering(() => campo<ToolStripItem>(tela, "mnConsolidar").PerformClick(), responde(DialogResult.OK));
+                Assert.Contains(mensagens, d => d.Contains("pelo menos duas"));
+            });
+        }
+
+        [Fact]
+        public void BarCodeAboveTheBalancePostsTheDifferenceAsInterestProvision()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                seleciona(tela, linhaDoDocumento(tela, "NF 1001"));
+                var codigo = codigoDeBarras(new DateTime(2026, 12, 10), 1050m);
+                clica(tela, "mnLancarCodigoDeBarras",
+                    ok(f =>
+                    {
+                        controle<CheckBox>(f, "cbLeitorOtico").Checked = true;
+                        controle<TextBox>(f, "tbCodigoDeBarras").Text = codigo;
+                        controle<Button>(f, "btOk").PerformClick();
+                    }),
+                    responde(DialogResult.Yes),
+                    ok(f =>
+                    {
+                        var selecao = (IxsaVan.selecao.Views.SelecaoView)f;
+                        selecao.Localiza("Juros pagos");
+                        escolhePrimeiro(selecao);
+                    }), responde(DialogResult.OK));
+                var conta = ErpServer.Consulta<ContaAPagar>(1);
+                Assert.True(codigo == conta.CodigoDeBarras, string.Join("|", mensagens));
+                Assert.Equal(50m, conta.ValorDosJurosProvisionados);
+                Assert.Equal(1050m, conta.Valor);
+                Assert.Equal("Lançado", valor(tela, linhaDoDocumento(tela, "NF 1001"), "SituacaoDoCodigoDeBarras"));
+            });
+        }
+
+        [Fact]
+        public void BarCodeBelowTheBalanceIsRefused()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                seleciona(tela, linhaDoDocumento(tela, "NF 1001"));
+                mensagens.Clear();
+                Ui.Answering(() => campo<ToolStripItem>(tela, "mnLancarCodigoDeBarras").PerformClick(),
+                    ok(f =>
+                    {
+                        controle<CheckBox>(f, "cbLeitorOtico").Checked = true;
+                        controle<TextBox>(f, "tbCodigoDeBarras").Text = codigoDeBarras(new DateTime(2026, 12, 10), 900m);
+                        controle<Button>(f, "btOk").PerformClick();
+                    }),
+                    responde(DialogResult.OK));
+                Assert.Contains(mensagens, d => d.Contains("inferior ao valor do título"));
+                Assert.Null(ErpServer.Consulta<ContaAPagar>(1).CodigoDeBarras);
+            });
+        }
+
+        [Fact]
+        public void BarCodeWithAnotherDueDateCorrectsTheTitleAndCanBeRemoved()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                var linha = linhaDoDocumento(tela, "NF 1001");
+                seleciona(tela, linha);
+                var codigo = codigoDeBarras(new DateTime(2026, 12, 15), 1000m);
+                clica(tela, "mnLancarCodigoDeBarras",
+                    ok(f =>
+                    {
+                        controle<CheckBox>(f, "cbLeitorOtico").Checked = true;
+                        controle<TextBox>(f, "tbCodigoDeBarras").Text = codigo;
+                        controle<Button>(f, "btOk").PerformClick();
+                    }),
+                    responde(DialogResult.Yes));
+                Assert.Equal(new DateTime(2026, 12, 15), ErpServer.Consulta<ContaAPagar>(1).DataVencimento);
+                Assert.Equal(codigo, ErpServer.Consulta<ContaAPagar>(1).CodigoDeBarras);
+
+                seleciona(tela, linhaDoDocumento(tela, "NF 1001"));
+                clica(tela, "mnRemoverCodigoDeBarras");
+                Assert.Null(ErpServer.Consulta<ContaAPagar>(1).CodigoDeBarras);
+            });
+        }
+
+        [Fact]
+        public void AssignsTagsToTheSelectedPayables()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                seleciona(tela, 0, 1);
+                clica(tela, "miAtribuirTags", ok(f =>
+                {
+                    var tag = controle<ComboBox>(f, "cbValorTag1");
+                    tag.SelectedItem = "Lavoura";
+                    tag.DataBindings["SelectedItem"].WriteValue();
+                    controle<Button>(f, "btSalvar").PerformClick();
+                }), responde(DialogResult.OK));
+                Assert.True(2 == ErpServer.Lista<ContaAPagar>().Count(c => c.Tag1 == "Lavoura"), string.Join("|", mensagens));
+                Assert.Equal("Lavoura", valor(tela, 1, "Tag1"));
+            });
+        }
+
+        [Fact]
+        public void ShowsTheOriginsOfThePayable()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                seleciona(tela, linhaDoDocumento(tela, "NF 1001"));
+                var linhas = 0;
+                clica(tela, "mnConsultarOrigem", f => { linhas = controle<DataGridView>(f, "grid").RowCount; f.Close(); });
+                Assert.Equal(2, linhas);
+            });
+        }
+
+        [Fact]
+        public void CompensatesWithTheSuppliersAdvances()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                seleciona(tela, linhaDoDocumento(tela, "NF 1002"));
+                clica(tela, "btCompensar", ok(f =>
+                {
+                    Assert.IsType<CompensacaoDeContasAPagarView>(f);
+                    controle<Button>(f, "btSalvar").PerformClick();
+                }));
+                var conta = ErpServer.Consulta<ContaAPagar>(2);
+                Assert.Equal(2500m, conta.ValorPago);
+                Assert.Equal(2500m, ErpServer.Consulta<ContaDeAdiantamentoDTO>(1).Saldo);
+                Assert.Equal(0m, valor(tela, linhaDoDocumento(tela, "NF 1002"), "SaldoAPagar"));
+            });
+        }
+
+        [Fact]
+        public void CompensationOfDifferentSuppliersIsRefused()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                seleciona(tela, linhaDoDocumento(tela, "NF 1002"), linhaDoDocumento(tela, "NF 77"));
+                mensagens.Clear();
+                Ui.Answering(() => campo<ToolStripItem>(tela, "btCompensar").PerformClick(), responde(DialogResult.OK));
+                Assert.Contains(mensagens, d => d.Contains("fornecedores diferentes"));
+                Assert.Equal(0m, ErpServer.Consulta<ContaAPagar>(2).ValorPago);
+            });
+        }
+
+        [Fact]
+        public void IssuesTheReceiptFromATemplate()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                seleciona(tela, linhaDoDocumento(tela, "NF 1002"));
+                var texto = string.Empty;
+                clica(tela, "mnEmitirRecibo",
+                    ok(f => escolhePrimeiro((IxsaVan.selecao.Views.SelecaoView)f)),
+                    f => { Ui.Pump(); texto = controle<RichTextBox>(f, "tbTexto").Text; f.Close(); });
+                Assert.Contains("Insumos Rurais Ltda", texto);
+                Assert.Contains("2.500,00", texto.Replace("2,500.00", "2.500,00"));
+                Assert.Single(ErpServer.Lista<ReciboDTO>());
+            });
+        }
+
+        [Fact]
+        public void SavesTheNotificationEmailTemplateOfTheChosenCompany()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                clica(tela, "mnGerenciarModeloDeEmail",
+                    ok(f => escolhePrimeiro((IxsaVan.selecao.Views.SelecaoView)f)),
+                    ok(f =>
+                    {
+                        controle<TextBox>(f, "tbAssunto").Text = "Pagamento efetuado";
+                        controle<Button>(f, "btOk").PerformClick();
+                    }));
+                var modelo = ErpServer.Lista<ModeloDeEmailDTO>().Single();
+                Assert.Equal("Notificação de pagamento", modelo.Tipo);
+                Assert.Equal("Pagamento efetuado", modelo.Assunto);
+            });
+        }
+
+        [Fact]
+        public void IncludesAnAnnotation()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                seleciona(tela, 0);
+                clica(tela, "mnIncluirAnotacao", ok(f =>
+                {
+                    controle<TextBox>(f, "tbTexto").Text = "Ligar para o fornecedor";
+                    controle<Button>(f, "btOk").PerformClick();
+                }));
+                var anotacao = ErpServer.Lista<AnotacaoDTO>().Single();
+                Assert.Equal("Ligar para o fornecedor", anotacao.Texto);
+            });
+        }
+
+        [Fact]
+        public void ExchangeFixingTellsTheFeatureIsGone()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                seleciona(tela, 0);
+                mensagens.Clear();
+                Ui.Answering(() => campo<ToolStripItem>(tela, "mnFixarCambio").PerformClick(), responde(DialogResult.OK));
+                Ui.Answering(() => campo<ToolStripItem>(tela, "mnCancelarFixacao").PerformClick(), responde(DialogResult.OK));
+                Assert.Equal(2, mensagens.Count(d => d.Contains("não está mais disponível")));
+            });
+        }
+
+        [Fact]
+        public void ExportsTheListToPdfAndExcel()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                var antes = DateTime.UtcNow.AddSeconds(-1);
+                clica(tela, "mnExportarParaPdf", responde(DialogResult.OK), responde(DialogResult.OK));
+                clica(tela, "mnExportarParaExcel", responde(DialogResult.OK));
+                var pdf = Ui.LastExport(".pdf");
+                var xlsx = Ui.LastExport(".xlsx");
+                Assert.True(pdf.LastWriteTimeUtc >= antes && xlsx.LastWriteTimeUtc >= antes);
+                Assert.StartsWith("%PDF", File.ReadAllText(pdf.FullName).Substring(0, 4));
+            });
+        }
+    }
+}
