@@ -19,6 +19,7 @@ using Constants;
 using Domain.entity;
 using Facilities;
 using Facilities.Caches;
+using Cache = Facilities.Caches.Cache;
 using PelvoVo.Interfaces;
 using GRBase.selecao;
 using GRBase.selecao.Views;

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using DataTransfer.DTO;
-using Facilities.Caches.Cache;
+using static Facilities.Caches.Cache;
 using Facilities.classes;
 using GRBase.generico;
 using GRBase.viewModel;

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+// Stand-in for the ERP's crop (or competence) year DTO.
 
 namespace DataTransfer.DTO
 {
@@ -13,5 +14,6 @@ namespace DataTransfer.DTO
         public DateTime DataFinal { get; set; }
         public bool Ativo { get; set; } = true;
         public override string ToString() => AnoFormatado;
+        public string Nome { get; set; }
     }
 }

@@ -25,6 +25,8 @@ namespace DataTransfer.DTO
         public string Cep { get; set; }
         public string Email { get; set; }
         public MunicipioDTO Municipio { get; set; }
+        public string CpfCnpjFormatado => Infra.TypeExtension.Extensions.FormataCnpjCpf(CpfCnpj);
+        public string FormaDeCobranca { get; set; }
         public override string ToString() => Nome;
     }
 }

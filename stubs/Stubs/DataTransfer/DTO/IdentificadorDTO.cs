@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
+// Stand-in for the ERP's DTO of a saved record's identity.
 namespace DataTransfer.DTO
 {
     public class IdentificadorDTO

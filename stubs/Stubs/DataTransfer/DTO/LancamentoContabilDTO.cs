@@ -23,6 +23,9 @@ namespace DataTransfer.DTO
         public List<Partida> Debitos => Partidas.Where(p => p.ValorDebito.HasValue).ToList();
         public List<Partida> Creditos => Partidas.Where(p => p.ValorCredito.HasValue).ToList();
 
+        /// <summary>True when some debit line is on the account.</summary>
+        public bool ContemDebito(int idContaContabil) => Partidas.Any(p => p.IdContaContabil == idContaContabil && (p.ValorDebito ?? 0) != 0);
+
         /// <summary>Debits and credits must each add up to the value of the entry.</summary>
         public void Valida()
         {
@@ -37,13 +40,16 @@ namespace DataTransfer.DTO
             public int Id { get; set; }
             public int IdContaContabil { get; set; }
             public string NomeDaContaContabil { get; set; }
-            public string CodigoReduzidoDaContaContabil { get; set; }
+            public int? CodigoReduzidoDaContaContabil { get; set; }
             public int? IdClienteFornecedor { get; set; }
             public int? IdCentroDeCusto { get; set; }
             public int? IdUnidadeDeNegocio { get; set; }
             public decimal? ValorDebito { get; set; }
             public decimal? ValorCredito { get; set; }
             public string Historico { get; set; }
+            public int IdLancamento { get; set; }
+            public decimal Quantidade { get; set; }
+            public bool IsDespesaAReembolsar { get; set; }
         }
     }
 }

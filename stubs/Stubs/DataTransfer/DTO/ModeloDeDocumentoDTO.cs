@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
+// Stand-in for the ERP's document template DTO (receipts …): an RTF text with variables.
 namespace DataTransfer.DTO
 {
     public class ModeloDeDocumentoDTO

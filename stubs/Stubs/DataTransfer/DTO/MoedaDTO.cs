@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
+// Stand-in for the ERP's currency DTO.
 namespace DataTransfer.DTO
 {
     public class MoedaDTO
@@ -12,5 +13,6 @@ namespace DataTransfer.DTO
         public string Simbolo { get; set; }
         public string TimeStamp { get; set; }
         public override string ToString() => Nome;
+        public bool Ativa { get; set; } = true;
     }
 }

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+// Stand-in for the ERP type of the same name: the members that PelvoVo uses.
 
 namespace DataTransfer.DTO
 {

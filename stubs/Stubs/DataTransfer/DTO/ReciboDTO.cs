@@ -3,6 +3,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
+// Stand-in for the ERP's receipt DTO: the receipt's RTF text generated from a template for one
+// record (Origem + IdOrigem).
 namespace DataTransfer.DTO
 {
     public class ReciboDTO
@@ -15,5 +17,9 @@ namespace DataTransfer.DTO
         public string NomeDoRecebedor { get; set; }
         public string Referente { get; set; }
         public string NumeroDoDocumento { get; set; }
+        public int Id { get; set; }
+        public string Origem { get; set; }
+        public int IdModelo { get; set; }
+        public string Texto { get; set; }
     }
 }

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+// Stand-in for the ERP's DTO of a currency's value (exchange rate) on a date.
 
 namespace DataTransfer.DTO
 {

@@ -40,6 +40,10 @@ namespace Facilities.Caches
 
         public static List<Banco> Bancos => ErpServer.Lista<Banco>();
 
+        public static List<ContaDeEmailDTO> ContasDeEmail => ErpServer.Lista<ContaDeEmailDTO>();
+
+        public static List<CentroDeCustoDTO> CentrosDeCustosAtivos => ErpServer.Lista<CentroDeCustoDTO>().Where(c => c.Ativo).ToList();
+
         /// <summary>The fleet integration origins (the customers whose service orders come from the fleet system).</summary>
         public static List<OrigemDeIntegracaoDTO> OrigensDeIntegracao => ErpServer.Lista<OrigemDeIntegracaoDTO>();
     }

@@ -1,5 +1,5 @@
-// Stand-ins for small client helpers: reading a record's code typed before its name, the last
-// records entered in the session, and checking an e-mail address.
+// Stand-ins for small client helpers: reading a record's code typed before its name and
+// checking an e-mail address.
 using System.Text.RegularExpressions;
 
 namespace Facilities.classes
@@ -12,11 +12,6 @@ namespace Facilities.classes
             var m = Regex.Match(texto ?? "", @"^\s*(\d+)\s*-");
             return m.Success && int.TryParse(m.Groups[1].Value, out var codigo) ? codigo : 0;
         }
-    }
-
-    public static class RecentData
-    {
-        public static DataTransfer.DTO.MovimentacaoFinanceiraDTO MovimentacaoFinanceira { get; set; }
     }
 }
 

@@ -60,6 +60,14 @@ namespace Infra.Type
         /// <summary>The index of the last item (-1 when empty).</summary>
         public int LastIndex => Count - 1;
 
+        /// <summary>Inserts the item at the index, in the loaded items too.</summary>
+        public void InsertNewItem(int indice, T item)
+        {
+            var original = indice < Count ? dadosOriginais.IndexOf(this[indice]) : dadosOriginais.Count;
+            dadosOriginais.Insert(original < 0 ? dadosOriginais.Count : original, item);
+            Insert(indice, item);
+        }
+
         public void AddRange(IEnumerable<T> itens)
         {
             RaiseListChangedEvents = false;
@@ -72,12 +80,6 @@ namespace Infra.Type
         public void Add(IEnumerable<T> itens) => AddRange(itens);
 
         /// <summary>Inserts the item at the position given, among the shown and the loaded items.</summary>
-        public void InsertNewItem(int indice, T item)
-        {
-            dadosOriginais.Insert(System.Math.Min(indice, dadosOriginais.Count), item);
-            Insert(indice, item);
-        }
-
 
         public void ClearAll()
         {

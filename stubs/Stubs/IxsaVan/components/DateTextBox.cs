@@ -1,6 +1,8 @@
 // Stand-in for the framework's date box: a text box for a typed date (dd/MM/yyyy) with a button
 // that opens a calendar.
 using System;
+// Stand-in for the framework's date box: a panel holding a TextBox (TextBox property) that
+// takes a date typed as dd/MM/yyyy.
 using System.Windows.Forms;
 
 namespace IxsaVan.components

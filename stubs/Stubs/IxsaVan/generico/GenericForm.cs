@@ -11,7 +11,7 @@ using PdfUtility;
 
 namespace IxsaVan.generico
 {
-    public class GenericForm : Form, GRBase.generico.IView, System.ComponentModel.INotifyPropertyChanged
+    public partial class GenericForm : Form, GRBase.generico.IView, System.ComponentModel.INotifyPropertyChanged
     {
         private readonly List<string> mensagens = new List<string>();
 

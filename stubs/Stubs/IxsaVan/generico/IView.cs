@@ -2,6 +2,7 @@
 // confirmations and cursors that the view models call.
 using System;
 using System.Collections.Generic;
+using DataTransfer.DTO;
 using Domain.selectable;
 
 namespace IxsaVan.generico
@@ -17,6 +18,12 @@ namespace IxsaVan.generico
         void Fecha(bool resultado);
         SelectableItem SelecionaItem(string titulo, IEnumerable<SelectableItem> itens);
         SelectableItem SelecionaItem(string titulo, string subtitulo, IEnumerable<SelectableItem> itens, bool permiteNulo, bool mostraCodigo);
+        DateTime? AjustaDataDeVencimento(DateTime data);
+        EmpresaDTO SelecionaEmpresa();
+        ClienteFornecedorDTO SelecionaClienteFornecedor(IEnumerable<ClienteFornecedorDTO> clientesFornecedores);
+        List<int> SelecionaClientesFornecedores(IEnumerable<ClienteFornecedorDTO> clientesFornecedores, List<int> selecionados);
+        bool EditaClassificacaoContabil(string titulo, bool permiteRateio, ClassificacaoContabilDTO classificacao);
+        void ConsultaDocumentosVinculados(string descricao, string tipoDeVinculo, int idVinculo);
         List<int> SelecionaMultiplosItens(string titulo, IEnumerable<SelectableItem> itens, List<int> selecionados, bool exigeSelecao);
         DataTransfer.DTO.ClienteFornecedorDTO SelecionaClienteFornecedor(List<DataTransfer.DTO.ClienteFornecedorDTO> clientesFornecedores);
         bool SelecionaOpcoesDeAutoFiltro(IList<SelectableItem> opcoes);

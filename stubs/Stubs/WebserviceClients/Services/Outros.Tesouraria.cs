@@ -22,21 +22,6 @@ namespace WebserviceClients.Services
             ErpServer.Lista<ContratoDeVendaDeGraosProxy>(c => c.IdCliente == idCliente && !c.Encerrado);
     }
 
-    public static partial class Financeiro3
-    {
-        /// <summary>The financing contracts (table ContratoDeFinanciamento: Id, IdEmpresa, IdFornecedor, Numero) of the company and supplier.</summary>
-        public static List<LookupDeContratoDeFinanciamento> ListaContratosDeFinanciamentoDaEmpresaEFornecedor(string sessionId, int idEmpresa, int idFornecedor) =>
-            ErpServer.Lista<LookupDeContratoDeFinanciamento>("ContratoDeFinanciamento").Where(c => c.IdEmpresa == idEmpresa && c.IdFornecedor == idFornecedor).ToList();
-
-        public class LookupDeContratoDeFinanciamento
-        {
-            public int Id { get; set; }
-            public int IdEmpresa { get; set; }
-            public int IdFornecedor { get; set; }
-            public string Numero { get; set; }
-        }
-    }
-
     public static partial class Financeiro
     {
         public static EventoFinanceiro ConsultaEventoFinanceiro(string sessionId, int id) =>

@@ -33,7 +33,7 @@ namespace Facilities.Caches
             public static EmpresaDTO Consulta(int id) => ErpServer.Consulta<EmpresaDTO>(id);
         }
 
-        public class ClienteFornecedorCache : CacheBase
+        public partial class ClienteFornecedorCache : CacheBase
         {
             public static List<ClienteFornecedorDTO> ClientesFornecedores => ErpServer.Lista<ClienteFornecedorDTO>();
             public static List<ClienteFornecedorDTO> ClientesAtivos => ClientesFornecedores.Where(c => c.IsCliente && c.Ativo).ToList();
@@ -42,7 +42,7 @@ namespace Facilities.Caches
             public static ClienteFornecedorDTO Consulta(int? id) => id == null ? null : ErpServer.Consulta<ClienteFornecedorDTO>(id.Value);
         }
 
-        public class ContaContabilCache : CacheBase
+        public partial class ContaContabilCache : CacheBase
         {
             public static List<ContaContabilDTO> Contas => ErpServer.Lista<ContaContabilDTO>();
             /// <summary>The deepest level of the chart of accounts (its analytic accounts' level).</summary>
@@ -57,14 +57,7 @@ namespace Facilities.Caches
         }
 
         /// <summary>Crop years: the seed's table AnoAgricolaDTO.</summary>
-        public class AnoAgricolaCache : CacheBase
-        {
-            public static List<AnoAgricolaDTO> AnosAgricolas => ErpServer.Lista<AnoAgricolaDTO>();
-            public static List<AnoAgricolaDTO> AnosAgricolasAtivos => AnosAgricolas.Where(a => a.Ativo).OrderBy(a => a.DataInicial).ToList();
-            public static AnoAgricolaDTO Consulta(int id) => ErpServer.Consulta<AnoAgricolaDTO>(id);
-            /// <summary>The crop year whose period holds the date, or null.</summary>
-            public static AnoAgricolaDTO Consulta(DateTime data) => AnosAgricolas.FirstOrDefault(a => data.Date >= a.DataInicial.Date && data.Date <= a.DataFinal.Date);
-        }
+        public partial class AnoAgricolaCache : CacheBase { }
 
         public class UnidadeDeNegocioCache : CacheBase
         {
@@ -74,7 +67,7 @@ namespace Facilities.Caches
         }
 
         /// <summary>System parameters: the seed's table "ParametroDeSistema", records of Nome and Valor.</summary>
-        public class ParametroDeSistemaCache : CacheBase
+        public partial class ParametroDeSistemaCache : CacheBase
         {
             public static string ValorDeParametro(string nome) =>
                 (string)ErpServer.Lista<JObject>("ParametroDeSistema").FirstOrDefault(p => (string)p["Nome"] == nome)?["Valor"];
