@@ -1,3 +1,4 @@
+using Cache = Facilities.Caches.Cache;
 using Domain.entity;
 using Facilities;
 using Facilities.classes;

@@ -1,10 +1,8 @@
-using Constants.Type;
 using Constants.VO;
 using DataTransfer.DTO;
 using Domain.selectable;
 using Facilities.Caches.Cache;
 using Facilities.classes;
-using RENRAVO.Presentation.Infra.Extensions;
 using GRBase.viewModel;
 using Infra.Type;
 using Infra.TypeExtension;

@@ -2,7 +2,6 @@ using DataTransfer.DTO;
 using Domain.selectable;
 using Facilities.classes;
 using Facilities.Caches;
-using GR.Presentation.Infra;
 using GRBase.viewModel;
 using PelvoVo.Interfaces;
 using Infra.Type;

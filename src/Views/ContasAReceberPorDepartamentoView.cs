@@ -1,7 +1,6 @@
 using Facilities.classes;
 using GRBase.generico;
 using GRBase.selecao;
-using GRBase.vm;
 using PelvoVo.Interfaces;
 using PelvoVo.ViewModels;
 using PdfUtility;

@@ -12,7 +12,6 @@ namespace PelvoVo.Views {
     using Constants;
     using GRAnotacoes.Views;
     using DataTransfer.DTO;
-    using GRContabilidadeGerencial.DTO;
 
     public partial class ContasAReceberView : GenericFormChild, Interfaces.IContasAReceberView {
 
@@ -387,7 +386,7 @@ namespace PelvoVo.Views {
        /// <summary>
        /// The e-mail template counts as changed only when the dialog returns OK.
        /// </summary>
-       public bool EditaModeloDeEmailDeEnvioDeBoletos(List<ContaDeEmailDTO> contas, ModeloDeEmailDTO modelo, List<Constants.Constants.Variavel> variaveis) {
+       public bool EditaModeloDeEmailDeEnvioDeBoletos(List<ContaDeEmailDTO> contas, ModeloDeEmailDTO modelo, List<global::Constants.Constants.Variavel> variaveis) {
             Form view = new GRBase.cadastro.Views.ModeloDeEmailView(contas, modelo, variaveis);
             view.ShowDialog();
             return view.DialogResult == DialogResult.OK;

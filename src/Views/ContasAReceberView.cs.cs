@@ -1,15 +1,11 @@
+using Cache = Facilities.Caches.Cache;
 using DataTransfer.DTO;
 using Domain.dto;
 using Domain.entity;
-using Facilities.cache;
-using Facilities.cache.comum;
-using Facilities.cache.financeiro;
 using Facilities.Caches;
 using Facilities.Caches.Cache;
-using GR.Presentation.Infra.classes.labels;
 using GRBase.generico;
 using PelvoVo.Interfaces;
-using PelvoVo.Presenters;
 using PelvoVo.ViewModels;
 using Infra.Type;
 using System;

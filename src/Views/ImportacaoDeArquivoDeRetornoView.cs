@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using GR.Presentation.Infra;
 using IxsaVan.generico;
 using PelvoVo.ViewModels;
 

@@ -30,6 +30,8 @@ namespace Domain.selectable
 
     public class ExtendedSelectableList : List<SelectableItem>
     {
+        public void AddItem(SelectableItem item) => Add(item);
+
         public List<int> SelectedIds() => this.Where(i => i.Selected).Select(i => i.Id).ToList();
 
         public List<string> SelectedCaptions() => this.Where(i => i.Selected).Select(i => i.Caption).ToList();

@@ -25,6 +25,8 @@ namespace Facilities.Caches
 
         public static List<Usuario> Usuarios => ErpServer.Lista<Usuario>();
 
+        public static List<ContaDeEmailDTO> ContasDeEmail => ErpServer.Lista<ContaDeEmailDTO>();
+
         public static List<Banco> Bancos => ErpServer.Lista<Banco>();
     }
 }

@@ -22,6 +22,16 @@ namespace Infra.Type
             Add(item);
         }
 
+        /// <summary>Inserts the item at the index, in the loaded items too.</summary>
+        public void InsertNewItem(int indice, T item)
+        {
+            dadosOriginais.Insert(System.Math.Min(indice, dadosOriginais.Count), item);
+            Insert(indice, item);
+        }
+
+        /// <summary>The index of the last item.</summary>
+        public int LastIndex => Count - 1;
+
         public void RemoveItem(T item)
         {
             dadosOriginais.Remove(item);
@@ -47,6 +57,20 @@ namespace Infra.Type
             RaiseListChangedEvents = false;
             ClearItems();
             foreach (var item in encontrados)
+                Add(item);
+            RaiseListChangedEvents = avisar;
+            if (avisar)
+                ResetBindings();
+        }
+
+        /// <summary>As Search, keeping the last fixo items (totals rows) always shown.</summary>
+        public void Search(string texto, int fixos)
+        {
+            var fixados = dadosOriginais.Skip(System.Math.Max(dadosOriginais.Count - fixos, 0)).ToList();
+            Search(texto);
+            var avisar = RaiseListChangedEvents;
+            RaiseListChangedEvents = false;
+            foreach (var item in fixados.Where(f => !Contains(f)))
                 Add(item);
             RaiseListChangedEvents = avisar;
             if (avisar)

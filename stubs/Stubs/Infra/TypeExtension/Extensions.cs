@@ -7,6 +7,10 @@ namespace Infra.TypeExtension
 {
     public static class Extensions
     {
+        public static bool IsSabadoOuDomingo(this DateTime data) => data.DayOfWeek == DayOfWeek.Saturday || data.DayOfWeek == DayOfWeek.Sunday;
+
+        public static bool IsSabadoOuDomingo(this DateTime? data) => data != null && data.Value.IsSabadoOuDomingo();
+
         public static string ToSeparatedString<T>(this IEnumerable<T> itens, string separador) => string.Join(separador, itens);
 
         /// <summary>
@@ -36,5 +40,16 @@ namespace Infra.TypeExtension
     {
         /// <summary>The number in the text; an empty or invalid text gives 0.</summary>
         public static int ToInt(string texto) => int.TryParse(texto?.Trim(), out var valor) ? valor : 0;
+    }
+}
+
+namespace Infra.TypeExtension
+{
+    public static class MyDate
+    {
+        public static class Formats
+        {
+            public const string Full = "dd/MM/yyyy";
+        }
     }
 }

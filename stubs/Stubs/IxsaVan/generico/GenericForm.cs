@@ -11,8 +11,75 @@ using PdfUtility;
 
 namespace IxsaVan.generico
 {
-    public class GenericForm : Form, GRBase.generico.IView
+    public class GenericForm : Form, GRBase.generico.IView, System.ComponentModel.INotifyPropertyChanged
     {
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>Tells the controls bound to the form's own properties that one changed.</summary>
+        public void NotifyPropertyChanged(string propertyName) =>
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+
+        public void showMessage(string message, MessageBoxIcon icone)
+        {
+            showDefaultCursor();
+            MessageBox.Show(this, message, Text, MessageBoxButtons.OK, icone);
+        }
+
+        /// <summary>Asks for the first and last dates of the period; false when cancelled.</summary>
+        public bool EditaPeriodo(DataTransfer.DTO.PeriodoDTO periodo)
+        {
+            using (var form = new Form { Text = "Período", Width = 320, Height = 150, StartPosition = FormStartPosition.CenterParent, FormBorderStyle = FormBorderStyle.FixedDialog })
+            {
+                var inicial = new DateTimePicker { Format = DateTimePickerFormat.Short, Value = periodo.DataInicial, Left = 10, Top = 10, Width = 130 };
+                var final = new DateTimePicker { Format = DateTimePickerFormat.Short, Value = periodo.DataFinal, Left = 160, Top = 10, Width = 130 };
+                var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Left = 130, Top = 50 };
+                var cancelar = new Button { Text = "Cancelar", DialogResult = DialogResult.Cancel, Left = 215, Top = 50 };
+                form.Controls.AddRange(new Control[] { inicial, final, ok, cancelar });
+                form.AcceptButton = ok;
+                form.CancelButton = cancelar;
+                if (form.ShowDialog(this) != DialogResult.OK) return false;
+                periodo.DataInicial = inicial.Value.Date;
+                periodo.DataFinal = final.Value.Date;
+                return true;
+            }
+        }
+
+        public DataTransfer.DTO.EmpresaDTO SelecionaEmpresa()
+        {
+            var empresas = Facilities.Caches.Cache.EmpresaCache.EmpresasAtivas;
+            var item = SelecionaItem("Selecione a empresa", empresas.ConvertAll(e => new SelectableItem(false, e.Id, e.Nome, e)));
+            return item?.Item as DataTransfer.DTO.EmpresaDTO;
+        }
+
+        public DataTransfer.DTO.ClienteFornecedorDTO SelecionaClienteFornecedor(IEnumerable<DataTransfer.DTO.ClienteFornecedorDTO> clientesFornecedores)
+        {
+            using (var selecao = new IxsaVan.selecao.FSelecionaClienteFornecedor(clientesFornecedores))
+                return selecao.ShowDialog(this) == DialogResult.OK ? selecao.ClienteFornecedorSelecionado : null;
+        }
+
+        public DataTransfer.DTO.UnidadeDeNegocioDTO SelecionaUnidadeDeNegocio(IEnumerable<DataTransfer.DTO.UnidadeDeNegocioDTO> unidades)
+        {
+            using (var selecao = new IxsaVan.selecao.FSelecionaUnidadeDeNegocio(unidades))
+                return selecao.ShowDialog(this) == DialogResult.OK ? selecao.UnidadeSelecionada : null;
+        }
+
+        /// <summary>Offers the next Monday for a weekend due date: Yes takes it, No keeps the date, Cancel gives null.</summary>
+        public DateTime? AjustaDataDeVencimento(DateTime data)
+        {
+            var segunda = data.AddDays(data.DayOfWeek == DayOfWeek.Saturday ? 2 : 1);
+            var resposta = MessageBox.Show(this, $"Vencimento em final de semana. Alterar para {segunda:dd/MM/yyyy}?", Text, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            return resposta == DialogResult.Yes ? segunda : resposta == DialogResult.No ? data : (DateTime?)null;
+        }
+
+        /// <summary>Lists the files attached to the record (the server stand-in's table "DocumentoVinculado").</summary>
+        public void ConsultaDocumentosVinculados(string descricao, string origem, int idOrigem)
+        {
+            var documentos = WebserviceClients.ErpServer.Lista<Newtonsoft.Json.Linq.JObject>("DocumentoVinculado")
+                .FindAll(d => (string)d["Origem"] == origem && (int?)d["IdOrigem"] == idOrigem);
+            showInfo(documentos.Count == 0 ? descricao + ": nenhum documento anexado." :
+                descricao + ":\n" + string.Join("\n", documentos.ConvertAll(d => (string)d["NomeDoArquivo"])));
+        }
+
         public virtual void AtribuiDataSources() { }
         public virtual void AtribuiDataBindings() { }
         public virtual void AtribuiPermissoes() { }

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using Domain.selectable;
+using DataTransfer.DTO;
 
 namespace IxsaVan.generico
 {
@@ -17,6 +18,13 @@ namespace IxsaVan.generico
         void Fecha(bool resultado);
         SelectableItem SelecionaItem(string titulo, IEnumerable<SelectableItem> itens);
         SelectableItem SelecionaItem(string titulo, string subtitulo, IEnumerable<SelectableItem> itens, bool permiteNulo, bool mostraCodigo);
-        List<int> SelecionaMultiplosItens(string titulo, IEnumerable<SelectableItem> itens, List<int> selecionados, bool exigeSelecao);
+        List<int> SelecionaMultiplosItens(string titulo, IEnumerable<SelectableItem> itens, List<int> selecionados, bool exigeSelecao = false);
+        void showMessage(string message, System.Windows.Forms.MessageBoxIcon icone);
+        bool EditaPeriodo(PeriodoDTO periodo);
+        EmpresaDTO SelecionaEmpresa();
+        ClienteFornecedorDTO SelecionaClienteFornecedor(IEnumerable<ClienteFornecedorDTO> clientesFornecedores);
+        UnidadeDeNegocioDTO SelecionaUnidadeDeNegocio(IEnumerable<UnidadeDeNegocioDTO> unidades);
+        DateTime? AjustaDataDeVencimento(DateTime data);
+        void ConsultaDocumentosVinculados(string descricao, string origem, int idOrigem);
     }
 }

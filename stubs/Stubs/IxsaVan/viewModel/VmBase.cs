@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Linq.Expressions;
+using System.Runtime.CompilerServices;
 
 namespace IxsaVan.viewModel
 {
@@ -22,10 +23,14 @@ namespace IxsaVan.viewModel
         public IEnumerable GetErrors(string propertyName) =>
             propertyName != null && errors.TryGetValue(propertyName, out var list) ? list : Enumerable.Empty<string>();
 
-        public void notify(string propertyName) =>
+        public void notify([CallerMemberName] string propertyName = null) =>
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 
         public void OnPropertyChanged(string propertyName) => notify(propertyName);
+
+        public void OnPropertyChanged<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
+
+        public void Notify([CallerMemberName] string propertyName = null) => notify(propertyName);
 
         public void notifyProperty<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
 

@@ -32,6 +32,7 @@ namespace Facilities.Caches.Cache
     public static class UnidadeDeNegocioCache
     {
         public static List<UnidadeDeNegocioDTO> Unidades => ErpServer.Lista<UnidadeDeNegocioDTO>();
+        public static List<UnidadeDeNegocioDTO> UnidadesFilhasAtivas => Unidades.Where(u => u.Ativa && !Unidades.Any(f => f.IdUnidadeMae == u.Id)).ToList();
         public static List<UnidadeDeNegocioDTO> UnidadesMaes => Unidades.Where(u => u.IdUnidadeMae == null).ToList();
         public static UnidadeDeNegocioDTO Consulta(int? id) => id == null ? null : ErpServer.Consulta<UnidadeDeNegocioDTO>(id.Value);
     }
@@ -39,6 +40,20 @@ namespace Facilities.Caches.Cache
     /// <summary>System parameters: the seed's table "ParametroDeSistema", records of Nome and Valor.</summary>
     public static class ParametroDeSistemaCache
     {
+        public class Parametro
+        {
+            public string Nome { get; set; }
+            public string Valor { get; set; }
+            public bool ValorAsBool => string.Equals(Valor, "true", StringComparison.OrdinalIgnoreCase) || Valor == "S";
+        }
+
+        public static Parametro Consulta(string nome) => new Parametro { Nome = nome, Valor = ValorDeParametro(nome) };
+
+        public static bool IsVerticalAgricola => ValorDeParametro("VERTICAL") == "Agrícola";
+        public static bool IsVerticalServicos => ValorDeParametro("VERTICAL") == "Serviços";
+        public static bool IsAvisarSobreVencimentoDeContasAReceberEmFinalDeSemana => ValorDeParametroAsBool("AVISAR_VENCIMENTOS_A_RECEBER_EM_FINAIS_DE_SEMANA");
+        public static bool IsAceitarVencimentosDeContasAReceberEmFinalDeSemana => ValorDeParametroAsBool("ACEITAR_VENCIMENTOS_A_RECEBER_EM_FINAIS_DE_SEMANA");
+
         public static string ValorDeParametro(string nome) =>
             (string)ErpServer.Lista<JObject>("ParametroDeSistema").FirstOrDefault(p => (string)p["Nome"] == nome)?["Valor"];
 
@@ -50,5 +65,20 @@ namespace Facilities.Caches.Cache
 
         public static decimal ValorDeParametroAsDecimal(string nome) =>
             decimal.TryParse(ValorDeParametro(nome), NumberStyles.Number, CultureInfo.InvariantCulture, out var valor) ? valor : 0m;
+    }
+
+    public static class MoedaCache
+    {
+        public static List<MoedaDTO> Moedas => ErpServer.Lista<MoedaDTO>();
+        public static List<MoedaDTO> MoedasAtivas => Moedas.Where(m => m.Ativa).ToList();
+        public static MoedaDTO Consulta(int? id) => id == null ? null : ErpServer.Consulta<MoedaDTO>(id.Value);
+    }
+
+    public static class AnoAgricolaCache
+    {
+        public static List<AnoAgricolaDTO> AnosAgricolas => ErpServer.Lista<AnoAgricolaDTO>();
+        public static List<AnoAgricolaDTO> AnosAgricolasAtivos => AnosAgricolas.Where(a => a.Ativo).ToList();
+        public static AnoAgricolaDTO Consulta(int? id) => id == null ? null : ErpServer.Consulta<AnoAgricolaDTO>(id.Value);
+        public static AnoAgricolaDTO Consulta(DateTime data) => AnosAgricolas.FirstOrDefault(a => data.Date >= a.DataInicial && data.Date <= a.DataFinal);
     }
 }

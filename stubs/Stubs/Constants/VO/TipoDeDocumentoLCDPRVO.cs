@@ -1,0 +1,22 @@
+// Stand-in for the ERP's list of document types of the rural producer's book (LCDPR).
+using System.Collections.Generic;
+
+namespace Constants.VO
+{
+    public class TipoDeDocumentoLCDPRVO
+    {
+        private TipoDeDocumentoLCDPRVO(int codigo, string nome) { Codigo = codigo; Nome = nome; }
+        public int Codigo { get; }
+        public string Nome { get; }
+        public override string ToString() => Nome;
+
+        public static readonly TipoDeDocumentoLCDPRVO NotaFiscal = new TipoDeDocumentoLCDPRVO(1, "Nota fiscal");
+        public static readonly TipoDeDocumentoLCDPRVO Fatura = new TipoDeDocumentoLCDPRVO(2, "Fatura");
+        public static readonly TipoDeDocumentoLCDPRVO Recibo = new TipoDeDocumentoLCDPRVO(3, "Recibo");
+        public static readonly TipoDeDocumentoLCDPRVO Contrato = new TipoDeDocumentoLCDPRVO(4, "Contrato");
+        public static readonly TipoDeDocumentoLCDPRVO FolhaDePagamento = new TipoDeDocumentoLCDPRVO(5, "Folha de pagamento");
+        public static readonly TipoDeDocumentoLCDPRVO Outros = new TipoDeDocumentoLCDPRVO(6, "Outros");
+
+        public static List<TipoDeDocumentoLCDPRVO> Tipos() => new List<TipoDeDocumentoLCDPRVO> { NotaFiscal, Fatura, Recibo, Contrato, FolhaDePagamento, Outros };
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for the ERP's DTO ClassesDeContasAReceberDTO: the fields that PelvoVo uses.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using Domain.entity;
+
+namespace DataTransfer.DTO
+{
+    public class ClassesDeContasAReceberDTO
+    {
+        public class ClasseDTO
+        {
+        }
+    }
+}

@@ -1,0 +1,34 @@
+// Stand-in for the ERP's DTO FiltroContasAReceberDTO: the receivables list's filter.
+using System;
+using System.Collections.Generic;
+
+namespace DataTransfer.DTO
+{
+    public class FiltroContasAReceberDTO
+    {
+        public bool IsFiltrarTipos { get; set; }
+        public bool IsConsiderarPrevisoes { get; set; } = true;
+        public bool IsConsiderarTitulos { get; set; } = true;
+        public bool IsFiltrarSituacoes { get; set; }
+        public bool IsConsiderarQuitados { get; set; } = true;
+        public bool IsConsiderarComSaldoAReceber { get; set; } = true;
+        public bool IsFiltrarEmpresas { get; set; }
+        public List<int> IdsEmpresas { get; set; } = new List<int>();
+        public bool IsFiltrarClientes { get; set; }
+        public List<int> IdsClientes { get; set; } = new List<int>();
+        public bool IsFiltrarClientesDORNEVO { get; set; }
+        public List<int> IdsClientesDORNEVO { get; set; } = new List<int>();
+        public bool IsFiltrarUnidadesDeNegocio { get; set; }
+        public List<int> IdsUnidadesDeNegocio { get; set; } = new List<int>();
+        public bool IsFiltrarPeriodoDeEmissao { get; set; }
+        public PeriodoDTO PeriodoDeEmissao { get; set; } = new PeriodoDTO();
+        public bool IsFiltrarPeriodoDeVencimento { get; set; }
+        public PeriodoDTO PeriodoDeVencimento { get; set; } = new PeriodoDTO();
+        public bool IsFiltrarPeriodoDeFluxo { get; set; }
+        public PeriodoDTO PeriodoDeFluxo { get; set; } = new PeriodoDTO();
+        public bool IsFiltrarPeriodoDeRecebimento { get; set; }
+        public PeriodoDTO PeriodoDeRecebimento { get; set; } = new PeriodoDTO();
+
+        public FiltroContasAReceberDTO Copia() => WebserviceClients.ErpServer.Copia<FiltroContasAReceberDTO>(this);
+    }
+}

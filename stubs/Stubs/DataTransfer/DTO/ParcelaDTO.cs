@@ -1,0 +1,13 @@
+// Stand-in for the ERP's DTO ParcelaDTO: the fields that PelvoVo uses.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using Domain.entity;
+
+namespace DataTransfer.DTO
+{
+    public class ParcelaDTO
+    {
+    }
+}

@@ -1,0 +1,92 @@
+// Stand-in for the ERP's receivable entity (Domain.entity.ContaAReceber): the fields that the
+// module reads and writes, and the computation of the totals from the parts of the value.
+using System;
+using System.Collections.Generic;
+using DataTransfer.DTO;
+
+namespace Domain.entity
+{
+    public class ContaAReceber
+    {
+        public int Id { get; set; }
+        public string TimeStamp { get; set; }
+        public string Tipo { get; set; } = "Titulo";
+        public bool IsPrevisao => Tipo == "Previsao";
+        public bool IsTitulo => Tipo == "Titulo";
+        public string Origem { get; set; }
+        public int? IdOrigem { get; set; }
+        public int IdEmpresa { get; set; }
+        public string NomeDaEmpresa { get; set; }
+        public int IdCliente { get; set; }
+        public string NomeDoCliente { get; set; }
+        public string NomeFantasiaDoCliente { get; set; }
+        public string RazaoSocialENomeFantasiaDoCliente { get; set; }
+        public string EmailDoCliente { get; set; }
+        public int? IdContaContabilCliente { get; set; }
+        public int? IdUnidadeDeNegocio { get; set; }
+        public string NomeDaUnidadeDeNegocio { get; set; }
+        public int IdAnoAgricola { get; set; }
+        public string NomeDoAnoAgricola { get; set; }
+        public int? IdFatura { get; set; }
+        public int? CodigoDoTipoDeDocumento { get; set; }
+        public DateTime? DataEmissao { get; set; }
+        public DateTime DataVencimento { get; set; }
+        public DateTime DataFluxoDeCaixa { get; set; }
+        public DateTime? DataDoUltimoRecebimento { get; set; }
+        public string NumeroDocumento { get; set; }
+        public string NumeroParcela { get; set; }
+        public string NfEntrada { get; set; }
+        public string NossoNumero { get; set; }
+        public string NumerosDosContratos { get; set; }
+        public string NumeroDaLiquidacao { get; set; }
+        public string NumeroDaDotacao { get; set; }
+        public string Observacoes { get; set; }
+        public bool IsProtestar { get; set; }
+        public int DiasProtesto { get; set; }
+        public int IdMoeda { get; set; } = 1;
+        public string NomeDaMoeda { get; set; }
+        public string SimboloDaMoeda { get; set; }
+        public string NomeDaSituacaoDoCambio { get; set; }
+        public decimal? ValorTotalEmMoedaEstrangeira { get; set; }
+        public DocumentoEmMoedaEstrangeiraDTO DocumentoEmMoedaEstrangeira { get; set; }
+        public AlteracaoDeVencimentoDTO AlteracaoDeVencimento { get; set; }
+        public LancamentoContabilDTO LancamentoContabil { get; set; } = new LancamentoContabilDTO();
+        public decimal SaldoDeAdiantamentos { get; set; }
+
+        public decimal ValorPrincipal { get; set; }
+        public decimal ValorDosDescontos { get; set; }
+        public decimal ValorDaMulta { get; set; }
+        public decimal ValorDosJuros { get; set; }
+        public decimal ValorDeOutrosAcrescimos { get; set; }
+        public decimal ValorDaVariacaoCambial { get; set; }
+        public decimal Valor { get; set; }
+
+        public decimal ValorPrincipalRecebido { get; set; }
+        public decimal ValorDosDescontosAplicados { get; set; }
+        public decimal ValorDaMultaRecebida { get; set; }
+        public decimal ValorDosJurosRecebidos { get; set; }
+        public decimal ValorDeOutrosAcrescimosRecebidos { get; set; }
+        public decimal ValorDaVariacaoCambialRecebida { get; set; }
+        public decimal ValorRecebido { get; set; }
+
+        public decimal ValorPrincipalAReceber { get; set; }
+        public decimal ValorDosDescontosAAplicar { get; set; }
+        public decimal ValorDaMultaAReceber { get; set; }
+        public decimal ValorDosJurosAReceber { get; set; }
+        public decimal ValorDeOutrosAcrescimosAReceber { get; set; }
+        public decimal ValorDaVariacaoCambialAReceber { get; set; }
+        public decimal SaldoAReceber { get; set; }
+
+        /// <summary>Works out the total, the amount received and the balance from the parts.</summary>
+        public void CalculaValores()
+        {
+            ValorPrincipalAReceber = ValorPrincipal - ValorPrincipalRecebido;
+            ValorDaVariacaoCambialAReceber = ValorDaVariacaoCambial - ValorDaVariacaoCambialRecebida;
+            Valor = ValorPrincipal - ValorDosDescontos + ValorDaMulta + ValorDosJuros + ValorDeOutrosAcrescimos + ValorDaVariacaoCambial;
+            ValorRecebido = ValorPrincipalRecebido - ValorDosDescontosAplicados + ValorDaMultaRecebida + ValorDosJurosRecebidos
+                + ValorDeOutrosAcrescimosRecebidos + ValorDaVariacaoCambialRecebida;
+            SaldoAReceber = ValorPrincipalAReceber - ValorDosDescontosAAplicar + ValorDaMultaAReceber + ValorDosJurosAReceber
+                + ValorDeOutrosAcrescimosAReceber + ValorDaVariacaoCambialAReceber;
+        }
+    }
+}

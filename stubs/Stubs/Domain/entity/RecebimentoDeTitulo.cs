@@ -1,0 +1,27 @@
+// Stand-in for the ERP's entity Domain.entity.RecebimentoDeTitulo: the receipt of one title.
+using System;
+
+namespace Domain.entity
+{
+    public class RecebimentoDeTitulo
+    {
+        public int Id { get; set; }
+        public int IdContaAReceber { get; set; }
+        public DateTime DataDeRecebimento { get; set; }
+        public int IdContaFavorecida { get; set; }
+        public string NumeroDoComprovante { get; set; }
+        public string NumeroDoCheque { get; set; }
+        public int IdCliente { get; set; }
+        public string NomeDoCliente { get; set; }
+        public int IdAnoAgricola { get; set; }
+        public DateTime DataVencimento { get; set; }
+        public string NumeroDocumento { get; set; }
+        public string NumeroParcela { get; set; }
+        public decimal ValorPrincipal { get; set; }
+        public decimal ValorDosDescontos { get; set; }
+        public decimal ValorDaMulta { get; set; }
+        public decimal ValorDosJuros { get; set; }
+        public decimal ValorDeOutrosAcrescimos { get; set; }
+        public decimal ValorDaVariacaoCambial { get; set; }
+    }
+}

@@ -1,0 +1,181 @@
+// Stand-in for the ERP server's finance services (contas a receber), answered by ErpServer:
+// receivables are stored in the table "ContaAReceber" and the list is computed from them.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DataTransfer.DTO;
+using Domain.entity;
+
+namespace WebserviceClients.Services
+{
+    public static partial class Financeiro2
+    {
+        public static ContaAReceber ConsultaContaAReceber(string sessionId, int id) =>
+            ErpServer.Consulta<ContaAReceber>(id) ?? throw new Exception("Conta a receber não encontrada!");
+
+        public static List<ContaAReceber> ListaContasAReceberIdentificadas(string sessionId, int[] ids) =>
+            ErpServer.Lista<ContaAReceber>(c => ids.Contains(c.Id));
+
+        /// <summary>Stores the receivable with the names of what it points to and its totals worked out.</summary>
+        public static RetornoDeGravacaoDTO SalvaContaAReceber(string sessionId, ContaAReceber conta)
+        {
+            conta = ErpServer.Copia<ContaAReceber>(conta);
+            if (conta.IdEmpresa == 0) throw new Exception("Empresa não informada!");
+            if (conta.IdCliente == 0) throw new Exception("Cliente não informado!");
+            var cliente = ErpServer.Consulta<ClienteFornecedorDTO>(conta.IdCliente);
+            conta.NomeDaEmpresa = ErpServer.Consulta<EmpresaDTO>(conta.IdEmpresa)?.Nome;
+            conta.NomeDoCliente = cliente?.Nome;
+            conta.NomeFantasiaDoCliente = cliente?.NomeFantasia;
+            conta.NomeDaUnidadeDeNegocio = conta.IdUnidadeDeNegocio == null ? null : ErpServer.Consulta<UnidadeDeNegocioDTO>(conta.IdUnidadeDeNegocio.Value)?.Nome;
+            var moeda = ErpServer.Consulta<MoedaDTO>(conta.IdMoeda);
+            conta.NomeDaMoeda = moeda?.Nome;
+            conta.SimboloDaMoeda = moeda?.Simbolo;
+            conta.CalculaValores();
+            conta.TimeStamp = DateTime.Now.Ticks.ToString();
+            var id = ErpServer.Salva(conta);
+            return new RetornoDeGravacaoDTO { Id = id, TimeStamp = conta.TimeStamp };
+        }
+
+        public static List<ContaAReceber> SalvaContasAReceber(string sessionId, IEnumerable<ContaAReceber> contas) =>
+            contas.Select(c => ConsultaContaAReceber(sessionId, SalvaContaAReceber(sessionId, c).Id)).ToList();
+
+        public static void ExcluiContaAReceber(string sessionId, int id)
+        {
+            var conta = ConsultaContaAReceber(sessionId, id);
+            if (conta.ValorRecebido > 0) throw new Exception("Conta a receber com recebimentos não pode ser excluída!");
+            ErpServer.Exclui<ContaAReceber>(id);
+        }
+
+        public static void AlteraDataDoFluxoDeCaixaDeContasAReceber(string sessionId, List<int> ids, DateTime data)
+        {
+            foreach (var conta in ErpServer.Lista<ContaAReceber>(c => ids.Contains(c.Id)))
+            {
+                conta.DataFluxoDeCaixa = data;
+                ErpServer.Salva(conta);
+            }
+        }
+
+        /// <summary>The receivables that pass the filter, in due-date order.</summary>
+        public static ContasAReceberDTO ListaContasAReceber(string sessionId, FiltroContasAReceberDTO filtro)
+        {
+            IEnumerable<ContaAReceber> contas = ErpServer.Lista<ContaAReceber>();
+            if (filtro.IsFiltrarTipos)
+                contas = contas.Where(c => (filtro.IsConsiderarPrevisoes && c.IsPrevisao) || (filtro.IsConsiderarTitulos && c.IsTitulo));
+            if (filtro.IsFiltrarSituacoes)
+                contas = contas.Where(c => (filtro.IsConsiderarQuitados && c.SaldoAReceber <= 0) || (filtro.IsConsiderarComSaldoAReceber && c.SaldoAReceber > 0));
+            if (filtro.IsFiltrarEmpresas && filtro.IdsEmpresas?.Count > 0)
+                contas = contas.Where(c => filtro.IdsEmpresas.Contains(c.IdEmpresa));
+            if (filtro.IsFiltrarClientes && filtro.IdsClientes?.Count > 0)
+                contas = contas.Where(c => filtro.IdsClientes.Contains(c.IdCliente));
+            if (filtro.IsFiltrarClientesDORNEVO && filtro.IdsClientesDORNEVO?.Count > 0)
+                contas = contas.Where(c => filtro.IdsClientesDORNEVO.Contains(c.IdCliente));
+            if (filtro.IsFiltrarUnidadesDeNegocio && filtro.IdsUnidadesDeNegocio?.Count > 0)
+                contas = contas.Where(c => c.IdUnidadeDeNegocio != null && filtro.IdsUnidadesDeNegocio.Contains(c.IdUnidadeDeNegocio.Value));
+            if (filtro.IsFiltrarPeriodoDeEmissao)
+                contas = contas.Where(c => filtro.PeriodoDeEmissao.Contem(c.DataEmissao));
+            if (filtro.IsFiltrarPeriodoDeVencimento)
+                contas = contas.Where(c => filtro.PeriodoDeVencimento.Contem(c.DataVencimento));
+            if (filtro.IsFiltrarPeriodoDeFluxo)
+                contas = contas.Where(c => filtro.PeriodoDeFluxo.Contem(c.DataFluxoDeCaixa));
+            if (filtro.IsFiltrarPeriodoDeRecebimento)
+                contas = contas.Where(c => filtro.PeriodoDeRecebimento.Contem(c.DataDoUltimoRecebimento));
+            var anotacoes = ErpServer.Lista<AnotacaoDTO>(a => a.Origem == "Conta a Receber").ToLookup(a => a.IdOrigem);
+            return new ContasAReceberDTO
+            {
+                Itens = contas.OrderBy(c => c.DataVencimento).ThenBy(c => c.Id).Select(c =>
+                {
+                    var cliente = ErpServer.Consulta<ClienteFornecedorDTO>(c.IdCliente);
+                    return new ContasAReceberDTO.Item
+                    {
+                        Id = c.Id, IdOrigem = c.IdOrigem, Tipo = c.Tipo, IdEmpresa = c.IdEmpresa, NomeDaEmpresa = c.NomeDaEmpresa,
+                        IdCliente = c.IdCliente, NomeDoCliente = c.NomeDoCliente, NomeFantasiaDoCliente = c.NomeFantasiaDoCliente,
+                        CnpjCpfDoCliente = cliente?.CpfCnpj, IdUnidadeDeNegocio = c.IdUnidadeDeNegocio, NomeDaUnidadeDeNegocio = c.NomeDaUnidadeDeNegocio,
+                        IdFatura = c.IdFatura, IdMoeda = c.IdMoeda, NomeDaMoeda = c.NomeDaMoeda,
+                        SituacaoDoCambio = Constants.VO.SituacaoDeCambioVO.Situacao(c.NomeDaSituacaoDoCambio),
+                        IdSituacaoDoCambio = Constants.VO.SituacaoDeCambioVO.Situacao(c.NomeDaSituacaoDoCambio)?.Id ?? 0,
+                        DataEmissao = c.DataEmissao, DataVencimento = c.DataVencimento, DataFluxoDeCaixa = c.DataFluxoDeCaixa,
+                        DataDoUltimoRecebimento = c.DataDoUltimoRecebimento, NumeroDocumento = c.NumeroDocumento, NumeroParcela = c.NumeroParcela,
+                        NossoNumero = c.NossoNumero, NumerosDosContratos = c.NumerosDosContratos, NumeroDaLiquidacao = c.NumeroDaLiquidacao,
+                        NumeroDaDotacao = c.NumeroDaDotacao, Observacoes = c.Observacoes, ValorPrincipal = c.ValorPrincipal,
+                        ValorAcrescimosEDescontos = c.Valor - c.ValorPrincipal, Valor = c.Valor, ValorRecebido = c.ValorRecebido,
+                        ValorPrincipalRecebido = c.ValorPrincipalRecebido, SaldoAReceber = c.SaldoAReceber, SaldoDeAdiantamentos = c.SaldoDeAdiantamentos,
+                        ValorTotalEmMoedaEstrangeira = c.ValorTotalEmMoedaEstrangeira, IsProtestar = c.IsProtestar, DiasProtesto = c.DiasProtesto,
+                        QuantidadeDeAnotacoes = anotacoes[c.Id].Count(),
+                    };
+                }).ToList()
+            };
+        }
+
+        public static void SalvaAnotacao(string sessionId, AnotacaoDTO anotacao) => ErpServer.Salva(anotacao);
+
+        public static List<AnotacaoDTO> ListaAnotacoes(string sessionId, string origem, int idOrigem) =>
+            ErpServer.Lista<AnotacaoDTO>(a => a.Origem == origem && a.IdOrigem == idOrigem);
+    }
+}
+
+namespace WebserviceClients.Services
+{
+    using Domain.dto;
+
+    public static partial class Financeiro2
+    {
+        /// <summary>
+        /// Settles the titles: each receipt is stored (table "RecebimentoDeTitulo") and added to
+        /// what its title has received. Returns the titles as they stand after.
+        /// </summary>
+        public static List<ContaAReceber> SalvaRecebimentoDeTitulos(string sessionId, RecebimentoDeTitulosDTO recebimento)
+        {
+            var titulos = new List<ContaAReceber>();
+            foreach (var r in recebimento.Recebimentos)
+            {
+                var conta = ConsultaContaAReceber(sessionId, r.IdContaAReceber);
+                conta.ValorPrincipalRecebido += r.ValorPrincipal;
+                conta.ValorDosDescontosAplicados += r.ValorDosDescontos;
+                conta.ValorDosDescontosAAplicar = Math.Max(conta.ValorDosDescontosAAplicar - r.ValorDosDescontos, 0);
+                conta.ValorDaMultaRecebida += r.ValorDaMulta;
+                conta.ValorDaMultaAReceber = Math.Max(conta.ValorDaMultaAReceber - r.ValorDaMulta, 0);
+                conta.ValorDosJurosRecebidos += r.ValorDosJuros;
+                conta.ValorDosJurosAReceber = Math.Max(conta.ValorDosJurosAReceber - r.ValorDosJuros, 0);
+                conta.ValorDeOutrosAcrescimosRecebidos += r.ValorDeOutrosAcrescimos;
+                conta.ValorDeOutrosAcrescimosAReceber = Math.Max(conta.ValorDeOutrosAcrescimosAReceber - r.ValorDeOutrosAcrescimos, 0);
+                conta.ValorDaVariacaoCambialRecebida += r.ValorDaVariacaoCambial;
+                conta.DataDoUltimoRecebimento = recebimento.DataDeRecebimento;
+                conta.CalculaValores();
+                ErpServer.Salva(conta);
+                var registro = ErpServer.Copia<RecebimentoDeTitulo>(r);
+                registro.Id = 0;
+                registro.DataDeRecebimento = recebimento.DataDeRecebimento;
+                registro.IdContaFavorecida = recebimento.IdContaFavorecida;
+                registro.NumeroDoComprovante = recebimento.NumeroDoComprovante;
+                ErpServer.Salva(registro);
+                titulos.Add(conta);
+            }
+            return titulos;
+        }
+
+        public static List<RecebimentoDeTitulo> ListaRecebimentosDeTitulo(string sessionId, int idContaAReceber) =>
+            ErpServer.Lista<RecebimentoDeTitulo>(r => r.IdContaAReceber == idContaAReceber).OrderBy(r => r.DataDeRecebimento).ToList();
+
+        /// <summary>Cancels a receipt: its amounts leave what the title has received.</summary>
+        public static ContaAReceber CancelaRecebimentoDeTitulo(string sessionId, int idRecebimento)
+        {
+            var r = ErpServer.Consulta<RecebimentoDeTitulo>(idRecebimento) ?? throw new Exception("Recebimento não encontrado!");
+            var conta = ConsultaContaAReceber(sessionId, r.IdContaAReceber);
+            conta.ValorPrincipalRecebido -= r.ValorPrincipal;
+            conta.ValorDosDescontosAplicados -= r.ValorDosDescontos;
+            conta.ValorDosDescontosAAplicar += r.ValorDosDescontos;
+            conta.ValorDaMultaRecebida -= r.ValorDaMulta;
+            conta.ValorDaMultaAReceber += r.ValorDaMulta;
+            conta.ValorDosJurosRecebidos -= r.ValorDosJuros;
+            conta.ValorDosJurosAReceber += r.ValorDosJuros;
+            conta.ValorDeOutrosAcrescimosRecebidos -= r.ValorDeOutrosAcrescimos;
+            conta.ValorDeOutrosAcrescimosAReceber += r.ValorDeOutrosAcrescimos;
+            conta.ValorDaVariacaoCambialRecebida -= r.ValorDaVariacaoCambial;
+            ErpServer.Exclui<RecebimentoDeTitulo>(idRecebimento);
+            conta.DataDoUltimoRecebimento = ListaRecebimentosDeTitulo(sessionId, conta.Id).Select(x => (DateTime?)x.DataDeRecebimento).LastOrDefault();
+            conta.CalculaValores();
+            ErpServer.Salva(conta);
+            return conta;
+        }
+    }
+}
