@@ -32,7 +32,7 @@ namespace PelvoVo.ViewModels
 
 				data = value;
 
-				OnPropertyChanged(lb.DataSelecionada);
+				OnPropertyChanged(nameof(DataSelecionada));
 			}
 		}
 

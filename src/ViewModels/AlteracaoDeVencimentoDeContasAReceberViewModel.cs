@@ -1,4 +1,5 @@
 namespace PelvoVo.ViewModels {
+  using Cache = Facilities.Caches.Cache;
   using System;
   using System.Collections.Generic;
   using System.Data.SqlTypes;

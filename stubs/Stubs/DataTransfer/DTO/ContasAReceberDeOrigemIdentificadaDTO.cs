@@ -1,16 +1,21 @@
-// Stand-in for the ERP's DTO ContasAReceberDeOrigemIdentificadaDTO: the fields that PelvoVo uses.
+// Stand-in for the ERP's DTO ContasAReceberDeOrigemIdentificadaDTO: the receivables created by
+// one origin document.
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Linq;
-using Domain.entity;
 
 namespace DataTransfer.DTO
 {
     public class ContasAReceberDeOrigemIdentificadaDTO
     {
+        public List<Item> Itens { get; set; } = new List<Item>();
+
         public class Item
         {
+            public int IdContaAReceber { get; set; }
+            public DateTime DataDeVencimento { get; set; }
+            public string Tipo { get; set; }
+            public decimal ValorPrincipal { get; set; }
+            public decimal SaldoPrincipalAReceber { get; set; }
         }
     }
 }

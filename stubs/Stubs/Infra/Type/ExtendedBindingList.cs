@@ -16,6 +16,13 @@ namespace Infra.Type
 
         public ExtendedBindingList(IEnumerable<T> itens) : base(itens.ToList()) { dadosOriginais = this.ToList(); }
 
+        /// <summary>Adds the items, as AddItem does each.</summary>
+        public void Add(IEnumerable<T> itens)
+        {
+            foreach (var item in itens)
+                AddItem(item);
+        }
+
         public void AddItem(T item)
         {
             dadosOriginais.Add(item);

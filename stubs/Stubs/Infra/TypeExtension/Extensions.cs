@@ -1,4 +1,5 @@
 // Stand-in for the framework's type extensions.
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -10,6 +11,26 @@ namespace Infra.TypeExtension
         public static bool IsSabadoOuDomingo(this DateTime data) => data.DayOfWeek == DayOfWeek.Saturday || data.DayOfWeek == DayOfWeek.Sunday;
 
         public static bool IsSabadoOuDomingo(this DateTime? data) => data != null && data.Value.IsSabadoOuDomingo();
+
+        /// <summary>Whole days from the date to the other (negative when the other is earlier).</summary>
+        public static int DiferencaEmDias(this DateTime data, DateTime outra) => (int)(outra.Date - data.Date).TotalDays;
+
+        /// <summary>Each word with its first letter in capitals and the rest in small letters.</summary>
+        public static string CapitalizeAll(this string texto) =>
+            texto == null ? null : CultureInfo.GetCultureInfo("pt-BR").TextInfo.ToTitleCase(texto.ToLower());
+
+        /// <summary>11 digits as a CPF (000.000.000-00), 14 as a CNPJ (00.000.000/0000-00), anything else as given.</summary>
+        public static string FormataCnpjCpf(this string texto)
+        {
+            var digitos = texto.DesformataCnpjCpf();
+            if (digitos?.Length == 11) return Convert.ToUInt64(digitos).ToString(@"000\.000\.000\-00");
+            if (digitos?.Length == 14) return Convert.ToUInt64(digitos).ToString(@"00\.000\.000\/0000\-00");
+            return texto;
+        }
+
+        public static string DesformataCnpjCpf(this string texto) => texto == null ? null : new string(texto.Where(char.IsDigit).ToArray());
+
+        public static string LimitLength(this string texto, int tamanho) => texto == null || texto.Length <= tamanho ? texto : texto.Substring(0, tamanho);
 
         public static string ToSeparatedString<T>(this IEnumerable<T> itens, string separador) => string.Join(separador, itens);
 

@@ -71,6 +71,12 @@ namespace IxsaVan.generico
             return resposta == DialogResult.Yes ? segunda : resposta == DialogResult.No ? data : (DateTime?)null;
         }
 
+        public void ApresentaHistoricoDeTransacoes(string tabela, int idObjeto, string descricao)
+        {
+            using (var historico = new IxsaVan.generico.Views.FHistoricoDeTransacoesPorObjeto(tabela, idObjeto, descricao))
+                historico.ShowDialog(this);
+        }
+
         /// <summary>Lists the files attached to the record (the server stand-in's table "DocumentoVinculado").</summary>
         public void ConsultaDocumentosVinculados(string descricao, string origem, int idOrigem)
         {

@@ -26,5 +26,6 @@ namespace IxsaVan.generico
         UnidadeDeNegocioDTO SelecionaUnidadeDeNegocio(IEnumerable<UnidadeDeNegocioDTO> unidades);
         DateTime? AjustaDataDeVencimento(DateTime data);
         void ConsultaDocumentosVinculados(string descricao, string origem, int idOrigem);
+        void ApresentaHistoricoDeTransacoes(string tabela, int idObjeto, string descricao);
     }
 }

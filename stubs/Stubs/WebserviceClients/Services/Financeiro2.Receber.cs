@@ -32,7 +32,9 @@ namespace WebserviceClients.Services
             conta.SimboloDaMoeda = moeda?.Simbolo;
             conta.CalculaValores();
             conta.TimeStamp = DateTime.Now.Ticks.ToString();
+            var inclusao = conta.Id == 0;
             var id = ErpServer.Salva(conta);
+            registraTransacao(id, inclusao ? "Inclusão" : "Alteração");
             return new RetornoDeGravacaoDTO { Id = id, TimeStamp = conta.TimeStamp };
         }
 
@@ -44,9 +46,18 @@ namespace WebserviceClients.Services
             var conta = ConsultaContaAReceber(sessionId, id);
             if (conta.ValorRecebido > 0) throw new Exception("Conta a receber com recebimentos não pode ser excluída!");
             ErpServer.Exclui<ContaAReceber>(id);
+            registraTransacao(id, "Exclusão");
         }
 
-        public static void AlteraDataDoFluxoDeCaixaDeContasAReceber(string sessionId, List<int> ids, DateTime data)
+        /// <summary>Logs an operation on a receivable (table "HistoricoDeTransacao").</summary>
+        private static void registraTransacao(int id, string acao) =>
+            ErpServer.Salva(new Newtonsoft.Json.Linq.JObject
+            {
+                ["Id"] = 0, ["Tabela"] = "CONTAS A RECEBER", ["IdObjeto"] = id, ["Data"] = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss"),
+                ["Usuario"] = Facilities.classes.Login.NomeDoUsuario, ["Acao"] = acao,
+            }, "HistoricoDeTransacao");
+
+        public static void AlteraDataDoFluxoDeCaixaDeContasAReceber(string sessionId, int[] ids, DateTime data)
         {
             foreach (var conta in ErpServer.Lista<ContaAReceber>(c => ids.Contains(c.Id)))
             {
@@ -177,5 +188,25 @@ namespace WebserviceClients.Services
             ErpServer.Salva(conta);
             return conta;
         }
+    }
+}
+
+namespace WebserviceClients.Services
+{
+    public static partial class Financeiro2
+    {
+        public static ContasAReceberDeOrigemIdentificadaDTO ConsultaContasAReceberDeOrigemIdentificada(string sessionId, string origem, int idOrigem) =>
+            new ContasAReceberDeOrigemIdentificadaDTO
+            {
+                Itens = ErpServer.Lista<ContaAReceber>(c => c.Origem == origem && c.IdOrigem == idOrigem).OrderBy(c => c.DataVencimento)
+                    .Select(c => new ContasAReceberDeOrigemIdentificadaDTO.Item
+                    {
+                        IdContaAReceber = c.Id,
+                        DataDeVencimento = c.DataVencimento,
+                        Tipo = c.Tipo,
+                        ValorPrincipal = c.ValorPrincipal,
+                        SaldoPrincipalAReceber = c.ValorPrincipalAReceber,
+                    }).ToList()
+            };
     }
 }

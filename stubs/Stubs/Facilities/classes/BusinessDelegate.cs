@@ -1,0 +1,23 @@
+// Stand-in for the client's business delegate: calls answered by the server stand-in.
+// Classes of receivables are kept in the table "ClasseDeContaAReceber".
+using System.Linq;
+using DataTransfer.DTO;
+using WebserviceClients;
+
+namespace Facilities.classes
+{
+    public static partial class BusinessDelegate
+    {
+        public static ClassesDeContasAReceberDTO CarregaFormularioDeClassesDeContasAReceber() =>
+            new ClassesDeContasAReceberDTO
+            {
+                Classes = ErpServer.Lista<ClassesDeContasAReceberDTO.ClasseDTO>("ClasseDeContaAReceber").OrderBy(c => c.DiasInicial).ToList()
+            };
+
+        public static int SalvaClasseDeContasAReceber(ClassesDeContasAReceberDTO.ClasseDTO classe) =>
+            ErpServer.Salva(classe, "ClasseDeContaAReceber");
+
+        public static bool ExcluiClassesDeContasAReceber(ClassesDeContasAReceberDTO.ClasseDTO classe) =>
+            ErpServer.Exclui<ClassesDeContasAReceberDTO.ClasseDTO>(classe.Id, "ClasseDeContaAReceber");
+    }
+}
