@@ -28,6 +28,11 @@ namespace Constants
             };
         }
 
+        public static class Frequencias
+        {
+            public static List<string> Itens => new List<string> { "Semanal", "Quinzenal", "Mensal", "Bimestral", "Trimestral", "Semestral", "Anual" };
+        }
+
         public static class ModosDeEnvioDeBoletoBancario
         {
             public static List<string> Modos => new List<string> { "E-mail", "Arquivo Pdf", "Impresso" };

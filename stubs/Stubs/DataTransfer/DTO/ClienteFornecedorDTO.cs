@@ -23,6 +23,8 @@ namespace DataTransfer.DTO
         public string Bairro { get; set; }
         public string Cep { get; set; }
         public string Email { get; set; }
+        public bool IsProtestar { get; set; }
+        public int DiasProtesto { get; set; }
         public MunicipioDTO Municipio { get; set; }
         public override string ToString() => Nome;
     }

@@ -39,6 +39,32 @@ namespace Facilities.classes
             grid.Rows[indice].Selected = true;
         }
 
+        /// <summary>Puts the selected cells on the clipboard, tab-separated.</summary>
+        public static void Copy(DataGridView grid)
+        {
+            var conteudo = grid.GetClipboardContent();
+            if (conteudo != null)
+                Clipboard.SetDataObject(conteudo);
+        }
+
+        /// <summary>Pastes tab-separated text from the clipboard into the grid from the current cell on.</summary>
+        public static void Paste(DataGridView grid)
+        {
+            if (grid.CurrentCell == null || !Clipboard.ContainsText())
+                return;
+            var linhas = Clipboard.GetText().Replace("\r", "").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            for (var l = 0; l < linhas.Length && grid.CurrentCell.RowIndex + l < grid.RowCount; l++)
+            {
+                var celulas = linhas[l].Split('\t');
+                for (var c = 0; c < celulas.Length && grid.CurrentCell.ColumnIndex + c < grid.ColumnCount; c++)
+                {
+                    var celula = grid.Rows[grid.CurrentCell.RowIndex + l].Cells[grid.CurrentCell.ColumnIndex + c];
+                    if (!celula.ReadOnly)
+                        celula.Value = Convert.ChangeType(celulas[c], celula.ValueType ?? typeof(string));
+                }
+            }
+        }
+
         public static void WrapColumnHeaders(DataGridView grid) =>
             grid.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.True;
     }

@@ -68,6 +68,8 @@ namespace Infra.TypeExtension
 {
     public static class MyDate
     {
+        public static DateTime FormatAndParse(string texto) => texto.FormatAndParse();
+
         public static class Formats
         {
             public const string Full = "dd/MM/yyyy";

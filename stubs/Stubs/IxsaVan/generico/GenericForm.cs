@@ -19,6 +19,14 @@ namespace IxsaVan.generico
         public void NotifyPropertyChanged(string propertyName) =>
             PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
 
+        /// <summary>Drops the control's binding of the property named, if it has one.</summary>
+        public void removeDataBinding(Control controle, string propriedade)
+        {
+            var binding = controle.DataBindings[propriedade];
+            if (binding != null)
+                controle.DataBindings.Remove(binding);
+        }
+
         public void showMessage(string message, MessageBoxIcon icone)
         {
             showDefaultCursor();

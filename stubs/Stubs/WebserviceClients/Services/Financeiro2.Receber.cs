@@ -210,3 +210,61 @@ namespace WebserviceClients.Services
             };
     }
 }
+
+namespace WebserviceClients.Services
+{
+    public static partial class Financeiro2
+    {
+        private static ContaAReceber copiaComoParcela(ContaAReceber conta, int numero, DateTime vencimento, decimal valorPrincipal)
+        {
+            var parcela = ErpServer.Copia<ContaAReceber>(conta);
+            parcela.Id = 0;
+            parcela.NumeroParcela = numero.ToString();
+            parcela.DataVencimento = vencimento;
+            parcela.DataFluxoDeCaixa = vencimento;
+            parcela.ValorPrincipal = valorPrincipal;
+            parcela.ValorDosDescontos = parcela.ValorDaMulta = parcela.ValorDosJuros = parcela.ValorDeOutrosAcrescimos = 0;
+            parcela.ValorDosDescontosAAplicar = parcela.ValorDaMultaAReceber = parcela.ValorDosJurosAReceber = parcela.ValorDeOutrosAcrescimosAReceber = 0;
+            if (parcela.LancamentoContabil != null)
+            {
+                parcela.LancamentoContabil.Valor = valorPrincipal;
+                foreach (var partida in parcela.LancamentoContabil.Partidas)
+                {
+                    if (partida.ValorDebito.HasValue) partida.ValorDebito = valorPrincipal;
+                    if (partida.ValorCredito.HasValue) partida.ValorCredito = valorPrincipal;
+                }
+            }
+            return parcela;
+        }
+
+        /// <summary>
+        /// Stores one receivable per instalment; a re-split (isReparcelamento) replaces the
+        /// receivable that was split, which must have received nothing.
+        /// </summary>
+        public static List<ContaAReceber> SalvaContaAReceberParcelada(string sessionId, ContaAReceber conta, ParcelaDTO[] parcelas, bool isReparcelamento)
+        {
+            if (parcelas == null || parcelas.Length == 0) throw new Exception("Nenhuma parcela informada!");
+            if (isReparcelamento && conta.Id > 0)
+            {
+                if (ConsultaContaAReceber(sessionId, conta.Id).ValorRecebido > 0) throw new Exception("Conta a receber com recebimentos não pode ser parcelada!");
+                ExcluiContaAReceber(sessionId, conta.Id);
+            }
+            return SalvaContasAReceber(sessionId, parcelas.Select(p => copiaComoParcela(conta, p.NumeroParcela, p.DataVencimento, p.ValorPrincipal)));
+        }
+
+        /// <summary>Stores the receivable repeated recorrencia times from its due date, stepping by the frequency.</summary>
+        public static List<ContaAReceber> SalvaContaAReceberRecorrente(string sessionId, ContaAReceber conta, string frequencia, int recorrencia, int parcelaInicial)
+        {
+            if (recorrencia <= 0) throw new Exception("Número de recorrências inválido!");
+            var servico = new Infra.Service.DateTimeService();
+            var vencimento = conta.DataVencimento;
+            var contas = new List<ContaAReceber>();
+            for (var i = 0; i < recorrencia; i++)
+            {
+                contas.Add(copiaComoParcela(conta, parcelaInicial + i, vencimento, conta.ValorPrincipal));
+                vencimento = servico.Incrementa(vencimento, frequencia);
+            }
+            return SalvaContasAReceber(sessionId, contas);
+        }
+    }
+}

@@ -26,6 +26,10 @@ namespace Facilities.Caches.Cache
     public static class ContaContabilCache
     {
         public static List<ContaContabilDTO> Contas => ErpServer.Lista<ContaContabilDTO>();
+        /// <summary>The account whose id is the value of the system parameter named.</summary>
+        public static ContaContabilDTO ConsultaContaParametrizada(string parametro) =>
+            ConsultaContaPorId(ParametroDeSistemaCache.ValorDeParametroAsInt(parametro) is int id && id > 0 ? id : (int?)null);
+
         public static ContaContabilDTO ConsultaContaPorId(int? id) => id == null ? null : ErpServer.Consulta<ContaContabilDTO>(id.Value);
     }
 

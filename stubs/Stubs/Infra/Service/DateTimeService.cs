@@ -1,0 +1,24 @@
+// Stand-in for the framework's date service: steps a date by a named frequency.
+using System;
+
+namespace Infra.Service
+{
+    public class DateTimeService
+    {
+        public DateTime Incrementa(DateTime data, string frequencia)
+        {
+            switch (frequencia)
+            {
+                case "Diária": return data.AddDays(1);
+                case "Semanal": return data.AddDays(7);
+                case "Quinzenal": return data.AddDays(15);
+                case "Mensal": return data.AddMonths(1);
+                case "Bimestral": return data.AddMonths(2);
+                case "Trimestral": return data.AddMonths(3);
+                case "Semestral": return data.AddMonths(6);
+                case "Anual": return data.AddYears(1);
+                default: throw new ArgumentException("Frequência inválida: " + frequencia);
+            }
+        }
+    }
+}
