@@ -1,3 +1,4 @@
+using Cache = Facilities.Caches.Cache;
 using Constants;
 using Constants.VO;
 using DataTransfer.DTO;

@@ -9,9 +9,10 @@ namespace PdfUtility
 {
     public class GridPdfBuilder : BasicPdfWriter
     {
-        public MemoryStream Build(DataGridView grid, string titulo, string filtros, string rodape, bool paisagem)
+        public MemoryStream Build(DataGridView grid, string titulo, string filtros, string rodape, bool paisagem, Rectangle tamanho = null)
         {
-            initDocument(paisagem ? PageSize.A4.Rotate() : PageSize.A4, 20, 20, 20, 10);
+            tamanho = tamanho ?? PageSize.A4;
+            initDocument(paisagem ? tamanho.Rotate() : tamanho, 20, 20, 20, 10);
             reportTitle = titulo;
             initPageHeader();
             initPageFooter(rodape);

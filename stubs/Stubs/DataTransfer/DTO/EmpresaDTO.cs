@@ -8,6 +8,7 @@ namespace DataTransfer.DTO
         public string RazaoSocial { get; set; }
         public string CnpjCpf { get; set; }
         public bool Ativa { get; set; } = true;
+        public string MunicipioNFSe { get; set; }
         public override string ToString() => Nome;
     }
 }

@@ -1,0 +1,40 @@
+using System.Linq;
+using System.Windows.Forms;
+using DataTransfer.DTO;
+using Domain.entity;
+using GRBase.generico;
+using PelvoVo.Interfaces;
+using PelvoVo.ViewModels;
+
+namespace PelvoVo.Views
+{
+    /// <summary>The bank slips of one receivable, over BoletosDeContaAReceberViewModel.</summary>
+    public class BoletosDeContaAReceberView : GenericFormModal, IBoletosDeContaAReceberView
+    {
+        private readonly BoletosDeContaAReceberViewModel viewModel;
+        private readonly DataGridView grid = new DataGridView { Name = "grid", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells };
+
+        public BoletosDeContaAReceberView(ContaAReceber contaAReceber)
+        {
+            Text = "Boletos da conta a receber " + contaAReceber.Id;
+            Width = 760;
+            Height = 360;
+            StartPosition = FormStartPosition.CenterParent;
+            viewModel = new BoletosDeContaAReceberViewModel(this, contaAReceber);
+            var barra = new ToolStrip();
+            barra.Items.Add(new ToolStripButton("Consultar", null, (s, e) => viewModel.ConsultaBoleto(indice())) { Name = "btConsultar" });
+            barra.Items.Add(new ToolStripButton("Histórico", null, (s, e) => viewModel.ConsultaHistorico(indice())) { Name = "btHistorico" });
+            barra.Items.Add(new ToolStripButton("Atualizar", null, (s, e) => viewModel.AtualizaView()) { Name = "btAtualizar" });
+            Controls.Add(grid);
+            Controls.Add(barra);
+            grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) viewModel.ConsultaBoleto(e.RowIndex); };
+            Load += (s, e) => grid.DataSource = viewModel.Boletos;
+        }
+
+        private int indice() => grid.CurrentRow?.Index ?? -1;
+
+        public void ApresentaBoleto(BoletoBancarioDTO boleto, ContaAReceber contaAReceber) =>
+            showInfo($"Boleto {boleto.NossoNumeroCompleto}\nSacado: {boleto.NomeDoSacado}\nDocumento: {boleto.NumeroDocumento} {boleto.NumeroParcela}\n" +
+                     $"Vencimento: {boleto.DataDeVencimento:dd/MM/yyyy}\nValor: {boleto.ValorFinal:#,##0.00}\nSituação: {boleto.Situacao}");
+    }
+}
