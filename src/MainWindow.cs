@@ -35,6 +35,8 @@ namespace PelvoVo
 
             // receber
             var receber = Menu("Contas a receber");
+            Item(receber, "Classes de contas a receber", () => new FClassesDeContasAReceber());
+            Item(receber, "Importação de arquivo de retorno", () => new ImportacaoDeArquivoDeRetornoView());
 
             // fluxo de caixa
             var fluxo = Menu("Fluxo de caixa");

@@ -1,3 +1,4 @@
+using Constants.Type;
 using Constants.VO;
 using DataTransfer.DTO;
 using Domain.selectable;

@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using WebserviceClients;
+using Services = WebserviceClients.Services;
 using Facilities.classes;
 using Constants.VO;
 using Facilities.Caches;

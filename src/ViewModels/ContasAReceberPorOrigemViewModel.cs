@@ -2,6 +2,8 @@ using DataTransfer.DTO;
 using Domain.selectable;
 using Facilities.classes;
 using Facilities.Caches;
+using GR.Presentation.Infra;
+using Services = WebserviceClients.Services;
 using GRBase.viewModel;
 using PelvoVo.Interfaces;
 using Infra.Type;

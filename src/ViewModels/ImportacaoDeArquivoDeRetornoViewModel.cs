@@ -1,3 +1,4 @@
+using Cache = Facilities.Caches.Cache;
 using DataTransfer.DTO;
 using DataTransfer.Proxy;
 using Facilities.Caches;
@@ -11,6 +12,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using WebserviceClients;
+using Services = WebserviceClients.Services;
 using WebserviceClients.Rest;
 
 namespace PelvoVo.ViewModels
@@ -55,8 +57,8 @@ namespace PelvoVo.ViewModels
 
 				idContaCorrente = value;
 
-				OnPropertyChanged(lb.ContaCorrente);
-				OnPropertyChanged(lb.IdContaCorrente);
+				OnPropertyChanged(nameof(ContaCorrente));
+				OnPropertyChanged(nameof(IdContaCorrente));
 			}
 		}
 
@@ -71,7 +73,7 @@ namespace PelvoVo.ViewModels
 
 				nomeDoArquivo = value;
 
-				OnPropertyChanged(lb.NomeDoArquivo);
+				OnPropertyChanged(nameof(NomeDoArquivo));
 			}
 		}
 

@@ -90,11 +90,11 @@ namespace PelvoVo.ViewModels
         public Classificacao ClassificacaoOutrosAcrescimos { get; }
         public Classificacao ClassificacaoVariacaoCambial { get; }
 
-        public string CodigoDaContaDeDesconto { get => ClassificacaoDesconto.CodigoDaConta; set { ClassificacaoDesconto.CodigoDaConta = value; notifyClassificacoes(); } }
-        public string CodigoDaContaDeMulta { get => ClassificacaoMulta.CodigoDaConta; set { ClassificacaoMulta.CodigoDaConta = value; notifyClassificacoes(); } }
-        public string CodigoDaContaDeJuros { get => ClassificacaoJuros.CodigoDaConta; set { ClassificacaoJuros.CodigoDaConta = value; notifyClassificacoes(); } }
-        public string CodigoDaContaDeOutrosAcrescimos { get => ClassificacaoOutrosAcrescimos.CodigoDaConta; set { ClassificacaoOutrosAcrescimos.CodigoDaConta = value; notifyClassificacoes(); } }
-        public string CodigoDaContaDeVariacaoCambial { get => ClassificacaoVariacaoCambial.CodigoDaConta; set { ClassificacaoVariacaoCambial.CodigoDaConta = value; notifyClassificacoes(); } }
+        public int CodigoDaContaDeDesconto { get => ClassificacaoDesconto.CodigoDaConta; set { ClassificacaoDesconto.CodigoDaConta = value; notifyClassificacoes(); } }
+        public int CodigoDaContaDeMulta { get => ClassificacaoMulta.CodigoDaConta; set { ClassificacaoMulta.CodigoDaConta = value; notifyClassificacoes(); } }
+        public int CodigoDaContaDeJuros { get => ClassificacaoJuros.CodigoDaConta; set { ClassificacaoJuros.CodigoDaConta = value; notifyClassificacoes(); } }
+        public int CodigoDaContaDeOutrosAcrescimos { get => ClassificacaoOutrosAcrescimos.CodigoDaConta; set { ClassificacaoOutrosAcrescimos.CodigoDaConta = value; notifyClassificacoes(); } }
+        public int CodigoDaContaDeVariacaoCambial { get => ClassificacaoVariacaoCambial.CodigoDaConta; set { ClassificacaoVariacaoCambial.CodigoDaConta = value; notifyClassificacoes(); } }
 
         public string NomeDaContaDeDesconto => ClassificacaoDesconto.NomeDaConta;
         public string NomeDaContaDeMulta => ClassificacaoMulta.NomeDaConta;
@@ -173,9 +173,9 @@ namespace PelvoVo.ViewModels
 
             public Classificacao(RecebimentoDeTitulosDTO.ClassificacaoContabil classificacao) { this.classificacao = classificacao ?? new RecebimentoDeTitulosDTO.ClassificacaoContabil(); }
 
-            private ContaContabilDTO conta => string.IsNullOrWhiteSpace(CodigoDaConta) ? null : Cache.ContaContabilCache.Contas.FirstOrDefault(c => c.CodigoReduzido == CodigoDaConta.Trim() && c.IsAnalitica);
+            private ContaContabilDTO conta => CodigoDaConta == 0 ? null : Cache.ContaContabilCache.Contas.FirstOrDefault(c => c.CodigoReduzido == CodigoDaConta && c.IsAnalitica);
 
-            public string CodigoDaConta
+            public int CodigoDaConta
             {
                 get => classificacao.CodigoDaConta;
                 set { classificacao.CodigoDaConta = value; classificacao.IdContaContabil = conta?.Id; }

@@ -450,9 +450,9 @@ namespace PelvoVo.Views {
             item.IdMoeda                        = contaAReceber.IdMoeda;
             // The exchange situation is looked up by its name. An unknown or empty name gives Id 0
             // and a null SituacaoDoCambio, instead of failing.
-            item.IdSituacaoDoCambio             = Constants.VO.SituacaoDeCambioVO.Situacao(contaAReceber.NomeDaSituacaoDoCambio) == null ? 0 : Constants.VO.SituacaoDeCambioVO.Situacao(contaAReceber.NomeDaSituacaoDoCambio).Id;
+            item.IdSituacaoDoCambio             = global::Constants.VO.SituacaoDeCambioVO.Situacao(contaAReceber.NomeDaSituacaoDoCambio) == null ? 0 : global::Constants.VO.SituacaoDeCambioVO.Situacao(contaAReceber.NomeDaSituacaoDoCambio).Id;
             item.IdUnidadeDeNegocio             = contaAReceber.IdUnidadeDeNegocio;
-            item.SituacaoDoCambio               = Constants.VO.SituacaoDeCambioVO.Situacao(contaAReceber.NomeDaSituacaoDoCambio);
+            item.SituacaoDoCambio               = global::Constants.VO.SituacaoDeCambioVO.Situacao(contaAReceber.NomeDaSituacaoDoCambio);
             // Company, currency and customer may be null. Their names then become null rather than
             // throwing.
             item.NomeDaEmpresa                  = empresa?.Nome;

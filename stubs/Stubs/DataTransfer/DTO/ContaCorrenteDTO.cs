@@ -10,6 +10,7 @@ namespace DataTransfer.DTO
         public int IdEmpresa { get; set; }
         public string NomeDaEmpresa { get; set; }
         public string Nome { get; set; }
+        public string Descricao => Nome;
         public string Situacao { get; set; }
         public bool IsAtiva => Situacao == "ATIVA";
         public string TipoDeConta { get; set; }
@@ -21,7 +22,7 @@ namespace DataTransfer.DTO
         public int? IdContaContabil { get; set; }
         public string NomeDaContaContabil { get; set; }
         public string ClassificacaoDaContaContabil { get; set; }
-        public string CodigoReduzidoDaContaContabil { get; set; }
+        public int? CodigoReduzidoDaContaContabil { get; set; }
         public int? IdUnidadeDeNegocio { get; set; }
         public string NomeDaUnidadeDeNegocio { get; set; }
         public int? IdContaCorrenteVinculada { get; set; }

@@ -1,13 +1,13 @@
-// Stand-in for the ERP's DTO FixacaoDeCambioDTO: the fields that PelvoVo uses.
+// Stand-in for the ERP's DTO FixacaoDeCambioDTO: the exchange rate fixed for several
+// foreign-currency documents of one kind.
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Linq;
-using Domain.entity;
 
 namespace DataTransfer.DTO
 {
     public class FixacaoDeCambioDTO
     {
+        public string TipoDeDocumento { get; set; }
+        public List<DocumentoEmMoedaEstrangeiraDTO> Documentos { get; set; } = new List<DocumentoEmMoedaEstrangeiraDTO>();
     }
 }

@@ -37,7 +37,7 @@ namespace DataTransfer.DTO
             public int Id { get; set; }
             public int IdContaContabil { get; set; }
             public string NomeDaContaContabil { get; set; }
-            public string CodigoReduzidoDaContaContabil { get; set; }
+            public int? CodigoReduzidoDaContaContabil { get; set; }
             public int? IdClienteFornecedor { get; set; }
             public int? IdCentroDeCusto { get; set; }
             public decimal? ValorDebito { get; set; }

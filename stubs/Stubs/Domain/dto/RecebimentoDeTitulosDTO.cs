@@ -23,7 +23,7 @@ namespace Domain.dto
         public class ClassificacaoContabil
         {
             public string Referencia { get; set; }
-            public string CodigoDaConta { get; set; }
+            public int CodigoDaConta { get; set; }
             public int? IdContaContabil { get; set; }
             public int? IdUnidade { get; set; }
         }

@@ -41,6 +41,7 @@ namespace Domain.entity
         public string NumeroDaLiquidacao { get; set; }
         public string NumeroDaDotacao { get; set; }
         public string Observacoes { get; set; }
+        public string NomeDoDepartamento { get; set; }
         public bool IsProtestar { get; set; }
         public int DiasProtesto { get; set; }
         public int IdMoeda { get; set; } = 1;

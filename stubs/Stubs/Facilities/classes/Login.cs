@@ -41,6 +41,13 @@ namespace Facilities.classes
         public static string GetPreferencia(string nome, string padrao = null) =>
             preferencias.TryGetValue(nome, out var valor) && valor != null ? valor : padrao;
 
+        /// <summary>The preference converted to T, or padrao when it is not set.</summary>
+        public static T GetPreferencia<T>(string nome, T padrao)
+        {
+            var valor = GetPreferencia(nome);
+            return valor == null ? padrao : (T)Convert.ChangeType(valor, typeof(T), CultureInfo.InvariantCulture);
+        }
+
         public static bool GetPreferenciaAsBool(string nome, bool padrao) =>
             bool.TryParse(GetPreferencia(nome), out var valor) ? valor : padrao;
 

@@ -1,8 +1,8 @@
 // Stand-in for the client's Excel viewer: writes a grid as a real .xlsx and shows it.
 using System.Windows.Forms;
-using ExcelUtility;
+using Facilities.classes;
 
-namespace Facilities.classes
+namespace ExcelUtility
 {
     public static class XlsViewer
     {

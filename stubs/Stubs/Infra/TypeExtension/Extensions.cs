@@ -32,6 +32,8 @@ namespace Infra.TypeExtension
 
         public static string LimitLength(this string texto, int tamanho) => texto == null || texto.Length <= tamanho ? texto : texto.Substring(0, tamanho);
 
+        public static string FromList(this IEnumerable<string> itens, string separador) => string.Join(separador, itens);
+
         public static string ToSeparatedString<T>(this IEnumerable<T> itens, string separador) => string.Join(separador, itens);
 
         /// <summary>

@@ -79,6 +79,42 @@ namespace IxsaVan.generico
             return resposta == DialogResult.Yes ? segunda : resposta == DialogResult.No ? data : (DateTime?)null;
         }
 
+        /// <summary>Asks the question with a check box for the extra option; the answers go into the confirmation.</summary>
+        public void Confirma(DataTransfer.DTO.ConfirmacaoDTO confirmacao)
+        {
+            using (var form = new Form { Text = Text, Width = 460, Height = 170, StartPosition = FormStartPosition.CenterParent, FormBorderStyle = FormBorderStyle.FixedDialog })
+            {
+                var pergunta = new Label { Text = confirmacao.Pergunta, Left = 10, Top = 10, Width = 420, Height = 40 };
+                var opcao = new CheckBox { Name = "ckOpcaoAdicional", Text = confirmacao.OpcaoAdicional, Left = 10, Top = 55, Width = 420 };
+                var sim = new Button { Text = "Sim", DialogResult = DialogResult.Yes, Left = 265, Top = 90 };
+                var nao = new Button { Text = "Não", DialogResult = DialogResult.No, Left = 350, Top = 90 };
+                form.Controls.AddRange(new Control[] { pergunta, opcao, sim, nao });
+                form.AcceptButton = sim;
+                form.CancelButton = nao;
+                confirmacao.Confirmou = form.ShowDialog(this) == DialogResult.Yes;
+                confirmacao.MarcouOpcaoAdicional = confirmacao.Confirmou && opcao.Checked;
+            }
+        }
+
+        /// <summary>Asks for a date (starting at data, or padrao when data is not set); null when cancelled.</summary>
+        public DateTime? EditaData(DateTime data, DateTime padrao)
+        {
+            using (var form = new Form { Text = "Data", Width = 260, Height = 130, StartPosition = FormStartPosition.CenterParent, FormBorderStyle = FormBorderStyle.FixedDialog })
+            {
+                var seletor = new DateTimePicker { Format = DateTimePickerFormat.Short, Value = data == DateTime.MinValue ? padrao : data, Left = 10, Top = 10, Width = 220 };
+                var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Left = 70, Top = 50 };
+                var cancelar = new Button { Text = "Cancelar", DialogResult = DialogResult.Cancel, Left = 155, Top = 50 };
+                form.Controls.AddRange(new Control[] { seletor, ok, cancelar });
+                form.AcceptButton = ok;
+                form.CancelButton = cancelar;
+                return form.ShowDialog(this) == DialogResult.OK ? seletor.Value.Date : (DateTime?)null;
+            }
+        }
+
+        /// <summary>The ids of the customers or suppliers checked, or null when the dialog is cancelled.</summary>
+        public List<int> SelecionaClientesFornecedores(IEnumerable<DataTransfer.DTO.ClienteFornecedorDTO> clientesFornecedores, IEnumerable<int> selecionados) =>
+            SelecionaMultiplosItens("Selecione", new ExtendedSelectableListFactory().Create(clientesFornecedores), selecionados == null ? new List<int>() : new List<int>(selecionados), false);
+
         public void ApresentaHistoricoDeTransacoes(string tabela, int idObjeto, string descricao)
         {
             using (var historico = new IxsaVan.generico.Views.FHistoricoDeTransacoesPorObjeto(tabela, idObjeto, descricao))

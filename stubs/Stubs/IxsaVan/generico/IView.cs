@@ -26,6 +26,9 @@ namespace IxsaVan.generico
         UnidadeDeNegocioDTO SelecionaUnidadeDeNegocio(IEnumerable<UnidadeDeNegocioDTO> unidades);
         DateTime? AjustaDataDeVencimento(DateTime data);
         void ConsultaDocumentosVinculados(string descricao, string origem, int idOrigem);
+        void Confirma(ConfirmacaoDTO confirmacao);
+        DateTime? EditaData(DateTime data, DateTime padrao);
+        List<int> SelecionaClientesFornecedores(IEnumerable<ClienteFornecedorDTO> clientesFornecedores, IEnumerable<int> selecionados);
         void ApresentaHistoricoDeTransacoes(string tabela, int idObjeto, string descricao);
     }
 }

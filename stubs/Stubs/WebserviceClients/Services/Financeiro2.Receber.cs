@@ -268,3 +268,14 @@ namespace WebserviceClients.Services
         }
     }
 }
+
+namespace WebserviceClients.Services
+{
+    public static partial class Financeiro2
+    {
+        /// <summary>Whether a return file of that name was already imported for the account.</summary>
+        public static bool ExisteNomeDeArquivoDeRetornoDeCobranca(string sessionId, int idContaCorrente, string nomeDoArquivo) =>
+            ErpServer.Lista<Newtonsoft.Json.Linq.JObject>("ArquivoDeRetornoDeCobranca")
+                .Any(a => (int?)a["IdContaCorrente"] == idContaCorrente && (string)a["NomeDoArquivo"] == nomeDoArquivo);
+    }
+}

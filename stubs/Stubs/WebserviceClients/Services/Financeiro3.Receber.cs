@@ -49,3 +49,116 @@ namespace WebserviceClients.Services
         }
     }
 }
+
+namespace WebserviceClients.Services
+{
+    public static partial class Financeiro3
+    {
+        /// <summary>
+        /// The balance to receive of the companies' receivables by class (table
+        /// "ClasseDeContaAReceber"): a receivable falls in the class whose range holds its days
+        /// overdue (today minus its due date).
+        /// </summary>
+        public static ResumoDeContasAReceberDTO ResumoDeContasAReceber(string sessionId, List<int> idsEmpresas)
+        {
+            var contas = ErpServer.Lista<ContaAReceber>(c => c.SaldoAReceber > 0 && (idsEmpresas == null || idsEmpresas.Count == 0 || idsEmpresas.Contains(c.IdEmpresa)));
+            return new ResumoDeContasAReceberDTO
+            {
+                Itens = ErpServer.Lista<ClassesDeContasAReceberDTO.ClasseDTO>("ClasseDeContaAReceber").OrderBy(c => c.DiasInicial).Select(classe =>
+                {
+                    var daClasse = contas.Where(c => (DateTime.Today - c.DataVencimento.Date).TotalDays >= classe.DiasInicial && (DateTime.Today - c.DataVencimento.Date).TotalDays <= classe.DiasFinal).ToList();
+                    return new ResumoDeContasAReceberDTO.Item
+                    {
+                        Classe = classe.Nome,
+                        DiasInicial = classe.DiasInicial,
+                        DiasFinal = classe.DiasFinal,
+                        ValorDasPrevisoes = daClasse.Where(c => c.IsPrevisao).Sum(c => c.SaldoAReceber),
+                        ValorDosTitulos = daClasse.Where(c => c.IsTitulo).Sum(c => c.SaldoAReceber),
+                    };
+                }).ToList()
+            };
+        }
+    }
+}
+
+namespace WebserviceClients.Services
+{
+    public static partial class Financeiro3
+    {
+        private static IEnumerable<ContaAReceber> abertas(IEnumerable<int> idsEmpresas, bool filtraEmpresas) =>
+            ErpServer.Lista<ContaAReceber>(c => c.SaldoAReceber > 0 && (!filtraEmpresas || idsEmpresas == null || !idsEmpresas.Any() || idsEmpresas.Contains(c.IdEmpresa)));
+
+        /// <summary>Open balances by company and customer, overdue (due before the reference date) and not yet due.</summary>
+        public static ContasAReceberPorClienteDTO ListaContasAReceberPorCliente(string sessionId, FiltroDeContasAReceberPorClienteDTO filtro)
+        {
+            var referencia = filtro.IsFiltrarDataDeReferencia ? filtro.DataDeReferencia.Date : DateTime.Today;
+            var contas = abertas(filtro.IdsEmpresas, filtro.IsFiltrarEmpresas)
+                .Where(c => !filtro.IsFiltrarTipos || (filtro.IsConsiderarPrevisoes && c.IsPrevisao) || (filtro.IsConsiderarTitulos && c.IsTitulo))
+                .Where(c => !filtro.IsFiltrarUnidadesDeNegocio || filtro.IdsUnidadesDeNegocio == null || !filtro.IdsUnidadesDeNegocio.Any() || (c.IdUnidadeDeNegocio != null && filtro.IdsUnidadesDeNegocio.Contains(c.IdUnidadeDeNegocio.Value)))
+                .Where(c => !filtro.IsFiltrarClientesDORNEVO || filtro.IdsClientesDORNEVO == null || !filtro.IdsClientesDORNEVO.Any() || filtro.IdsClientesDORNEVO.Contains(c.IdCliente));
+            return new ContasAReceberPorClienteDTO
+            {
+                Itens = contas.GroupBy(c => new { c.IdEmpresa, c.IdCliente }).Select((g, i) => new ContasAReceberPorClienteDTO.Item
+                {
+                    Id = i + 1,
+                    IdEmpresa = g.Key.IdEmpresa,
+                    IdCliente = g.Key.IdCliente,
+                    ValorVencido = g.Where(c => c.DataVencimento.Date < referencia).Sum(c => c.SaldoAReceber),
+                    ValorAVencer = g.Where(c => c.DataVencimento.Date >= referencia).Sum(c => c.SaldoAReceber),
+                }).ToList()
+            };
+        }
+
+        /// <summary>Open titles' balances by company, customer and department, overdue and not yet due.</summary>
+        public static ContasAReceberPorDepartamentoDTO ListaContasAReceberPorDepartamento(string sessionId, FiltroDeContasAReceberPorDepartamentoDTO filtro)
+        {
+            var referencia = filtro.IsFiltrarDataDeReferencia ? filtro.DataDeReferencia.Date : DateTime.Today;
+            var contas = abertas(filtro.IdsEmpresas, filtro.IsFiltrarEmpresas)
+                .Where(c => !filtro.IsConsiderarTitulos || c.IsTitulo)
+                .Where(c => !filtro.IsFiltrarSacados || filtro.IdsSacados == null || !filtro.IdsSacados.Any() || filtro.IdsSacados.Contains(c.IdCliente))
+                .Where(c => !filtro.IsFiltrarClientesDORNEVO || filtro.IdsClientesDORNEVO == null || !filtro.IdsClientesDORNEVO.Any() || filtro.IdsClientesDORNEVO.Contains(c.IdCliente));
+            return new ContasAReceberPorDepartamentoDTO
+            {
+                Itens = contas.GroupBy(c => new { c.IdEmpresa, c.IdCliente, c.NomeDoDepartamento }).Select((g, i) => new ContasAReceberPorDepartamentoDTO.Item
+                {
+                    Id = i + 1,
+                    IdEmpresa = g.Key.IdEmpresa,
+                    IdCliente = g.Key.IdCliente,
+                    NomeDoDepartamento = g.Key.NomeDoDepartamento,
+                    ValorVencido = g.Where(c => c.DataVencimento.Date < referencia).Sum(c => c.SaldoAReceber),
+                    ValorAVencer = g.Where(c => c.DataVencimento.Date >= referencia).Sum(c => c.SaldoAReceber),
+                }).ToList()
+            };
+        }
+
+        /// <summary>Open receivables that came from an origin document, with the document's total.</summary>
+        public static ContasAReceberPorOrigemDTO ListaContasAReceberPorOrigem(string sessionId, FiltroDeContasAReceberPorOrigemDTO filtro)
+        {
+            var todas = ErpServer.Lista<ContaAReceber>(c => c.Origem != null);
+            var contas = todas.Where(c => c.SaldoAReceber > 0)
+                .Where(c => !filtro.IsFiltrarClientes || filtro.IdsClientes == null || !filtro.IdsClientes.Any() || filtro.IdsClientes.Contains(c.IdCliente))
+                .Where(c => !filtro.IsFiltrarClientesDORNEVO || filtro.IdsClientesDORNEVO == null || !filtro.IdsClientesDORNEVO.Any() || filtro.IdsClientesDORNEVO.Contains(c.IdCliente));
+            return new ContasAReceberPorOrigemDTO
+            {
+                Itens = contas.OrderBy(c => c.DataVencimento).Select(c => new ContasAReceberPorOrigemDTO.Item
+                {
+                    Id = c.Id,
+                    IdContaAReceber = c.Id,
+                    IdCliente = c.IdCliente,
+                    DataEmissao = c.DataEmissao,
+                    DataVencimento = c.DataVencimento,
+                    NumeroDocumento = c.NumeroDocumento,
+                    DescricaoDaOrigem = $"{c.Origem} {c.IdOrigem}",
+                    NomeDoDepartamento = c.NomeDoDepartamento,
+                    NomeDaUnidade = c.NomeDaUnidadeDeNegocio,
+                    NumeroDaDotacao = c.NumeroDaDotacao,
+                    ValorDaOrigem = todas.Where(o => o.Origem == c.Origem && o.IdOrigem == c.IdOrigem).Sum(o => o.Valor),
+                    ValorPrincipal = c.ValorPrincipal,
+                    Valor = c.Valor,
+                    ValorRecebido = c.ValorRecebido,
+                    SaldoAReceber = c.SaldoAReceber,
+                }).ToList()
+            };
+        }
+    }
+}

@@ -19,6 +19,7 @@ namespace Facilities.Caches.Cache
     public static class ClienteFornecedorCache
     {
         public static List<ClienteFornecedorDTO> ClientesFornecedores => ErpServer.Lista<ClienteFornecedorDTO>();
+        public static List<ClienteFornecedorDTO> Clientes => ClientesFornecedores.Where(c => c.IsCliente).ToList();
         public static List<ClienteFornecedorDTO> ClientesAtivos => ClientesFornecedores.Where(c => c.IsCliente && c.Ativo).ToList();
         public static ClienteFornecedorDTO Consulta(int? id) => id == null ? null : ErpServer.Consulta<ClienteFornecedorDTO>(id.Value);
     }

@@ -2,7 +2,7 @@
 // the orientation (cbOrientacao: Retrato, Paisagem) of an export to PDF.
 using System.Windows.Forms;
 
-namespace IxsaVan.generico.Views
+namespace IxsaVan.generico
 {
     public class FConfiguraImpressao : Form
     {
@@ -32,5 +32,5 @@ namespace IxsaVan.generico.Views
 
 namespace GRBase.generico
 {
-    public class FConfiguraImpressao : IxsaVan.generico.Views.FConfiguraImpressao { }
+    public class FConfiguraImpressao : IxsaVan.generico.FConfiguraImpressao { }
 }

@@ -1,0 +1,149 @@
+// Stand-in for the ERP server's REST routes used by contas a receber and boletos, answered by
+// ErpServer. Customers' advances are the table "AdiantamentoDeCliente" (IdEmpresa, IdCliente,
+// Valor): an advance is a positive record, a settlement by compensation a negative one.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DataTransfer.DTO;
+using Domain.dto;
+using Domain.entity;
+using Infra.Type;
+using Newtonsoft.Json.Linq;
+using WebserviceClients.Services;
+
+namespace WebserviceClients.Rest
+{
+    internal static class RotasReceber
+    {
+        [Rota("FinanceiroAPI/BoletosBancarios/ListaPelosIdsDasContasAReceber")]
+        static List<BoletoBancarioDTO> ListaBoletosPelosIdsDasContasAReceber(List<int> ids) =>
+            ErpServer.Lista<BoletoBancarioDTO>(b => ids.Contains(b.IdContaAReceber));
+
+        /// <summary>Settles the receivable of each slip that the return file reports as paid (code 06).</summary>
+        [Rota("FinanceiroAPI/BoletosBancarios/SalvaArquivoDeRetorno")]
+        static void SalvaArquivoDeRetorno(ArquivoDeRetornoDTO arquivo)
+        {
+            var boletos = ErpServer.Lista<BoletoBancarioDTO>(b => b.IdContaCorrente == arquivo.IdContaCorrente);
+            foreach (var ocorrencia in arquivo.Ocorrencias)
+            {
+                var boleto = boletos.FirstOrDefault(b => b.NossoNumero == ocorrencia.NossoNumero);
+                if (boleto == null || ocorrencia.Codigo != "06" || boleto.Situacao == "Liquidado") continue;
+                var conta = Financeiro2.ConsultaContaAReceber(null, boleto.IdContaAReceber);
+                var acrescimo = Math.Max(ocorrencia.ValorPago - conta.SaldoAReceber, 0);
+                var recebimento = new RecebimentoDeTitulosDTO
+                {
+                    DataDeRecebimento = ocorrencia.Data,
+                    IdContaFavorecida = arquivo.IdContaCorrente,
+                    NumeroDoComprovante = "Retorno " + arquivo.NomeDoArquivo,
+                    Recebimentos = new ExtendedBindingList<RecebimentoDeTitulo>
+                    {
+                        new RecebimentoDeTitulo
+                        {
+                            IdContaAReceber = conta.Id,
+                            IdCliente = conta.IdCliente,
+                            ValorPrincipal = Math.Min(conta.ValorPrincipalAReceber, ocorrencia.ValorPago),
+                            ValorDosJuros = acrescimo,
+                        }
+                    }
+                };
+                Financeiro2.SalvaRecebimentoDeTitulos(null, recebimento);
+                boleto.Situacao = "Liquidado";
+                ErpServer.Salva(boleto);
+            }
+            ErpServer.Salva(new JObject { ["Id"] = 0, ["IdContaCorrente"] = arquivo.IdContaCorrente, ["NomeDoArquivo"] = arquivo.NomeDoArquivo }, "ArquivoDeRetornoDeCobranca");
+        }
+
+        [Rota("FinanceiroAPI/AdiantamentosDeClientesParaBaixa")]
+        static AdiantamentosDeClientesParaBaixaDTO AdiantamentosDeClientesParaBaixa(int idEmpresa, int idCliente) =>
+            new AdiantamentosDeClientesParaBaixaDTO
+            {
+                IdEmpresa = idEmpresa,
+                IdCliente = idCliente,
+                Saldos = ErpServer.Lista<JObject>("AdiantamentoDeCliente")
+                    .GroupBy(a => new { IdEmpresa = (int)a["IdEmpresa"], IdCliente = (int)a["IdCliente"] })
+                    .Select(g => new { g.Key, Valor = g.Sum(a => (decimal)a["Valor"]) })
+                    .Where(s => s.Valor > 0)
+                    .Select(s =>
+                    {
+                        var empresa = ErpServer.Consulta<EmpresaDTO>(s.Key.IdEmpresa);
+                        var cliente = ErpServer.Consulta<ClienteFornecedorDTO>(s.Key.IdCliente);
+                        return new AdiantamentosDeClientesParaBaixaDTO.SaldoDTO
+                        {
+                            Empresa = new AdiantamentosDeClientesParaBaixaDTO.ParteDTO { Id = s.Key.IdEmpresa, Nome = empresa?.Nome, NomeFantasia = empresa?.Nome, CnpjCpf = empresa?.CnpjCpf },
+                            Cliente = new AdiantamentosDeClientesParaBaixaDTO.ParteDTO { Id = s.Key.IdCliente, Nome = cliente?.Nome, NomeFantasia = cliente?.NomeFantasia, CnpjCpf = cliente?.CpfCnpj },
+                            Valor = s.Valor,
+                        };
+                    }).ToList()
+            };
+
+        /// <summary>Settles the titles with the advance chosen and takes what was used off the advance.</summary>
+        [Rota("FinanceiroAPI/CompensaContasAReceber")]
+        static void CompensaContasAReceber(CompensacaoDeContasAReceberDTO compensacao)
+        {
+            if (compensacao.Adiantamento == null) throw new Exception("Adiantamento não informado!");
+            var recebimentos = compensacao.Recebimentos.Where(r => r.ValorParaRecebimento > 0).ToList();
+            var total = recebimentos.Sum(r => r.ValorParaRecebimento);
+            var saldo = AdiantamentosDeClientesParaBaixa(compensacao.Adiantamento.IdEmpresa, compensacao.Adiantamento.IdCliente).Saldos
+                .FirstOrDefault(s => s.Empresa.Id == compensacao.Adiantamento.IdEmpresa && s.Cliente.Id == compensacao.Adiantamento.IdCliente)?.Valor ?? 0;
+            if (total > saldo) throw new Exception("Saldo de adiantamentos insuficiente!");
+            Financeiro2.SalvaRecebimentoDeTitulos(null, new RecebimentoDeTitulosDTO
+            {
+                DataDeRecebimento = compensacao.DataDaBaixa,
+                NumeroDoComprovante = "Compensação de adiantamento",
+                Recebimentos = new ExtendedBindingList<RecebimentoDeTitulo>(recebimentos.Select(r => new RecebimentoDeTitulo
+                {
+                    IdContaAReceber = r.IdContaAReceber,
+                    ValorPrincipal = r.ValorPrincipal,
+                    ValorDosDescontos = r.ValorDoDesconto,
+                }))
+            });
+            ErpServer.Salva(new JObject { ["Id"] = 0, ["IdEmpresa"] = compensacao.Adiantamento.IdEmpresa, ["IdCliente"] = compensacao.Adiantamento.IdCliente, ["Valor"] = -total }, "AdiantamentoDeCliente");
+            foreach (var conta in ErpServer.Lista<ContaAReceber>(c => c.IdCliente == compensacao.Adiantamento.IdCliente))
+            {
+                conta.SaldoDeAdiantamentos = saldo - total;
+                ErpServer.Salva(conta);
+            }
+        }
+
+        /// <summary>
+        /// Moves the due date of the receivables and adds the fine and interest worked out; a
+        /// change that needs approval is only stored as a proposal (table "AlteracaoDeVencimento").
+        /// </summary>
+        [Rota("FinanceiroAPI/ContasAReceber/AlteraVencimentos")]
+        static void AlteraVencimentos(AlteracaoDeVencimentoDeContasAReceberDTO alteracao)
+        {
+            if (alteracao.DataVencimento == null) throw new Exception("Vencimento não informado!");
+            foreach (var item in alteracao.ContasAReceber)
+            {
+                if (item.AlteracaoDeVencimento != null)
+                {
+                    ErpServer.Salva(item.AlteracaoDeVencimento, "AlteracaoDeVencimento");
+                    continue;
+                }
+                var conta = Financeiro2.ConsultaContaAReceber(null, item.Id);
+                conta.DataVencimento = alteracao.DataVencimento.Value;
+                conta.DataFluxoDeCaixa = alteracao.DataVencimento.Value;
+                conta.ValorDaMulta += item.ValorDaMulta;
+                conta.ValorDaMultaAReceber += item.ValorDaMulta;
+                conta.ValorDosJuros += item.ValorDosJuros;
+                conta.ValorDosJurosAReceber += item.ValorDosJuros;
+                conta.CalculaValores();
+                ErpServer.Salva(conta);
+            }
+        }
+
+        [Rota("AdministracaoAPI/ModelosDeEmail/Modelo")]
+        static ModeloDeEmailDTO ModeloDeEmail(string tipo, int idEmpresa) =>
+            ErpServer.Lista<ModeloDeEmailDTO>(m => m.Tipo == tipo && m.IdEmpresa == idEmpresa).FirstOrDefault();
+
+        [Rota("AdministracaoAPI/ModelosDeEmail/Salva")]
+        static void SalvaModeloDeEmail(ModeloDeEmailDTO modelo) => ErpServer.Salva(modelo);
+
+        [Rota("AdministracaoAPI/ContaDeEmail")]
+        static ContaDeEmailDTO ContaDeEmail(int id) => ErpServer.Consulta<ContaDeEmailDTO>(id);
+
+        [Rota("ServicosAPI/NotasFiscaisDeServicos/ListaNotasDasFaturas")]
+        static List<NotaFiscalDeServicosDTO> ListaNotasDasFaturas(List<int> idsFaturas) =>
+            ErpServer.Lista<NotaFiscalDeServicosDTO>(n => n.IdFatura != null && idsFaturas.Contains(n.IdFatura.Value));
+    }
+}
