@@ -37,6 +37,7 @@ namespace PelvoVo
             var receber = Menu("Contas a receber");
             Item(receber, "Classes de contas a receber", () => new FClassesDeContasAReceber());
             Item(receber, "Importação de arquivo de retorno", () => new ImportacaoDeArquivoDeRetornoView());
+            Item(receber, "Recebimentos de títulos", () => new MDIChilds.RecebimentosDeTitulosMdiChildView());
 
             // fluxo de caixa
             var fluxo = Menu("Fluxo de caixa");

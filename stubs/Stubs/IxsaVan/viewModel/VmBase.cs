@@ -12,7 +12,7 @@ namespace IxsaVan.viewModel
 {
     public abstract class VmBase : INotifyPropertyChanged, INotifyDataErrorInfo
     {
-        private readonly Dictionary<string, List<string>> errors = new Dictionary<string, List<string>>();
+        protected readonly Dictionary<string, List<string>> errors = new Dictionary<string, List<string>>();
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -31,6 +31,8 @@ namespace IxsaVan.viewModel
         public void OnPropertyChanged<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
 
         public void Notify([CallerMemberName] string propertyName = null) => notify(propertyName);
+
+        public void notify<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
 
         public void notifyProperty<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
 

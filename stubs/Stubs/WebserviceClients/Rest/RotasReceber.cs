@@ -147,3 +147,51 @@ namespace WebserviceClients.Rest
             ErpServer.Lista<NotaFiscalDeServicosDTO>(n => n.IdFatura != null && idsFaturas.Contains(n.IdFatura.Value));
     }
 }
+
+namespace WebserviceClients.Rest
+{
+    internal static class RotasRecebimentos
+    {
+        /// <summary>The receipts in the period (table "RecebimentoDeTitulo") of the companies and customers of the filter.</summary>
+        [Rota("FinanceiroAPI/ListaRecebimentosDeTitulos")]
+        static RecebimentosDeTitulosDTO ListaRecebimentosDeTitulos(FiltroDeRecebimentosDeTitulosDTO filtro)
+        {
+            var contas = ErpServer.Lista<ContaAReceber>().ToDictionary(c => c.Id);
+            var itens = ErpServer.Lista<RecebimentoDeTitulo>(r => r.DataDeRecebimento.Date >= filtro.Periodo.DataInicial.Date && r.DataDeRecebimento.Date <= filtro.Periodo.DataFinal.Date)
+                .Where(r => contas.ContainsKey(r.IdContaAReceber))
+                .Select(r => new { Recebimento = r, Conta = contas[r.IdContaAReceber] })
+                .Where(x => filtro.IsIncluirQualquerEmpresa || filtro.IdsEmpresas == null || filtro.IdsEmpresas.Contains(x.Conta.IdEmpresa))
+                .Where(x => filtro.IsIncluirQualquerCliente || filtro.IdsClientes == null || filtro.IdsClientes.Contains(x.Conta.IdCliente))
+                .Select(x => new RecebimentosDeTitulosDTO.Item
+                {
+                    IdRecebimento = x.Recebimento.Id,
+                    IdContaAReceber = x.Conta.Id,
+                    IdEmpresa = x.Conta.IdEmpresa,
+                    IdCliente = x.Conta.IdCliente,
+                    IdContaCorrente = x.Recebimento.IdContaFavorecida == 0 ? (int?)null : x.Recebimento.IdContaFavorecida,
+                    DataVencimento = x.Conta.DataVencimento,
+                    NumeroDocumento = x.Conta.NumeroDocumento,
+                    NumeroParcela = x.Conta.NumeroParcela,
+                    ValorTotalDaContaAReceber = x.Conta.Valor,
+                    DataRecebimento = x.Recebimento.DataDeRecebimento,
+                    NumeroComprovante = x.Recebimento.NumeroDoComprovante,
+                    ValorPrincipalRecebido = x.Recebimento.ValorPrincipal,
+                    ValorDosDescontosConcedidos = x.Recebimento.ValorDosDescontos,
+                    ValorDosJurosRecebidos = x.Recebimento.ValorDosJuros,
+                    ValorDaMultaRecebida = x.Recebimento.ValorDaMulta,
+                    ValorDeOutrosAcrescimosRecebidos = x.Recebimento.ValorDeOutrosAcrescimos,
+                    ValorDaVariacaoCambialRecebida = x.Recebimento.ValorDaVariacaoCambial,
+                }).ToList();
+            return new RecebimentosDeTitulosDTO
+            {
+                Itens = itens,
+                Empresas = itens.Select(i => i.IdEmpresa).Distinct().Select(id => ErpServer.Consulta<EmpresaDTO>(id)).Where(e => e != null)
+                    .Select(e => new RecebimentosDeTitulosDTO.Empresa { Id = e.Id, Nome = e.Nome }).ToList(),
+                Clientes = itens.Select(i => i.IdCliente).Distinct().Select(id => ErpServer.Consulta<ClienteFornecedorDTO>(id)).Where(c => c != null)
+                    .Select(c => new RecebimentosDeTitulosDTO.Cliente { Id = c.Id, Nome = c.Nome, Cpf = c.Cpf, Cnpj = c.Cnpj }).ToList(),
+                ContasCorrentes = itens.Where(i => i.IdContaCorrente != null).Select(i => i.IdContaCorrente.Value).Distinct().Select(id => ErpServer.Consulta<ContaCorrenteDTO>(id)).Where(c => c != null)
+                    .Select(c => new RecebimentosDeTitulosDTO.ContaCorrente { Id = c.Id, Nome = c.Nome }).ToList(),
+            };
+        }
+    }
+}
