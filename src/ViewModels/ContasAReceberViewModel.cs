@@ -68,6 +68,20 @@ namespace PelvoVo.ViewModels
 
         public List<int> IndicesDasContasSelecionadas { get; set; } = new List<int>();
 
+        /// <summary>
+        /// The list is loaded when the view model is made, before the view listens: a new
+        /// listener is told the footer at once, so it shows the totals of what was loaded.
+        /// </summary>
+        public new event System.ComponentModel.PropertyChangedEventHandler PropertyChanged
+        {
+            add
+            {
+                base.PropertyChanged += value;
+                value?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(nameof(InfoRodape)));
+            }
+            remove => base.PropertyChanged -= value;
+        }
+
         public string InfoRodape
         {
             get => infoRodape;

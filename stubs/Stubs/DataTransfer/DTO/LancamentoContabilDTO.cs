@@ -23,13 +23,13 @@ namespace DataTransfer.DTO
         public List<Partida> Debitos => Partidas.Where(p => p.ValorDebito.HasValue).ToList();
         public List<Partida> Creditos => Partidas.Where(p => p.ValorCredito.HasValue).ToList();
 
-        /// <summary>Debits and credits must each add up to the value of the entry.</summary>
+        /// <summary>Every line needs its account, and the debits must add up to the credits.</summary>
         public void Valida()
         {
             if (Partidas.Any(p => p.IdContaContabil == 0))
                 throw new Exception("Conta contábil não informada em partida do lançamento!");
-            if (Debitos.Sum(p => p.ValorDebito.Value) != Valor || Creditos.Sum(p => p.ValorCredito.Value) != Valor)
-                throw new Exception("Débitos e créditos do lançamento não conferem com o valor!");
+            if (Debitos.Sum(p => p.ValorDebito.Value) != Creditos.Sum(p => p.ValorCredito.Value))
+                throw new Exception("Débitos e créditos do lançamento não conferem!");
         }
 
         public class Partida

@@ -17,6 +17,22 @@ namespace IxsaVan.components
             grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "ValorDebito", DataPropertyName = "ValorDebito", HeaderText = "Débito", DefaultCellStyle = { Format = "N2" } });
             grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "ValorCredito", DataPropertyName = "ValorCredito", HeaderText = "Crédito", DefaultCellStyle = { Format = "N2" } });
             Controls.Add(grid);
+            grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0 && !IsModoConsulta) SelecionaConta(e.RowIndex); };
+        }
+
+        /// <summary>Opens the choice of an analytic account for the line at the index.</summary>
+        public void SelecionaConta(int indice)
+        {
+            var partida = lancamento?.Partidas[indice];
+            if (partida == null) return;
+            using (var selecao = new IxsaVan.selecao.Views.SelecaoDeContaContabilView(true))
+            {
+                if (selecao.ShowDialog(FindForm()) != DialogResult.OK || selecao.ContaSelecionada == null) return;
+                partida.IdContaContabil = selecao.ContaSelecionada.Id;
+                partida.CodigoReduzidoDaContaContabil = selecao.ContaSelecionada.CodigoReduzido;
+                partida.NomeDaContaContabil = $"{selecao.ContaSelecionada.CodigoReduzido} - {selecao.ContaSelecionada.Nome}";
+            }
+            Atualiza();
         }
 
         public LancamentoContabilDTO Lancamento

@@ -15,6 +15,13 @@ namespace IxsaVan.generico
     {
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
+        /// <summary>
+        /// A screen's designer may ask the form to size itself to its docked contents; Mono's
+        /// layout of such a form never settles (it loops at full CPU), so the framework's forms
+        /// keep the size that the designer gives them.
+        /// </summary>
+        public override bool AutoSize { get => false; set { } }
+
         /// <summary>Tells the controls bound to the form's own properties that one changed.</summary>
         public void NotifyPropertyChanged(string propertyName) =>
             PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
