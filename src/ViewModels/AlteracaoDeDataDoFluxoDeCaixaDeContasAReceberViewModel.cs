@@ -1,3 +1,4 @@
+using Cache = Facilities.Caches.Cache;
 using Domain.entity;
 using Facilities;
 using Facilities.classes;
@@ -31,7 +32,7 @@ namespace PelvoVo.ViewModels
 
 				data = value;
 
-				OnPropertyChanged(lb.DataSelecionada);
+				OnPropertyChanged(nameof(DataSelecionada));
 			}
 		}
 

@@ -6,7 +6,6 @@ using GRBase.Utils;
 using GRBase.viewModel;
 using Infra.TypeExtension;
 using Presentation.Infra.Collections;
-using Presentation.Infra.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

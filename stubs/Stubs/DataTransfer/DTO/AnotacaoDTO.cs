@@ -10,6 +10,10 @@ namespace DataTransfer.DTO
         public int IdObjeto { get; set; }
         public int IdUsuario { get; set; }
         public DateTime DataDeCriacao { get; set; }
+        public string Origem { get; set; }
+        public int IdOrigem { get; set; }
+        public DateTime Data { get; set; }
+        public string NomeDoUsuario { get; set; }
         public string Texto { get; set; }
     }
 }

@@ -24,6 +24,8 @@ namespace DataTransfer.DTO
         public string Bairro { get; set; }
         public string Cep { get; set; }
         public string Email { get; set; }
+        public bool IsProtestar { get; set; }
+        public int DiasProtesto { get; set; }
         public MunicipioDTO Municipio { get; set; }
         public string CpfCnpjFormatado => Infra.TypeExtension.Extensions.FormataCnpjCpf(CpfCnpj);
         public string FormaDeCobranca { get; set; }

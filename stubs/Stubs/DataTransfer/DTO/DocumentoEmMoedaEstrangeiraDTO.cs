@@ -1,7 +1,8 @@
-// Stand-in for the ERP's DTO of a document in a foreign currency: amounts in that currency,
-// the initial and final exchange rates and the amounts and exchange variation they give.
+// Stand-in for the ERP's DTO DocumentoEmMoedaEstrangeiraDTO: a document in a foreign currency,
+// with its value converted at the initial and the final exchange rates.
 using System;
 using System.ComponentModel;
+using Constants.VO;
 
 namespace DataTransfer.DTO
 {
@@ -14,49 +15,64 @@ namespace DataTransfer.DTO
 
         public event PropertyChangedEventHandler PropertyChanged;
 
-        public int Id { get; set; }
-        public int IdDocumento { get; set; }
-        public string TipoDeDocumento { get; set; }
-        public int IdMoeda { get; set; }
-        public string SituacaoDoCambio { get; set; }
-        public DateTime DataDoCambioInicial { get; set; }
-        public DateTime? DataDoCambioFinal { get; set; }
+        private void avisa(string nome) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nome));
 
-        public decimal ValorPrincipal { get => valorPrincipal; set { valorPrincipal = value; avisa(nameof(ValorPrincipal)); } }
-        public decimal ValorDosJuros { get => valorDosJuros; set { valorDosJuros = value; avisa(nameof(ValorDosJuros)); } }
+        public int Id { get; set; }
+        public string TipoDeDocumento { get; set; }
+        public int IdDocumento { get; set; }
+        public int IdMoeda { get; set; }
+        public SituacaoDeCambioVO SituacaoDoCambio { get; set; }
+        public string NomeDaSituacaoDoCambio => SituacaoDoCambio?.Nome;
+        public DateTime DataDoCambioInicial { get; set; }
+        public DateTime DataDoCambioFinal { get; set; }
         public decimal TaxaDeCambioInicial { get => taxaDeCambioInicial; set { taxaDeCambioInicial = value; avisa(nameof(TaxaDeCambioInicial)); } }
         public decimal TaxaDeCambioFinal { get => taxaDeCambioFinal; set { taxaDeCambioFinal = value; avisa(nameof(TaxaDeCambioFinal)); } }
+        public decimal ValorPrincipal { get => valorPrincipal; set { valorPrincipal = value; avisa(nameof(ValorPrincipal)); } }
+        public decimal ValorDosJuros { get => valorDosJuros; set { valorDosJuros = value; avisa(nameof(ValorDosJuros)); } }
+        public decimal ValorTotal { get; private set; }
+        public decimal ValorPrincipalAoCambioInicial { get; private set; }
+        public decimal ValorPrincipalAoCambioFinal { get; private set; }
+        public decimal ValorDosJurosAoCambioInicial { get; private set; }
+        public decimal ValorDosJurosAoCambioFinal { get; private set; }
+        public decimal ValorTotalAoCambioInicial { get; private set; }
+        public decimal ValorTotalAoCambioFinal { get; private set; }
+        public decimal ValorDaVariacaoCambialDoPrincipal { get; private set; }
+        public decimal ValorDaVariacaoCambialDosJuros { get; private set; }
+        public decimal ValorDaVariacaoCambialTotal { get; private set; }
 
-        public decimal ValorTotal => ValorPrincipal + ValorDosJuros;
-        public decimal ValorPrincipalAoCambioInicial { get; set; }
-        public decimal ValorDosJurosAoCambioInicial { get; set; }
-        public decimal ValorTotalAoCambioInicial => ValorPrincipalAoCambioInicial + ValorDosJurosAoCambioInicial;
-        public decimal ValorPrincipalAoCambioFinal { get; set; }
-        public decimal ValorDosJurosAoCambioFinal { get; set; }
-        public decimal ValorTotalAoCambioFinal => ValorPrincipalAoCambioFinal + ValorDosJurosAoCambioFinal;
-        public decimal ValorDaVariacaoCambialDoPrincipal => ValorPrincipalAoCambioFinal - ValorPrincipalAoCambioInicial;
-        public decimal ValorDaVariacaoCambialDosJuros => ValorDosJurosAoCambioFinal - ValorDosJurosAoCambioInicial;
-        public decimal ValorDaVariacaoCambialTotal => ValorDaVariacaoCambialDoPrincipal + ValorDaVariacaoCambialDosJuros;
-
-        /// <summary>Recomputes the local amounts at the initial and final rates (2 decimals).</summary>
+        /// <summary>Converts the values at both rates; the exchange variation is the difference.</summary>
         public void Calcula()
         {
+            ValorTotal = ValorPrincipal + ValorDosJuros;
             ValorPrincipalAoCambioInicial = Math.Round(ValorPrincipal * TaxaDeCambioInicial, 2);
-            ValorDosJurosAoCambioInicial = Math.Round(ValorDosJuros * TaxaDeCambioInicial, 2);
             ValorPrincipalAoCambioFinal = Math.Round(ValorPrincipal * TaxaDeCambioFinal, 2);
+            ValorDosJurosAoCambioInicial = Math.Round(ValorDosJuros * TaxaDeCambioInicial, 2);
             ValorDosJurosAoCambioFinal = Math.Round(ValorDosJuros * TaxaDeCambioFinal, 2);
-            avisa(nameof(ValorTotal));
+            ValorTotalAoCambioInicial = ValorPrincipalAoCambioInicial + ValorDosJurosAoCambioInicial;
+            ValorTotalAoCambioFinal = ValorPrincipalAoCambioFinal + ValorDosJurosAoCambioFinal;
+            ValorDaVariacaoCambialDoPrincipal = ValorPrincipalAoCambioFinal - ValorPrincipalAoCambioInicial;
+            ValorDaVariacaoCambialDosJuros = ValorDosJurosAoCambioFinal - ValorDosJurosAoCambioInicial;
+            ValorDaVariacaoCambialTotal = ValorDaVariacaoCambialDoPrincipal + ValorDaVariacaoCambialDosJuros;
         }
 
-        public DocumentoEmMoedaEstrangeiraDTO Clona() => (DocumentoEmMoedaEstrangeiraDTO)MemberwiseClone();
+        public DocumentoEmMoedaEstrangeiraDTO Clona()
+        {
+            var copia = (DocumentoEmMoedaEstrangeiraDTO)MemberwiseClone();
+            copia.PropertyChanged = null;
+            return copia;
+        }
 
+        /// <summary>Copies the editable values of one document into the other and recomputes it.</summary>
         public static void Copia(DocumentoEmMoedaEstrangeiraDTO origem, DocumentoEmMoedaEstrangeiraDTO destino)
         {
-            foreach (var p in typeof(DocumentoEmMoedaEstrangeiraDTO).GetProperties())
-                if (p.CanWrite) p.SetValue(destino, p.GetValue(origem));
+            destino.SituacaoDoCambio = origem.SituacaoDoCambio;
+            destino.DataDoCambioInicial = origem.DataDoCambioInicial;
+            destino.DataDoCambioFinal = origem.DataDoCambioFinal;
+            destino.TaxaDeCambioInicial = origem.TaxaDeCambioInicial;
+            destino.TaxaDeCambioFinal = origem.TaxaDeCambioFinal;
+            destino.ValorPrincipal = origem.ValorPrincipal;
+            destino.ValorDosJuros = origem.ValorDosJuros;
             destino.Calcula();
         }
-
-        private void avisa(string nome) => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nome));
     }
 }

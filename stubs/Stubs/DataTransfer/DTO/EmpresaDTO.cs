@@ -10,6 +10,7 @@ namespace DataTransfer.DTO
         public bool Ativa { get; set; } = true;
         public string NomeFantasia { get; set; }
         public byte[] Logotipo { get; set; }
+        public string MunicipioNFSe { get; set; }
         public override string ToString() => Nome;
     }
 }

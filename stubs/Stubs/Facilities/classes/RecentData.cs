@@ -1,6 +1,5 @@
-// Stand-in for the client's memory of the last records edited in the session (the next edit
-// starts from them).
 using DataTransfer.DTO;
+using Domain.dto;
 using Domain.entity;
 
 namespace Facilities.classes
@@ -10,5 +9,7 @@ namespace Facilities.classes
         public static ContaAPagar ContaAPagar { get; set; }
         public static CompensacaoDeContasAPagarDTO CompensacaoDeContasAPagar { get; set; }
         public static DataTransfer.DTO.MovimentacaoFinanceiraDTO MovimentacaoFinanceira { get; set; }
+        public static RecebimentoDeTitulosDTO RecebimentoDeTitulos { get; set; }
+        public static ContaAReceber ContaAReceber { get; set; }
     }
 }

@@ -36,6 +36,7 @@ namespace Facilities.Caches
         public partial class ClienteFornecedorCache : CacheBase
         {
             public static List<ClienteFornecedorDTO> ClientesFornecedores => ErpServer.Lista<ClienteFornecedorDTO>();
+            public static List<ClienteFornecedorDTO> Clientes => ClientesFornecedores.Where(c => c.IsCliente).ToList();
             public static List<ClienteFornecedorDTO> ClientesAtivos => ClientesFornecedores.Where(c => c.IsCliente && c.Ativo).ToList();
             public static List<ClienteFornecedorDTO> ClientesFornecedoresAtivos => ClientesFornecedores.Where(c => c.Ativo).ToList();
             public static List<ClienteFornecedorDTO> Fornecedores => ClientesFornecedores.Where(c => c.IsFornecedor).ToList();
@@ -62,6 +63,7 @@ namespace Facilities.Caches
         public class UnidadeDeNegocioCache : CacheBase
         {
             public static List<UnidadeDeNegocioDTO> Unidades => ErpServer.Lista<UnidadeDeNegocioDTO>();
+            public static List<UnidadeDeNegocioDTO> UnidadesFilhasAtivas => Unidades.Where(u => u.Ativa && !Unidades.Any(f => f.IdUnidadeMae == u.Id)).ToList();
             public static List<UnidadeDeNegocioDTO> UnidadesMaes => Unidades.Where(u => u.IdUnidadeMae == null).ToList();
             public static UnidadeDeNegocioDTO Consulta(int? id) => id == null ? null : ErpServer.Consulta<UnidadeDeNegocioDTO>(id.Value);
         }
@@ -76,6 +78,9 @@ namespace Facilities.Caches
                 string.Equals(ValorDeParametro(nome), "true", StringComparison.OrdinalIgnoreCase) || ValorDeParametro(nome) == "S";
 
             public static bool IsVerticalAgricola => ValorDeParametroAsBool("VERTICAL_AGRICOLA");
+            public static bool IsVerticalServicos => ValorDeParametro("VERTICAL") == "Serviços";
+            public static bool IsAvisarSobreVencimentoDeContasAReceberEmFinalDeSemana => ValorDeParametroAsBool("AVISAR_VENCIMENTOS_A_RECEBER_EM_FINAIS_DE_SEMANA");
+            public static bool IsAceitarVencimentosDeContasAReceberEmFinalDeSemana => ValorDeParametroAsBool("ACEITAR_VENCIMENTOS_A_RECEBER_EM_FINAIS_DE_SEMANA");
 
             public static int ValorDeParametroAsInt(string nome) =>
                 int.TryParse(ValorDeParametro(nome), out var valor) ? valor : 0;
@@ -83,5 +88,20 @@ namespace Facilities.Caches
             public static decimal ValorDeParametroAsDecimal(string nome) =>
                 decimal.TryParse(ValorDeParametro(nome), NumberStyles.Number, CultureInfo.InvariantCulture, out var valor) ? valor : 0m;
         }
+    }
+
+    public static class MoedaCache
+    {
+        public static List<MoedaDTO> Moedas => ErpServer.Lista<MoedaDTO>();
+        public static List<MoedaDTO> MoedasAtivas => Moedas.Where(m => m.Ativa).ToList();
+        public static MoedaDTO Consulta(int? id) => id == null ? null : ErpServer.Consulta<MoedaDTO>(id.Value);
+    }
+
+    public static class AnoAgricolaCache
+    {
+        public static List<AnoAgricolaDTO> AnosAgricolas => ErpServer.Lista<AnoAgricolaDTO>();
+        public static List<AnoAgricolaDTO> AnosAgricolasAtivos => AnosAgricolas.Where(a => a.Ativo).ToList();
+        public static AnoAgricolaDTO Consulta(int? id) => id == null ? null : ErpServer.Consulta<AnoAgricolaDTO>(id.Value);
+        public static AnoAgricolaDTO Consulta(DateTime data) => AnosAgricolas.FirstOrDefault(a => data.Date >= a.DataInicial && data.Date <= a.DataFinal);
     }
 }

@@ -1,7 +1,5 @@
-// Stand-in for the framework's lookup items: an Id and a Text for combo boxes, built from
-// records with an Id and a name (Nome, Numero, AnoFormatado or Descricao).
-// Stand-in for the framework's lookup items: an Id and a Descricao built from records with
-// an Id and a Nome (or Descricao).
+// Stand-in for the framework's lookup items: an Id and a Text (also given as Descricao) for
+// combo boxes, built from records with an Id and a name (Nome, Numero, AnoFormatado or Descricao).
 using System.Collections.Generic;
 using System.Linq;
 
@@ -10,10 +8,10 @@ namespace Presentation.Infra.Lookup
     public class LookupItem
     {
         public LookupItem() { }
-        public LookupItem(int id, string text) { Id = id; Text = text; }
+        public LookupItem(int id, string text) { Id = id; Text = text; Descricao = text; }
         public int Id { get; set; }
         public string Text { get; set; }
-        public override string ToString() => Text;
+        public override string ToString() => Text ?? Descricao;
         public string Descricao { get; set; }
     }
 
