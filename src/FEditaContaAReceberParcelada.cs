@@ -1,3 +1,4 @@
+using Cache = Facilities.Caches.Cache;
 using System.Data.SqlTypes;
 using System.Linq;
 using System.Text;
@@ -9,6 +10,7 @@ using System.Text.RegularExpressions;
 using IxsaVan.generico;
 using Infra.Service;
 using WebserviceClients;
+using Services = WebserviceClients.Services;
 using Infra;
 using Infra.TypeExtension;
 using Facilities.Caches;

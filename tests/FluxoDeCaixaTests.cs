@@ -25,6 +25,9 @@ namespace PelvoVo.Tests
 
         public static void Grava()
         {
+            // The seed's receivables (contas a receber's own) give way to these.
+            foreach (var conta in ErpServer.Lista<JObject>("ContaAReceber"))
+                ErpServer.Exclui<JObject>((int)conta["Id"], "ContaAReceber");
             ErpServer.Salva(JObject.FromObject(new { Id = 1, Tipo = "Titulo", IdEmpresa = 1, IdFornecedor = 3, NomeDoFornecedor = "Insumos Rurais Ltda", IdUnidadeDeNegocio = 1, NumeroDocumento = "NF 100", DataEmissao = dia(-20), DataVencimento = dia(3), DataFluxoDeCaixa = dia(3), Valor = 1500m, ValorPago = 0m, LancamentoContabil = lancamento(501, 12, 8, 1500m) }), "ContaAPagar");
             ErpServer.Salva(JObject.FromObject(new { Id = 2, Tipo = "Titulo", IdEmpresa = 1, IdFornecedor = 3, NomeDoFornecedor = "Insumos Rurais Ltda", IdUnidadeDeNegocio = 3, NumeroDocumento = "NF 90", DataEmissao = dia(-25), DataVencimento = dia(-5), DataFluxoDeCaixa = dia(-5), Valor = 800m, ValorPago = 800m, DataDoUltimoPagamento = dia(-5), IdContaCorrente = 1, LancamentoContabil = lancamento(502, 13, 8, 800m) }), "ContaAPagar");
             ErpServer.Salva(JObject.FromObject(new { Id = 3, Tipo = "Titulo", IdEmpresa = 1, IdFornecedor = 2, NomeDoFornecedor = "Agropecuária Horizonte", NumeroDocumento = "NF 77", DataEmissao = dia(-40), DataVencimento = dia(-2), DataFluxoDeCaixa = dia(-2), Valor = 300m, ValorPago = 0m, LancamentoContabil = lancamento(503, 12, 8, 300m) }), "ContaAPagar");

@@ -25,5 +25,8 @@ namespace PdfUtility
 
         public static MemoryStream Build(int papel, DataGridView grid, string titulo, string filtros, string rodape, bool paisagem) =>
             new GridPdfBuilder().Build(grid, titulo, filtros, rodape, paisagem, Papel(papel, paisagem));
+
+        public static MemoryStream Build(int papel, DataGridView grid, string titulo, List<string> filtros, string rodape, bool paisagem) =>
+            new GridPdfBuilder().Build(grid, titulo, filtros == null ? null : string.Join("; ", filtros), rodape, paisagem, Papel(papel, paisagem));
     }
 }

@@ -14,5 +14,8 @@ namespace DataTransfer.DTO
         public string TimeStamp { get; set; }
         public override string ToString() => Nome;
         public bool Ativa { get; set; } = true;
+        public DateTime? DataDaUltimaCotacao { get; set; }
+        public decimal? ValorDaUltimaCotacaoCompra { get; set; }
+        public decimal? ValorDaUltimaCotacaoVenda { get; set; }
     }
 }

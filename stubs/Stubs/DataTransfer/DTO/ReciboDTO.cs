@@ -1,10 +1,9 @@
-// Stand-in for the ERP data transfer object of the same name: the fields that PelvoVo reads and writes.
+// Stand-in for the ERP's DTO ReciboDTO: the fields that PelvoVo uses.
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 
-// Stand-in for the ERP's receipt DTO: the receipt's RTF text generated from a template for one
-// record (Origem + IdOrigem).
 namespace DataTransfer.DTO
 {
     public class ReciboDTO
@@ -21,5 +20,7 @@ namespace DataTransfer.DTO
         public string Origem { get; set; }
         public int IdModelo { get; set; }
         public string Texto { get; set; }
+        public int IdEmpresa { get; set; }
+        public string NomeDaEmpresa { get; set; }
     }
 }

@@ -19,7 +19,7 @@ namespace Facilities.classes
         }
     }
 
-    internal static class Visualizador
+    public static class Visualizador
     {
         public static void Abre(string caminho)
         {

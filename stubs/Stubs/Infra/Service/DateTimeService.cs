@@ -13,6 +13,7 @@ namespace Infra.Service
         {
             switch (frequencia)
             {
+                case "Diária": return data.AddDays(1);
                 case "Semanal": return data.AddDays(7);
                 case "Quinzenal": return data.AddDays(15);
                 case "MensalTrintaDias": return data.AddDays(30);

@@ -1,4 +1,5 @@
 // Stand-in for the framework's type extensions.
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -31,6 +32,16 @@ namespace Infra.TypeExtension
         public static string Formatted(this int valor, string formato) => valor.ToString(formato);
 
         public static string Formatted(this decimal valor, string formato) => valor.ToString(formato);
+
+        // IsSabadoOuDomingo(DateTime) and CapitalizeAll are in Extensions.Pagar.cs (ExtensionsPagar).
+        public static bool IsSabadoOuDomingo(this DateTime? data) => data != null && data.Value.IsSabadoOuDomingo();
+
+        /// <summary>Whole days from the date to the other (negative when the other is earlier).</summary>
+        public static int DiferencaEmDias(this DateTime data, DateTime outra) => (int)(outra.Date - data.Date).TotalDays;
+
+        public static string DesformataCnpjCpf(this string texto) => texto == null ? null : new string(texto.Where(char.IsDigit).ToArray());
+
+        public static string LimitLength(this string texto, int tamanho) => texto == null || texto.Length <= tamanho ? texto : texto.Substring(0, tamanho);
 
         public static string ToSeparatedString<T>(this IEnumerable<T> itens, string separador) => string.Join(separador, itens);
 
@@ -72,5 +83,15 @@ namespace Infra.TypeExtension
         public static string FromArray<T>(T[] itens, string separador) => string.Join(separador, itens);
 
         public static string FromList(IEnumerable<string> itens, string separador) => string.Join(separador, itens);
+    }
+
+    public static class MyDate
+    {
+        public static DateTime FormatAndParse(string texto) => texto.FormatAndParse();
+
+        public static class Formats
+        {
+            public const string Full = "dd/MM/yyyy";
+        }
     }
 }

@@ -1,8 +1,10 @@
 // Stand-in for the framework's lookup box: a text box in which the user types part of a name
-// and picks one record of the data source (records with an Id and a Nome) from a list; the
-// picked record's id is SelectedId.
+// and picks one record of the data source (records with an Id and a Nome, or lookup items with
+// an Id and a Descricao), or a button that opens a list to choose from; the picked record's id
+// is SelectedId.
 using System;
 using System.Collections;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -10,16 +12,18 @@ namespace IxsaVan.components
 {
     public class LookupTextBox : UserControl
     {
-        private readonly ListBox lista = new ListBox { Visible = false };
+        private readonly Button lista = new Button { Text = "...", Dock = DockStyle.Right, Width = 22, TabStop = false };
         private int? selectedId;
 
         public LookupTextBox()
         {
-            TextBox = new TextBox { Dock = DockStyle.Top };
+            TextBox = new TextBox { Dock = DockStyle.Fill };
             Height = TextBox.Height;
             Controls.Add(TextBox);
+            Controls.Add(lista);
             TextBox.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) Localiza(TextBox.Text); };
             TextBox.Leave += (s, e) => { if (SelectedId == null && !string.IsNullOrWhiteSpace(TextBox.Text)) Localiza(TextBox.Text); };
+            lista.Click += (s, e) => escolhe();
         }
 
         public TextBox TextBox { get; }
@@ -32,6 +36,7 @@ namespace IxsaVan.components
 
         public event EventHandler SelectedIdChanged;
 
+        [Bindable(true)]
         public int? SelectedId
         {
             get => selectedId;
@@ -40,6 +45,8 @@ namespace IxsaVan.components
                 if (selectedId == value)
                     return;
                 selectedId = value;
+                var registro = registros().FirstOrDefault(r => id(r) == value);
+                if (registro != null) TextBox.Text = nome(registro);
                 SelectedIdChanged?.Invoke(this, EventArgs.Empty);
             }
         }
@@ -51,7 +58,28 @@ namespace IxsaVan.components
             if (registro == null)
                 return;
             TextBox.Text = nome(registro);
-            SelectedId = (int)registro.GetType().GetProperty("Id").GetValue(registro);
+            SelectedId = id(registro);
+            NextControl?.Focus();
+        }
+
+        private void escolhe()
+        {
+            var itens = registros().ToList();
+            if (itens.Count == 0) return;
+            using (var form = new Form { Text = "Selecione", Width = 320, Height = Math.Max(LookupHeight, 200), StartPosition = FormStartPosition.CenterParent })
+            {
+                var listBox = new ListBox { Dock = DockStyle.Fill, DataSource = itens.Select(nome).ToList() };
+                listBox.DoubleClick += (s, e) => form.DialogResult = DialogResult.OK;
+                var ok = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+                form.Controls.Add(listBox);
+                form.Controls.Add(ok);
+                form.AcceptButton = ok;
+                if (form.ShowDialog(this) != DialogResult.OK || listBox.SelectedIndex < 0) return;
+                var escolhido = itens[listBox.SelectedIndex];
+                SelectedId = id(escolhido);
+                TextBox.Text = nome(escolhido);
+                foreach (Binding binding in DataBindings) binding.WriteValue();
+            }
             NextControl?.Focus();
         }
 
@@ -59,8 +87,10 @@ namespace IxsaVan.components
 
         private System.Collections.Generic.IEnumerable<object> registros() => registrosBrutos().Cast<object>();
 
+        private static int? id(object registro) => registro.GetType().GetProperty("Id")?.GetValue(registro) as int?;
+
         private static string nome(object registro) =>
-            (registro.GetType().GetProperty("Nome") ?? registro.GetType().GetProperty("Text"))?.GetValue(registro)?.ToString();
+            (registro.GetType().GetProperty("Nome") ?? registro.GetType().GetProperty("Descricao") ?? registro.GetType().GetProperty("Text"))?.GetValue(registro)?.ToString();
     }
 }
 

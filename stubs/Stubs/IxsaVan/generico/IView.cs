@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using DataTransfer.DTO;
 using Domain.selectable;
+using DataTransfer.DTO;
 
 namespace IxsaVan.generico
 {
@@ -24,7 +25,7 @@ namespace IxsaVan.generico
         List<int> SelecionaClientesFornecedores(IEnumerable<ClienteFornecedorDTO> clientesFornecedores, List<int> selecionados);
         bool EditaClassificacaoContabil(string titulo, bool permiteRateio, ClassificacaoContabilDTO classificacao);
         void ConsultaDocumentosVinculados(string descricao, string tipoDeVinculo, int idVinculo);
-        List<int> SelecionaMultiplosItens(string titulo, IEnumerable<SelectableItem> itens, List<int> selecionados, bool exigeSelecao);
+        List<int> SelecionaMultiplosItens(string titulo, IEnumerable<SelectableItem> itens, List<int> selecionados, bool exigeSelecao = false);
         DataTransfer.DTO.ClienteFornecedorDTO SelecionaClienteFornecedor(List<DataTransfer.DTO.ClienteFornecedorDTO> clientesFornecedores);
         bool SelecionaOpcoesDeAutoFiltro(IList<SelectableItem> opcoes);
         DateTime? EditaData(DateTime data, DateTime dataMinima, DateTime dataMaxima);
@@ -36,5 +37,10 @@ namespace IxsaVan.generico
         bool ApresentaLancamentoContabil(DataTransfer.DTO.LancamentoContabilDTO lancamento);
         void ApresentaHistoricoDeTransacoes(string tabela, int id, string caption);
         void AtribuiPermissoes();
+        void showMessage(string message, System.Windows.Forms.MessageBoxIcon icone);
+        UnidadeDeNegocioDTO SelecionaUnidadeDeNegocio(IEnumerable<UnidadeDeNegocioDTO> unidades);
+        void Confirma(ConfirmacaoDTO confirmacao);
+        DateTime? EditaData(DateTime data, DateTime padrao);
+        List<int> SelecionaClientesFornecedores(IEnumerable<ClienteFornecedorDTO> clientesFornecedores, IEnumerable<int> selecionados);
     }
 }

@@ -1,7 +1,10 @@
-// Stand-in for the framework's importer of shared documents: picks files and records them as
-// documents linked to the record (table "DocumentoVinculado"), in a folder of the given name.
+// Stand-in for the framework's importer of shared documents: copies the files the user picks
+// into the temp folder (PelvoVo/anexos) and records each as a document linked to the record in
+// the server stand-in's table "DocumentoVinculado" (TipoDeVinculo/Origem, IdVinculo/IdOrigem,
+// Pasta, Nome/NomeDoArquivo, Caminho).
 using System.IO;
 using System.Windows.Forms;
+using Facilities.classes;
 using Newtonsoft.Json.Linq;
 using WebserviceClients;
 
@@ -13,17 +16,30 @@ namespace IxsaVan.servicos
 
         public ImportadorDeDocumentosCompartilhados(generico.IView view) { this.view = view; }
 
-        /// <summary>Returns the number of files linked (0 when cancelled).</summary>
-        public int Importa(string nomeDaPasta, string tipoDeVinculo, int idVinculo)
+        /// <summary>False when the user picks no file.</summary>
+        public bool Importa(string nomeDaPasta, string origem, int idOrigem)
         {
-            using (var dialogo = new OpenFileDialog { Multiselect = true, Title = nomeDaPasta })
+            using (var dialogo = new OpenFileDialog { Multiselect = true, Title = "Anexar arquivo" + (nomeDaPasta == null ? "" : " - " + nomeDaPasta) })
             {
-                if (dialogo.ShowDialog() != DialogResult.OK)
-                    return 0;
+                if (dialogo.ShowDialog() != DialogResult.OK) return false;
                 foreach (var arquivo in dialogo.FileNames)
-                    ErpServer.Salva(JObject.FromObject(new { Id = 0, TipoDeVinculo = tipoDeVinculo, IdVinculo = idVinculo, Pasta = nomeDaPasta, Nome = Path.GetFileName(arquivo) }), "DocumentoVinculado");
-                return dialogo.FileNames.Length;
+                    Anexa(arquivo, origem, idOrigem, nomeDaPasta);
+                return dialogo.FileNames.Length > 0;
             }
+        }
+
+        public bool Anexa(string arquivo, string origem, int idOrigem, string nomeDaPasta = null)
+        {
+            var pasta = Directory.CreateDirectory(Path.Combine(FileWriter.Pasta, "anexos")).FullName;
+            var destino = Path.Combine(pasta, $"{origem} {idOrigem} - {Path.GetFileName(arquivo)}");
+            File.Copy(arquivo, destino, true);
+            ErpServer.Salva(new JObject
+            {
+                ["Id"] = 0, ["Origem"] = origem, ["IdOrigem"] = idOrigem, ["TipoDeVinculo"] = origem, ["IdVinculo"] = idOrigem,
+                ["Pasta"] = nomeDaPasta, ["Nome"] = Path.GetFileName(arquivo), ["NomeDoArquivo"] = Path.GetFileName(arquivo), ["Caminho"] = destino
+            }, "DocumentoVinculado");
+            view?.showInfo("Arquivo anexado: " + Path.GetFileName(arquivo));
+            return true;
         }
     }
 }
