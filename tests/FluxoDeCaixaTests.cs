@@ -8,7 +8,7 @@ using Xunit;
 namespace PelvoVo.Tests
 {
     /// <summary>
-    /// Stores a few contas a pagar and a receber (as the pagar and receber parts store them) and an
+    /// Stores (alone) a few contas a pagar and a receber (as the pagar and receber parts store them) and an
     /// opening balance, dated from today: BB Movimento (account 1) starts with 10,000.00, received
     /// 2,000.00 three days ago and paid 800.00 five days ago.
     /// </summary>
@@ -25,6 +25,10 @@ namespace PelvoVo.Tests
 
         public static void Grava()
         {
+            // Only these titles and balances: whatever the seed data holds of them is dropped first.
+            foreach (var tabela in new[] { "ContaAPagar", "ContaAReceber", nameof(DataTransfer.DTO.ImplantacaoDeSaldoEmContaCorrenteDTO) })
+                foreach (var linha in ErpServer.Lista<JObject>(tabela))
+                    ErpServer.Exclui<JObject>((int)linha["Id"], tabela);
             ErpServer.Salva(JObject.FromObject(new { Id = 1, Tipo = "Titulo", IdEmpresa = 1, IdFornecedor = 3, NomeDoFornecedor = "Insumos Rurais Ltda", IdUnidadeDeNegocio = 1, NumeroDocumento = "NF 100", DataEmissao = dia(-20), DataVencimento = dia(3), DataFluxoDeCaixa = dia(3), Valor = 1500m, ValorPago = 0m, LancamentoContabil = lancamento(501, 12, 8, 1500m) }), "ContaAPagar");
             ErpServer.Salva(JObject.FromObject(new { Id = 2, Tipo = "Titulo", IdEmpresa = 1, IdFornecedor = 3, NomeDoFornecedor = "Insumos Rurais Ltda", IdUnidadeDeNegocio = 3, NumeroDocumento = "NF 90", DataEmissao = dia(-25), DataVencimento = dia(-5), DataFluxoDeCaixa = dia(-5), Valor = 800m, ValorPago = 800m, DataDoUltimoPagamento = dia(-5), IdContaCorrente = 1, LancamentoContabil = lancamento(502, 13, 8, 800m) }), "ContaAPagar");
             ErpServer.Salva(JObject.FromObject(new { Id = 3, Tipo = "Titulo", IdEmpresa = 1, IdFornecedor = 2, NomeDoFornecedor = "Agropecuária Horizonte", NumeroDocumento = "NF 77", DataEmissao = dia(-40), DataVencimento = dia(-2), DataFluxoDeCaixa = dia(-2), Valor = 300m, ValorPago = 0m, LancamentoContabil = lancamento(503, 12, 8, 300m) }), "ContaAPagar");
