@@ -5,6 +5,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DataTransfer.DTO;
 using Facilities.Caches;
+using Cache = Facilities.Caches.Cache;
 using Facilities.classes;
 using GRBase.generico;
 using GRBase.components;

@@ -32,6 +32,8 @@ namespace PelvoVo
             // pagar, autorizações e pagamentos
 
             // tesouraria
+            Item(tesouraria, "Movimentações financeiras", () => new MovimentacoesFinanceirasView());
+            Item(tesouraria, "Substituição de baixas", () => new SubstituicaoDeBaixasView());
 
             // receber
             var receber = Menu("Contas a receber");

@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace Constants
 {
-    public static class Constants
+    public static partial class Constants
     {
         public class Banco
         {
@@ -25,7 +25,7 @@ namespace Constants
 
         public static class NaturezaDeMovimentacaoFinanceira
         {
-            public static List<string> Naturezas => new List<string> { "ENTRADA", "SAÍDA" };
+            public static List<string> Naturezas => new List<string> { "ENTRADA", "SAIDA" };
         }
 
         public static class TiposDeContasCorrentes

@@ -48,6 +48,11 @@ namespace GRBase.selecao
         public FSelecionaUnidadeDeNegocio(IEnumerable<UnidadeDeNegocioDTO> unidades) : base(unidades) { }
     }
 
+    public class FSelecionaNotaDeDebito : IxsaVan.selecao.FSelecionaNotaDeDebito
+    {
+        public FSelecionaNotaDeDebito(IEnumerable<DataTransfer.Proxy.NotaDeDebitoProxy> notas, int idEmpresa) : base(notas, idEmpresa) { }
+    }
+
     public class FSelecionaClienteFornecedor : IxsaVan.selecao.FSelecionaClienteFornecedor
     {
         public FSelecionaClienteFornecedor(IEnumerable<ClienteFornecedorDTO> clientesFornecedores) : base(clientesFornecedores) { }
@@ -69,7 +74,9 @@ namespace GRBase.Properties
     /// <summary>The framework's images, as blank placeholders.</summary>
     public static class Resources
     {
-        private static Bitmap blank() => new Bitmap(16, 16);
+        private static readonly Bitmap vazia = new Bitmap(16, 16);
+
+        private static Bitmap blank() => vazia;
 
         public static Bitmap alarm_16dp_red => blank();
         public static Bitmap bullet_branco => blank();

@@ -22,5 +22,8 @@ namespace PdfUtility
 
         public static MemoryStream Build(int papel, DataGridView grid, string titulo, Dictionary<string, string> filtros, string rodape, bool paisagem) =>
             new GridPdfBuilder().Build(grid, titulo, Descricao(filtros), rodape, paisagem, Papel(papel, paisagem));
+
+        public static MemoryStream Build(int papel, DataGridView grid, string titulo, string filtros, string rodape, bool paisagem) =>
+            new GridPdfBuilder().Build(grid, titulo, filtros, rodape, paisagem, Papel(papel, paisagem));
     }
 }

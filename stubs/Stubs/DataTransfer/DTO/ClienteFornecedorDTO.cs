@@ -13,6 +13,7 @@ namespace DataTransfer.DTO
         public bool IsCliente { get; set; }
         public bool IsFornecedor { get; set; }
         public bool IsFuncionario { get; set; }
+        public bool IsEstrangeiro { get; set; }
         public bool Ativo { get; set; } = true;
         public int? IdContaCliente { get; set; }
         public int? IdContaFornecedor { get; set; }
@@ -24,6 +25,8 @@ namespace DataTransfer.DTO
         public string Cep { get; set; }
         public string Email { get; set; }
         public MunicipioDTO Municipio { get; set; }
+        public string CpfCnpjFormatado => Infra.TypeExtension.Extensions.FormataCnpjCpf(CpfCnpj);
+        public string FormaDeCobranca { get; set; }
         public override string ToString() => Nome;
     }
 }

@@ -18,6 +18,9 @@ namespace DataTransfer.Proxy
         public string Numero { get; set; }
         public string NomeDoCliente { get; set; }
         public DateTime? Data { get; set; }
+        public int IdContrato { get; set; }
+        public int IdCliente { get; set; }
+        public bool Encerrado { get; set; }
         public override string ToString() => Numero;
     }
 }

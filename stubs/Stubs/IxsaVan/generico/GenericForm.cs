@@ -11,7 +11,7 @@ using PdfUtility;
 
 namespace IxsaVan.generico
 {
-    public class GenericForm : Form, GRBase.generico.IView, System.ComponentModel.INotifyPropertyChanged
+    public partial class GenericForm : Form, GRBase.generico.IView, System.ComponentModel.INotifyPropertyChanged
     {
         private readonly List<string> mensagens = new List<string>();
 
@@ -19,8 +19,9 @@ namespace IxsaVan.generico
 
         /// <summary>
         /// After Load (where the screens add their bindings), whenever a binding's source tells of
-        /// a change (INotifyPropertyChanged), every binding to that source reads it again, as .NET
-        /// does: Mono's bindings only push the controls' values to the source.
+        /// a change (INotifyPropertyChanged), the bindings to that property (to all, for an empty
+        /// name) read it again, as .NET does: Mono's bindings only push the controls' values to the
+        /// source. What the controls push back while they are read is not read again.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
@@ -44,13 +45,15 @@ namespace IxsaVan.generico
                     {
                         // Not again while reading (a control that writes back would loop), and not
                         // into a control that the user is typing in (as .NET leaves the binding
-                        // that is writing).
+                        // that is writing); only the bindings of the property that changed (all,
+                        // for an empty name), as .NET does.
                         if (IsDisposed || lendo) return;
                         lendo = true;
                         try
                         {
                             foreach (var ligado in bindings.ToArray())
-                                if (ligado.Control != null && !ligado.Control.IsDisposed && !ligado.Control.Focused)
+                                if (ligado.Control != null && !ligado.Control.IsDisposed && !ligado.Control.Focused
+                                    && (string.IsNullOrEmpty(a.PropertyName) || string.Equals(ligado.BindingMemberInfo.BindingField, a.PropertyName, StringComparison.OrdinalIgnoreCase)))
                                     ligado.ReadValue();
                         }
                         finally
@@ -180,6 +183,39 @@ namespace IxsaVan.generico
                 item.Selected = selecionados != null && selecionados.Contains(item.Id);
             using (var selecao = new SelecionaMultiplosItensView(titulo, lista, exigeSelecao))
                 return selecao.ShowDialog(this) == DialogResult.OK ? selecao.ItensSelecionados.ConvertAll(i => i.Id) : null;
+        }
+
+        /// <summary>Shows in the grid only the list's items that contain the text searched for.</summary>
+        public void ApplyFilter<T>(DataGridView grid, Infra.Type.ExtendedBindingList<T> lista, string texto) => lista.Search(texto);
+
+        public void SelectRow(DataGridView grid, int indice) => DataGridFacilities.SelectRow(grid, indice);
+
+        /// <summary>The customer or supplier chosen, or null when the dialog is cancelled.</summary>
+        public DataTransfer.DTO.ClienteFornecedorDTO SelecionaClienteFornecedor(List<DataTransfer.DTO.ClienteFornecedorDTO> clientesFornecedores)
+        {
+            using (var selecao = new IxsaVan.selecao.FSelecionaClienteFornecedor(clientesFornecedores))
+                return selecao.ShowDialog(this) == DialogResult.OK ? selecao.ClienteFornecedorSelecionado : null;
+        }
+
+        /// <summary>Lets the user check the values a column filter keeps; false when cancelled.</summary>
+        public bool SelecionaOpcoesDeAutoFiltro(IList<SelectableItem> opcoes)
+        {
+            using (var selecao = new SelecionaMultiplosItensView("Filtro", opcoes, true))
+            {
+                if (selecao.ShowDialog(this) != DialogResult.OK)
+                    return false;
+                var marcados = selecao.ItensSelecionados.ConvertAll(i => i.Id);
+                foreach (var opcao in opcoes)
+                    opcao.Selected = marcados.Contains(opcao.Id);
+                return true;
+            }
+        }
+
+        /// <summary>The date typed, or null when the dialog is cancelled.</summary>
+        public DateTime? EditaData(DateTime data, DateTime dataMinima, DateTime dataMaxima)
+        {
+            using (var dialogo = new EdicaoDeDataView("Data", dataMinima, dataMaxima, ("Data:", data)))
+                return dialogo.ShowDialog(this) == DialogResult.OK ? dialogo.Data(0) : (DateTime?)null;
         }
 
         public void Fecha(bool resultado)

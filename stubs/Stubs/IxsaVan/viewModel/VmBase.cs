@@ -27,8 +27,20 @@ namespace IxsaVan.viewModel
 
         public void OnPropertyChanged(string propertyName) => notify(propertyName);
 
+        public void OnPropertyChanged<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
+
+        public void Notify(string propertyName) => notify(propertyName);
+
+        /// <summary>Tells the bindings that every property changed.</summary>
+        public void NotifyAll() => notify(string.Empty);
+
         public void notifyProperty<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
 
+        public void notify<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
+
+        /// <summary>Notifies the property named by the text or enum value given.</summary>
+        public void NotifyPropertyChanged(object propertyName) => notify(propertyName?.ToString());
+        public void Notifica<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
         /// <summary>Notifies each of the named properties.</summary>
         public void Changed(params Expression<Func<object>>[] propriedades)
         {

@@ -28,7 +28,7 @@ namespace WebserviceClients.Services
             foreach (var t in titulos)
             {
                 var conta = plano.FirstOrDefault(c => c.Id == t.IdContaContabilClienteFornecedor);
-                int? codigo = int.TryParse(conta?.CodigoReduzido, out var c1) ? c1 : (int?)null;
+                int? codigo = conta?.CodigoReduzido;
                 var documento = string.IsNullOrEmpty(t.NumeroParcela) ? t.NumeroDocumento : $"{t.NumeroDocumento}/{t.NumeroParcela}";
                 var natureza = t.IsPagar ? "Conta a pagar" : "Conta a receber";
                 lancamentos.Add(new RazaoDeClienteFornecedorDTO.Item

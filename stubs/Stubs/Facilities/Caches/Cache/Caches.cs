@@ -33,7 +33,7 @@ namespace Facilities.Caches
             public static EmpresaDTO Consulta(int id) => ErpServer.Consulta<EmpresaDTO>(id);
         }
 
-        public class ClienteFornecedorCache : CacheBase
+        public partial class ClienteFornecedorCache : CacheBase
         {
             public static List<ClienteFornecedorDTO> ClientesFornecedores => ErpServer.Lista<ClienteFornecedorDTO>();
             public static List<ClienteFornecedorDTO> ClientesAtivos => ClientesFornecedores.Where(c => c.IsCliente && c.Ativo).ToList();
@@ -42,16 +42,22 @@ namespace Facilities.Caches
             public static ClienteFornecedorDTO Consulta(int? id) => id == null ? null : ErpServer.Consulta<ClienteFornecedorDTO>(id.Value);
         }
 
-        public class ContaContabilCache : CacheBase
+        public partial class ContaContabilCache : CacheBase
         {
             public static List<ContaContabilDTO> Contas => ErpServer.Lista<ContaContabilDTO>();
             /// <summary>The deepest level of the chart of accounts (its analytic accounts' level).</summary>
             public static int MaiorGrau => Contas.Select(c => c.Grau).DefaultIfEmpty(0).Max();
             public static ContaContabilDTO ConsultaContaPorId(int? id) => id == null ? null : ErpServer.Consulta<ContaContabilDTO>(id.Value);
+            /// <summary>The account whose id the system parameter of that name holds, or null when it is not set.</summary>
+            public static ContaContabilDTO ConsultaContaParametrizada(string nomeDoParametro)
+            {
+                var id = ParametroDeSistemaCache.ValorDeParametroAsInt(nomeDoParametro);
+                return id == 0 ? null : ConsultaContaPorId(id);
+            }
         }
 
-        /// <summary>Crop years: only refreshed here (Cache.Atualiza).</summary>
-        public class AnoAgricolaCache : CacheBase { }
+        /// <summary>Crop years: the seed's table AnoAgricolaDTO.</summary>
+        public partial class AnoAgricolaCache : CacheBase { }
 
         public class UnidadeDeNegocioCache : CacheBase
         {
@@ -61,13 +67,15 @@ namespace Facilities.Caches
         }
 
         /// <summary>System parameters: the seed's table "ParametroDeSistema", records of Nome and Valor.</summary>
-        public class ParametroDeSistemaCache : CacheBase
+        public partial class ParametroDeSistemaCache : CacheBase
         {
             public static string ValorDeParametro(string nome) =>
                 (string)ErpServer.Lista<JObject>("ParametroDeSistema").FirstOrDefault(p => (string)p["Nome"] == nome)?["Valor"];
 
             public static bool ValorDeParametroAsBool(string nome) =>
                 string.Equals(ValorDeParametro(nome), "true", StringComparison.OrdinalIgnoreCase) || ValorDeParametro(nome) == "S";
+
+            public static bool IsVerticalAgricola => ValorDeParametroAsBool("VERTICAL_AGRICOLA");
 
             public static int ValorDeParametroAsInt(string nome) =>
                 int.TryParse(ValorDeParametro(nome), out var valor) ? valor : 0;

@@ -43,6 +43,20 @@ namespace IxsaVan.selecao.Views
 
 namespace IxsaVan.selecao
 {
+    using System.Collections.Generic;
+    using DataTransfer.DTO;
+    using IxsaVan.selecao.Views;
+
+    /// <summary>Stand-in for the framework's selection of an open debit note of the company.</summary>
+    public class FSelecionaNotaDeDebito : SelecaoDeRegistroView<DataTransfer.Proxy.NotaDeDebitoProxy>
+    {
+        public FSelecionaNotaDeDebito(IEnumerable<DataTransfer.Proxy.NotaDeDebitoProxy> notas, int idEmpresa) : base("Seleção de nota de débito", notas) { }
+        public DataTransfer.Proxy.NotaDeDebitoProxy NotaSelecionada => RegistroSelecionado;
+    }
+}
+
+namespace IxsaVan.selecao
+{
     using Domain.selectable;
     using IxsaVan.selecao.Views;
 

@@ -1,0 +1,19 @@
+// Stand-in for the ERP data transfer object of the same name: the fields that PelvoVo reads and writes.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+// Stand-in for the ERP's DTO of a cheque to issue for payables.
+
+namespace DataTransfer.DTO
+{
+    public class ChequeAEmitirDTO
+    {
+        public int Id { get; set; }
+        public DateTime Data { get; set; }
+        public int IdContaCorrente { get; set; }
+        public int IdClienteFornecedor { get; set; }
+        public string NomeDoFavorecido { get; set; }
+        public decimal Valor { get; set; }
+        public List<int> IdsContasAPagar { get; set; } = new List<int>();
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for the ERP data transfer object of the same name: the fields that PelvoVo reads and writes.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+// Stand-in for the ERP's DTO of a saved record's identity.
+namespace DataTransfer.DTO
+{
+    public class IdentificadorDTO
+    {
+        public int Id { get; set; }
+        public string TimeStamp { get; set; }
+    }
+}
