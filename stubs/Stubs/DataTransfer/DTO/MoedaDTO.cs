@@ -14,8 +14,14 @@ namespace DataTransfer.DTO
         public string TimeStamp { get; set; }
         public override string ToString() => Nome;
         public bool Ativa { get; set; } = true;
-        public DateTime? DataDaUltimaCotacao { get; set; }
-        public decimal? ValorDaUltimaCotacaoCompra { get; set; }
-        public decimal? ValorDaUltimaCotacaoVenda { get; set; }
+        // Unless given, the latest quote is the latest stored value (ValorDeMoedaDTO) of this currency.
+        private DateTime? dataDaUltimaCotacao;
+        private decimal? valorDaUltimaCotacaoCompra;
+        private decimal? valorDaUltimaCotacaoVenda;
+        private ValorDeMoedaDTO ultimaCotacao() =>
+            WebserviceClients.ErpServer.Lista<ValorDeMoedaDTO>(v => v.IdMoeda == Id).OrderByDescending(v => v.Data).FirstOrDefault();
+        public DateTime? DataDaUltimaCotacao { get => dataDaUltimaCotacao ?? ultimaCotacao()?.Data; set => dataDaUltimaCotacao = value; }
+        public decimal? ValorDaUltimaCotacaoCompra { get => valorDaUltimaCotacaoCompra ?? ultimaCotacao()?.ValorCompra; set => valorDaUltimaCotacaoCompra = value; }
+        public decimal? ValorDaUltimaCotacaoVenda { get => valorDaUltimaCotacaoVenda ?? ultimaCotacao()?.ValorVenda; set => valorDaUltimaCotacaoVenda = value; }
     }
 }

@@ -120,5 +120,10 @@ namespace WebserviceClients.Rest
 
         [Rota("AdministracaoAPI/ModelosDeEmail/Salva")]
         public static int SalvaModeloDeEmail(ModeloDeEmailDTO modelo) => ErpServer.Salva(modelo);
+
+        /// <summary>The stored value of the currency on exactly that date, or null.</summary>
+        [Rota("FinanceiroAPI/ValorDeMoedaDataExata")]
+        public static ValorDeMoedaDTO ValorDeMoedaDataExata(int idMoeda, DateTime data) =>
+            ErpServer.Lista<ValorDeMoedaDTO>(v => v.IdMoeda == idMoeda && v.Data.Date == data.Date).FirstOrDefault();
     }
 }
