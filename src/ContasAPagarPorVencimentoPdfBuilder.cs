@@ -130,7 +130,7 @@ namespace PelvoVo
             foreach (DataGridViewRow row in grid.Rows)
             {
                 // Every grid row must be bound to an ItemVM, or this cast throws.
-                var item = (ContasAPagarPorVencimentoViewModel.ItemVM)row.DataBoundItem;
+                var item = (DataTransfer.DTO.ContasAPagarPorVencimentoDTO.Item)row.DataBoundItem;
                 currentFont = item.IsGroupSummary || item.IsSummary ? ARIAL_6_BOLD : ARIAL_6_NORMAL;
                 foreach (DataGridViewCell cell in row.Cells)
                 {

@@ -1,5 +1,4 @@
 using DataTransfer.DTO;
-using Domain.dto;
 using ExcelUtility;
 using Facilities.classes;
 using GRBase.selecao;

@@ -30,6 +30,9 @@ namespace PelvoVo
             var pagar = Menu("Contas a pagar");
 
             // pagar, autorizações e pagamentos
+            Item(pagar, "Contas a pagar por vencimento", () => new FContasAPagarPorVencimento());
+            Item(pagar, "Classes de contas a pagar", () => new FClassesDeContaAPagar());
+            Item(pagar, "Pagamentos de títulos", () => new PelvoVo.MDIChilds.PagamentosDeTitulosMdiChildView());
 
             // tesouraria
 

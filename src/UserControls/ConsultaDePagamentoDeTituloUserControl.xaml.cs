@@ -1,10 +1,8 @@
 using System.Windows;
 using System.Windows.Controls;
-using PelvoVo.Controllers;
 using PelvoVo.ViewModels;
 using DataTransfer.Proxy;
 using Infra.Type;
-using PelvoVo.Forms;
 
 namespace PelvoVo.UserControls
 {

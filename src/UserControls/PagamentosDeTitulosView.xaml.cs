@@ -172,7 +172,7 @@ namespace PelvoVo.UserControls
                 // Landscape is chosen by comparing the displayed combo text, so it depends on that
                 // exact label.
                 var orientacaoPaisagem = configuraExportacao.cbOrientacao.Text == "Paisagem";
-                PdfUtility.PdfViewer.View(FileWriter.Write(PdfUtility.WpfPdfBuilder.Build(indexPapelSelecionado, gridPagamentos, "Pagamentos de Títulos", null, Context.NomeDoAplicativo, orientacaoPaisagem)));
+                Facilities.classes.PdfViewer.View(FileWriter.Write(PdfUtility.WpfPdfBuilder.Build(indexPapelSelecionado, gridPagamentos, "Pagamentos de Títulos", null, Context.NomeDoAplicativo, orientacaoPaisagem)));
             }
             catch (Exception ex)
             {

@@ -1,5 +1,4 @@
 using Domain.entity;
-using Domain.type;
 using Facilities.Caches;
 using Facilities.classes;
 using IxsaVan.viewModel;
@@ -73,9 +72,9 @@ namespace PelvoVo.ViewModels
                 salvaPreferencias();
 
                 notify(nameof(IsSaldosVisiveis));
-                notify(() => lb.IsSaldosVisiveis);
-                notify(() => lb.DescricoesDosFiltros);
-                notify(() => lb.IsMostrarSaldoDaConta);
+                notify(nameof(IsSaldosVisiveis));
+                notify(nameof(DescricoesDosFiltros));
+                notify(nameof(IsMostrarSaldoDaConta));
             }
         }
 
@@ -123,8 +122,8 @@ namespace PelvoVo.ViewModels
 
                 autorizacao.PagamentoAutorizado = value;
 
-                notify(() => lb.DescricoesDosFiltros);
-                notify(() => lb.PagamentoAutorizado);
+                notify(nameof(DescricoesDosFiltros));
+                notify(nameof(PagamentoAutorizado));
             }
         }
 
@@ -145,8 +144,8 @@ namespace PelvoVo.ViewModels
                 // the balance projection when balances are visible.
                 autorizacao.DataDeReferencia = value.FormatAndParse();
 
-                notify(() => lb.DescricoesDosFiltros);
-                notify(() => lb.DataDeReferencia);
+                notify(nameof(DescricoesDosFiltros));
+                notify(nameof(DataDeReferencia));
             }
         }
 
@@ -164,10 +163,10 @@ namespace PelvoVo.ViewModels
                 // the account description and company and by reloading the projection.
                 autorizacao.IdContaCorrente = value;
 
-                notify(() => lb.ContaCorrente);
-                notify(() => lb.IsSaldosVisiveis);
-                notify(() => lb.DescricoesDosFiltros);
-                notify(() => lb.IdContaCorrente);
+                notify(nameof(ContaCorrente));
+                notify(nameof(IsSaldosVisiveis));
+                notify(nameof(DescricoesDosFiltros));
+                notify(nameof(IdContaCorrente));
             }
         }
 
@@ -203,7 +202,7 @@ namespace PelvoVo.ViewModels
 
                 bfv = value;
 
-                notify(() => lb.Itens);
+                notify(nameof(Itens));
             }
         }
 

@@ -1,7 +1,5 @@
 using DataTransfer.DTO;
 using Domain.entity;
-using Facilities.services;
-using Facilities.utilities;
 using IxsaVan.viewModel;
 using System;
 using System.Windows;

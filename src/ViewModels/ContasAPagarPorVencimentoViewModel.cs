@@ -1,6 +1,6 @@
 using DataTransfer.DTO;
 using Facilities.Caches;
-using Facilities.utilities;
+using Cache = Facilities.Caches.Cache;
 using IxsaVan.generico;
 using IxsaVan.viewModel;
 using PelvoVo.Interfaces;
@@ -193,7 +193,7 @@ namespace PelvoVo.ViewModels
                 // Every row becomes visible, and each group summary is marked expanded so its flag
                 // matches the rows shown under it.
                 this.relatorioVisivel = new ContasAPagarPorVencimentoDTO();
-                this.relatorioVisivel.Details = new List<ContasAPagarPorVencimentoDTO.Item>(this.relatorioCompleto.Details.Count);
+                this.relatorioVisivel.Details = new System.ComponentModel.BindingList<ContasAPagarPorVencimentoDTO.Item>();
 
                 foreach (ContasAPagarPorVencimentoDTO.Item item in this.relatorioCompleto.Details)
                 {
@@ -227,7 +227,7 @@ namespace PelvoVo.ViewModels
             try
             {
                 this.relatorioVisivel = new ContasAPagarPorVencimentoDTO();
-                this.relatorioVisivel.Details = new List<ContasAPagarPorVencimentoDTO.Item>(this.relatorioCompleto.Details.Count);
+                this.relatorioVisivel.Details = new System.ComponentModel.BindingList<ContasAPagarPorVencimentoDTO.Item>();
 
                 foreach (ContasAPagarPorVencimentoDTO.Item item in this.relatorioCompleto.Details)
                 {

@@ -1,7 +1,7 @@
 using DataTransfer.DTO;
 using Domain.selectable;
 using Facilities.Caches;
-using Facilities.utilities;
+using Cache = Facilities.Caches.Cache;
 using IxsaVan.generico;
 using IxsaVan.viewModel;
 using Infra.TypeExtension;

@@ -10,7 +10,6 @@ namespace PelvoVo.ViewModels
     using System.Text;
     using Constants;
     using Constants.VO;
-    using Domain.dto;
     using Domain.entity;
     using Domain.selectable;
     using DataTransfer.DTO;
@@ -24,7 +23,7 @@ namespace PelvoVo.ViewModels
     using Presentation.Infra.Images;
     using WebserviceClients.Rest;
     using WebserviceClients.Services;
-    using static Domain.dto.PagamentoDeTitulosDTO;
+    using static DataTransfer.DTO.PagamentoDeTitulosDTO;
 
     #endregion
 

@@ -7,7 +7,6 @@ using GRBase.viewModel;
 using Infra.TypeExtension;
 using Newtonsoft.Json;
 using Presentation.Infra.Collections;
-using Presentation.Infra.ViewModel.Bindings;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -38,7 +37,7 @@ namespace PelvoVo.ViewModels
          {
             if (string.Equals(visibilidadeBotoesDoFiltro, value)) return;
             visibilidadeBotoesDoFiltro = value;
-            OnPropertyChanged(lb.VisibilidadeBotoesDoFiltro);
+            OnPropertyChanged(nameof(VisibilidadeBotoesDoFiltro));
          }
       }
 
@@ -63,7 +62,7 @@ namespace PelvoVo.ViewModels
             VisibilidadeBotoesDoFiltro = "Visible";
             RemoveErrors(nameof(DataInicial));
             validaDataInicial();
-            OnPropertyChanged(lb.DataInicial);
+            OnPropertyChanged(nameof(DataInicial));
          }
       }
 
@@ -81,7 +80,7 @@ namespace PelvoVo.ViewModels
             VisibilidadeBotoesDoFiltro = "Visible";
             RemoveErrors(nameof(DataFinal));
             validaDataFinal();
-            OnPropertyChanged(lb.DataFinal);
+            OnPropertyChanged(nameof(DataFinal));
          }
       }
 
@@ -96,7 +95,7 @@ namespace PelvoVo.ViewModels
             // selecting all of them and selecting none filter the same way.
             filtro.IsIncluirQualquerEmpresa = !filtro.IdsEmpresas.Any() || filtro.IdsEmpresas.Count() == Empresas.Count;
             VisibilidadeBotoesDoFiltro = "Visible";
-            OnPropertyChanged(lb.IdsEmpresasSelecionadas);
+            OnPropertyChanged(nameof(IdsEmpresasSelecionadas));
          }
       }
 
@@ -111,7 +110,7 @@ namespace PelvoVo.ViewModels
             filtro.IsIncluirQualquerFornecedor = !filtro.IdsFornecedores.Any()
                                                  || filtro.IdsFornecedores.Count() == Fornecedores.Count;
             VisibilidadeBotoesDoFiltro = "Visible";
-            OnPropertyChanged(lb.IdsFornecedoresSelecionados);
+            OnPropertyChanged(nameof(IdsFornecedoresSelecionados));
          }
       }
 
@@ -122,7 +121,7 @@ namespace PelvoVo.ViewModels
          {
             if (string.Equals(NomesDasEmpresasSelecionadas, value)) return;
             filtro.NomesDasEmpresas = value;
-            OnPropertyChanged(lb.NomesDasEmpresasSelecionadas);
+            OnPropertyChanged(nameof(NomesDasEmpresasSelecionadas));
          }
       }
 
@@ -133,7 +132,7 @@ namespace PelvoVo.ViewModels
          {
             if (string.Equals(NomesDosFornecedoresSelecionados, value)) return;
             filtro.NomesDosFornecedores = value;
-            OnPropertyChanged(lb.NomesDosFornecedoresSelecionados);
+            OnPropertyChanged(nameof(NomesDosFornecedoresSelecionados));
          }
       }
 
@@ -144,7 +143,7 @@ namespace PelvoVo.ViewModels
          {
             if (Equals(pagamentosVM, value)) return;
             pagamentosVM = value;
-            OnPropertyChanged(lb.Pagamentos);
+            OnPropertyChanged(nameof(Pagamentos));
          }
       }
       #endregion
@@ -417,7 +416,7 @@ namespace PelvoVo.ViewModels
          {
             if (string.Equals(textToSearch, value)) return;
             textToSearch = value;
-            OnPropertyChanged(lb.TextToSearch);
+            OnPropertyChanged(nameof(TextToSearch));
             // Searching starts as soon as the text changes, with a wait cursor that is restored
             // even on error.
             try

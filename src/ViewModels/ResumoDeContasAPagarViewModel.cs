@@ -1,6 +1,5 @@
 namespace PelvoVo.ViewModels
 {
-    using DataTransfer.Constants;
     using DataTransfer.DTO;
     using Domain.selectable;
     using Facilities.Caches.Cache;

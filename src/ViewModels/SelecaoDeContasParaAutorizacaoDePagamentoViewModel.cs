@@ -8,7 +8,6 @@ using DataTransfer.DTO;
 using Presentation.Infra.Collections;
 using GRBase.viewModel;
 using WebserviceClients.Rest;
-using Domain.service;
 using Domain.selectable;
 
 namespace PelvoVo.ViewModels

@@ -4,7 +4,6 @@ using PelvoVo.ViewModels;
 using DataTransfer.DTO;
 using System.Windows.Forms;
 using PelvoVo.Interfaces;
-using Domain.dto;
 using System.Collections.Generic;
 using Constants;
 using IxsaVan.selecao;

@@ -34,6 +34,28 @@ namespace Constants
             {
                 "BANCO CONTA MOVIMENTO", "DINHEIRO", "APLICAÇÃO", "PASSIVO", "COMPENSAÇÃO"
             };
+
+            /// <summary>The kinds of account that can pay titles.</summary>
+            public static List<string> TiposValidosParaPagamentos => new List<string>
+            {
+                "BANCO CONTA MOVIMENTO", "DINHEIRO", "PASSIVO"
+            };
+        }
+
+        public static class FormasDeCobranca
+        {
+            public static List<string> Opcoes => new List<string>
+            {
+                "Não especificado", "Boleto", "Depósito em conta", "Débito automático", "Código de barras", "Tributo"
+            };
+        }
+
+        public static class FormaDePagamento
+        {
+            public static List<string> Formas => new List<string>
+            {
+                "Dinheiro", "Cheque", "Transferência", "Boleto", "Débito", "Cartão de crédito"
+            };
         }
     }
 }

@@ -78,3 +78,11 @@ namespace GRBase.Properties
         public static Bitmap paid_16dp_green => blank();
     }
 }
+
+namespace GRBase.selecao
+{
+    public class FSelecionaOpcoes : IxsaVan.selecao.FSelecionaOpcoes
+    {
+        public FSelecionaOpcoes(Domain.selectable.SelectableList opcoes) : base(opcoes) { }
+    }
+}

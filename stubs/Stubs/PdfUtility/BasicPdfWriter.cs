@@ -12,6 +12,19 @@ namespace PdfUtility
         public const int HORIZONTAL_ALIGN_LEFT = Element.ALIGN_LEFT;
         public const int HORIZONTAL_ALIGN_CENTER = Element.ALIGN_CENTER;
         public const int HORIZONTAL_ALIGN_RIGHT = Element.ALIGN_RIGHT;
+        public const int VERTICAL_ALIGN_CENTER = Element.ALIGN_MIDDLE;
+
+        public static readonly BaseColor TABLE_HEADER_BACKGROUND_COLOR = new BaseColor(230, 230, 230);
+        public static readonly BaseColor TABLE_HEADER_BORDER_COLOR = new BaseColor(160, 160, 160);
+        public const float TABLE_HEADER_BORDER_WIDTH = 0.5f;
+        public static readonly BaseColor TABLE_BODY_BACKGROUND_COLOR = BaseColor.White;
+        public static readonly BaseColor TABLE_BODY_BORDER_COLOR = new BaseColor(200, 200, 200);
+        public const float TABLE_BODY_BORDER_WIDTH = 0.5f;
+
+        public const string TEXT_CELL_FORMAT = "";
+        public const string NUMERIC_ONLY_CELL_FORMAT = "0";
+        public const string NUMERIC_2_DIGITS_CELL_FORMAT = "#,##0.00";
+        public const string DATE_CELL_FORMAT = "dd/MM/yyyy";
 
         public static readonly Font ARIAL_6_NORMAL = FontFactory.GetFont(FontFactory.HELVETICA, 6, Font.NORMAL);
         public static readonly Font ARIAL_6_BOLD = FontFactory.GetFont(FontFactory.HELVETICA, 6, Font.BOLD);
@@ -49,6 +62,9 @@ namespace PdfUtility
             var celula = new PdfPCell(new Phrase(texto ?? string.Empty, currentFont)) { HorizontalAlignment = alinhamento };
             table.AddCell(celula);
         }
+
+        /// <summary>Adds a cell laid out as the table's default cell.</summary>
+        public void AddCell(string texto) => table.AddCell(new Phrase(texto ?? string.Empty, currentFont));
 
         public MemoryStream GetMemoryStream()
         {

@@ -22,6 +22,15 @@ namespace Infra.Type
             Add(item);
         }
 
+        /// <summary>The index of the last item (-1 when empty).</summary>
+        public int LastIndex => Count - 1;
+
+        public void InsertNewItem(int indice, T item)
+        {
+            dadosOriginais.Insert(System.Math.Min(indice, dadosOriginais.Count), item);
+            Insert(indice, item);
+        }
+
         public void RemoveItem(T item)
         {
             dadosOriginais.Remove(item);

@@ -11,7 +11,7 @@ namespace IxsaVan.viewModel
 {
     public abstract class VmBase : INotifyPropertyChanged, INotifyDataErrorInfo
     {
-        private readonly Dictionary<string, List<string>> errors = new Dictionary<string, List<string>>();
+        protected readonly Dictionary<string, List<string>> errors = new Dictionary<string, List<string>>();
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -26,6 +26,17 @@ namespace IxsaVan.viewModel
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 
         public void OnPropertyChanged(string propertyName) => notify(propertyName);
+
+        public void OnPropertyChanged<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
+
+        public void notify<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
+
+        public void Notify([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null) => notify(propertyName);
+
+        public void NotifyPropertyChanged(string propertyName) => notify(propertyName);
+
+        /// <summary>Tells the bindings that every property may have changed.</summary>
+        public void NotifyAll() => notify(string.Empty);
 
         public void notifyProperty<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
 

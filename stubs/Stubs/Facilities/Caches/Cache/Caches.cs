@@ -20,6 +20,7 @@ namespace Facilities.Caches.Cache
     {
         public static List<ClienteFornecedorDTO> ClientesFornecedores => ErpServer.Lista<ClienteFornecedorDTO>();
         public static List<ClienteFornecedorDTO> ClientesAtivos => ClientesFornecedores.Where(c => c.IsCliente && c.Ativo).ToList();
+        public static List<ClienteFornecedorDTO> Fornecedores => ClientesFornecedores.Where(c => c.IsFornecedor && c.Ativo).ToList();
         public static ClienteFornecedorDTO Consulta(int? id) => id == null ? null : ErpServer.Consulta<ClienteFornecedorDTO>(id.Value);
     }
 
@@ -34,6 +35,8 @@ namespace Facilities.Caches.Cache
         public static List<UnidadeDeNegocioDTO> Unidades => ErpServer.Lista<UnidadeDeNegocioDTO>();
         public static List<UnidadeDeNegocioDTO> UnidadesMaes => Unidades.Where(u => u.IdUnidadeMae == null).ToList();
         public static UnidadeDeNegocioDTO Consulta(int? id) => id == null ? null : ErpServer.Consulta<UnidadeDeNegocioDTO>(id.Value);
+        /// <summary>The active units that belong to a parent unit.</summary>
+        public static List<UnidadeDeNegocioDTO> UnidadesFilhasAtivas => Unidades.Where(u => u.IdUnidadeMae != null && u.Ativa).ToList();
     }
 
     /// <summary>System parameters: the seed's table "ParametroDeSistema", records of Nome and Valor.</summary>

@@ -40,3 +40,15 @@ namespace IxsaVan.selecao.Views
         public ContaContabilDTO ContaSelecionada => RegistroSelecionado;
     }
 }
+
+namespace IxsaVan.selecao
+{
+    using Domain.selectable;
+    using IxsaVan.generico.Views;
+
+    /// <summary>Checks options of a selectable list in place.</summary>
+    public class FSelecionaOpcoes : SelecionaMultiplosItensView
+    {
+        public FSelecionaOpcoes(SelectableList opcoes) : base("Seleção de opções", opcoes) { }
+    }
+}

@@ -1,0 +1,29 @@
+// Stand-in for the ERP type of the same name: the members that PelvoVo uses.
+using System;
+
+namespace DataTransfer.DTO
+{
+    /// <summary>One payment of a title with the financial movement that paid it.</summary>
+    public class PagamentoDeTituloDTO
+    {
+        public int Id { get; set; }
+        public int IdContaAPagar { get; set; }
+        public DateTime DataPagamento { get; set; }
+        public string FormaPagamento { get; set; }
+        public decimal ValorPrincipal { get; set; }
+        public decimal ValorDosDescontos { get; set; }
+        public decimal ValorDaMulta { get; set; }
+        public decimal ValorDosJuros { get; set; }
+        public decimal ValorDeOutrosAcrescimos { get; set; }
+        public decimal ValorDaVariacaoCambial { get; set; }
+        public decimal ValorPago { get; set; }
+        public Movimentacao MovimentacaoFinanceira { get; set; }
+
+        public class Movimentacao
+        {
+            public int Id { get; set; }
+            public ContaCorrenteDTO ContaCorrente { get; set; }
+            public string Situacao { get; set; }
+        }
+    }
+}

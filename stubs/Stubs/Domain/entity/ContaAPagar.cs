@@ -1,0 +1,90 @@
+// Stand-in for the ERP's payable entity (conta a pagar): the fields that PelvoVo reads and writes.
+using System;
+using DataTransfer.DTO;
+
+namespace Domain.entity
+{
+    public class ContaAPagar
+    {
+        public string Pagamentos { get; set; }
+        public decimal ValorTotalEmMoedaEstrangeira { get; set; }
+        public static class Tipos
+        {
+            public const string Titulo = "Titulo";
+            public const string Previsao = "Previsao";
+        }
+
+        public static class Contabilizacoes
+        {
+            public const string Nenhuma = "Nenhuma";
+            public const string Titulo = "Titulo";
+        }
+
+        public int Id { get; set; }
+        public string TimeStamp { get; set; }
+        public string Tipo { get; set; } = Tipos.Titulo;
+        public bool IsPrevisao => Tipo == Tipos.Previsao;
+        public bool IsTitulo => Tipo == Tipos.Titulo;
+        public string Origem { get; set; }
+        public string Contabilizacao { get; set; } = Contabilizacoes.Nenhuma;
+        public int IdEmpresa { get; set; }
+        public string NomeDaEmpresa { get; set; }
+        public int IdFornecedor { get; set; }
+        public string NomeDoFornecedor { get; set; }
+        public string NomeFantasiaDoFornecedor { get; set; }
+        public string RazaoSocialENomeFantasiaDoFornecedor { get; set; }
+        public int? IdContaContabilFornecedor { get; set; }
+        public string EmailNotificacaoPagamento { get; set; }
+        public int IdMoeda { get; set; } = 1;
+        public string NomeDaMoeda { get; set; }
+        public string SimboloDaMoeda { get; set; }
+        public int IdAnoAgricola { get; set; }
+        public string NomeDoAnoAgricola { get; set; }
+        public int? IdUnidadeDeNegocio { get; set; }
+        public string NomeDaUnidadeDeNegocio { get; set; }
+        public string NumeroDocumento { get; set; }
+        public string NumeroParcela { get; set; }
+        public string NumeroDoPedido { get; set; }
+        public DateTime? DataEmissao { get; set; }
+        public DateTime DataVencimento { get; set; }
+        public DateTime DataFluxoDeCaixa { get; set; }
+        public DateTime? DataDoUltimoPagamento { get; set; }
+        public string FormaDeCobranca { get; set; } = "Não especificado";
+        public string Tag1 { get; set; }
+        public string Tag2 { get; set; }
+        public string Observacoes { get; set; }
+        public string HistoricoLCDPR { get; set; }
+        public int? CodigoDoTipoDeDocumento { get; set; }
+        public int IdPrevisaoBase { get; set; }
+        public int IdNotaFiscal { get; set; }
+        public decimal ValorNotaFiscal { get; set; }
+        public int? IdNotaDeDebito { get; set; }
+        public string DescricaoDaNotaDeDebito { get; set; }
+        public int? IdContratoDeFinanciamento { get; set; }
+        public decimal ValorPrincipal { get; set; }
+        public decimal ValorDosDescontos { get; set; }
+        public decimal ValorDaMulta { get; set; }
+        public decimal ValorDosJurosPagos { get; set; }
+        public decimal ValorDosJurosProvisionados { get; set; }
+        public decimal ValorDeOutrosAcrescimos { get; set; }
+        public decimal ValorDaVariacaoCambial { get; set; }
+        public decimal Valor { get; set; }
+        public decimal ValorPago { get; set; }
+        public decimal ValorPrincipalPago { get; set; }
+        public decimal ValorDaMultaPaga { get; set; }
+        public decimal ValorDeOutrosAcrescimosPagos { get; set; }
+        public decimal ValorDaVariacaoCambialPaga { get; set; }
+        public decimal ValorPrincipalEmMoedaEstrangeiraPago { get; set; }
+        public decimal ValorDosJurosEmMoedaEstrangeiraPago { get; set; }
+        public decimal SaldoAPagar { get; set; }
+        public decimal SaldoDeAdiantamentos { get; set; }
+        public int IdContaDeDebitoDaProvisaoDeJuros { get; set; }
+        public int CodigoDaContaDeDebitoDaProvisaoDeJuros { get; set; }
+        public string NomeDaContaDeDebitoDaProvisaoDeJuros { get; set; }
+        public int IdContaDeCreditoDaProvisaoDeJuros { get; set; }
+        public int CodigoDaContaDeCreditoDaProvisaoDeJuros { get; set; }
+        public string NomeDaContaDeCreditoDaProvisaoDeJuros { get; set; }
+        public LancamentoContabilDTO LancamentoContabil { get; set; } = new LancamentoContabilDTO();
+        public DocumentoEmMoedaEstrangeiraDTO DocumentoEmMoedaEstrangeira { get; set; }
+    }
+}

@@ -1,0 +1,109 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DataTransfer.DTO;
+using Xunit;
+
+namespace PelvoVo.Tests
+{
+    public class PagarAutorizacoesTests
+    {
+        private static ToolStripMenuItem itemDoMenu(MainWindow main, string texto) =>
+            main.MainMenuStrip.Items.Cast<ToolStripMenuItem>()
+                .SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).OfType<ToolStripMenuItem>().First(i => i.Text == texto);
+
+        private static FContasAPagarPorVencimento abreVencimentos(MainWindow main)
+        {
+            itemDoMenu(main, "Contas a pagar por vencimento").PerformClick();
+            Ui.Pump();
+            return main.MdiChildren.OfType<FContasAPagarPorVencimento>().Single();
+        }
+
+        private static string[] legendas(DataGridView grid) =>
+            grid.Rows.Cast<DataGridViewRow>().Select(r => ((ContasAPagarPorVencimentoDTO.Item)r.DataBoundItem).Caption).ToArray();
+
+        [Fact]
+        public void VencimentosOpensCollapsedByDueDateAndExpandsAGroup()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var tela = abreVencimentos(main);
+                var grid = Ui.Find<DataGridView>(tela, "grid");
+                // the paid conta (saldo 0) is left out; three due dates and the total
+                Assert.Equal(new[] { "01/12/2026", "05/01/2027", "10/03/2027", "Total" }, legendas(grid));
+                Assert.Equal(7820.50m, ((ContasAPagarPorVencimentoDTO.Item)grid.Rows[3].DataBoundItem).Valor);
+
+                grid.CurrentCell = grid.Rows[1].Cells[0];
+                typeof(FContasAPagarPorVencimento).GetMethod("grid_CellContentClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(tela, new object[] { grid, new DataGridViewCellEventArgs(0, 1) });
+                Assert.Equal(new[] { "01/12/2026", "05/01/2027", "Agropecuária Horizonte", "Insumos Rurais Ltda", "10/03/2027", "Total" }, legendas(grid));
+            });
+        }
+
+        [Fact]
+        public void VencimentosFilterLeavesForecastsOut()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var tela = abreVencimentos(main);
+                var botao = (ToolStripButton)Ui.Find<ToolStrip>(tela, "toolBar").Items["btFiltrar"];
+                Ui.Answering(botao.PerformClick, f =>
+                {
+                    Ui.Find<CheckBox>(f, "ckPrevisoes").Checked = false;
+                    Ui.Find<Button>(f, "btOk").PerformClick();
+                });
+                Assert.Equal(new[] { "01/12/2026", "05/01/2027", "Total" }, legendas(Ui.Find<DataGridView>(tela, "grid")));
+            });
+        }
+
+        [Fact]
+        public void VencimentosExportsAPdf()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var tela = abreVencimentos(main);
+                var antes = DateTime.UtcNow.AddSeconds(-1);
+                var exportar = (ToolStripDropDownButton)Ui.Find<ToolStrip>(tela, "toolBar").Items["btExportar"];
+                var vistos = Ui.Answering(() => exportar.DropDownItems["mnExportarPdf"].PerformClick(), Ui.Close(DialogResult.OK));
+                Assert.StartsWith("Exportação", vistos.Single());
+                var pdf = Ui.LastExport(".pdf");
+                Assert.True(pdf.LastWriteTimeUtc >= antes);
+                Assert.StartsWith("%PDF", System.IO.File.ReadAllText(pdf.FullName).Substring(0, 4));
+            });
+        }
+
+        [Fact]
+        public void ClassesDeContaAPagarListsAndIncludesAClass()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var linhas = 0;
+                Ui.Answering(itemDoMenu(main, "Classes de contas a pagar").PerformClick, f =>
+                {
+                    Ui.Pump();
+                    var grid = Ui.Find<DataGridView>(f, "grid");
+                    Assert.Equal(4, grid.RowCount);
+                    var incluir = (ToolStripButton)Ui.Find<ToolStrip>(f, "toolBar").Items["btIncluir"];
+                    Ui.Answering(incluir.PerformClick, e =>
+                    {
+                        Ui.Find<TextBox>(e, "tbNome").Text = "A vencer após 90 dias";
+                        Ui.Find<TextBox>(e, "tbDiasInicial").Text = "91";
+                        Ui.Find<Button>(e, "btOk").PerformClick();
+                    });
+                    linhas = grid.RowCount;
+                    f.Close();
+                });
+                Assert.Equal(5, linhas);
+            });
+        }
+
+    }
+}
