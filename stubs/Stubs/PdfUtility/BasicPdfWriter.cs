@@ -32,7 +32,10 @@ namespace PdfUtility
         public const int VERTICAL_ALIGN_CENTER = Element.ALIGN_MIDDLE;
         public static readonly BaseColor TABLE_HEADER_BACKGROUND_COLOR = new BaseColor(230, 230, 230);
         public static readonly BaseColor TABLE_HEADER_BORDER_COLOR = new BaseColor(160, 160, 160);
+        public const float TABLE_HEADER_BORDER_WIDTH = 0.5f;
         public static readonly BaseColor TABLE_BODY_BACKGROUND_COLOR = BaseColor.White;
+        public static readonly BaseColor TABLE_BODY_BORDER_COLOR = new BaseColor(200, 200, 200);
+        public const float TABLE_BODY_BORDER_WIDTH = 0.5f;
         public static readonly BaseColor TABLE_BODY_BORDER_LIGHT_GRAY = new BaseColor(211, 211, 211);
 
         public const string NUMERIC_ONLY_CELL_FORMAT = "#,##0";

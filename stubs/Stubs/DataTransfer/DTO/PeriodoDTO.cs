@@ -14,6 +14,9 @@ namespace DataTransfer.DTO
             DataFinal = DateTime.Today;
         }
 
+        /// <summary>A period between the two dates, both ends counting.</summary>
+        public PeriodoDTO(DateTime dataInicial, DateTime dataFinal) : base(dataInicial, dataFinal) { }
+
         /// <summary>True when the date is inside the ends that count.</summary>
         public new bool Contem(DateTime? data) =>
             (!ConsiderarDataInicial || (data.HasValue && data.Value.Date >= DataInicial.Date))

@@ -3,6 +3,7 @@
 // with ShowDialog.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Domain.selectable;
 using IxsaVan.generico.Views;
 using System.Windows.Forms;
@@ -25,6 +26,8 @@ namespace IxsaVan.generico
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
+            foreach (var grid in grades(this))
+                grid.DataBindingComplete += (s, a) => tipaCelulas((DataGridView)s);
             base.OnLoad(e);
             LigaBindings(this);
         }
@@ -273,6 +276,50 @@ namespace IxsaVan.generico
         {
             using (var dialogo = new EdicaoDeDataView("Data", dataMinima, dataMaxima, ("Data:", data)))
                 return dialogo.ShowDialog(this) == DialogResult.OK ? dialogo.Data(0) : (DateTime?)null;
+        }
+
+        // Under Mono a bound grid's cells keep ValueType object; as the .NET Framework does, each
+        // cell of a bound column takes the type of the property it shows (hooked in OnLoad), so
+        // exports can format its values.
+
+        private static IEnumerable<DataGridView> grades(Control pai)
+        {
+            foreach (Control filho in pai.Controls)
+            {
+                if (filho is DataGridView grid)
+                    yield return grid;
+                foreach (var neto in grades(filho))
+                    yield return neto;
+            }
+        }
+
+        private static readonly HashSet<DataGridView> tipando = new HashSet<DataGridView>();
+
+        private static void tipaCelulas(DataGridView grid)
+        {
+            if (grid.DataSource == null || !tipando.Add(grid))
+                return;
+            try
+            {
+                var tipoDoItem = grid.DataSource.GetType().GetInterfaces()
+                    .FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IList<>))?.GetGenericArguments()[0];
+                if (tipoDoItem == null)
+                    return;
+                var propriedades = System.ComponentModel.TypeDescriptor.GetProperties(tipoDoItem);
+                foreach (DataGridViewColumn coluna in grid.Columns)
+                {
+                    var propriedade = string.IsNullOrEmpty(coluna.DataPropertyName) ? null : propriedades.Find(coluna.DataPropertyName, true);
+                    if (propriedade == null)
+                        continue;
+                    foreach (DataGridViewRow linha in grid.Rows)
+                        if (linha.Cells[coluna.Index].ValueType == typeof(object))
+                            linha.Cells[coluna.Index].ValueType = propriedade.PropertyType;
+                }
+            }
+            finally
+            {
+                tipando.Remove(grid);
+            }
         }
 
         public void Fecha(bool resultado)

@@ -30,6 +30,8 @@ namespace Presentation.Infra.Collections
             base.Clear();
         }
 
+        public void ClearAll() => Clear();
+
         /// <summary>Shows only the loaded items in which some property's text contains the text, ignoring case.</summary>
         public void Search(string texto)
         {
