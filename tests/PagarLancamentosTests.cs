@@ -189,10 +189,11 @@ namespace PelvoVo.Tests
             Ui.Run(() =>
             {
                 var tela = abre();
+                var antes = ErpServer.Lista<ContaAPagar>().Count;
                 mensagens.Clear();
                 clica(tela, "mnIncluirContaAPagar", ok(f => controle<Button>(f, "btSalvar").PerformClick()), responde(DialogResult.OK));
                 Assert.Contains(mensagens, d => d.Contains("Selecione o fornecedor!"));
-                Assert.Equal(5, ErpServer.Lista<ContaAPagar>().Count);
+                Assert.Equal(antes, ErpServer.Lista<ContaAPagar>().Count);
             });
         }
 
