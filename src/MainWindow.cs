@@ -34,6 +34,9 @@ namespace PelvoVo
             // tesouraria
             Item(tesouraria, "Movimentações financeiras", () => new MovimentacoesFinanceirasView());
             Item(tesouraria, "Substituição de baixas", () => new SubstituicaoDeBaixasView());
+            Item(tesouraria, "Controle de cheques", () => new ControleDeChequesView());
+            Item(tesouraria, "Movimentação financeira consolidada", () => new MovimentacaoFinanceiraConsolidadaView());
+            Item(tesouraria, "Valores de moedas", () => new ValoresDeMoedasView());
 
             // receber
             var receber = Menu("Contas a receber");

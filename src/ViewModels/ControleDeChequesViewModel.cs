@@ -17,6 +17,7 @@ using WebserviceClients.Services;
 using Constants.VO;
 using DataTransfer.DTO;
 using Domain.selectable;
+using Domain.service;
 using Facilities;
 using Facilities.classes;
 using IxsaVan.generico;
@@ -175,7 +176,7 @@ namespace PelvoVo.ViewModels
                 view.showWaitCursor();
                 // The caches are refreshed before reloading, so descriptions shown for the new
                 // rows are current.
-                Cache.Atualiza(new List<CacheBase> { Cache.EmpresaCache, Cache.ClienteFornecedorCache });
+                Cache.Atualiza(new List<CacheBase> { new Cache.EmpresaCache(), new Cache.ClienteFornecedorCache() });
                 carregaCheques();
             }
             catch (Exception ex)
@@ -315,7 +316,7 @@ namespace PelvoVo.ViewModels
                     throw new Exception("Conta corrente não informada!");
                 view.showWaitCursor();
                 var chequesAEmitir = Financeiro3.ListaChequesAEmitir(Login.SessionId, IdContaCorrente);
-                view.ListaChequesAEmitir(chequesAEmitir, IdContaCorrente, isSoLeitura: false);
+                view.ListaChequesAEmitir(chequesAEmitir, IdContaCorrente, isModoConsulta: false);
                 // The list is reloaded after the dialog closes, because issuing cheques there can
                 // change what this screen shows.
                 carregaCheques();
@@ -546,8 +547,8 @@ namespace PelvoVo.ViewModels
                 // other controls until one of them is used.
                 IsBotoesDoFiltroVisiveis = true;
                 notify(nameof(DescricaoDaContaCorrente));
-                base.notifyPropertyChanged(lb => lb.DescricaoDaContaCorrente);
-                base.notifyPropertyChanged(lb => lb.IdContaCorrente);
+                notify(nameof(DescricaoDaContaCorrente));
+                notify(nameof(IdContaCorrente));
             }
         }
         public string DescricaoDaContaCorrente
@@ -569,7 +570,7 @@ namespace PelvoVo.ViewModels
                     return;
                 Filtro.NumeroInicial = value;
                 IsBotoesDoFiltroVisiveis = true;
-                base.notifyPropertyChanged(lb => lb.NumeroInicial);
+                notify(nameof(NumeroInicial));
             }
         }
         public int NumeroFinal
@@ -581,7 +582,7 @@ namespace PelvoVo.ViewModels
                     return;
                 Filtro.NumeroFinal = value;
                 IsBotoesDoFiltroVisiveis = true;
-                base.notifyPropertyChanged(lb => lb.NumeroFinal);
+                notify(nameof(NumeroFinal));
             }
         }
         public string DataDeEmissaoInicial
@@ -596,7 +597,7 @@ namespace PelvoVo.ViewModels
                 // ParseNull turns the typed text into the stored date.
                 Filtro.DataDeEmissaoInicial = value.ParseNull();
                 IsBotoesDoFiltroVisiveis = true;
-                base.notifyPropertyChanged(lb => lb.DataDeEmissaoInicial);
+                notify(nameof(DataDeEmissaoInicial));
             }
         }
         public string DataDeEmissaoFinal
@@ -608,7 +609,7 @@ namespace PelvoVo.ViewModels
                     return;
                 Filtro.DataDeEmissaoFinal = value.ParseNull();
                 IsBotoesDoFiltroVisiveis = true;
-                base.notifyPropertyChanged(lb => lb.DataDeEmissaoFinal);
+                notify(nameof(DataDeEmissaoFinal));
             }
         }
 
@@ -620,7 +621,7 @@ namespace PelvoVo.ViewModels
                 if (string.Equals(textoBusca, value))
                     return;
                 textoBusca = value;
-                base.notifyPropertyChanged(lb => lb.TextoBusca);
+                notify(nameof(TextoBusca));
                 Detalhes.Search(textoBusca);
             }
         }
@@ -635,8 +636,8 @@ namespace PelvoVo.ViewModels
                 if (isBotoesDoFiltroVisiveis == value)
                     return;
                 isBotoesDoFiltroVisiveis = value;
-                notifyPropertyChanged(lb => lb.IsControlesHabilitados);
-                notifyPropertyChanged(lb => lb.IsBotoesDoFiltroVisiveis);
+                notify(nameof(IsControlesHabilitados));
+                notify(nameof(IsBotoesDoFiltroVisiveis));
                 notify(nameof(IsControlesHabilitados));
             }
         }

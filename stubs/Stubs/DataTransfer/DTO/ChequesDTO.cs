@@ -7,5 +7,18 @@ namespace DataTransfer.DTO
 {
     public class ChequesDTO
     {
+        public class Cheque
+        {
+            public int IdCheque { get; set; }
+            public int Numero { get; set; }
+            public DateTime DataDeRegistro { get; set; }
+            public string Situacao { get; set; }
+            public DateTime? DataDeEmissao { get; set; }
+            public string NomeDoFavorecido { get; set; }
+            public decimal? Valor { get; set; }
+            public long TimeStamp { get; set; }
+        }
+
+        public List<Cheque> Cheques { get; set; } = new List<Cheque>();
     }
 }

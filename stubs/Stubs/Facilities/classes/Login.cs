@@ -50,6 +50,8 @@ namespace Facilities.classes
         public static bool GetPreferenciaAsBool(string nome, bool padrao) =>
             bool.TryParse(GetPreferencia(nome), out var valor) ? valor : padrao;
 
+        public static int GetPreferenciaAsInt(string nome) => GetPreferenciaAsInt(nome, 0);
+
         public static int GetPreferenciaAsInt(string nome, int padrao) =>
             int.TryParse(GetPreferencia(nome), out var valor) ? valor : padrao;
 

@@ -40,6 +40,8 @@ namespace Infra.TypeExtension
         /// </summary>
         public static DateTime FormatAndParse(this string texto) => texto.FormatAndParseNull() ?? DateTime.MinValue;
 
+        public static DateTime? ParseNull(this string texto) => texto.FormatAndParseNull();
+
         public static DateTime? FormatAndParseNull(this string texto)
         {
             if (string.IsNullOrWhiteSpace(texto))

@@ -22,6 +22,9 @@ namespace IxsaVan.viewModel
         public IEnumerable GetErrors(string propertyName) =>
             propertyName != null && errors.TryGetValue(propertyName, out var list) ? list : Enumerable.Empty<string>();
 
+        /// <summary>Notifies the calling property (or the one named).</summary>
+        public void notifyPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null) => notify(propertyName);
+
         public void notify(string propertyName) =>
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 

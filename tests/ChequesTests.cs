@@ -1,0 +1,146 @@
+using System.Linq;
+using System.Windows.Forms;
+using Facilities.classes;
+using PelvoVo.ViewModels;
+using PelvoVo.Views;
+using Xunit;
+
+namespace PelvoVo.Tests
+{
+    public class ChequesTests
+    {
+        private static ControleDeChequesView abreControle(MainWindow main)
+        {
+            var item = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>()
+                .SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).First(i => i.Text == "Controle de cheques");
+            Assert.Empty(Ui.Answering(() => { item.PerformClick(); Ui.Pump(); }));
+            return main.MdiChildren.OfType<ControleDeChequesView>().Single();
+        }
+
+        private static ControleDeChequesViewModel vm(ControleDeChequesView view) =>
+            (ControleDeChequesViewModel)typeof(ControleDeChequesView).GetField("viewModel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(view);
+
+        private static void digita(Form f, string nome, string texto)
+        {
+            var caixa = f.Controls.Find(nome, true).OfType<TextBox>().First();
+            caixa.Text = texto;
+            foreach (Binding b in caixa.DataBindings) b.WriteValue();
+        }
+
+        private static void clica(Form f, string nome) => f.Controls.Find(nome, true).OfType<Button>().First().PerformClick();
+
+        /// <summary>Registers cheques 1 to 3 on BB Movimento and lists them.</summary>
+        private static ControleDeChequesViewModel registraSequencia(MainWindow main)
+        {
+            var modelo = vm(abreControle(main));
+            modelo.IdContaCorrente = 1;
+            modelo.AplicaFiltro();
+            var dialogos = Ui.Answering(modelo.CriaSequencia, f =>
+            {
+                digita(f, "tbNumeroInicial", "1");
+                digita(f, "tbNumeroFinal", "3");
+                clica(f, "btOk");
+            });
+            Assert.Single(dialogos);
+            modelo.AtualizaView();
+            return modelo;
+        }
+
+        [Fact]
+        public void SequenciaEEmissaoDeChequeAEmitir()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var modelo = registraSequencia(main);
+                Assert.Equal(new[] { "Disponível", "Disponível", "Disponível", "TOTAL" }, modelo.Detalhes.Select(d => d.Situacao));
+                System.Collections.Generic.List<string> inclusao = null, emissao = null;
+                var dialogos = Ui.Answering(modelo.ListaChequesAEmitir, lista =>
+                {
+                    inclusao = Ui.Answering(() => clica(lista, "btIncluir"), f =>
+                    {
+                        digita(f, "NomeDoFavorecido", "Posto Central");
+                        digita(f, "Valor", "125");
+                        clica(f, "btSalvar");
+                    });
+                    var grid = lista.Controls.Find("grid", true).OfType<DataGridView>().First();
+                    grid.ClearSelection();
+                    grid.Rows[0].Selected = true;
+                    emissao = Ui.Answering(() => clica(lista, "btEmitir"), f =>
+                    {
+                        digita(f, "tbLocalidade", "Cascavel");
+                        clica(f, "btEmitir");
+                    });
+                    clica(lista, "btFechar");
+                });
+                Assert.Equal(new string[0], inclusao.Skip(1).Concat(emissao.Skip(1)));
+                Assert.Single(dialogos);
+                Assert.Equal("Emitido", modelo.Detalhes[0].Situacao);
+                Assert.Equal("Posto Central", modelo.Detalhes[0].NomeDoFavorecido);
+                Assert.Equal(125m, modelo.Detalhes.Last().Valor);
+                Assert.Equal("Cascavel", PertoCheckConector.Impressos.Last().Localidade);
+            });
+        }
+
+        [Fact]
+        public void AlteracaoDeSituacaoDeCheque()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var modelo = registraSequencia(main);
+                var dialogos = Ui.Answering(() => modelo.AlteraSituacaoDeCheque(new[] { 1 }), f =>
+                {
+                    var situacao = f.Controls.Find("Situacao", true).OfType<ComboBox>().First();
+                    situacao.SelectedItem = "Cancelado";
+                    situacao.DataBindings[0].WriteValue();
+                    clica(f, "btSalvar");
+                });
+                Assert.Single(dialogos);
+                Assert.Equal("Cancelado", modelo.Detalhes[1].Situacao);
+                // The total row cannot be picked.
+                Assert.Equal(new[] { "Seleção incorreta" }, Ui.Answering(() => modelo.AlteraSituacaoDeCheque(new[] { 3 })).Select(d => d.Split(new[] { ": " }, 2, System.StringSplitOptions.None)[1]));
+            });
+        }
+    
+        private static Form abre(MainWindow main, string texto)
+        {
+            var item = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>()
+                .SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).First(i => i.Text == texto);
+            Assert.Empty(Ui.Answering(() => { item.PerformClick(); Ui.Pump(); }));
+            return main.MdiChildren.Last();
+        }
+
+        private static ImageList imagens(Form view, string campo) =>
+            (ImageList)view.GetType().GetField(campo, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).GetValue(view);
+
+        [Fact]
+        public void ValoresDeMoedasAbreComArvoreDeMoedas()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var view = abre(main, "Valores de moedas");
+                Assert.IsType<ValoresDeMoedasView>(view);
+                Assert.Equal(2, imagens(view, "imageList").Images.Count);
+                Assert.NotEmpty(Ui.Find<TreeView>(view, "treeView").Nodes[0].Nodes);
+            });
+        }
+
+        [Fact]
+        public void MovimentacaoConsolidadaAbre()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var view = abre(main, "Movimentação financeira consolidada");
+                Assert.IsType<MovimentacaoFinanceiraConsolidadaView>(view);
+                Assert.Equal(1, imagens(view, "imageList").Images.Count);
+            });
+        }
+}
+}
