@@ -30,6 +30,9 @@ namespace PelvoVo
             var pagar = Menu("Contas a pagar");
 
             // pagar, autorizações e pagamentos
+            Item(pagar, "Contas a pagar por vencimento", () => new FContasAPagarPorVencimento());
+            Item(pagar, "Classes de contas a pagar", () => new FClassesDeContaAPagar());
+            Item(pagar, "Pagamentos de títulos", () => new PelvoVo.MDIChilds.PagamentosDeTitulosMdiChildView());
 
             // tesouraria
             Item(tesouraria, "Movimentações financeiras", () => new MovimentacoesFinanceirasView());
@@ -40,6 +43,9 @@ namespace PelvoVo
 
             // receber
             var receber = Menu("Contas a receber");
+            Item(receber, "Classes de contas a receber", () => new FClassesDeContasAReceber());
+            Item(receber, "Importação de arquivo de retorno", () => new ImportacaoDeArquivoDeRetornoView());
+            Item(receber, "Recebimentos de títulos", () => new MDIChilds.RecebimentosDeTitulosMdiChildView());
 
             // fluxo de caixa
             var fluxo = Menu("Fluxo de caixa");

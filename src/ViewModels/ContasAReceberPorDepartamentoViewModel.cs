@@ -1,3 +1,4 @@
+using Cache = Facilities.Caches.Cache;
 using DataTransfer.DTO;
 using Domain.selectable;
 using PelvoVo.Interfaces;
@@ -7,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using WebserviceClients;
+using Services = WebserviceClients.Services;
 using Facilities.classes;
 using Constants.VO;
 using Facilities.Caches;

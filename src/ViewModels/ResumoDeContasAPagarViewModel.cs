@@ -1,9 +1,8 @@
 namespace PelvoVo.ViewModels
 {
-    using DataTransfer.Constants;
     using DataTransfer.DTO;
     using Domain.selectable;
-    using Facilities.Caches.Cache;
+    using static Facilities.Caches.Cache;
     using Facilities.classes;
     using GRBase.viewModel;
     using PelvoVo.Interfaces;
@@ -152,9 +151,9 @@ namespace PelvoVo.ViewModels
                                                         IdsEmpresas = new List<int>(),
                                                         IdsFornecedores = new List<int>(),
                                                         IdsUnidadesDeNegocio = new List<int>(),
-                                                        PeriodoDeEmissao = new BasicPeriodoDTO(DateTime.Today.AddMonths(-1), DateTime.Today),
-                                                        PeriodoDeVencimento = new BasicPeriodoDTO(DateTime.Today.AddMonths(-1), DateTime.Today),
-                                                        PeriodoDePagamento = new BasicPeriodoDTO(DateTime.Today.AddMonths(-1), DateTime.Today),
+                                                        PeriodoDeEmissao = new PeriodoDTO(DateTime.Today.AddMonths(-1), DateTime.Today),
+                                                        PeriodoDeVencimento = new PeriodoDTO(DateTime.Today.AddMonths(-1), DateTime.Today),
+                                                        PeriodoDePagamento = new PeriodoDTO(DateTime.Today.AddMonths(-1), DateTime.Today),
                                                     };
                 else
                 {
@@ -162,9 +161,9 @@ namespace PelvoVo.ViewModels
                     this.filtroDeContasAPagar.IdsEmpresas = this.filtroDeContasAPagar.IdsEmpresas ?? new List<int>();
                     this.filtroDeContasAPagar.IdsFornecedores = this.filtroDeContasAPagar.IdsFornecedores ?? new List<int>();
                     this.filtroDeContasAPagar.IdsUnidadesDeNegocio = this.filtroDeContasAPagar.IdsUnidadesDeNegocio ?? new List<int>();
-                    this.filtroDeContasAPagar.PeriodoDeEmissao = this.filtroDeContasAPagar.PeriodoDeEmissao ?? new BasicPeriodoDTO(DateTime.Today.AddMonths(-1), DateTime.Today);
-                    this.filtroDeContasAPagar.PeriodoDeVencimento = this.filtroDeContasAPagar.PeriodoDeVencimento ?? new BasicPeriodoDTO(DateTime.Today.AddMonths(-1), DateTime.Today);
-                    this.filtroDeContasAPagar.PeriodoDePagamento = this.filtroDeContasAPagar.PeriodoDePagamento ?? new BasicPeriodoDTO(DateTime.Today.AddMonths(-1), DateTime.Today);
+                    this.filtroDeContasAPagar.PeriodoDeEmissao = this.filtroDeContasAPagar.PeriodoDeEmissao ?? new PeriodoDTO(DateTime.Today.AddMonths(-1), DateTime.Today);
+                    this.filtroDeContasAPagar.PeriodoDeVencimento = this.filtroDeContasAPagar.PeriodoDeVencimento ?? new PeriodoDTO(DateTime.Today.AddMonths(-1), DateTime.Today);
+                    this.filtroDeContasAPagar.PeriodoDePagamento = this.filtroDeContasAPagar.PeriodoDePagamento ?? new PeriodoDTO(DateTime.Today.AddMonths(-1), DateTime.Today);
                 }
 
                 return this.filtroDeContasAPagar;

@@ -12,7 +12,6 @@ namespace PelvoVo.Views {
     using Constants;
     using GRAnotacoes.Views;
     using DataTransfer.DTO;
-    using GRContabilidadeGerencial.DTO;
 
     public partial class ContasAReceberView : GenericFormChild, Interfaces.IContasAReceberView {
 
@@ -387,7 +386,7 @@ namespace PelvoVo.Views {
        /// <summary>
        /// The e-mail template counts as changed only when the dialog returns OK.
        /// </summary>
-       public bool EditaModeloDeEmailDeEnvioDeBoletos(List<ContaDeEmailDTO> contas, ModeloDeEmailDTO modelo, List<Constants.Constants.Variavel> variaveis) {
+       public bool EditaModeloDeEmailDeEnvioDeBoletos(List<ContaDeEmailDTO> contas, ModeloDeEmailDTO modelo, List<global::Constants.Constants.Variavel> variaveis) {
             Form view = new GRBase.cadastro.Views.ModeloDeEmailView(contas, modelo, variaveis);
             view.ShowDialog();
             return view.DialogResult == DialogResult.OK;
@@ -451,9 +450,9 @@ namespace PelvoVo.Views {
             item.IdMoeda                        = contaAReceber.IdMoeda;
             // The exchange situation is looked up by its name. An unknown or empty name gives Id 0
             // and a null SituacaoDoCambio, instead of failing.
-            item.IdSituacaoDoCambio             = Constants.VO.SituacaoDeCambioVO.Situacao(contaAReceber.NomeDaSituacaoDoCambio) == null ? 0 : Constants.VO.SituacaoDeCambioVO.Situacao(contaAReceber.NomeDaSituacaoDoCambio).Id;
+            item.IdSituacaoDoCambio             = global::Constants.VO.SituacaoDeCambioVO.Situacao(contaAReceber.NomeDaSituacaoDoCambio) == null ? 0 : global::Constants.VO.SituacaoDeCambioVO.Situacao(contaAReceber.NomeDaSituacaoDoCambio).Id;
             item.IdUnidadeDeNegocio             = contaAReceber.IdUnidadeDeNegocio;
-            item.SituacaoDoCambio               = Constants.VO.SituacaoDeCambioVO.Situacao(contaAReceber.NomeDaSituacaoDoCambio);
+            item.SituacaoDoCambio               = global::Constants.VO.SituacaoDeCambioVO.Situacao(contaAReceber.NomeDaSituacaoDoCambio);
             // Company, currency and customer may be null. Their names then become null rather than
             // throwing.
             item.NomeDaEmpresa                  = empresa?.Nome;

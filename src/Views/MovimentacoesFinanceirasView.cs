@@ -286,7 +286,7 @@ namespace PelvoVo.Views
         /// </summary>
         public void EditaRecibo(ReciboDTO recibo, byte[] logotipoDaEmpresa)
         {
-            Form view = null; throw new NotSupportedException("Recibo ainda não está no build."); // pendente: new ReciboView(recibo, logotipoDaEmpresa);
+            Form view = new ReciboView(recibo, logotipoDaEmpresa);
 
             view.ShowDialog();
         }

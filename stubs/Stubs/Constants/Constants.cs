@@ -34,6 +34,20 @@ namespace Constants
             {
                 "BANCO CONTA MOVIMENTO", "DINHEIRO", "APLICAÇÃO", "PASSIVO", "COMPENSAÇÃO"
             };
+
+            /// <summary>The kinds of account that can pay titles.</summary>
+            public static List<string> TiposValidosParaPagamentos => new List<string>
+            {
+                "BANCO CONTA MOVIMENTO", "DINHEIRO", "PASSIVO"
+            };
+        }
+
+        public static class FormaDePagamento
+        {
+            public static List<string> Formas => new List<string>
+            {
+                "Dinheiro", "Cheque", "Transferência", "Boleto", "Débito", "Cartão de crédito"
+            };
         }
     }
 }

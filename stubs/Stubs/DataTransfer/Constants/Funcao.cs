@@ -1,8 +1,11 @@
-// Stand-in for the ERP's table of access rights (functions a user may be granted): the members PelvoVo checks.
+// Stand-in for the ERP's function codes (DataTransfer.Constants.Funcao) that rights are checked by.
 namespace DataTransfer.Constants
 {
     public enum Funcao
     {
+        Inclusao = 1,
+        Alteracao = 2,
+        Exclusao = 3,
         ContasBancariasPreImpressaoDeChequesInclusao = 796,
         ContasBancariasPreImpressaoDeChequesAlteracao = 797,
         ContasBancariasPreImpressaoDeChequesExclusao = 798,

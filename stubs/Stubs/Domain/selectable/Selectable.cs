@@ -91,11 +91,23 @@ namespace Domain.selectable
     }
 
     /// <summary>A plain list of selectable items.</summary>
-    public class SelectableList : List<SelectableItem> { }
+    public class SelectableList : ExtendedSelectableList
+    {
+        public void ApplySelectedCaptions(IEnumerable<string> captions)
+        {
+            foreach (var item in this)
+                item.Selected = captions != null && captions.Contains(item.Caption);
+        }
+    }
 
     /// <summary>Builds a selectable list from records with an Id and a Nome.</summary>
     public class SelectableListFactory
     {
-        public ExtendedSelectableList Cria<T>(IEnumerable<T> itens) => new ExtendedSelectableListFactory().Create(itens);
+        public SelectableList Cria<T>(IEnumerable<T> itens)
+        {
+            var lista = new SelectableList();
+            lista.AddRange(new ExtendedSelectableListFactory().Create(itens));
+            return lista;
+        }
     }
 }

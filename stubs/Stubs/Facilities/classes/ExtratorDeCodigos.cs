@@ -1,5 +1,4 @@
-// Stand-ins for small client helpers: reading a record's code typed before its name and
-// checking an e-mail address.
+// Stand-in for a small client helper: reading a record's code typed before its name.
 using System.Text.RegularExpressions;
 
 namespace Facilities.classes
@@ -15,11 +14,4 @@ namespace Facilities.classes
     }
 }
 
-namespace Infra.Service
-{
-    public static class ValidadorDeEmail
-    {
-        public static bool Valida(string email) =>
-            !string.IsNullOrWhiteSpace(email) && Regex.IsMatch(email.Trim(), @"^[^@\s;,]+@[^@\s;,]+\.[^@\s;,]+$");
-    }
-}
+// Infra.Service.ValidadorDeEmail is in Infra/Service/ValidadorDeEmail.cs.

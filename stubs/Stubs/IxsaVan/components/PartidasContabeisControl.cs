@@ -1,5 +1,6 @@
-// Stand-in for the framework's accounting-lines control: a grid of the entry's lines
-// (Lancamento.Partidas), editable unless IsModoConsulta; debit/credit columns as set.
+// Stand-in for the framework's accounting-lines control: a grid of the entry's debits and
+// credits (Lancamento.Partidas), editable unless IsModoConsulta; debit/credit columns as set;
+// a double click on a line (or SelecionaConta) chooses the line's analytic account.
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
@@ -9,25 +10,38 @@ namespace IxsaVan.components
 {
     public class PartidasContabeisControl : UserControl, INotifyPropertyChanged
     {
-        private readonly DataGridView grid = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = true, Name = "gridPartidas" };
+        private readonly DataGridView grid = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = false, AllowUserToAddRows = false, RowHeadersVisible = false, Name = "gridPartidas" };
         private LancamentoContabilDTO lancamento;
-        private bool isModoConsulta;
 
         public event PropertyChangedEventHandler PropertyChanged;
 
         public PartidasContabeisControl()
         {
+            grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "NomeDaContaContabil", HeaderText = "Conta", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill, ReadOnly = true });
+            grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "ValorDebito", DataPropertyName = "ValorDebito", HeaderText = "Débito", DefaultCellStyle = { Format = "N2" } });
+            grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "ValorCredito", DataPropertyName = "ValorCredito", HeaderText = "Crédito", DefaultCellStyle = { Format = "N2" } });
             Controls.Add(grid);
             grid.CellEndEdit += (s, e) => notifica();
+            grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0 && !IsModoConsulta) SelecionaConta(e.RowIndex); };
         }
 
-        public bool IsDebitosVisiveis { get; set; }
-        public bool IsCreditosVisiveis { get; set; }
+        public bool IsDebitosVisiveis { get => grid.Columns["ValorDebito"].Visible; set => grid.Columns["ValorDebito"].Visible = value; }
+        public bool IsCreditosVisiveis { get => grid.Columns["ValorCredito"].Visible; set => grid.Columns["ValorCredito"].Visible = value; }
+        public bool IsModoConsulta { get => grid.ReadOnly; set => grid.ReadOnly = value; }
 
-        public bool IsModoConsulta
+        /// <summary>Opens the choice of an analytic account for the line at the index.</summary>
+        public void SelecionaConta(int indice)
         {
-            get => isModoConsulta;
-            set { isModoConsulta = value; grid.ReadOnly = value; }
+            var partida = lancamento?.Partidas[indice];
+            if (partida == null) return;
+            using (var selecao = new IxsaVan.selecao.Views.SelecaoDeContaContabilView(true))
+            {
+                if (selecao.ShowDialog(FindForm()) != DialogResult.OK || selecao.ContaSelecionada == null) return;
+                partida.IdContaContabil = selecao.ContaSelecionada.Id;
+                partida.CodigoReduzidoDaContaContabil = selecao.ContaSelecionada.CodigoReduzido;
+                partida.NomeDaContaContabil = $"{selecao.ContaSelecionada.CodigoReduzido} - {selecao.ContaSelecionada.Nome}";
+            }
+            Atualiza();
         }
 
         [Browsable(false)]

@@ -5,8 +5,8 @@ namespace IxsaVan.generico
 {
     public class FConfiguraImpressao : Form
     {
-        public ComboBox cbPapel = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Left = 100, Top = 12, Width = 160 };
-        public ComboBox cbOrientacao = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Left = 100, Top = 42, Width = 160 };
+        public ComboBox cbPapel = new ComboBox { Name = "cbPapel", DropDownStyle = ComboBoxStyle.DropDownList, Left = 100, Top = 12, Width = 160 };
+        public ComboBox cbOrientacao = new ComboBox { Name = "cbOrientacao", DropDownStyle = ComboBoxStyle.DropDownList, Left = 100, Top = 42, Width = 160 };
 
         public FConfiguraImpressao()
         {
@@ -19,7 +19,7 @@ namespace IxsaVan.generico
             cbPapel.SelectedIndex = 0;
             cbOrientacao.Items.AddRange(new object[] { "Retrato", "Paisagem" });
             cbOrientacao.SelectedIndex = 1;
-            var btOk = new Button { Text = "OK", DialogResult = DialogResult.OK, Left = 104, Top = 80 };
+            var btOk = new Button { Name = "btOk", Text = "OK", DialogResult = DialogResult.OK, Left = 104, Top = 80 };
             var btCancelar = new Button { Text = "Cancelar", DialogResult = DialogResult.Cancel, Left = 185, Top = 80 };
             Controls.AddRange(new Control[]
             {

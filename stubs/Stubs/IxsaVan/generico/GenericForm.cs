@@ -3,6 +3,7 @@
 // with ShowDialog.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Domain.selectable;
 using IxsaVan.generico.Views;
 using System.Windows.Forms;
@@ -25,6 +26,8 @@ namespace IxsaVan.generico
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
+            foreach (var grid in grades(this))
+                grid.DataBindingComplete += (s, a) => tipaCelulas((DataGridView)s);
             base.OnLoad(e);
             LigaBindings(this);
         }
@@ -127,9 +130,66 @@ namespace IxsaVan.generico
                 return dialogo.ShowDialog(this) == DialogResult.OK;
         }
 
-        /// <summary>The server stand-in keeps no transaction log: says so.</summary>
-        public void ApresentaHistoricoDeTransacoes(string tabela, int id, string caption) =>
-            showInfo($"{caption} {id}: nenhuma transação registrada.");
+        /// <summary>
+        /// A screen's designer may ask the form to size itself to its docked contents; Mono's
+        /// layout of such a form never settles (it loops at full CPU), so the framework's forms
+        /// keep the size that the designer gives them.
+        /// </summary>
+        public override bool AutoSize { get => false; set { } }
+
+        public void showMessage(string message, MessageBoxIcon icone)
+        {
+            showDefaultCursor();
+            MessageBox.Show(this, message, Text, MessageBoxButtons.OK, icone);
+        }
+
+        public DataTransfer.DTO.UnidadeDeNegocioDTO SelecionaUnidadeDeNegocio(IEnumerable<DataTransfer.DTO.UnidadeDeNegocioDTO> unidades)
+        {
+            using (var selecao = new IxsaVan.selecao.FSelecionaUnidadeDeNegocio(unidades))
+                return selecao.ShowDialog(this) == DialogResult.OK ? selecao.UnidadeSelecionada : null;
+        }
+
+        /// <summary>Asks the question with a check box for the extra option; the answers go into the confirmation.</summary>
+        public void Confirma(DataTransfer.DTO.ConfirmacaoDTO confirmacao)
+        {
+            using (var form = new Form { Text = Text, Width = 460, Height = 170, StartPosition = FormStartPosition.CenterParent, FormBorderStyle = FormBorderStyle.FixedDialog })
+            {
+                var pergunta = new Label { Text = confirmacao.Pergunta, Left = 10, Top = 10, Width = 420, Height = 40 };
+                var opcao = new CheckBox { Name = "ckOpcaoAdicional", Text = confirmacao.OpcaoAdicional, Left = 10, Top = 55, Width = 420 };
+                var sim = new Button { Text = "Sim", DialogResult = DialogResult.Yes, Left = 265, Top = 90 };
+                var nao = new Button { Text = "Não", DialogResult = DialogResult.No, Left = 350, Top = 90 };
+                form.Controls.AddRange(new Control[] { pergunta, opcao, sim, nao });
+                form.AcceptButton = sim;
+                form.CancelButton = nao;
+                confirmacao.Confirmou = form.ShowDialog(this) == DialogResult.Yes;
+                confirmacao.MarcouOpcaoAdicional = confirmacao.Confirmou && opcao.Checked;
+            }
+        }
+
+        /// <summary>Asks for a date (starting at data, or padrao when data is not set); null when cancelled.</summary>
+        public DateTime? EditaData(DateTime data, DateTime padrao)
+        {
+            using (var form = new Form { Text = "Data", Width = 260, Height = 130, StartPosition = FormStartPosition.CenterParent, FormBorderStyle = FormBorderStyle.FixedDialog })
+            {
+                var seletor = new DateTimePicker { Format = DateTimePickerFormat.Short, Value = data == DateTime.MinValue ? padrao : data, Left = 10, Top = 10, Width = 220 };
+                var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Left = 70, Top = 50 };
+                var cancelar = new Button { Text = "Cancelar", DialogResult = DialogResult.Cancel, Left = 155, Top = 50 };
+                form.Controls.AddRange(new Control[] { seletor, ok, cancelar });
+                form.AcceptButton = ok;
+                form.CancelButton = cancelar;
+                return form.ShowDialog(this) == DialogResult.OK ? seletor.Value.Date : (DateTime?)null;
+            }
+        }
+
+        /// <summary>The ids of the customers or suppliers checked, or null when the dialog is cancelled.</summary>
+        public List<int> SelecionaClientesFornecedores(IEnumerable<DataTransfer.DTO.ClienteFornecedorDTO> clientesFornecedores, IEnumerable<int> selecionados) =>
+            SelecionaMultiplosItens("Selecione", new ExtendedSelectableListFactory().Create(clientesFornecedores), selecionados == null ? new List<int>() : new List<int>(selecionados), false);
+
+        public void ApresentaHistoricoDeTransacoes(string tabela, int idObjeto, string descricao)
+        {
+            using (var historico = new IxsaVan.generico.Views.FHistoricoDeTransacoesPorObjeto(tabela, idObjeto, descricao))
+                historico.ShowDialog(this);
+        }
 
         public virtual void AtribuiDataSources() { }
         public virtual void AtribuiDataBindings() { }
@@ -216,6 +276,50 @@ namespace IxsaVan.generico
         {
             using (var dialogo = new EdicaoDeDataView("Data", dataMinima, dataMaxima, ("Data:", data)))
                 return dialogo.ShowDialog(this) == DialogResult.OK ? dialogo.Data(0) : (DateTime?)null;
+        }
+
+        // Under Mono a bound grid's cells keep ValueType object; as the .NET Framework does, each
+        // cell of a bound column takes the type of the property it shows (hooked in OnLoad), so
+        // exports can format its values.
+
+        private static IEnumerable<DataGridView> grades(Control pai)
+        {
+            foreach (Control filho in pai.Controls)
+            {
+                if (filho is DataGridView grid)
+                    yield return grid;
+                foreach (var neto in grades(filho))
+                    yield return neto;
+            }
+        }
+
+        private static readonly HashSet<DataGridView> tipando = new HashSet<DataGridView>();
+
+        private static void tipaCelulas(DataGridView grid)
+        {
+            if (grid.DataSource == null || !tipando.Add(grid))
+                return;
+            try
+            {
+                var tipoDoItem = grid.DataSource.GetType().GetInterfaces()
+                    .FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IList<>))?.GetGenericArguments()[0];
+                if (tipoDoItem == null)
+                    return;
+                var propriedades = System.ComponentModel.TypeDescriptor.GetProperties(tipoDoItem);
+                foreach (DataGridViewColumn coluna in grid.Columns)
+                {
+                    var propriedade = string.IsNullOrEmpty(coluna.DataPropertyName) ? null : propriedades.Find(coluna.DataPropertyName, true);
+                    if (propriedade == null)
+                        continue;
+                    foreach (DataGridViewRow linha in grid.Rows)
+                        if (linha.Cells[coluna.Index].ValueType == typeof(object))
+                            linha.Cells[coluna.Index].ValueType = propriedade.PropertyType;
+                }
+            }
+            finally
+            {
+                tipando.Remove(grid);
+            }
         }
 
         public void Fecha(bool resultado)

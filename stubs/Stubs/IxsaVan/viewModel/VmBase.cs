@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Linq.Expressions;
+using System.Runtime.CompilerServices;
 
 namespace IxsaVan.viewModel
 {
@@ -25,14 +26,14 @@ namespace IxsaVan.viewModel
         /// <summary>Notifies the calling property (or the one named).</summary>
         public void notifyPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null) => notify(propertyName);
 
-        public void notify(string propertyName) =>
+        public void notify([CallerMemberName] string propertyName = null) =>
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 
         public void OnPropertyChanged(string propertyName) => notify(propertyName);
 
         public void OnPropertyChanged<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
 
-        public void Notify(string propertyName) => notify(propertyName);
+        public void Notify([CallerMemberName] string propertyName = null) => notify(propertyName);
 
         /// <summary>Tells the bindings that every property changed.</summary>
         public void NotifyAll() => notify(string.Empty);

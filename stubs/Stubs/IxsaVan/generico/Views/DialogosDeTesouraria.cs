@@ -1,5 +1,5 @@
-// Stand-ins for the framework's dialogs that the tesouraria screens open: the picker of one account or several, and the document templates
-// of a kind (a plain list to add, rename and remove templates, kept on the server stand-in).
+// Stand-ins for the framework's dialogs that the tesouraria screens open: the picker of one account or several
+// (the document templates dialog is IxsaVan.generico.Views.ModelosDeDocumentosView).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -27,57 +27,6 @@ namespace IxsaVan.selecao.Views
 
         public List<ContaCorrenteDTO> ContasCorrentesSelecionadas => ItensSelecionados.Select(i => (ContaCorrenteDTO)i.Item).ToList();
     }
-
-    /// <summary>The document templates of a kind: add, rename and remove.</summary>
-    public class ModelosDeDocumentosView : Form
-    {
-        private readonly string tipo;
-        private readonly ListBox lista = new ListBox { Dock = DockStyle.Fill };
-
-        public ModelosDeDocumentosView(string tipo)
-        {
-            this.tipo = tipo;
-            Text = "Modelos de documentos - " + tipo;
-            Width = 420;
-            Height = 320;
-            StartPosition = FormStartPosition.CenterParent;
-            var botoes = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 34 };
-            var btIncluir = new Button { Text = "Incluir" };
-            var btAlterar = new Button { Text = "Alterar" };
-            var btExcluir = new Button { Text = "Excluir" };
-            btIncluir.Click += (s, e) => Edita(new ModeloDeDocumentoDTO { Tipo = tipo });
-            btAlterar.Click += (s, e) => { if (lista.SelectedItem is ModeloDeDocumentoDTO m) Edita(m); };
-            btExcluir.Click += (s, e) => { if (lista.SelectedItem is ModeloDeDocumentoDTO m) { ErpServer.Exclui<ModeloDeDocumentoDTO>(m.Id); Carrega(); } };
-            botoes.Controls.AddRange(new Control[] { btIncluir, btAlterar, btExcluir });
-            Controls.Add(lista);
-            Controls.Add(botoes);
-            Carrega();
-        }
-
-        public List<ModeloDeDocumentoDTO> Modelos => ErpServer.Lista<ModeloDeDocumentoDTO>(m => m.Tipo == tipo).OrderBy(m => m.Nome).ToList();
-
-        private void Carrega() => lista.DataSource = Modelos;
-
-        /// <summary>Asks the template's name and text, and stores it.</summary>
-        public void Edita(ModeloDeDocumentoDTO modelo)
-        {
-            using (var form = new Form { Text = "Modelo", Width = 420, Height = 300, StartPosition = FormStartPosition.CenterParent })
-            {
-                var nome = new TextBox { Dock = DockStyle.Top, Text = modelo.Nome };
-                var texto = new TextBox { Dock = DockStyle.Fill, Multiline = true, Text = modelo.Texto };
-                var ok = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
-                form.Controls.Add(texto);
-                form.Controls.Add(nome);
-                form.Controls.Add(ok);
-                if (form.ShowDialog(this) != DialogResult.OK || string.IsNullOrWhiteSpace(nome.Text))
-                    return;
-                modelo.Nome = nome.Text;
-                modelo.Texto = texto.Text;
-                ErpServer.Salva(modelo);
-            }
-            Carrega();
-        }
-    }
 }
 
 namespace GRBase.selecao.Views
@@ -93,10 +42,5 @@ namespace GRBase.selecao.Views
     public class SelecaoDeContasCorrentesView : IxsaVan.selecao.Views.SelecaoDeContasCorrentesView
     {
         public SelecaoDeContasCorrentesView(List<ContaCorrenteDTO> contas, List<int> idsSelecionados) : base(contas, idsSelecionados) { }
-    }
-
-    public class ModelosDeDocumentosView : IxsaVan.selecao.Views.ModelosDeDocumentosView
-    {
-        public ModelosDeDocumentosView(string tipo) : base(tipo) { }
     }
 }

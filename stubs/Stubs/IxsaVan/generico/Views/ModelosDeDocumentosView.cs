@@ -68,3 +68,11 @@ namespace IxsaVan.generico.Views
         }
     }
 }
+
+namespace GRBase.generico.Views
+{
+    public class ModelosDeDocumentosView : IxsaVan.generico.Views.ModelosDeDocumentosView
+    {
+        public ModelosDeDocumentosView(string tipo) : base(tipo) { }
+    }
+}
