@@ -6,5 +6,9 @@ namespace DataTransfer.Constants
         Inclusao = 1,
         Alteracao = 2,
         Exclusao = 3,
+        ContasBancariasPreImpressaoDeChequesInclusao = 796,
+        ContasBancariasPreImpressaoDeChequesAlteracao = 797,
+        ContasBancariasPreImpressaoDeChequesExclusao = 798,
+        PagarContasDesembolsosEEmitirCheques = 799,
     }
 }
