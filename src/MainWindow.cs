@@ -44,6 +44,7 @@ namespace PelvoVo
 
             // folha e cadastros
             var folha = Menu("Folha de pagamento");
+            Item(folha, "Folhas de pagamento", () => new FolhasDePagamentoView());
         }
 
         private ToolStripMenuItem Menu(string texto)

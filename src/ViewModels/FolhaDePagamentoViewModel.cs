@@ -10,7 +10,6 @@ using Infra.Type;
 using Domain.selectable;
 using Infra.TypeExtension;
 using Infra.Service;
-using DataTransfer.Request;
 using Constants;
 using Presentation.Infra.Lookup;
 using Infra;

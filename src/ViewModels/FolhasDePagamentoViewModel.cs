@@ -18,7 +18,7 @@ using Infra.Type;
 using Infra.TypeExtension;
 using WebserviceClients.Rest;
 using WebserviceClients.Services;
-using Constants = Constants.Constants;
+using Cache = Facilities.Caches.Cache;
 
 namespace PelvoVo.ViewModels
 {
@@ -122,9 +122,8 @@ namespace PelvoVo.ViewModels
 
         public void Atualiza()
         {
-            // These caches are refreshed and the local payroll caches are cleared so the next use
-            // reloads them; the tree is rebuilt before the list.
-            Cache.Atualiza(new List<CacheBase> { Cache.EmpresaCache, Cache.AnoAgricolaCache, Cache.ClienteFornecedorCache });
+            // The local payroll caches are cleared so the next use reloads them; the tree is
+            // rebuilt before the list.
             CacheLocal.EventosDeFolha = null;
             CacheLocal.ParametrosDeFolhaDePagamento = null;
             recuperaArvore();
@@ -386,7 +385,7 @@ namespace PelvoVo.ViewModels
                 if (arquivo == null) return;
                 // The category is chosen before the import because the file carries none; the
                 // returned start date together with that category locates the tree node.
-                var lista = new ExtendedSelectableListFactory().Create(Constants.CategoriasDeFolhaDePagamento.Categorias);
+                var lista = new ExtendedSelectableListFactory().Create(Constants.Constants.CategoriasDeFolhaDePagamento.Categorias);
                 var item = view.SelecionaItem("Selecione a categoria", null, lista, false, false);
                 if (item == null) return;
                 // A null result means the import was cancelled or produced nothing, so the tree
@@ -506,7 +505,7 @@ namespace PelvoVo.ViewModels
                 if (!IsImportacaoHabilitada) return;
                 var arquivo = view.SelecionaArquivoParaImportacao(tipoXls);
                 if (arquivo == null) return;
-                var lista = new ExtendedSelectableListFactory().Create(Constants.CategoriasDeFolhaDePagamento.Categorias);
+                var lista = new ExtendedSelectableListFactory().Create(Constants.Constants.CategoriasDeFolhaDePagamento.Categorias);
                 var item = view.SelecionaItem("Selecione a categoria", null, lista, false, false);
                 if (item == null) return;
                 var inicio = view.ImportaFolhaDePagamentoDominioPorFuncionario(arquivo, item.Caption);
@@ -532,7 +531,7 @@ namespace PelvoVo.ViewModels
                 if (!IsImportacaoHabilitada) return;
                 var arquivo = view.SelecionaArquivoParaImportacao(tipoCsv);
                 if (arquivo == null) return;
-                var lista = new ExtendedSelectableListFactory().Create(Constants.CategoriasDeFolhaDePagamento.Categorias);
+                var lista = new ExtendedSelectableListFactory().Create(Constants.Constants.CategoriasDeFolhaDePagamento.Categorias);
                 var item = view.SelecionaItem("Selecione a categoria", null, lista, false, false);
                 if (item == null) return;
                 var inicio = view.ImportaFolhaDePagamentoQestor(arquivo, item.Caption);
@@ -558,7 +557,7 @@ namespace PelvoVo.ViewModels
                 if (!IsImportacaoHabilitada) return;
                 var arquivo = view.SelecionaArquivoParaImportacao(tipoCsv);
                 if (arquivo == null) return;
-                var lista = new ExtendedSelectableListFactory().Create(Constants.CategoriasDeFolhaDePagamento.Categorias);
+                var lista = new ExtendedSelectableListFactory().Create(Constants.Constants.CategoriasDeFolhaDePagamento.Categorias);
                 var item = view.SelecionaItem("Selecione a categoria", null, lista, false, false);
                 if (item == null) return;
                 var inicio = view.ImportaFolhaDePagamentoLayoutPadrao(arquivo, item.Caption);

@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace Constants
 {
-    public static class Constants
+    public static partial class Constants
     {
         public class Banco
         {

@@ -13,6 +13,7 @@ namespace DataTransfer.DTO
         public bool IsCliente { get; set; }
         public bool IsFornecedor { get; set; }
         public bool IsFuncionario { get; set; }
+        public bool Juridica { get; set; }
         public bool Ativo { get; set; } = true;
         public int? IdContaCliente { get; set; }
         public int? IdContaFornecedor { get; set; }

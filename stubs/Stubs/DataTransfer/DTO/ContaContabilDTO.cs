@@ -6,11 +6,13 @@ namespace DataTransfer.DTO
         public int Id { get; set; }
         public string Nome { get; set; }
         public string Classificacao { get; set; }
-        public string CodigoReduzido { get; set; }
+        public int CodigoReduzido { get; set; }
         public int Grau { get; set; }
         public bool IsAnalitica { get; set; }
         public bool ExigeCentroDeCustos { get; set; }
         public bool ExigeUnidadeDeNegocios { get; set; }
+        public bool Ativa { get; set; } = true;
+        public string ClassificacaoDestino { get; set; }
         public override string ToString() => Classificacao + " " + Nome;
     }
 }

@@ -21,7 +21,7 @@ namespace DataTransfer.DTO
         public int? IdContaContabil { get; set; }
         public string NomeDaContaContabil { get; set; }
         public string ClassificacaoDaContaContabil { get; set; }
-        public string CodigoReduzidoDaContaContabil { get; set; }
+        public int? CodigoReduzidoDaContaContabil { get; set; }
         public int? IdUnidadeDeNegocio { get; set; }
         public string NomeDaUnidadeDeNegocio { get; set; }
         public int? IdContaCorrenteVinculada { get; set; }

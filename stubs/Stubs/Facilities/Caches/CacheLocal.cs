@@ -9,7 +9,7 @@ using WebserviceClients;
 
 namespace Facilities.Caches
 {
-    public static class CacheLocal
+    public static partial class CacheLocal
     {
         private static List<ContaCorrenteDTO> contasCorrentes;
 

@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace Infra.Type
 {
-    public class ExtendedBindingList<T> : BindingList<T>
+    public partial class ExtendedBindingList<T> : BindingList<T>
     {
         private List<T> dadosOriginais = new List<T>();
         private string ordem;

@@ -11,7 +11,7 @@ using PdfUtility;
 
 namespace IxsaVan.generico
 {
-    public class GenericForm : Form, GRBase.generico.IView
+    public partial class GenericForm : Form, GRBase.generico.IView
     {
         public virtual void AtribuiDataSources() { }
         public virtual void AtribuiDataBindings() { }

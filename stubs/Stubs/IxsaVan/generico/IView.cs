@@ -6,7 +6,7 @@ using Domain.selectable;
 
 namespace IxsaVan.generico
 {
-    public interface IView
+    public partial interface IView
     {
         void showMessage(Exception exception);
         void showMessage(string message);

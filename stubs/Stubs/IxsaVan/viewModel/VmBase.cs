@@ -9,7 +9,7 @@ using System.Linq.Expressions;
 
 namespace IxsaVan.viewModel
 {
-    public abstract class VmBase : INotifyPropertyChanged, INotifyDataErrorInfo
+    public abstract partial class VmBase : INotifyPropertyChanged, INotifyDataErrorInfo
     {
         private readonly Dictionary<string, List<string>> errors = new Dictionary<string, List<string>>();
 
@@ -25,7 +25,7 @@ namespace IxsaVan.viewModel
         public void notify(string propertyName) =>
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 
-        public void OnPropertyChanged(string propertyName) => notify(propertyName);
+        public void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null) => notify(propertyName);
 
         public void notifyProperty<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
 

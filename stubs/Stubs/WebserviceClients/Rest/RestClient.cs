@@ -19,10 +19,20 @@ namespace WebserviceClients.Rest
     public static class RestClient
     {
         private static readonly Dictionary<string, MethodInfo> rotas =
-            typeof(RestClient).Assembly.GetTypes()
+            tipos()
                 .SelectMany(t => t.GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
                 .Where(m => m.GetCustomAttribute<RotaAttribute>() != null)
                 .ToDictionary(m => m.GetCustomAttribute<RotaAttribute>().Rota, StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>
+        /// This assembly's types; under Mono the WPF stand-ins (XAML pieces) cannot be loaded and
+        /// are skipped.
+        /// </summary>
+        private static IEnumerable<Type> tipos()
+        {
+            try { return typeof(RestClient).Assembly.GetTypes(); }
+            catch (ReflectionTypeLoadException ex) { return ex.Types.Where(t => t != null); }
+        }
 
         private static object chama(string rota, object[] argumentos)
         {

@@ -9,21 +9,21 @@ using WebserviceClients;
 
 namespace Facilities.Caches.Cache
 {
-    public static class EmpresaCache
+    public static partial class EmpresaCache
     {
         public static List<EmpresaDTO> Empresas => ErpServer.Lista<EmpresaDTO>();
         public static List<EmpresaDTO> EmpresasAtivas => Empresas.Where(e => e.Ativa).ToList();
         public static EmpresaDTO Consulta(int id) => ErpServer.Consulta<EmpresaDTO>(id);
     }
 
-    public static class ClienteFornecedorCache
+    public static partial class ClienteFornecedorCache
     {
         public static List<ClienteFornecedorDTO> ClientesFornecedores => ErpServer.Lista<ClienteFornecedorDTO>();
         public static List<ClienteFornecedorDTO> ClientesAtivos => ClientesFornecedores.Where(c => c.IsCliente && c.Ativo).ToList();
         public static ClienteFornecedorDTO Consulta(int? id) => id == null ? null : ErpServer.Consulta<ClienteFornecedorDTO>(id.Value);
     }
 
-    public static class ContaContabilCache
+    public static partial class ContaContabilCache
     {
         public static List<ContaContabilDTO> Contas => ErpServer.Lista<ContaContabilDTO>();
         public static ContaContabilDTO ConsultaContaPorId(int? id) => id == null ? null : ErpServer.Consulta<ContaContabilDTO>(id.Value);
@@ -37,7 +37,7 @@ namespace Facilities.Caches.Cache
     }
 
     /// <summary>System parameters: the seed's table "ParametroDeSistema", records of Nome and Valor.</summary>
-    public static class ParametroDeSistemaCache
+    public static partial class ParametroDeSistemaCache
     {
         public static string ValorDeParametro(string nome) =>
             (string)ErpServer.Lista<JObject>("ParametroDeSistema").FirstOrDefault(p => (string)p["Nome"] == nome)?["Valor"];

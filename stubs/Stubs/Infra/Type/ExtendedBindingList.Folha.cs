@@ -1,0 +1,18 @@
+// Stand-in for the framework's binding list: the members that the payroll screens use.
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Infra.Type
+{
+    public partial class ExtendedBindingList<T>
+    {
+        /// <summary>The index of the last item (-1 when empty).</summary>
+        public int LastIndex => Count - 1;
+
+        public void RemoveItens(IEnumerable<T> itens)
+        {
+            foreach (var item in itens.ToList())
+                RemoveItem(item);
+        }
+    }
+}
