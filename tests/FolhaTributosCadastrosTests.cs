@@ -158,5 +158,170 @@ namespace PelvoVo.Tests
                 Assert.Equal(3000m, ErpServer.Consulta<LancamentoContabilDTO>(1).Valor);
             });
         }
+            private static System.Collections.Generic.List<Control> Controles(Control raiz)
+        {
+            var controles = new System.Collections.Generic.List<Control>();
+            void percorre(Control c) { foreach (Control k in c.Controls) { controles.Add(k); percorre(k); } }
+            percorre(raiz);
+            return controles;
+        }
+
+        /// <summary>Answers the file dialog: types the file's name and clicks Open.</summary>
+        private static Action<Form> EscolheArquivo(string arquivo) => f =>
+        {
+            var controles = Controles(f);
+            foreach (var nome in controles.OfType<ComboBox>().Where(c => c.DropDownStyle != ComboBoxStyle.DropDownList))
+                nome.Text = arquivo;
+            controles.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+        };
+
+        private static Action<Form> EscolheCategoria(string categoria) => f =>
+        {
+            var selecao = (SelecaoView)f;
+            selecao.Localiza(categoria);
+            Controles(f).OfType<ListBox>().Single().SelectedIndex = 0;
+            selecao.Confirma();
+        };
+
+        /// <summary>Fills in the import dialog (cost centre, due dates) and imports.</summary>
+        private static Action<Form> Importa() => f =>
+        {
+            var vm = Campo<ImportacaoFolhaDePagamentoLayoutPadraoViewModel>(f, "viewModel");
+            vm.IdCentroDeCusto = 1;
+            foreach (var compromisso in vm.CompromissosConsolidados)
+                compromisso.Vencimento = DateTime.Today.AddDays(10);
+            Ui.Find<Button>(f, "btImportar").PerformClick();
+        };
+
+        private static string Arquivo(string extensao, params string[] linhas)
+        {
+            var arquivo = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + extensao);
+            File.WriteAllLines(arquivo, linhas);
+            return arquivo;
+        }
+
+        private static string PlanilhaDominio()
+        {
+            var arquivo = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx");
+            var livro = new NPOI.XSSF.UserModel.XSSFWorkbook();
+            var planilha = livro.CreateSheet("Folha");
+            var linhas = new[]
+            {
+                new object[] { "CNPJ", "CEI", "CPF", "Nome", "Evento", "Descrição", "Tipo", "Valor" },
+                new object[] { "11222333000181", "123456789012", "123.456.789-09", "João da Silva", "001", "Salário base", "Provento", 2500.0 },
+                new object[] { "11222333000181", "123456789012", "123.456.789-09", "João da Silva", "101", "INSS", "Desconto", 275.0 },
+                new object[] { "11222333000181", "123456789012", "987.654.321-00", "Maria Souza", "001", "Salário base", "Provento", 1800.0 }
+            };
+            for (var i = 0; i < linhas.Length; i++)
+            {
+                var linha = planilha.CreateRow(i);
+                for (var c = 0; c < linhas[i].Length; c++)
+                {
+                    if (linhas[i][c] is double valor) linha.CreateCell(c).SetCellValue(valor);
+                    else linha.CreateCell(c).SetCellValue((string)linhas[i][c]);
+                }
+            }
+            using (var saida = File.Create(arquivo)) livro.Write(saida);
+            return arquivo;
+        }
+
+        [Theory]
+        [InlineData("miImportarLayoutPadrao")]
+        [InlineData("miImportarNasajon")]
+        [InlineData("miImportarQestor")]
+        [InlineData("miImportarDominioPorFuncionario")]
+        public void ImportedFileInEachLayoutLandsOnOneSheetPerEmployee(string menu)
+        {
+            string arquivo;
+            switch (menu)
+            {
+                case "miImportarLayoutPadrao":
+                    arquivo = Arquivo(".csv", "CNPJ;Empregador;CEI;CAEPF;CPF;Nome;Evento;Descricao;Tipo;Valor",
+                        "11.222.333/0001-81;Matriz Agro;123456789012;;123.456.789-09;João da Silva;001;Salário base;Provento;2500,00",
+                        "11.222.333/0001-81;Matriz Agro;123456789012;;123.456.789-09;João da Silva;101;INSS;Desconto;275,00",
+                        "11.222.333/0001-81;Matriz Agro;123456789012;;987.654.321-00;Maria Souza;001;Salário base;Provento;1800,00");
+                    break;
+                case "miImportarNasajon":
+                    arquivo = Arquivo(".txt",
+                        "11222333000181|123456789012|12345678909|João da Silva|001|Salário base|Provento|2500,00",
+                        "11222333000181|123456789012|12345678909|João da Silva|101|INSS|Desconto|275,00",
+                        "11222333000181|123456789012|98765432100|Maria Souza|001|Salário base|Provento|1800,00");
+                    break;
+                case "miImportarQestor":
+                    arquivo = Arquivo(".csv", "CNPJ;CEI;CPF;Nome;Evento;Descricao;Tipo;Valor",
+                        "11222333000181;123456789012;12345678909;João da Silva;001;Salário base;Provento;2500,00",
+                        "11222333000181;123456789012;12345678909;João da Silva;101;INSS;Desconto;275,00",
+                        "11222333000181;123456789012;98765432100;Maria Souza;001;Salário base;Provento;1800,00");
+                    break;
+                default:
+                    arquivo = PlanilhaDominio();
+                    break;
+            }
+            Ui.Run(() =>
+            {
+                var view = AbreFolhas();
+                var respostas = Ui.Answering(() => Clica(view, menu), EscolheArquivo(arquivo), EscolheCategoria("Salário Mensal"), Importa());
+                Assert.Equal(3, respostas.Count);
+                var importadas = ErpServer.Lista<FolhaDePagamentoDTO>().Where(f => f.Id > 1).OrderBy(f => f.IdFuncionario).ToList();
+                Assert.Equal(new[] { (4, 2225m), (6, 1800m) }, importadas.Select(f => (f.IdFuncionario.Value, f.ValorTotalLiquido)));
+                Assert.All(importadas, f => Assert.Equal((1, 1, "123456789012"), (f.IdEmpresa, f.IdCentroDeCusto, f.MatriculaCEI)));
+                Assert.Equal(275m, importadas[0].Compromissos.Single(c => c.IdFornecedor == 7).Valor);
+                Assert.Equal("Salário Mensal", Ui.Find<TreeView>(view, "treeView").SelectedNode.Text);
+                Assert.Equal(3, Grid(view).RowCount);
+            });
+        }
+
+        [Fact]
+        public void SageFileBecomesASheetOfItsEntries()
+        {
+            var arquivo = Arquivo(".txt",
+                "1|301126|401|0|300000|1|\"Salários do mês\"|1|0",
+                "1|301126|0|220|267000|1|\"Líquido\"|1|0",
+                "",
+                "1|301126|0|221|33000|1|\"INSS\"|1|0");
+            Ui.Run(() =>
+            {
+                var view = AbreFolhas();
+                var respostas = Ui.Answering(() => Clica(view, "miImportarSage"), EscolheArquivo(arquivo), f =>
+                {
+                    var vm = ((FolhaDePagamentoView)f).ViewModel;
+                    vm.Folha.IdCentroDeCusto = 1;
+                    foreach (var favorecido in vm.Favorecidos) favorecido.VencimentoFormatado = "20/12/2026";
+                    vm.GeraHistorico();
+                    Ui.Find<Button>(f, "btSalvar").PerformClick();
+                });
+                Assert.Equal(2, respostas.Count);
+                var folha = ErpServer.Lista<FolhaDePagamentoDTO>().Single(f => f.Id > 1);
+                Assert.Equal((new DateTime(2026, 11, 1), new DateTime(2026, 11, 30), "Salário Mensal"), (folha.DataDeReferencia, folha.DataDeLancamento, folha.Categoria));
+                Assert.Equal(new[] { (12, "DEBITO", 3000m), (10, "CREDITO", 2670m), (15, "CREDITO", 330m) }, folha.Itens.Select(i => (i.IdContaContabil, i.Natureza, i.Valor)));
+                Assert.Equal(330m, folha.Compromissos.Single(c => c.IdFornecedor == 7).Valor);
+                Assert.Equal(3, Grid(view).RowCount);
+            });
+        }
+
+        [Fact]
+        public void DominioFileByCostCentreBecomesABalancedSheet()
+        {
+            var arquivo = Arquivo(".txt",
+                "1|301126|5003|5002|240.00|0|FGTS do mês",
+                "1|301126|5003|5001|100.50|0|INSS patronal");
+            Ui.Run(() =>
+            {
+                var view = AbreFolhas();
+                var respostas = Ui.Answering(() => Clica(view, "miImportarDominioPorCentroDeCustos"), EscolheArquivo(arquivo), f =>
+                {
+                    var vm = ((FolhaDePagamentoView)f).ViewModel;
+                    vm.Folha.IdCentroDeCusto = 1;
+                    foreach (var favorecido in vm.Favorecidos) favorecido.VencimentoFormatado = "20/12/2026";
+                    vm.GeraHistorico();
+                    Ui.Find<Button>(f, "btSalvar").PerformClick();
+                });
+                Assert.Equal(2, respostas.Count);
+                var folha = ErpServer.Lista<FolhaDePagamentoDTO>().Single(f => f.Id > 1);
+                Assert.Equal(new[] { (17, "DEBITO", 240m), (16, "CREDITO", 240m), (17, "DEBITO", 100.5m), (15, "CREDITO", 100.5m) },
+                    folha.Itens.Select(i => (i.IdContaContabil, i.Natureza, i.Valor)));
+                Assert.Equal(340.5m, folha.ValorTotalDosDebitos);
+            });
+        }
     }
 }
