@@ -33,6 +33,9 @@ namespace PelvoVo
                 // RowsAdded, which writes into cells at coluna + 1.
                 inicializaColunas();
                 grid.DataSource = fluxo.Itens;
+                // Mono's grid raises no RowsAdded for bound rows, so the values are written here
+                // too (on .NET this writes the same values again).
+                grid_RowsAdded(grid, new DataGridViewRowsAddedEventArgs(0, grid.RowCount));
                 grid.Focus();
             }
             catch (Exception erro)
@@ -218,7 +221,7 @@ namespace PelvoVo
             var f = new FFiltroFluxoDeCaixa(filtro);
             if (f.ShowDialog() != DialogResult.OK) return;
 
-            if (filtro.NomeDoFiltroPreferido.Trim().Length > 0)
+            if (!string.IsNullOrWhiteSpace(filtro.NomeDoFiltroPreferido))
             {
                 Text = "097 - Fluxo de caixa - " + filtro.NomeDoFiltroPreferido;
             }

@@ -8,7 +8,7 @@ using System.Text;
 using System.Windows.Forms;
 using Constants;
 using Facilities.classes;
-using WebserviceClients;
+using Services = WebserviceClients.Services;
 using GRBase.generico;
 using DataTransfer.DTO;
 using DataTransfer.Interfaces;

@@ -9,8 +9,6 @@ using Domain.entity;
 using Facilities.Caches;
 using Facilities.classes;
 using GRBase.generico;
-using GRBase.generico.entidades;
-using GRBase.generico.interfaces;
 using PelvoVo.ViewModels;
 using WebserviceClients.Services;
 

@@ -38,6 +38,18 @@ namespace PelvoVo
 
             // fluxo de caixa
             var fluxo = Menu("Fluxo de caixa");
+            Item(fluxo, "Fluxo de caixa layout II", () => new FFluxoDeCaixaLayout2());
+            Item(fluxo, "Geração de caixa", () => new GeracaoDeCaixaView());
+            Item(fluxo, "Razão de cliente/fornecedor", () => new RazaoDeClienteFornecedorView(new DataTransfer.DTO.FiltroDoRazaoDeClienteFornecedorDTO
+            {
+                IdsClientesFornecedores = new System.Collections.Generic.List<int>(),
+                IdsEmpresas = new System.Collections.Generic.List<int>(),
+                IdsContasContabeis = new System.Collections.Generic.List<int>(),
+                Periodo = new DataTransfer.DTO.BasicPeriodoDTO(new DateTime(DateTime.Today.Year, 1, 1), DateTime.Today),
+                IsFiltrarPeriodo = true
+            }));
+            ItemWpf(fluxo, "Pagamentos de títulos", () => new UserControls.ContasAPagarEReceberView());
+            ItemWpf(fluxo, "Demonstração de fluxo de caixa", () => new UserControls.DemonstracaoDeFluxoDeCaixaUserControl());
 
             // adiantamentos e financiamentos
             var adiantamentos = Menu("Adiantamentos e financiamentos");
@@ -67,13 +79,15 @@ namespace PelvoVo
         /// Adds a menu entry that opens a WPF entry control inside an MDI child form with an
         /// ElementHost. (WPF does not run under Mono: there the entry shows the error.)
         /// </summary>
-        private ToolStripMenuItem ItemWpf(ToolStripMenuItem menuPai, string texto, Func<System.Windows.UIElement> cria) =>
+        // (The control is typed object here so that no WPF type is loaded before an entry is
+        // clicked: under Mono a field of a WPF type in the menu's lambdas stops the window.)
+        private ToolStripMenuItem ItemWpf(ToolStripMenuItem menuPai, string texto, Func<object> cria) =>
             Item(menuPai, texto, () => FormWpf(texto, cria()));
 
-        private static Form FormWpf(string texto, System.Windows.UIElement controle)
+        private static Form FormWpf(string texto, object controle)
         {
             var form = new Form { Text = texto, Width = 1000, Height = 650 };
-            form.Controls.Add(new System.Windows.Forms.Integration.ElementHost { Dock = DockStyle.Fill, Child = controle });
+            form.Controls.Add(new System.Windows.Forms.Integration.ElementHost { Dock = DockStyle.Fill, Child = (System.Windows.UIElement)controle });
             return form;
         }
 

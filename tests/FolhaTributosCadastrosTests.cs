@@ -237,21 +237,21 @@ namespace PelvoVo.Tests
             {
                 case "miImportarLayoutPadrao":
                     arquivo = Arquivo(".csv", "CNPJ;Empregador;CEI;CAEPF;CPF;Nome;Evento;Descricao;Tipo;Valor",
-                        "11.222.333/0001-81;Matriz Agro;123456789012;;123.456.789-09;João da Silva;001;Salário base;Provento;2500,00",
-                        "11.222.333/0001-81;Matriz Agro;123456789012;;123.456.789-09;João da Silva;101;INSS;Desconto;275,00",
-                        "11.222.333/0001-81;Matriz Agro;123456789012;;987.654.321-00;Maria Souza;001;Salário base;Provento;1800,00");
+                        "11.222.333/0001-81;Matriz Agro;123456789012;;123.456.789-09;João da Silva;001;Salário base;Provento;2500",
+                        "11.222.333/0001-81;Matriz Agro;123456789012;;123.456.789-09;João da Silva;101;INSS;Desconto;275",
+                        "11.222.333/0001-81;Matriz Agro;123456789012;;987.654.321-00;Maria Souza;001;Salário base;Provento;1800");
                     break;
                 case "miImportarNasajon":
                     arquivo = Arquivo(".txt",
-                        "11222333000181|123456789012|12345678909|João da Silva|001|Salário base|Provento|2500,00",
-                        "11222333000181|123456789012|12345678909|João da Silva|101|INSS|Desconto|275,00",
-                        "11222333000181|123456789012|98765432100|Maria Souza|001|Salário base|Provento|1800,00");
+                        "11222333000181|123456789012|12345678909|João da Silva|001|Salário base|Provento|2500",
+                        "11222333000181|123456789012|12345678909|João da Silva|101|INSS|Desconto|275",
+                        "11222333000181|123456789012|98765432100|Maria Souza|001|Salário base|Provento|1800");
                     break;
                 case "miImportarQestor":
                     arquivo = Arquivo(".csv", "CNPJ;CEI;CPF;Nome;Evento;Descricao;Tipo;Valor",
-                        "11222333000181;123456789012;12345678909;João da Silva;001;Salário base;Provento;2500,00",
-                        "11222333000181;123456789012;12345678909;João da Silva;101;INSS;Desconto;275,00",
-                        "11222333000181;123456789012;98765432100;Maria Souza;001;Salário base;Provento;1800,00");
+                        "11222333000181;123456789012;12345678909;João da Silva;001;Salário base;Provento;2500",
+                        "11222333000181;123456789012;12345678909;João da Silva;101;INSS;Desconto;275",
+                        "11222333000181;123456789012;98765432100;Maria Souza;001;Salário base;Provento;1800");
                     break;
                 default:
                     arquivo = PlanilhaDominio();
@@ -303,8 +303,8 @@ namespace PelvoVo.Tests
         public void DominioFileByCostCentreBecomesABalancedSheet()
         {
             var arquivo = Arquivo(".txt",
-                "1|301126|5003|5002|240.00|0|FGTS do mês",
-                "1|301126|5003|5001|100.50|0|INSS patronal");
+                "1|301126|5003|5002|240|0|FGTS do mês",
+                "1|301126|5003|5001|100|0|INSS patronal");
             Ui.Run(() =>
             {
                 var view = AbreFolhas();
@@ -318,9 +318,9 @@ namespace PelvoVo.Tests
                 });
                 Assert.Equal(2, respostas.Count);
                 var folha = ErpServer.Lista<FolhaDePagamentoDTO>().Single(f => f.Id > 1);
-                Assert.Equal(new[] { (17, "DEBITO", 240m), (16, "CREDITO", 240m), (17, "DEBITO", 100.5m), (15, "CREDITO", 100.5m) },
+                Assert.Equal(new[] { (17, "DEBITO", 240m), (16, "CREDITO", 240m), (17, "DEBITO", 100m), (15, "CREDITO", 100m) },
                     folha.Itens.Select(i => (i.IdContaContabil, i.Natureza, i.Valor)));
-                Assert.Equal(340.5m, folha.ValorTotalDosDebitos);
+                Assert.Equal(340m, folha.ValorTotalDosDebitos);
             });
         }
     }

@@ -18,10 +18,17 @@ namespace PelvoVo.Tests
     public static class Ui
     {
         private static readonly BlockingCollection<Action> fila = new BlockingCollection<Action>();
+        private static Exception erroNaResposta;
 
         static Ui()
         {
-            var thread = new Thread(() => { foreach (var acao in fila.GetConsumingEnumerable()) acao(); }) { IsBackground = true };
+            var thread = new Thread(() =>
+            {
+                // An answer that fails inside a dialog's message loop fails the test that gave it.
+                Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+                Application.ThreadException += (s, e) => erroNaResposta = erroNaResposta ?? e.Exception;
+                foreach (var acao in fila.GetConsumingEnumerable()) acao();
+            }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
         }
@@ -39,7 +46,10 @@ namespace PelvoVo.Tests
                         ErpServer.Reinicia();
                         Login.Entra();
                         CacheLocal.ContasCorrentes = null;
+                        erroNaResposta = null;
                         acao();
+                        if (erroNaResposta != null)
+                            throw erroNaResposta;
                     }
                     catch (Exception ex) { erro = ex; }
                     finally
@@ -49,7 +59,14 @@ namespace PelvoVo.Tests
                         pronto.Set();
                     }
                 });
-                pronto.Wait();
+                if (!pronto.Wait(TimeSpan.FromSeconds(60)))
+                {
+                    // A dialog that nothing answers would block the session: cancel what is open.
+                    while (!pronto.Wait(500))
+                        foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                            form.BeginInvoke((Action)(() => form.DialogResult = DialogResult.Cancel));
+                    throw new TimeoutException("A dialog was left unanswered.", erro);
+                }
             }
             if (erro != null)
                 throw new Exception(erro.Message, erro);
@@ -71,15 +88,32 @@ namespace PelvoVo.Tests
                 if (dialogo == null)
                     return;
                 vistos.Add(dialogo);
-                respondidos.Add(dialogo.Text + ": " + string.Join(" ", dialogo.Controls.Cast<Control>().Select(c => c.Text)));
+                respondidos.Add(dialogo.Text + ": " + Texto(dialogo));
                 var resposta = pendentes.Count > 0 ? pendentes.Dequeue() : Close(DialogResult.Cancel);
-                resposta(dialogo);
+                // Posted, not called, so that a dialog that the answer opens is answered too.
+                dialogo.BeginInvoke(resposta, dialogo);
             };
             timer.Start();
             try { acao(); }
             finally { timer.Stop(); timer.Dispose(); }
             return respondidos;
         }
+
+        /// <summary>A dialog's text: a message box's message, else its controls' texts.</summary>
+        public static string Texto(Form dialogo) =>
+            dialogo.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(dialogo) as string
+            ?? string.Join(" ", dialogo.Controls.Cast<Control>().Select(c => c.Text));
+
+        /// <summary>The toolbar or menu item of a form, by name.</summary>
+        public static ToolStripItem Item(Control raiz, string nome) =>
+            raiz.Controls.Find(nome, true).Length > 0 ? null : Todos(raiz).OfType<ToolStrip>()
+                .SelectMany(t => t.Items.Cast<ToolStripItem>().SelectMany(Descendentes)).First(i => i.Name == nome);
+
+        private static IEnumerable<Control> Todos(Control raiz) =>
+            raiz.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Todos(c)));
+
+        private static IEnumerable<ToolStripItem> Descendentes(ToolStripItem item) =>
+            new[] { item }.Concat(item is ToolStripDropDownItem d ? d.DropDownItems.Cast<ToolStripItem>().SelectMany(Descendentes) : Enumerable.Empty<ToolStripItem>());
 
         /// <summary>An answer that closes the dialog with the given result (OK, Yes, Cancel …).</summary>
         public static Action<Form> Close(DialogResult resultado) => f => f.DialogResult = resultado;

@@ -3,7 +3,6 @@ using iTextSharp.text;
 using iTextSharp.text.pdf;
 using PdfUtility;
 using System.IO;
-using Infra = Presentation.Infra.Context;
 
 namespace PelvoVo.Builders
 {
@@ -24,7 +23,7 @@ namespace PelvoVo.Builders
             // the first page.
             initPageHeader();
 
-            initPageFooter(Infra.Context.NomeDoAplicativo);
+            initPageFooter(Presentation.Infra.Context.Context.NomeDoAplicativo);
 
             // Nothing can be added before Open; the filters and sections below depend on it.
             document.Open();

@@ -1,9 +1,6 @@
 namespace PelvoVo.UserControls
 {
-  using Domain.DTO.Filtros;
-  using Domain.objetosDeValor;
   using Domain.selectable;
-  using Domain.Utils.WPF;
   using ExcelUtility;
   using Facilities.classes;
   using IxsaVan;
@@ -21,7 +18,6 @@ namespace PelvoVo.UserControls
   using System.Windows.Controls;
   using WForms = System.Windows.Forms;
   using PelvoVo.ViewModels;
-  using PelvoVo.Visitors;
   using PelvoVo.Interfaces;
 
   /// <summary>

@@ -605,7 +605,7 @@ namespace PelvoVo.ViewModels
         {
             recuperaBalanco();
             carregaBalanco();
-            Cache.Atualiza(new List<CacheBase> { Cache.ClienteFornecedorCache });
+            Cache.Atualiza(new List<CacheBase> { new Cache.ClienteFornecedorCache() });
         }
 
         /// <summary>

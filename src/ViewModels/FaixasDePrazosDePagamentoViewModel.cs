@@ -7,7 +7,6 @@ using GRBase.generico;
 using GRBase.viewModel;
 using PelvoVo.Interfaces;
 using Infra.Type;
-using PhysicalObjects;
 using PropertyChanged;
 using WebserviceClients.Services;
 
@@ -27,7 +26,7 @@ namespace PelvoVo.ViewModels
                 // Ordinal equality stops a repeated value from running the search again.
                 if (string.Equals(textoBusca, value, StringComparison.Ordinal)) return;
                 textoBusca = value;
-                lb.TextoBusca.Notify();
+                notify(nameof(TextoBusca));
 
                 // Filtering happens on every change, so the list always matches the current search
                 // text.
@@ -79,7 +78,7 @@ namespace PelvoVo.ViewModels
 
                 // The system-parameter cache is refreshed before the ranges are reloaded, so the
                 // list is built against current settings.
-                Cache.Atualiza(new List<CacheBase>() { Cache.ParametroDeSistemaCache });
+                Cache.Atualiza(new List<CacheBase>() { new Cache.ParametroDeSistemaCache() });
 
                 carregaFaixas();
             }

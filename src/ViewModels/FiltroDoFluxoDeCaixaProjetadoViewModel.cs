@@ -94,37 +94,37 @@ namespace PelvoVo.ViewModels
         public bool QualquerUnidadeDeNegocio
         {
             get => filtro.QualquerUnidadeDeNegocio;
-            set { if (QualquerUnidadeDeNegocio == value) return; filtro.QualquerUnidadeDeNegocio = value; notify(lb.QualquerUnidadeDeNegocio); }
+            set { if (QualquerUnidadeDeNegocio == value) return; filtro.QualquerUnidadeDeNegocio = value; notify(nameof(QualquerUnidadeDeNegocio)); }
         }
 
         public string NomeDoFiltroPreferido
         {
             get => filtro.NomeDoFiltroPreferido;
-            set { if (NomeDoFiltroPreferido == value ) return; filtro.NomeDoFiltroPreferido = value; notify(lb.NomeDoFiltroPreferido); }
+            set { if (NomeDoFiltroPreferido == value ) return; filtro.NomeDoFiltroPreferido = value; notify(nameof(NomeDoFiltroPreferido)); }
         }
 
         public bool ConsiderarContasAPagarVencidas
         {
             get => filtro.ConsiderarContasAPagarVencidas;
-            set { if (ConsiderarContasAPagarVencidas == value) return; filtro.ConsiderarContasAPagarVencidas = value; notify(lb.ConsiderarContasAPagarVencidas); }
+            set { if (ConsiderarContasAPagarVencidas == value) return; filtro.ConsiderarContasAPagarVencidas = value; notify(nameof(ConsiderarContasAPagarVencidas)); }
         }
 
         public bool ConsiderarContasAReceberVencidas
         {
             get => filtro.ConsiderarContasAReceberVencidas;
-            set { if (ConsiderarContasAReceberVencidas == value) return; filtro.ConsiderarContasAReceberVencidas = value; notify(lb.ConsiderarContasAReceberVencidas); }
+            set { if (ConsiderarContasAReceberVencidas == value) return; filtro.ConsiderarContasAReceberVencidas = value; notify(nameof(ConsiderarContasAReceberVencidas)); }
         }
 
         public bool ConsiderarOrdensDeCompra
         {
             get => filtro.ConsiderarOrdensDeCompra;
-            set { if (ConsiderarOrdensDeCompra == value) return; filtro.ConsiderarOrdensDeCompra = value; notify(lb.ConsiderarOrdensDeCompra); }
+            set { if (ConsiderarOrdensDeCompra == value) return; filtro.ConsiderarOrdensDeCompra = value; notify(nameof(ConsiderarOrdensDeCompra)); }
         }
 
         public bool ConsiderarServicosAFaturar
         {
             get => filtro.ConsiderarServicosAFaturar;
-            set { if (ConsiderarServicosAFaturar == value) return; filtro.ConsiderarServicosAFaturar = value; notify(lb.ConsiderarServicosAFaturar); }
+            set { if (ConsiderarServicosAFaturar == value) return; filtro.ConsiderarServicosAFaturar = value; notify(nameof(ConsiderarServicosAFaturar)); }
         }
         
         /// <summary>
@@ -136,7 +136,7 @@ namespace PelvoVo.ViewModels
         public int CriterioVencimento
         {
             get => filtro.CriterioVencimento;
-            set { if (CriterioVencimento == value) return; filtro.CriterioVencimento = value; notify(lb.CriterioVencimento); }
+            set { if (CriterioVencimento == value) return; filtro.CriterioVencimento = value; notify(nameof(CriterioVencimento)); }
         }
 
         public void Aceita()

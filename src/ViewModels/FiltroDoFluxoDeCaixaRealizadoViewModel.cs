@@ -80,25 +80,25 @@ namespace PelvoVo.ViewModels
             // DateTime.MinValue means no date is set and shows as an empty box. Set dates are
             // shown as, for example, "05/03/2024".
             get => filtro.DataInicial == DateTime.MinValue ? string.Empty : filtro.DataInicial.ToString("dd/MM/yyyy");
-            set { if (DataInicial == value) return; filtro.DataInicial = value.FormatAndParse(); notify(lb.DataInicial); }
+            set { if (DataInicial == value) return; filtro.DataInicial = value.FormatAndParse(); notify(nameof(DataInicial)); }
         }
 
         public string DataFinal
         {
             get => filtro.DataFinal == DateTime.MinValue ? string.Empty : filtro.DataFinal.ToString("dd/MM/yyyy");
-            set { if (DataFinal == value) return; filtro.DataFinal = value.FormatAndParse(); notify(lb.DataFinal); }
+            set { if (DataFinal == value) return; filtro.DataFinal = value.FormatAndParse(); notify(nameof(DataFinal)); }
         }
         
         public string Grau
         {
             get => filtro.Grau;
-            set { if (Grau == value) return; filtro.Grau = value; notify(lb.Grau); }
+            set { if (Grau == value) return; filtro.Grau = value; notify(nameof(Grau)); }
         }
 
         public string Ordem
         {
             get => filtro.Ordem;
-            set { if (Ordem == value) return; filtro.Ordem = value; notify(lb.Ordem); }
+            set { if (Ordem == value) return; filtro.Ordem = value; notify(nameof(Ordem)); }
         }
 
         public void Aceita()

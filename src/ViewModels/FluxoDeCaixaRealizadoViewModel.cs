@@ -99,9 +99,9 @@ namespace PelvoVo.ViewModels
             // default company list comes from that cache.
             Cache.Atualiza(new List<CacheBase>
             {
-                Cache.EmpresaCache,
-                Cache.UnidadeDeNegocioCache,
-                Cache.AnoAgricolaCache
+                new Cache.EmpresaCache(),
+                new Cache.UnidadeDeNegocioCache(),
+                new Cache.AnoAgricolaCache()
             });
             criaFiltro();
             carregaDetalhes();
@@ -115,9 +115,9 @@ namespace PelvoVo.ViewModels
         {
             Cache.Atualiza(new List<CacheBase>
             {
-                Cache.EmpresaCache,
-                Cache.UnidadeDeNegocioCache,
-                Cache.AnoAgricolaCache
+                new Cache.EmpresaCache(),
+                new Cache.UnidadeDeNegocioCache(),
+                new Cache.AnoAgricolaCache()
             });
             // Clearing the local account list makes it reload on next access, picking up changed
             // permissions.
@@ -287,6 +287,8 @@ namespace PelvoVo.ViewModels
         public class Detalhe : INotifyPropertyChanged
         {
             private readonly FluxoDeCaixaRealizadoDTO.Detalhe detalhe;
+
+            public event PropertyChangedEventHandler PropertyChanged;
 
             public int IdConta => detalhe?.IdConta ?? 0;
             public int Grau => detalhe?.Grau ?? 0;

@@ -18,7 +18,6 @@ using Infra.Type;
 using Infra.TypeExtension;
 using WebserviceClients.Rest;
 using WebserviceClients.Services;
-using Cache = Facilities.Caches.Cache;
 
 namespace PelvoVo.ViewModels
 {
@@ -122,8 +121,9 @@ namespace PelvoVo.ViewModels
 
         public void Atualiza()
         {
-            // The local payroll caches are cleared so the next use reloads them; the tree is
-            // rebuilt before the list.
+            // These caches are refreshed and the local payroll caches are cleared so the next use
+            // reloads them; the tree is rebuilt before the list.
+            Cache.Atualiza(new List<CacheBase> { new Cache.EmpresaCache(), new Cache.AnoAgricolaCache(), new Cache.ClienteFornecedorCache() });
             CacheLocal.EventosDeFolha = null;
             CacheLocal.ParametrosDeFolhaDePagamento = null;
             recuperaArvore();

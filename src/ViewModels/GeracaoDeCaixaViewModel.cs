@@ -2,13 +2,8 @@ using DataTransfer.DTO;
 using Domain.selectable;
 using Facilities.Caches;
 using Facilities.classes;
-using Facilities.Factories;
 using IxsaVan.viewModel;
 using PelvoVo.Interfaces;
-using Infra.Attributes;
-using Infra.Dao;
-using Infra.Products;
-using Infra.Translators;
 using Infra.Type;
 using Newtonsoft.Json;
 using System;
@@ -428,7 +423,7 @@ namespace PelvoVo.ViewModels
         {
             this.view = view;
 
-            Cache.Atualiza(new List<CacheBase> { Cache.EmpresaCache, Cache.UnidadeDeNegocioCache });
+            Cache.Atualiza(new List<CacheBase> { new Cache.EmpresaCache(), new Cache.UnidadeDeNegocioCache() });
 
             recuperaItens();
             carregaItens();
@@ -436,7 +431,7 @@ namespace PelvoVo.ViewModels
 
         public void Atualiza()
         {
-            Cache.Atualiza(new List<CacheBase> { Cache.EmpresaCache, Cache.UnidadeDeNegocioCache });
+            Cache.Atualiza(new List<CacheBase> { new Cache.EmpresaCache(), new Cache.UnidadeDeNegocioCache() });
             // This clears the shared account cache. The contasCorrentes field of this view model
             // is not reset here.
             CacheLocal.ContasCorrentes = null;

@@ -2,7 +2,7 @@ using DataTransfer.DTO;
 using Domain.selectable;
 using Facilities;
 using Facilities.Caches;
-using Facilities.Caches.Cache;
+using static Facilities.Caches.Cache;
 using Facilities.classes;
 using IxsaVan.generico;
 using IxsaVan.viewModel;

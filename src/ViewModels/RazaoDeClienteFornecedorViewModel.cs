@@ -14,7 +14,6 @@ using static System.String;
 using static DataTransfer.DTO.RazaoDeClienteFornecedorDTO;
 using static System.Math;
 using static System.StringComparison;
-using static Facilities.converters.DoubleConverter;
 using static WebserviceClients.Rest.RestClient;
 
 namespace PelvoVo.ViewModels

@@ -1,4 +1,3 @@
-using Domain.Enums;
 using Facilities.classes;
 using Presentation.Infra.Context;
 using IxsaVan.generico;

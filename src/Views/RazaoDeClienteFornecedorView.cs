@@ -10,7 +10,6 @@ using Facilities.classes;
 using GRBase.generico;
 using PelvoVo.Interfaces;
 using PelvoVo.ViewModels;
-using GRBase.alerta.Views;
 using GRBase.selecao;
 using PdfUtility;
 using ExcelUtility;

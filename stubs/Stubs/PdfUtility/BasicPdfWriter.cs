@@ -19,6 +19,17 @@ namespace PdfUtility
         public static readonly Font ARIAL_8_BOLD = FontFactory.GetFont(FontFactory.HELVETICA, 8, Font.BOLD);
         public static readonly Font ARIAL_10_BOLD = FontFactory.GetFont(FontFactory.HELVETICA, 10, Font.BOLD);
 
+        public const int VERTICAL_ALIGN_CENTER = Element.ALIGN_MIDDLE;
+        public static readonly BaseColor TABLE_HEADER_BACKGROUND_COLOR = new BaseColor(230, 230, 230);
+        public static readonly BaseColor TABLE_HEADER_BORDER_COLOR = new BaseColor(160, 160, 160);
+        public static readonly BaseColor TABLE_BODY_BACKGROUND_COLOR = BaseColor.White;
+        public static readonly BaseColor TABLE_BODY_BORDER_LIGHT_GRAY = new BaseColor(211, 211, 211);
+
+        public const string NUMERIC_ONLY_CELL_FORMAT = "#,##0";
+        public const string NUMERIC_2_DIGITS_CELL_FORMAT = "#,##0.00";
+        public const string DATE_CELL_FORMAT = "dd/MM/yyyy";
+        public const string TEXT_CELL_FORMAT = "";
+
         private readonly MemoryStream memoria = new MemoryStream();
         private string rodape;
 
@@ -50,6 +61,12 @@ namespace PdfUtility
             table.AddCell(celula);
         }
 
+        /// <summary>A cell with the table's default cell settings (alignment, borders, colours).</summary>
+        public void AddCell(string texto) => table.AddCell(new Phrase(texto ?? string.Empty, currentFont));
+
+        /// <summary>0 A4, 1 Carta (letter), 2 Ofício (legal).</summary>
+        public Rectangle getPageSize(int opcao) => opcao == 1 ? PageSize.Letter : opcao == 2 ? PageSize.Legal : PageSize.A4;
+
         public MemoryStream GetMemoryStream()
         {
             memoria.Position = 0;
@@ -75,5 +92,25 @@ namespace PdfUtility
                     pagina.Width - document.RightMargin, 15, 0);
             }
         }
+    }
+
+    /// <summary>Which kind of value a grid column holds.</summary>
+    public static class DataTypeManager
+    {
+        private static Type semNulo(Type tipo) => tipo == null ? null : Nullable.GetUnderlyingType(tipo) ?? tipo;
+
+        public static bool IsIntegerType(Type tipo)
+        {
+            var t = semNulo(tipo);
+            return t == typeof(int) || t == typeof(long) || t == typeof(short) || t == typeof(byte);
+        }
+
+        public static bool IsDecimalType(Type tipo)
+        {
+            var t = semNulo(tipo);
+            return t == typeof(decimal) || t == typeof(double) || t == typeof(float);
+        }
+
+        public static bool IsDateTimeType(Type tipo) => semNulo(tipo) == typeof(DateTime);
     }
 }

@@ -9,9 +9,12 @@ namespace PdfUtility
 {
     public class GridPdfBuilder : BasicPdfWriter
     {
-        public MemoryStream Build(DataGridView grid, string titulo, string filtros, string rodape, bool paisagem)
+        public MemoryStream Build(DataGridView grid, string titulo, string filtros, string rodape, bool paisagem) =>
+            Build(grid, titulo, filtros, rodape, paisagem, paisagem ? PageSize.A4.Rotate() : PageSize.A4);
+
+        public MemoryStream Build(DataGridView grid, string titulo, string filtros, string rodape, bool paisagem, Rectangle papel)
         {
-            initDocument(paisagem ? PageSize.A4.Rotate() : PageSize.A4, 20, 20, 20, 10);
+            initDocument(papel, 20, 20, 20, 10);
             reportTitle = titulo;
             initPageHeader();
             initPageFooter(rodape);

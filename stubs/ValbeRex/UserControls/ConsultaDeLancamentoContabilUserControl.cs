@@ -30,7 +30,7 @@ namespace ValbeRex.UserControls
         {
             titulo.Text = ViewModel.Titulo;
             var l = ViewModel.Lancamento;
-            cabecalho.Text = l == null ? "" : $"Lançamento {l.Id} de {l.Data:d}: {l.Historico} ({l.Valor:N2})";
+            cabecalho.Text = l == null ? "" : $"Lançamento {l.Id} de {l.DataReferencia:d}: {l.Historico} ({l.Valor:N2})";
             partidas.ItemsSource = l?.Partidas;
         }
     }

@@ -30,7 +30,42 @@ namespace Domain.selectable
 
     public class ExtendedSelectableList : List<SelectableItem>
     {
+        /// <summary>Raised by ResetBindings: the controls that show the list read it again.</summary>
+        public event System.EventHandler BindingsReset;
+
         public List<int> SelectedIds() => this.Where(i => i.Selected).Select(i => i.Id).ToList();
+
+        /// <summary>Marks exactly the items whose ids are given.</summary>
+        public void ApplySelectedIds(IEnumerable<int> ids)
+        {
+            var lista = ids?.ToList() ?? new List<int>();
+            foreach (var item in this)
+                item.Selected = lista.Contains(item.Id);
+        }
+
+        public void ApplySelection(bool selected)
+        {
+            foreach (var item in this)
+                item.Selected = selected;
+        }
+
+        /// <summary>Inverts the mark of every item.</summary>
+        public void ComuteSelection()
+        {
+            foreach (var item in this)
+                item.Selected = !item.Selected;
+        }
+
+        public void Replace(IEnumerable<SelectableItem> itens)
+        {
+            var novos = itens.ToList();
+            Clear();
+            AddRange(novos);
+        }
+
+        public void AddItem(SelectableItem item) => Add(item);
+
+        public void ResetBindings() => BindingsReset?.Invoke(this, System.EventArgs.Empty);
 
         public List<string> SelectedCaptions() => this.Where(i => i.Selected).Select(i => i.Caption).ToList();
     }
@@ -53,5 +88,14 @@ namespace Domain.selectable
             }
             return lista;
         }
+    }
+
+    /// <summary>A plain list of selectable items.</summary>
+    public class SelectableList : List<SelectableItem> { }
+
+    /// <summary>Builds a selectable list from records with an Id and a Nome.</summary>
+    public class SelectableListFactory
+    {
+        public ExtendedSelectableList Cria<T>(IEnumerable<T> itens) => new ExtendedSelectableListFactory().Create(itens);
     }
 }

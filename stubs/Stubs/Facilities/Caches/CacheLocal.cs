@@ -26,5 +26,8 @@ namespace Facilities.Caches
         public static List<Usuario> Usuarios => ErpServer.Lista<Usuario>();
 
         public static List<Banco> Bancos => ErpServer.Lista<Banco>();
+
+        /// <summary>The fleet integration origins (the customers whose service orders come from the fleet system).</summary>
+        public static List<OrigemDeIntegracaoDTO> OrigensDeIntegracao => ErpServer.Lista<OrigemDeIntegracaoDTO>();
     }
 }

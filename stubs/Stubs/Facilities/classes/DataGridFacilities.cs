@@ -9,7 +9,7 @@ namespace Facilities.classes
     public static class DataGridFacilities
     {
         /// <summary>The index of the current row; throws IndexOutOfRangeException when no row is selected.</summary>
-        public static int SelectedIndex(DataGridView grid)
+        public static int SelectedIndex(this DataGridView grid)
         {
             var linha = grid.CurrentRow ?? grid.SelectedRows.Cast<DataGridViewRow>().FirstOrDefault();
             if (linha == null || linha.Index < 0)

@@ -41,6 +41,12 @@ namespace Facilities.classes
         public static string GetPreferencia(string nome, string padrao = null) =>
             preferencias.TryGetValue(nome, out var valor) && valor != null ? valor : padrao;
 
+        public static T GetPreferencia<T>(string nome, T padrao) =>
+            GetPreferencia(nome) is string valor ? (T)Convert.ChangeType(valor, typeof(T), CultureInfo.InvariantCulture) : padrao;
+
+        public static List<int> GetPreferenciaAsIntList(string nome, List<int> padrao) =>
+            GetPreferencia(nome) == null ? padrao : GetPreferenciaAsIntList(nome);
+
         public static bool GetPreferenciaAsBool(string nome, bool padrao) =>
             bool.TryParse(GetPreferencia(nome), out var valor) ? valor : padrao;
 

@@ -20,6 +20,18 @@ namespace Facilities.classes
 
         public static void SalvaPreferencias(string nomeDaTela, DataGridViewColumnCollection colunas) =>
             colunasOcultas[nomeDaTela] = new HashSet<string>(colunas.Cast<DataGridViewColumn>().Where(c => !c.Visible).Select(c => c.Name));
+
+        /// <summary>The same for a WPF grid, whose columns are known by their headers.</summary>
+        public static void AplicaPreferencias(string nomeDaTela, System.Windows.Controls.DataGrid grid)
+        {
+            if (!colunasOcultas.TryGetValue(nomeDaTela, out var ocultas))
+                return;
+            foreach (var coluna in grid.Columns)
+                coluna.Visibility = ocultas.Contains(coluna.Header?.ToString()) ? System.Windows.Visibility.Collapsed : System.Windows.Visibility.Visible;
+        }
+
+        public static void SalvaPreferencias(string nomeDaTela, System.Windows.Controls.DataGrid grid) =>
+            colunasOcultas[nomeDaTela] = new HashSet<string>(grid.Columns.Where(c => c.Visibility != System.Windows.Visibility.Visible).Select(c => c.Header?.ToString()));
     }
 
     public class FSelecionaColunas : Form

@@ -19,11 +19,6 @@ namespace Facilities.classes
         }
     }
 
-    public static class PdfViewer
-    {
-        public static void View(string caminho) => Visualizador.Abre(caminho);
-    }
-
     internal static class Visualizador
     {
         public static void Abre(string caminho)
@@ -38,5 +33,14 @@ namespace Facilities.classes
             }
             MessageBox.Show("Arquivo gravado em " + caminho, "Exportação", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
+    }
+}
+
+namespace PdfUtility
+{
+    /// <summary>Shows a written PDF (PdfUtility is where the callers find it).</summary>
+    public static class PdfViewer
+    {
+        public static void View(string caminho) => Facilities.classes.Visualizador.Abre(caminho);
     }
 }

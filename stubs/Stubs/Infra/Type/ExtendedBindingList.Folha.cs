@@ -6,9 +6,6 @@ namespace Infra.Type
 {
     public partial class ExtendedBindingList<T>
     {
-        /// <summary>The index of the last item (-1 when empty).</summary>
-        public int LastIndex => Count - 1;
-
         public void RemoveItens(IEnumerable<T> itens)
         {
             foreach (var item in itens.ToList())

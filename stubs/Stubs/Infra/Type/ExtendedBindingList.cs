@@ -53,6 +53,13 @@ namespace Infra.Type
                 ResetBindings();
         }
 
+        /// <summary>As Search, but a text shorter than tamanhoMinimo shows all the items.</summary>
+        public void Search(string texto, int tamanhoMinimo) =>
+            Search((texto ?? string.Empty).Trim().Length < tamanhoMinimo ? string.Empty : texto);
+
+        /// <summary>The index of the last item (-1 when empty).</summary>
+        public int LastIndex => Count - 1;
+
         public void AddRange(IEnumerable<T> itens)
         {
             RaiseListChangedEvents = false;
@@ -105,6 +112,23 @@ namespace Infra.Type
                 Add(item);
             RaiseListChangedEvents = true;
             ResetBindings();
+        }
+    }
+
+    /// <summary>Checks the indexes of the rows chosen on a grid.</summary>
+    public static class ValidadorDeIndices
+    {
+        /// <summary>
+        /// No index, or one outside 0..ultimoIndice, throws ArgumentOutOfRangeException (callers
+        /// take it as "nothing chosen"); with apenasUm, more than one index is refused.
+        /// </summary>
+        public static void Valida(IEnumerable<int> indices, int ultimoIndice = int.MaxValue, bool apenasUm = false)
+        {
+            var lista = indices?.ToList() ?? new List<int>();
+            if (!lista.Any() || lista.Any(i => i < 0 || i > ultimoIndice))
+                throw new System.ArgumentOutOfRangeException(nameof(indices), "Nenhum registro selecionado!");
+            if (apenasUm && lista.Count > 1)
+                throw new System.Exception("Selecione apenas um registro!");
         }
     }
 }

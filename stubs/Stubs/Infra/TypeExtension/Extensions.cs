@@ -7,6 +7,31 @@ namespace Infra.TypeExtension
 {
     public static class Extensions
     {
+        public static string FromList(this IEnumerable<string> itens, string separador) => string.Join(separador, itens);
+
+        /// <summary>Formats 11 digits as a CPF (000.000.000-00) and 14 as a CNPJ (00.000.000/0000-00); other texts as they are.</summary>
+        public static string FormataCnpjCpf(this string texto)
+        {
+            if (string.IsNullOrWhiteSpace(texto)) return texto;
+            var d = new string(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Where(texto, char.IsDigit)));
+            if (d.Length == 11) return System.Convert.ToUInt64(d).ToString(@"000\.000\.000\-00");
+            if (d.Length == 14) return System.Convert.ToUInt64(d).ToString(@"00\.000\.000\/0000\-00");
+            return texto;
+        }
+
+        public static string Capitalize(this string texto) =>
+            string.IsNullOrEmpty(texto) ? texto : char.ToUpper(texto[0]) + texto.Substring(1).ToLower();
+
+        public static int ToInt(this object valor) => Convert.ToInt32(valor, CultureInfo.CurrentCulture);
+
+        public static decimal ToDecimal(this object valor) => Convert.ToDecimal(valor, CultureInfo.CurrentCulture);
+
+        public static DateTime ToDateTime(this object valor) => Convert.ToDateTime(valor, CultureInfo.CurrentCulture);
+
+        public static string Formatted(this int valor, string formato) => valor.ToString(formato);
+
+        public static string Formatted(this decimal valor, string formato) => valor.ToString(formato);
+
         public static string ToSeparatedString<T>(this IEnumerable<T> itens, string separador) => string.Join(separador, itens);
 
         /// <summary>
@@ -36,5 +61,16 @@ namespace Infra.TypeExtension
     {
         /// <summary>The number in the text; an empty or invalid text gives 0.</summary>
         public static int ToInt(string texto) => int.TryParse(texto?.Trim(), out var valor) ? valor : 0;
+    }
+}
+
+namespace Infra.TypeExtension
+{
+    public static class MyString
+    {
+        /// <summary>The items joined with the separator ("1,2,3").</summary>
+        public static string FromArray<T>(T[] itens, string separador) => string.Join(separador, itens);
+
+        public static string FromList(IEnumerable<string> itens, string separador) => string.Join(separador, itens);
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the UI framework's contract of a view model that the search box filters.
+// Stand-in for the framework's searchable screen contract: the text typed in the search box.
 namespace IxsaVan.Interfaces
 {
     public interface ISearchable

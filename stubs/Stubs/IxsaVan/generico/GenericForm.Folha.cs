@@ -1,11 +1,10 @@
 // Stand-in for the UI framework's base form: the plain Windows Forms dialogs behind the IView
-// members that show an accounting entry, a transaction log, attached documents and the cost
-// centre choice.
+// members that show attached documents and the cost centre choice.
 using System.Linq;
 using System.Windows.Forms;
 using DataTransfer.DTO;
 using Domain.selectable;
-using Facilities.Caches.Cache;
+using static Facilities.Caches.Cache;
 using WebserviceClients;
 using WebserviceClients.Rest;
 
@@ -13,18 +12,6 @@ namespace IxsaVan.generico
 {
     public partial class GenericForm
     {
-        public bool ApresentaLancamentoContabil(LancamentoContabilDTO lancamento)
-        {
-            var texto = $"Lançamento {lancamento.Id} de {lancamento.Data:dd/MM/yyyy}: {lancamento.Historico}";
-            return MostraLista("Lançamento contábil", texto, lancamento.Partidas) == DialogResult.OK;
-        }
-
-        public void ApresentaHistoricoDeTransacoes(string entidade, int id, string descricao)
-        {
-            var transacoes = ErpServer.Lista<TransacaoRealizadaDTO>(t => t.Origem == entidade && t.IdOrigem == id);
-            MostraLista("Histórico de transações", descricao, transacoes);
-        }
-
         public void ConsultaDocumentosVinculados(string descricao, string origem, int idOrigem)
         {
             var documentos = RestClient.Get<DocumentosVinculadosDTO>("AdministracaoAPI/DocumentosVinculados", origem, idOrigem);

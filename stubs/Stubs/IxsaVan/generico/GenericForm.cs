@@ -11,8 +11,111 @@ using PdfUtility;
 
 namespace IxsaVan.generico
 {
-    public partial class GenericForm : Form, GRBase.generico.IView
+    public partial class GenericForm : Form, GRBase.generico.IView, System.ComponentModel.INotifyPropertyChanged
     {
+        private readonly List<string> mensagens = new List<string>();
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// After Load (where the screens add their bindings), whenever a binding's source tells of
+        /// a change (INotifyPropertyChanged), every binding to that source reads it again, as .NET
+        /// does: Mono's bindings only push the controls' values to the source.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            LigaBindings(this);
+        }
+
+        private readonly Dictionary<object, List<Binding>> bindingsPorFonte = new Dictionary<object, List<Binding>>();
+
+        public void LigaBindings(Control raiz)
+        {
+            foreach (Binding binding in raiz.DataBindings)
+            {
+                if (!(binding.DataSource is System.ComponentModel.INotifyPropertyChanged fonte))
+                    continue;
+                if (!bindingsPorFonte.TryGetValue(fonte, out var bindings))
+                {
+                    bindingsPorFonte[fonte] = bindings = new List<Binding>();
+                    fonte.PropertyChanged += (s, a) =>
+                    {
+                        if (IsDisposed) return;
+                        foreach (var ligado in bindings.ToArray())
+                            if (ligado.Control != null && !ligado.Control.IsDisposed)
+                                ligado.ReadValue();
+                    };
+                }
+                if (!bindings.Contains(binding))
+                    bindings.Add(binding);
+            }
+            foreach (Control filho in raiz.Controls)
+                LigaBindings(filho);
+        }
+
+        /// <summary>Tells the bindings to the form's own properties that one of them changed.</summary>
+        public void NotifyPropertyChanged(string propriedade) =>
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propriedade));
+
+        /// <summary>Keeps a message to be shown, with the others kept, by showMessages.</summary>
+        public void addMessage(string mensagem) => mensagens.Add(mensagem);
+
+        public void showMessages()
+        {
+            if (mensagens.Count == 0) return;
+            var texto = string.Join(Environment.NewLine, mensagens);
+            mensagens.Clear();
+            showMessage(texto);
+        }
+
+        /// <summary>Selects the grid's row that shows the given item.</summary>
+        public void SelectRow(DataGridView grid, object item)
+        {
+            foreach (DataGridViewRow linha in grid.Rows)
+                if (Equals(linha.DataBoundItem, item))
+                {
+                    DataGridFacilities.SelectRow(grid, linha.Index);
+                    return;
+                }
+        }
+
+        /// <summary>Edits the period in place; false when the dialog is cancelled.</summary>
+        public bool EditaPeriodo(DataTransfer.DTO.BasicPeriodoDTO periodo) => EditaPeriodo(periodo, 0);
+
+        /// <summary>As EditaPeriodo; with maximoDeDias above 0 a longer period is refused.</summary>
+        public bool EditaPeriodo(DataTransfer.DTO.BasicPeriodoDTO periodo, int maximoDeDias)
+        {
+            using (var dialogo = new EdicaoDePeriodoView(periodo, maximoDeDias))
+                return dialogo.ShowDialog(this) == DialogResult.OK;
+        }
+
+        /// <summary>The companies checked, or null when the dialog is cancelled.</summary>
+        public List<DataTransfer.DTO.EmpresaDTO> SelecionaEmpresas(List<DataTransfer.DTO.EmpresaDTO> empresas, List<int> idsSelecionados)
+        {
+            var ids = SelecionaMultiplosItens("Selecione as empresas", new ExtendedSelectableListFactory().Create(empresas), idsSelecionados, true);
+            return ids == null ? null : empresas.FindAll(e => ids.Contains(e.Id));
+        }
+
+        /// <summary>The ids of the customers/suppliers checked, or null when the dialog is cancelled.</summary>
+        public List<int> SelecionaClientesFornecedores(List<DataTransfer.DTO.ClienteFornecedorDTO> clientesFornecedores, List<int> idsSelecionados) =>
+            SelecionaMultiplosItens("Selecione os clientes/fornecedores", new ExtendedSelectableListFactory().Create(clientesFornecedores), idsSelecionados, true);
+
+        /// <summary>The ids of the accounts checked, or null when the dialog is cancelled.</summary>
+        public List<int> SelecionaContasContabeis(List<DataTransfer.DTO.ContaContabilDTO> contas, List<int> idsSelecionados) =>
+            SelecionaMultiplosItens("Selecione as contas contábeis", new ExtendedSelectableListFactory().Create(contas), idsSelecionados, true);
+
+        /// <summary>Shows an accounting entry and its debits and credits; true when closed with OK.</summary>
+        public bool ApresentaLancamentoContabil(DataTransfer.DTO.LancamentoContabilDTO lancamento)
+        {
+            using (var dialogo = new LancamentoContabilView(lancamento))
+                return dialogo.ShowDialog(this) == DialogResult.OK;
+        }
+
+        /// <summary>The server stand-in keeps no transaction log: says so.</summary>
+        public void ApresentaHistoricoDeTransacoes(string tabela, int id, string caption) =>
+            showInfo($"{caption} {id}: nenhuma transação registrada.");
+
         public virtual void AtribuiDataSources() { }
         public virtual void AtribuiDataBindings() { }
         public virtual void AtribuiPermissoes() { }

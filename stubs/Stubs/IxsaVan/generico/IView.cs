@@ -18,5 +18,13 @@ namespace IxsaVan.generico
         SelectableItem SelecionaItem(string titulo, IEnumerable<SelectableItem> itens);
         SelectableItem SelecionaItem(string titulo, string subtitulo, IEnumerable<SelectableItem> itens, bool permiteNulo, bool mostraCodigo);
         List<int> SelecionaMultiplosItens(string titulo, IEnumerable<SelectableItem> itens, List<int> selecionados, bool exigeSelecao);
+        bool EditaPeriodo(DataTransfer.DTO.BasicPeriodoDTO periodo);
+        bool EditaPeriodo(DataTransfer.DTO.BasicPeriodoDTO periodo, int maximoDeDias);
+        List<DataTransfer.DTO.EmpresaDTO> SelecionaEmpresas(List<DataTransfer.DTO.EmpresaDTO> empresas, List<int> idsSelecionados);
+        List<int> SelecionaClientesFornecedores(List<DataTransfer.DTO.ClienteFornecedorDTO> clientesFornecedores, List<int> idsSelecionados);
+        List<int> SelecionaContasContabeis(List<DataTransfer.DTO.ContaContabilDTO> contas, List<int> idsSelecionados);
+        bool ApresentaLancamentoContabil(DataTransfer.DTO.LancamentoContabilDTO lancamento);
+        void ApresentaHistoricoDeTransacoes(string tabela, int id, string caption);
+        void AtribuiPermissoes();
     }
 }

@@ -11,7 +11,7 @@ namespace IxsaVan.viewModel
 {
     public abstract partial class VmBase : INotifyPropertyChanged, INotifyDataErrorInfo
     {
-        private readonly Dictionary<string, List<string>> errors = new Dictionary<string, List<string>>();
+        protected readonly Dictionary<string, List<string>> errors = new Dictionary<string, List<string>>();
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -28,6 +28,13 @@ namespace IxsaVan.viewModel
         public void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null) => notify(propertyName);
 
         public void notifyProperty<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
+
+        /// <summary>Notifies each of the named properties.</summary>
+        public void Changed(params Expression<Func<object>>[] propriedades)
+        {
+            foreach (var propriedade in propriedades)
+                notify(nomeDe(propriedade.Body));
+        }
 
         protected static string nomeDe(Expression body)
         {

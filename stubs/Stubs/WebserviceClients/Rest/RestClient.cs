@@ -20,13 +20,14 @@ namespace WebserviceClients.Rest
     {
         private static readonly Dictionary<string, MethodInfo> rotas =
             tipos()
+                .Where(t => t.Namespace == typeof(RestClient).Namespace)
                 .SelectMany(t => t.GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
                 .Where(m => m.GetCustomAttribute<RotaAttribute>() != null)
                 .ToDictionary(m => m.GetCustomAttribute<RotaAttribute>().Rota, StringComparer.OrdinalIgnoreCase);
 
         /// <summary>
-        /// This assembly's types; under Mono the WPF stand-ins (XAML pieces) cannot be loaded and
-        /// are skipped.
+        /// This assembly's types. Under Mono the ones that touch WPF cannot be loaded (nor their
+        /// methods read), so they are skipped and only this namespace's route classes are read.
         /// </summary>
         private static IEnumerable<Type> tipos()
         {

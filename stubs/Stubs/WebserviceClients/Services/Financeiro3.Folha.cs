@@ -3,6 +3,7 @@
 // "Folha Pgto", one partida per item); deleting a sheet removes that entry too.
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using DataTransfer.DTO;
 
@@ -52,22 +53,25 @@ namespace WebserviceClients.Services
             var lancamento = ErpServer.Lista<LancamentoContabilDTO>(l => l.Origem == OrigemFolha && l.IdOrigem == folha.Id).FirstOrDefault()
                              ?? new LancamentoContabilDTO { Origem = OrigemFolha, IdOrigem = folha.Id };
             lancamento.IdEmpresa = folha.IdEmpresa;
-            lancamento.Data = folha.DataDeLancamento;
+            lancamento.DataReferencia = folha.DataDeLancamento;
+            lancamento.IdAnoAgricola = folha.IdAnoAgricola;
+            lancamento.NomeDoAnoAgricola = folha.NomeDoAnoAgricola;
             lancamento.Historico = folha.Historico;
-            lancamento.Partidas = folha.Itens.Select(i =>
+            lancamento.Partidas = new BindingList<LancamentoContabilDTO.Partida>(folha.Itens.Select(i =>
             {
                 var conta = ErpServer.Consulta<ContaContabilDTO>(i.IdContaContabil);
                 return new LancamentoContabilDTO.Partida
                 {
-                    Natureza = i.Natureza,
-                    Valor = i.ValorDebito ?? i.ValorCredito ?? i.Valor,
                     IdContaContabil = i.IdContaContabil,
-                    CodigoReduzidoDaContaContabil = conta?.CodigoReduzido ?? 0,
+                    CodigoReduzidoDaContaContabil = conta?.CodigoReduzido.ToString(),
                     NomeDaContaContabil = conta?.Nome,
+                    IdCentroDeCusto = folha.IdCentroDeCusto,
+                    ValorDebito = i.Natureza == "DEBITO" ? i.ValorDebito ?? i.Valor : (decimal?)null,
+                    ValorCredito = i.Natureza == "CREDITO" ? i.ValorCredito ?? i.Valor : (decimal?)null,
                     Historico = folha.Historico
                 };
-            }).ToList();
-            lancamento.Valor = lancamento.Partidas.Where(p => p.Natureza == "DEBITO").Sum(p => p.Valor);
+            }).ToList());
+            lancamento.Valor = lancamento.Debitos.Sum(p => p.ValorDebito.Value);
             ErpServer.Salva(lancamento);
         }
     }

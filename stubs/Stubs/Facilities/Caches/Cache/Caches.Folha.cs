@@ -6,40 +6,43 @@ using System.Linq;
 using DataTransfer.DTO;
 using WebserviceClients;
 
-namespace Facilities.Caches.Cache
+namespace Facilities.Caches
 {
-    public static class AnoAgricolaCache
+    public static partial class Cache
     {
-        public static List<AnoAgricolaDTO> AnosAgricolas => ErpServer.Lista<AnoAgricolaDTO>();
-        public static List<AnoAgricolaDTO> AnosAgricolasAtivos => AnosAgricolas.Where(a => a.Ativo).ToList();
-        public static AnoAgricolaDTO Consulta(int id) => ErpServer.Consulta<AnoAgricolaDTO>(id);
+        public partial class AnoAgricolaCache
+        {
+            public static List<AnoAgricolaDTO> AnosAgricolas => ErpServer.Lista<AnoAgricolaDTO>();
+            public static List<AnoAgricolaDTO> AnosAgricolasAtivos => AnosAgricolas.Where(a => a.Ativo).ToList();
+            public static AnoAgricolaDTO Consulta(int id) => ErpServer.Consulta<AnoAgricolaDTO>(id);
 
-        /// <summary>The crop year whose period holds the date, or null.</summary>
-        public static AnoAgricolaDTO Consulta(DateTime data) =>
-            AnosAgricolas.FirstOrDefault(a => a.DataInicial.Date <= data.Date && data.Date <= a.DataFinal.Date);
-    }
+            /// <summary>The crop year whose period holds the date, or null.</summary>
+            public static AnoAgricolaDTO Consulta(DateTime data) =>
+                AnosAgricolas.FirstOrDefault(a => a.DataInicial.Date <= data.Date && data.Date <= a.DataFinal.Date);
+        }
 
-    public static class CentroDeCustoCache
-    {
-        public static List<CentroDeCustoDTO> CentrosDeCusto => ErpServer.Lista<CentroDeCustoDTO>();
-        public static List<CentroDeCustoDTO> CentrosDeCustoAtivos => CentrosDeCusto.Where(c => c.Ativo).ToList();
-    }
+        public class CentroDeCustoCache : CacheBase
+        {
+            public static List<CentroDeCustoDTO> CentrosDeCusto => ErpServer.Lista<CentroDeCustoDTO>();
+            public static List<CentroDeCustoDTO> CentrosDeCustoAtivos => CentrosDeCusto.Where(c => c.Ativo).ToList();
+        }
 
-    public static partial class EmpresaCache
-    {
-        public static EmpresaDTO Consulta(int? id) => id == null ? null : Consulta(id.Value);
+        public partial class EmpresaCache
+        {
+            public static EmpresaDTO Consulta(int? id) => id == null ? null : Consulta(id.Value);
 
-        public static EmpresaDTO ConsultaEmpresaPeloCnpjCpf(string cnpjCpf) =>
-            Empresas.FirstOrDefault(e => e.CnpjCpf == cnpjCpf);
-    }
+            public static EmpresaDTO ConsultaEmpresaPeloCnpjCpf(string cnpjCpf) =>
+                Empresas.FirstOrDefault(e => e.CnpjCpf == cnpjCpf);
+        }
 
-    public static partial class ClienteFornecedorCache
-    {
-        public static List<ClienteFornecedorDTO> FuncionariosAtivos => ClientesFornecedores.Where(c => c.IsFuncionario && c.Ativo).ToList();
-    }
+        public partial class ClienteFornecedorCache
+        {
+            public static List<ClienteFornecedorDTO> FuncionariosAtivos => ClientesFornecedores.Where(c => c.IsFuncionario && c.Ativo).ToList();
+        }
 
-    public static partial class ParametroDeSistemaCache
-    {
-        public static bool IsVerticalAgricola => ValorDeParametroAsBool("VERTICAL_AGRICOLA");
+        public partial class ParametroDeSistemaCache
+        {
+            public static bool IsVerticalAgricola => ValorDeParametroAsBool("VERTICAL_AGRICOLA");
+        }
     }
 }

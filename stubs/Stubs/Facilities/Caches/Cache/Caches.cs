@@ -1,4 +1,6 @@
 // Stand-ins for the client's caches of ERP records: each reads the server stand-in's tables.
+// Cache is a class (callers write Cache.EmpresaCache.Empresas after `using Facilities.Caches;`,
+// and Cache.Atualiza(new List<CacheBase> { ... }) to refresh); each cache is a nested class.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -7,48 +9,71 @@ using DataTransfer.DTO;
 using Newtonsoft.Json.Linq;
 using WebserviceClients;
 
-namespace Facilities.Caches.Cache
+namespace Facilities.Caches
 {
-    public static partial class EmpresaCache
+    /// <summary>A cache that Cache.Atualiza can refresh.</summary>
+    public abstract class CacheBase
     {
-        public static List<EmpresaDTO> Empresas => ErpServer.Lista<EmpresaDTO>();
-        public static List<EmpresaDTO> EmpresasAtivas => Empresas.Where(e => e.Ativa).ToList();
-        public static EmpresaDTO Consulta(int id) => ErpServer.Consulta<EmpresaDTO>(id);
+        /// <summary>These caches read the server on every use, so there is nothing kept to reload.</summary>
+        public virtual void Atualiza() { }
     }
 
-    public static partial class ClienteFornecedorCache
+    public static partial class Cache
     {
-        public static List<ClienteFornecedorDTO> ClientesFornecedores => ErpServer.Lista<ClienteFornecedorDTO>();
-        public static List<ClienteFornecedorDTO> ClientesAtivos => ClientesFornecedores.Where(c => c.IsCliente && c.Ativo).ToList();
-        public static ClienteFornecedorDTO Consulta(int? id) => id == null ? null : ErpServer.Consulta<ClienteFornecedorDTO>(id.Value);
-    }
+        public static void Atualiza(IEnumerable<CacheBase> caches)
+        {
+            foreach (var cache in caches)
+                cache.Atualiza();
+        }
 
-    public static partial class ContaContabilCache
-    {
-        public static List<ContaContabilDTO> Contas => ErpServer.Lista<ContaContabilDTO>();
-        public static ContaContabilDTO ConsultaContaPorId(int? id) => id == null ? null : ErpServer.Consulta<ContaContabilDTO>(id.Value);
-    }
+        public partial class EmpresaCache : CacheBase
+        {
+            public static List<EmpresaDTO> Empresas => ErpServer.Lista<EmpresaDTO>();
+            public static List<EmpresaDTO> EmpresasAtivas => Empresas.Where(e => e.Ativa).ToList();
+            public static EmpresaDTO Consulta(int id) => ErpServer.Consulta<EmpresaDTO>(id);
+        }
 
-    public static class UnidadeDeNegocioCache
-    {
-        public static List<UnidadeDeNegocioDTO> Unidades => ErpServer.Lista<UnidadeDeNegocioDTO>();
-        public static List<UnidadeDeNegocioDTO> UnidadesMaes => Unidades.Where(u => u.IdUnidadeMae == null).ToList();
-        public static UnidadeDeNegocioDTO Consulta(int? id) => id == null ? null : ErpServer.Consulta<UnidadeDeNegocioDTO>(id.Value);
-    }
+        public partial class ClienteFornecedorCache : CacheBase
+        {
+            public static List<ClienteFornecedorDTO> ClientesFornecedores => ErpServer.Lista<ClienteFornecedorDTO>();
+            public static List<ClienteFornecedorDTO> ClientesAtivos => ClientesFornecedores.Where(c => c.IsCliente && c.Ativo).ToList();
+            public static List<ClienteFornecedorDTO> ClientesFornecedoresAtivos => ClientesFornecedores.Where(c => c.Ativo).ToList();
+            public static List<ClienteFornecedorDTO> Fornecedores => ClientesFornecedores.Where(c => c.IsFornecedor).ToList();
+            public static ClienteFornecedorDTO Consulta(int? id) => id == null ? null : ErpServer.Consulta<ClienteFornecedorDTO>(id.Value);
+        }
 
-    /// <summary>System parameters: the seed's table "ParametroDeSistema", records of Nome and Valor.</summary>
-    public static partial class ParametroDeSistemaCache
-    {
-        public static string ValorDeParametro(string nome) =>
-            (string)ErpServer.Lista<JObject>("ParametroDeSistema").FirstOrDefault(p => (string)p["Nome"] == nome)?["Valor"];
+        public class ContaContabilCache : CacheBase
+        {
+            public static List<ContaContabilDTO> Contas => ErpServer.Lista<ContaContabilDTO>();
+            /// <summary>The deepest level of the chart of accounts (its analytic accounts' level).</summary>
+            public static int MaiorGrau => Contas.Select(c => c.Grau).DefaultIfEmpty(0).Max();
+            public static ContaContabilDTO ConsultaContaPorId(int? id) => id == null ? null : ErpServer.Consulta<ContaContabilDTO>(id.Value);
+        }
 
-        public static bool ValorDeParametroAsBool(string nome) =>
-            string.Equals(ValorDeParametro(nome), "true", StringComparison.OrdinalIgnoreCase) || ValorDeParametro(nome) == "S";
+        /// <summary>Crop years: only refreshed here (Cache.Atualiza).</summary>
+        public partial class AnoAgricolaCache : CacheBase { }
 
-        public static int ValorDeParametroAsInt(string nome) =>
-            int.TryParse(ValorDeParametro(nome), out var valor) ? valor : 0;
+        public class UnidadeDeNegocioCache : CacheBase
+        {
+            public static List<UnidadeDeNegocioDTO> Unidades => ErpServer.Lista<UnidadeDeNegocioDTO>();
+            public static List<UnidadeDeNegocioDTO> UnidadesMaes => Unidades.Where(u => u.IdUnidadeMae == null).ToList();
+            public static UnidadeDeNegocioDTO Consulta(int? id) => id == null ? null : ErpServer.Consulta<UnidadeDeNegocioDTO>(id.Value);
+        }
 
-        public static decimal ValorDeParametroAsDecimal(string nome) =>
-            decimal.TryParse(ValorDeParametro(nome), NumberStyles.Number, CultureInfo.InvariantCulture, out var valor) ? valor : 0m;
+        /// <summary>System parameters: the seed's table "ParametroDeSistema", records of Nome and Valor.</summary>
+        public partial class ParametroDeSistemaCache : CacheBase
+        {
+            public static string ValorDeParametro(string nome) =>
+                (string)ErpServer.Lista<JObject>("ParametroDeSistema").FirstOrDefault(p => (string)p["Nome"] == nome)?["Valor"];
+
+            public static bool ValorDeParametroAsBool(string nome) =>
+                string.Equals(ValorDeParametro(nome), "true", StringComparison.OrdinalIgnoreCase) || ValorDeParametro(nome) == "S";
+
+            public static int ValorDeParametroAsInt(string nome) =>
+                int.TryParse(ValorDeParametro(nome), out var valor) ? valor : 0;
+
+            public static decimal ValorDeParametroAsDecimal(string nome) =>
+                decimal.TryParse(ValorDeParametro(nome), NumberStyles.Number, CultureInfo.InvariantCulture, out var valor) ? valor : 0m;
+        }
     }
 }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using DataTransfer.DTO;
 using Domain.entity;
-using Facilities.Caches.Cache;
+using static Facilities.Caches.Cache;
 
 namespace IxsaVan.selecao
 {
@@ -38,5 +38,39 @@ namespace IxsaVan.selecao.Views
         public SelecaoDeContaContabilView(bool apenasAnaliticas)
             : base("Seleção de conta contábil", ContaContabilCache.Contas.Where(c => !apenasAnaliticas || c.IsAnalitica).OrderBy(c => c.Classificacao)) { }
         public ContaContabilDTO ContaSelecionada => RegistroSelecionado;
+    }
+}
+
+namespace IxsaVan.selecao
+{
+    using Domain.selectable;
+    using IxsaVan.selecao.Views;
+
+    /// <summary>Marks options of a list: the items' Selected marks are set when OK is pressed.</summary>
+    public class FSelecionaOpcoes : SelecaoView
+    {
+        public FSelecionaOpcoes(SelectableList opcoes) : base("Seleção de opções", opcoes, true) { }
+    }
+}
+
+namespace IxsaVan.selecao.Views
+{
+    using DataTransfer.Proxy;
+
+    /// <summary>Lists the grain sale contracts given; the chosen one is read back.</summary>
+    public class SelecaoDeContratoDeVendaDeGraosView : SelecaoDeRegistroView<ContratoDeVendaDeGraosProxy>
+    {
+        public SelecaoDeContratoDeVendaDeGraosView(IEnumerable<ContratoDeVendaDeGraosProxy> contratos) : base("Seleção de contrato de venda de grãos", contratos) { }
+        public ContratoDeVendaDeGraosProxy ContratoSelecionado => RegistroSelecionado;
+    }
+}
+
+namespace GRBase.selecao.Views
+{
+    using DataTransfer.Proxy;
+
+    public class SelecaoDeContratoDeVendaDeGraosView : IxsaVan.selecao.Views.SelecaoDeContratoDeVendaDeGraosView
+    {
+        public SelecaoDeContratoDeVendaDeGraosView(IEnumerable<ContratoDeVendaDeGraosProxy> contratos) : base(contratos) { }
     }
 }

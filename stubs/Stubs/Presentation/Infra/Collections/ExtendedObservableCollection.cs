@@ -1,0 +1,59 @@
+// Stand-in for the framework's observable collection for WPF grids: items added one by one,
+// a search over the loaded items, and sorting by property name.
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Linq;
+
+namespace Presentation.Infra.Collections
+{
+    public class ExtendedObservableCollection<T> : ObservableCollection<T>
+    {
+        private List<T> dadosOriginais = new List<T>();
+
+        public ListSortDirection SortDirection { get; private set; } = ListSortDirection.Ascending;
+
+        public void AddItem(T item)
+        {
+            dadosOriginais.Add(item);
+            Add(item);
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+        }
+
+        public new void Clear()
+        {
+            dadosOriginais.Clear();
+            base.Clear();
+        }
+
+        /// <summary>Shows only the loaded items in which some property's text contains the text, ignoring case.</summary>
+        public void Search(string texto)
+        {
+            var propriedades = TypeDescriptor.GetProperties(typeof(T)).Cast<PropertyDescriptor>().ToList();
+            var encontrados = string.IsNullOrWhiteSpace(texto) ? dadosOriginais
+                : dadosOriginais.Where(i => i != null && propriedades.Any(p =>
+                    p.GetValue(i)?.ToString().IndexOf(texto.Trim(), System.StringComparison.OrdinalIgnoreCase) >= 0)).ToList();
+            base.ClearItems();
+            foreach (var item in encontrados)
+                Add(item);
+        }
+
+        public void Sort(string nomeDaPropriedade, ListSortDirection direcao)
+        {
+            var propriedade = TypeDescriptor.GetProperties(typeof(T)).Find(nomeDaPropriedade, true);
+            if (propriedade == null)
+                return;
+            SortDirection = direcao;
+            var ordenados = direcao == ListSortDirection.Ascending
+                ? this.OrderBy(i => propriedade.GetValue(i)).ToList()
+                : this.OrderByDescending(i => propriedade.GetValue(i)).ToList();
+            base.ClearItems();
+            foreach (var item in ordenados)
+                Add(item);
+        }
+    }
+}

@@ -1,0 +1,274 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using WebserviceClients;
+using Xunit;
+
+namespace PelvoVo.Tests
+{
+    /// <summary>
+    /// Stores a few contas a pagar and a receber (as the pagar and receber parts store them) and an
+    /// opening balance, dated from today: BB Movimento (account 1) starts with 10,000.00, received
+    /// 2,000.00 three days ago and paid 800.00 five days ago.
+    /// </summary>
+    internal static class Titulos
+    {
+        private static DateTime dia(int dias) => DateTime.Today.AddDays(dias);
+
+        private static JObject lancamento(int id, int debito, int credito, decimal valor) => JObject.FromObject(new
+        {
+            Id = id,
+            Valor = valor,
+            Partidas = new object[] { new { IdContaContabil = debito, ValorDebito = valor }, new { IdContaContabil = credito, ValorCredito = valor } }
+        });
+
+        public static void Grava()
+        {
+            ErpServer.Salva(JObject.FromObject(new { Id = 1, Tipo = "Titulo", IdEmpresa = 1, IdFornecedor = 3, NomeDoFornecedor = "Insumos Rurais Ltda", IdUnidadeDeNegocio = 1, NumeroDocumento = "NF 100", DataEmissao = dia(-20), DataVencimento = dia(3), DataFluxoDeCaixa = dia(3), Valor = 1500m, ValorPago = 0m, LancamentoContabil = lancamento(501, 12, 8, 1500m) }), "ContaAPagar");
+            ErpServer.Salva(JObject.FromObject(new { Id = 2, Tipo = "Titulo", IdEmpresa = 1, IdFornecedor = 3, NomeDoFornecedor = "Insumos Rurais Ltda", IdUnidadeDeNegocio = 3, NumeroDocumento = "NF 90", DataEmissao = dia(-25), DataVencimento = dia(-5), DataFluxoDeCaixa = dia(-5), Valor = 800m, ValorPago = 800m, DataDoUltimoPagamento = dia(-5), IdContaCorrente = 1, LancamentoContabil = lancamento(502, 13, 8, 800m) }), "ContaAPagar");
+            ErpServer.Salva(JObject.FromObject(new { Id = 3, Tipo = "Titulo", IdEmpresa = 1, IdFornecedor = 2, NomeDoFornecedor = "Agropecuária Horizonte", NumeroDocumento = "NF 77", DataEmissao = dia(-40), DataVencimento = dia(-2), DataFluxoDeCaixa = dia(-2), Valor = 300m, ValorPago = 0m, LancamentoContabil = lancamento(503, 12, 8, 300m) }), "ContaAPagar");
+            ErpServer.Salva(JObject.FromObject(new { Id = 1, Tipo = "Titulo", IdEmpresa = 1, IdCliente = 1, NomeDoCliente = "Cooperativa Grãos do Sul", IdUnidadeDeNegocio = 2, NumeroDocumento = "DUP 10", DataEmissao = dia(-10), DataVencimento = dia(10), DataFluxoDeCaixa = dia(10), Valor = 5000m, ValorRecebido = 0m, LancamentoContabil = lancamento(601, 6, 11, 5000m) }), "ContaAReceber");
+            ErpServer.Salva(JObject.FromObject(new { Id = 2, Tipo = "Titulo", IdEmpresa = 1, IdCliente = 2, NomeDoCliente = "Agropecuária Horizonte", IdUnidadeDeNegocio = 1, NumeroDocumento = "DUP 8", DataEmissao = dia(-30), DataVencimento = dia(-3), DataFluxoDeCaixa = dia(-3), Valor = 2000m, ValorRecebido = 2000m, DataDoUltimoRecebimento = dia(-3), IdContaCorrente = 1, LancamentoContabil = lancamento(602, 6, 11, 2000m) }), "ContaAReceber");
+            ErpServer.Salva(new DataTransfer.DTO.ImplantacaoDeSaldoEmContaCorrenteDTO { IdMovimentacao = 1, IdContaCorrente = 1, Data = dia(-60), Natureza = "ENTRADA", Valor = 10000m });
+        }
+    }
+
+    public class FluxoDeCaixaTests
+    {
+        /// <summary>Clicks the entry of the main window's "Fluxo de caixa" menu and returns the MDI child it opened.</summary>
+        private static Form AbreDoMenu(string texto)
+        {
+            var main = new MainWindow();
+            main.Show();
+            var item = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "Fluxo de caixa")
+                .DropDownItems.Cast<ToolStripItem>().First(i => i.Text == texto);
+            item.PerformClick();
+            Ui.Pump(300);
+            return main.MdiChildren.Single();
+        }
+
+        /// <summary>A toolbar button or menu item of the screen, by name.</summary>
+        internal static ToolStripItem Botao(Control tela, string nome) =>
+            todos(tela).OfType<ToolStrip>().SelectMany(t => itens(t.Items)).First(i => i.Name == nome);
+
+        private static System.Collections.Generic.IEnumerable<ToolStripItem> itens(ToolStripItemCollection colecao) =>
+            colecao.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem d ? itens(d.DropDownItems) : Enumerable.Empty<ToolStripItem>()));
+
+        private static System.Collections.Generic.IEnumerable<Control> todos(Control raiz) =>
+            raiz.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(todos(c)));
+
+        /// <summary>Clicks the button of a dialog, by name.</summary>
+        internal static void Clica(Control dialogo, string nome) => Ui.Find<Button>(dialogo, nome).PerformClick();
+
+        /// <summary>Clicks an item of a menu that the screen shows (raises the menu's ItemClicked, as a mouse click does).</summary>
+        internal static void ClicaNoMenu(ToolStrip menu, string nome) =>
+            typeof(ToolStrip).GetMethod("OnItemClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(menu.Items[nome]) });
+
+        /// <summary>The value in the column of the row whose first cell reads descricao.</summary>
+        private static object Celula(DataGridView grid, string descricao, int coluna) =>
+            grid.Rows.Cast<DataGridViewRow>().First(r => (r.Cells[0].Value?.ToString() ?? "").Trim() == descricao).Cells[coluna].Value;
+
+        [Fact]
+        public void FluxoDeCaixaLayout2ProjetaOsTitulosAbertosSobreOSaldo()
+        {
+            Ui.Run(() =>
+            {
+                Titulos.Grava();
+                var tela = AbreDoMenu("Fluxo de caixa layout II");
+                var grid = Ui.Find<DataGridView>(tela, "grid");
+                Assert.Equal(11200m, Celula(grid, "SALDO INICIAL", 1));
+            });
+        }
+
+        [Fact]
+        public void FiltroDoFluxoDeCaixaContaOsVencidosESalvaEEscolheFiltros()
+        {
+            Ui.Run(() =>
+            {
+                Titulos.Grava();
+                var tela = AbreDoMenu("Fluxo de caixa layout II");
+                var grid = Ui.Find<DataGridView>(tela, "grid");
+                Assert.Null(Celula(grid, "SAÍDAS", 1));
+
+                // Counts the overdue payables, saves the filter as "Vencidos" and confirms.
+                Ui.Answering(Botao(tela, "btFiltro").PerformClick, filtro =>
+                {
+                    Ui.Find<CheckBox>(filtro, "ckContasAPagarVencidas").Checked = true;
+                    Ui.Answering(() => Clica(filtro, "btSalvarFiltro"), salva =>
+                    {
+                        Ui.Find<TextBox>(salva, "tbNome").Text = "Vencidos";
+                        Clica(salva, "btSalvar");
+                    });
+                    Clica(filtro, "btOk");
+                });
+                Assert.Equal(300m, Celula(grid, "SAÍDAS", 1));
+                Assert.Equal("097 - Fluxo de caixa - Vencidos", tela.Text);
+
+                // Leaving the overdue out again, then picking the saved filter, brings them back.
+                Ui.Answering(Botao(tela, "btFiltro").PerformClick, filtro =>
+                {
+                    Ui.Find<CheckBox>(filtro, "ckContasAPagarVencidas").Checked = false;
+                    Ui.Answering(() => Clica(filtro, "btSelecionarFiltro"), seleciona =>
+                    {
+                        Ui.Pump();
+                        Ui.Find<DataGridView>(seleciona, "grid").Rows[0].Selected = true;
+                        Clica(seleciona, "btOk");
+                    });
+                    Assert.True(Ui.Find<CheckBox>(filtro, "ckContasAPagarVencidas").Checked);
+                    Clica(filtro, "btOk");
+                });
+                Assert.Equal(300m, Celula(grid, "SAÍDAS", 1));
+            });
+        }
+
+        [Fact]
+        public void FluxoDeCaixaMensalTemUmaColunaPorMes()
+        {
+            Ui.Run(() =>
+            {
+                Titulos.Grava();
+                var tela = AbreDoMenu("Fluxo de caixa layout II");
+                var grid = Ui.Find<DataGridView>(tela, "grid");
+                var intervalo = (ToolStripDropDownButton)Botao(tela, "btSelecionarIntervalo");
+                intervalo.DropDownItems["miMensal"].PerformClick();
+                Assert.Equal(13, grid.ColumnCount);
+                // This month's column holds the payable and the receivable due in the next days.
+                Assert.Equal(1500m, Celula(grid, "SAÍDAS", DateTime.Today.AddDays(3).Month == DateTime.Today.Month ? 1 : 2));
+            });
+        }
+
+        /// <summary>The names of the accounts listed by the cash generation screen, in order.</summary>
+        private static string[] Contas(DataGridView grid) =>
+            grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["NomeConta"].Value?.ToString()).ToArray();
+
+        private static DataGridViewRow Linha(DataGridView grid, string conta) =>
+            grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["NomeConta"].Value?.ToString() == conta);
+
+        [Fact]
+        public void GeracaoDeCaixaSomaOQueFoiRecebidoEPagoPorContaEUnidade()
+        {
+            Ui.Run(() =>
+            {
+                Titulos.Grava();
+                var tela = AbreDoMenu("Geração de caixa");
+                var grid = Ui.Find<DataGridView>(tela, "grid");
+                Assert.Equal(new[] { "Receita de vendas", "Juros pagos" }, Contas(grid));
+                Assert.Equal("Fazenda Boa Vista", grid.Columns["Valor00"].HeaderText);
+                Assert.Equal(-800m, Linha(grid, "Juros pagos").Cells["ValorTotal"].Value);
+
+                // Only Filial Serviços (company 2), which has no titles: the report empties on Ok.
+                Clica(tela, "btAdicionarFiltro");
+                var filtros = (ContextMenuStrip)tela.GetType().GetField("mnFiltros", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(tela);
+                Ui.Answering(() => ClicaNoMenu(filtros, "miEmpresas"),
+                    selecao => { ((IxsaVan.selecao.Views.SelecaoView)selecao).Marca(1); ((IxsaVan.selecao.Views.SelecaoView)selecao).Confirma(); });
+                Assert.Equal("Filial Serviços", Ui.Find<IxsaVan.components.FilterButton>(tela, "filtroDeEmpresas").Text.Text);
+                Clica(tela, "btAplicarFiltro");
+                Assert.Empty(Contas(grid));
+            });
+        }
+
+        [Fact]
+        public void GeracaoDeCaixaSegueAsPreferenciasEAbreORazaoDaContaAnalitica()
+        {
+            Ui.Run(() =>
+            {
+                Titulos.Grava();
+                var tela = AbreDoMenu("Geração de caixa");
+                var grid = Ui.Find<DataGridView>(tela, "grid");
+                Ui.Answering(Botao(tela, "btDefinirPreferencias").PerformClick, preferencias =>
+                {
+                    var ordem = Ui.Find<ComboBox>(preferencias, "cbOrdem");
+                    ordem.SelectedItem = "Alfabética";
+                    ordem.DataBindings[0].WriteValue(); // as the combo's validation does when the focus leaves it
+                    Clica(preferencias, "btOk");
+                });
+                Assert.Equal(new[] { "Juros pagos", "Receita de vendas" }, Contas(grid));
+
+                object valor = null;
+                var linhas = 0;
+                grid.CurrentCell = Linha(grid, "Juros pagos").Cells["NomeConta"];
+                Ui.Answering(Botao(tela, "btRazao").PerformClick, r =>
+                {
+                    Ui.Pump();
+                    var razao = Ui.Find<DataGridView>(r, "grid");
+                    linhas = razao.RowCount;
+                    valor = razao.Rows[0].Cells["Valor"].Value;
+                    r.Close();
+                });
+                Assert.Equal(1, linhas);
+                Assert.Equal(-800m, valor);
+            });
+        }
+
+        /// <summary>Opens the customer/supplier ledger and chooses Agropecuária Horizonte (first by name).</summary>
+        private static Form AbreRazaoDaAgropecuaria()
+        {
+            var tela = AbreDoMenu("Razão de cliente/fornecedor");
+            Ui.Answering(Ui.Find<IxsaVan.components.FilterButton>(tela, "lbClientesFornecedores").PerformTextClick,
+                selecao => { ((IxsaVan.selecao.Views.SelecaoView)selecao).Marca(0); ((IxsaVan.selecao.Views.SelecaoView)selecao).Confirma(); });
+            return tela;
+        }
+
+        private static object[] Coluna(DataGridView grid, string coluna) =>
+            grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[coluna].Value).ToArray();
+
+        [Fact]
+        public void RazaoDeClienteFornecedorLancaTitulosEBaixasComSaldo()
+        {
+            Ui.Run(() =>
+            {
+                Titulos.Grava();
+                var tela = AbreRazaoDaAgropecuaria();
+                var grid = Ui.Find<DataGridView>(tela, "grid");
+                Assert.Equal("Agropecuária Horizonte", Ui.Find<IxsaVan.components.FilterButton>(tela, "lbClientesFornecedores").Text.Text);
+                // Opening balance, payable NF 77 (credit), receivable DUP 8 (debit), its receipt (credit), totals.
+                Assert.Equal(new object[] { 0m, -300m, 1700m, -300m, -300m }, Coluna(grid, "ValorSaldo"));
+                Assert.Equal(2300m, grid.Rows[4].Cells["ValorCredito"].Value);
+
+                // The entry of DUP 8 shows its accounting entry.
+                string lancamento = null;
+                grid.CurrentCell = grid.Rows[2].Cells["Documento"];
+                Ui.Answering(Botao(tela, "btAlterarLancamento").PerformClick, l => { lancamento = l.Text; l.Close(); });
+                Assert.Equal("Lançamento contábil 602", lancamento);
+            });
+        }
+
+        [Fact]
+        public void RazaoDeClienteFornecedorAchaAsCorrespondenciasPeloDocumento()
+        {
+            Ui.Run(() =>
+            {
+                Titulos.Grava();
+                var tela = AbreRazaoDaAgropecuaria();
+                var grid = Ui.Find<DataGridView>(tela, "grid");
+                Botao(tela, "miProcurarCorrespondencias").PerformClick();
+                Assert.True(grid.Columns["NumeroDaCorrespondencia"].Visible);
+                Assert.Equal(new object[] { 0, 0, 1, 1, 0 }, Coluna(grid, "NumeroDaCorrespondencia"));
+
+                Botao(tela, "miMostrarNaoCorrespondidos").PerformClick();
+                Assert.Equal(new object[] { "NF 77" }, Coluna(grid, "Documento").Where(d => d != null).ToArray());
+            });
+        }
+
+        [Fact]
+        public void ExportacoesDoFluxoDeCaixaGravamPdfEExcel()
+        {
+            Ui.Run(() =>
+            {
+                Titulos.Grava();
+                var inicio = DateTime.UtcNow.AddSeconds(-1);
+                var tela = AbreDoMenu("Fluxo de caixa layout II");
+                Ui.Answering(Botao(tela, "mnExportarParaPdf").PerformClick, Ui.Close(DialogResult.OK), Ui.Close(DialogResult.OK));
+                var pdf = Ui.LastExport(".pdf");
+                Assert.True(pdf.LastWriteTimeUtc >= inicio && pdf.Length > 1000);
+
+                Ui.Answering(Botao(tela, "mnExportarParaExcel").PerformClick, Ui.Close(DialogResult.OK));
+                var planilha = new NPOI.XSSF.UserModel.XSSFWorkbook(Ui.LastExport(".xlsx").FullName).GetSheetAt(0);
+                Assert.Equal("SALDO INICIAL", planilha.GetRow(3).GetCell(0).StringCellValue.Trim());
+                Assert.Equal(11200d, planilha.GetRow(3).GetCell(1).NumericCellValue);
+            });
+        }
+    }
+}
