@@ -11,6 +11,8 @@ namespace DataTransfer.DTO
         public bool IsAnalitica { get; set; }
         public bool ExigeCentroDeCustos { get; set; }
         public bool ExigeUnidadeDeNegocios { get; set; }
+        public bool Ativa { get; set; } = true;
+        public string ClassificacaoDestino { get; set; }
         public override string ToString() => Classificacao + " " + Nome;
     }
 }

@@ -8,7 +8,7 @@ using DataTransfer.DTO;
 
 namespace IxsaVan.generico
 {
-    public interface IView
+    public partial interface IView
     {
         void showMessage(Exception exception);
         void showMessage(string message);

@@ -29,7 +29,7 @@ namespace IxsaVan.viewModel
         public void notify([CallerMemberName] string propertyName = null) =>
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 
-        public void OnPropertyChanged(string propertyName) => notify(propertyName);
+        public void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null) => notify(propertyName);
 
         public void OnPropertyChanged<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
 

@@ -26,7 +26,7 @@ namespace Facilities.Caches
                 cache.Atualiza();
         }
 
-        public class EmpresaCache : CacheBase
+        public partial class EmpresaCache : CacheBase
         {
             public static List<EmpresaDTO> Empresas => ErpServer.Lista<EmpresaDTO>();
             public static List<EmpresaDTO> EmpresasAtivas => Empresas.Where(e => e.Ativa).ToList();
