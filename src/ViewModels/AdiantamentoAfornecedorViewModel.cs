@@ -1,6 +1,5 @@
 using Facilities.Caches;
 using IxsaVan.contabil.ViewModels;
-using IxsaVan.selectable;
 using IxsaVan.viewModel;
 using PelvoVo.Interfaces;
 using Infra.TypeExtension;

@@ -9,7 +9,6 @@ using GRBase.generico;
 using GRBase.viewModel;
 
 using PelvoVo.Interfaces;
-using PelvoVo.Relatorios;
 
 using Infra.Type;
 using Infra.TypeExtension;

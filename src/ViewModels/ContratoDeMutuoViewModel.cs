@@ -1,12 +1,10 @@
 using DataTransfer.DTO;
 using Facilities.Caches;
 using Facilities.classes;
-using Facilities.Extensions;
 using GRBase.generico;
 using GRBase.viewModel;
 using Infra.Type;
 using Infra.TypeExtension;
-using PhysicalObjects;
 using PropertyChanged;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using DataTransfer.Constants;
 using DataTransfer.DTO;
 using Facilities.classes;
 using Facilities.Caches;

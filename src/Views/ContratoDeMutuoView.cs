@@ -1,8 +1,6 @@
-using DataTransfer.Constants;
 using DataTransfer.DTO;
 using IxsaVan.generico;
 using PelvoVo.ViewModels;
-using Infra.SessionFacility;
 using System;
 using System.Windows.Forms;
 

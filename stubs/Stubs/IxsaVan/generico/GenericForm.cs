@@ -67,6 +67,13 @@ namespace IxsaVan.generico
                 return selecao.ShowDialog(this) == DialogResult.OK ? selecao.ItensSelecionados.ConvertAll(i => i.Id) : null;
         }
 
+        /// <summary>Shows a column's auto-filter options; true when the user confirms them.</summary>
+        public bool SelecionaOpcoesDeAutoFiltro(SelectableList opcoes)
+        {
+            using (var selecao = new IxsaVan.selecao.FSelecionaOpcoes(opcoes))
+                return selecao.ShowDialog(this) == DialogResult.OK;
+        }
+
         public void Fecha(bool resultado)
         {
             DialogResult = resultado ? DialogResult.OK : DialogResult.Cancel;

@@ -29,6 +29,8 @@ namespace IxsaVan.viewModel
 
         public void notifyProperty<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
 
+        public void OnPropertyChanged<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
+
         protected static string nomeDe(Expression body)
         {
             if (body is UnaryExpression unary)

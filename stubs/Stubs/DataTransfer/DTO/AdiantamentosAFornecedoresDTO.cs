@@ -1,0 +1,16 @@
+// Stand-in for the ERP type of the same name: the members that PelvoVo uses.
+using System;
+using System.Collections.Generic;
+
+namespace DataTransfer.DTO
+{
+    public class AdiantamentosAFornecedoresDTO
+    {
+        public class Item
+        {
+        }
+        public class ContaContabil
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for the ERP type of the same name: the members that PelvoVo uses.
+using System;
+using System.Collections.Generic;
+
+namespace DataTransfer.DTO
+{
+    public class CentroDeCustoDTO
+    {
+        public int Id { get; set; }
+        public string Nome { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for the ERP type of the same name: the members that PelvoVo uses.
+using System;
+using System.Collections.Generic;
+
+namespace DataTransfer.DTO
+{
+    public class OrdensDeComprasDTO
+    {
+        public class OrdemDTO
+        {
+        }
+    }
+}

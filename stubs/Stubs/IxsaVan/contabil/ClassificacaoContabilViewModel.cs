@@ -1,0 +1,109 @@
+// Stand-in for the framework's accounting classification view model: the ledger account, cost
+// centre and business unit of an entry, chosen through the framework's selection dialogs and
+// kept in the entry's ClassificacaoContabilDTO.
+using System;
+using System.Linq;
+using DataTransfer.DTO;
+using IxsaVan.generico;
+using WebserviceClients;
+
+namespace IxsaVan.contabil.ViewModels
+{
+    public class ClassificacaoContabilViewModel : IxsaVan.viewModel.VmBase
+    {
+        private readonly IView view;
+        private readonly ClassificacaoContabilDTO classificacao;
+
+        public ClassificacaoContabilViewModel(IView view, bool isModoConsulta, ClassificacaoContabilDTO classificacao)
+        {
+            this.view = view;
+            IsModoConsulta = isModoConsulta;
+            this.classificacao = classificacao ?? new ClassificacaoContabilDTO();
+        }
+
+        public bool IsModoConsulta { get; }
+
+        public decimal Valor
+        {
+            get => classificacao.Valor;
+            set { classificacao.Valor = value; notify(nameof(Valor)); }
+        }
+
+        private ContaContabilDTO conta => classificacao.IdContaContabil == null ? null : ErpServer.Consulta<ContaContabilDTO>(classificacao.IdContaContabil.Value);
+
+        public string DescricaoDaContaContabil => conta == null ? null : conta.Classificacao + " - " + conta.Nome;
+
+        public string DescricaoDoCentroDeCustos => classificacao.IdCentroDeCustos == null ? null : ErpServer.Consulta<CentroDeCustoDTO>(classificacao.IdCentroDeCustos.Value)?.Nome;
+
+        public string DescricaoDaUnidadeDeNegocio => classificacao.IdUnidadeDeNegocio == null ? null : ErpServer.Consulta<UnidadeDeNegocioDTO>(classificacao.IdUnidadeDeNegocio.Value)?.Nome;
+
+        public bool IsCentroDeCustosVisivel => conta?.ExigeCentroDeCustos == true;
+
+        public bool IsUnidadeDeNegocioVisivel => conta?.ExigeUnidadeDeNegocios == true;
+
+        public void Notifica()
+        {
+            notify(nameof(Valor));
+            notify(nameof(DescricaoDaContaContabil));
+            notify(nameof(DescricaoDoCentroDeCustos));
+            notify(nameof(DescricaoDaUnidadeDeNegocio));
+            notify(nameof(IsCentroDeCustosVisivel));
+            notify(nameof(IsUnidadeDeNegocioVisivel));
+        }
+
+        public void SelecionaContaContabil()
+        {
+            if (IsModoConsulta) return;
+            using (var selecao = new IxsaVan.selecao.Views.SelecaoDeContaContabilView(true))
+            {
+                if (selecao.ShowDialog() != System.Windows.Forms.DialogResult.OK || selecao.ContaSelecionada == null) return;
+                classificacao.IdContaContabil = selecao.ContaSelecionada.Id;
+            }
+            if (!IsCentroDeCustosVisivel) classificacao.IdCentroDeCustos = null;
+            if (!IsUnidadeDeNegocioVisivel) classificacao.IdUnidadeDeNegocio = null;
+            Notifica();
+        }
+
+        public void SelecionaCentroDeCustos()
+        {
+            if (IsModoConsulta) return;
+            var itens = ErpServer.Lista<CentroDeCustoDTO>().Select(c => new Domain.selectable.SelectableItem(false, c.Id, c.Nome));
+            var item = view.SelecionaItem("Centro de custos", itens);
+            if (item == null) return;
+            classificacao.IdCentroDeCustos = item.Id;
+            Notifica();
+        }
+
+        public void SelecionaUnidadeDeNegocio()
+        {
+            if (IsModoConsulta) return;
+            var itens = ErpServer.Lista<UnidadeDeNegocioDTO>().Where(u => u.Ativa).Select(u => new Domain.selectable.SelectableItem(false, u.Id, u.Nome));
+            var item = view.SelecionaItem("Unidade de negócio", itens);
+            if (item == null) return;
+            classificacao.IdUnidadeDeNegocio = item.Id;
+            Notifica();
+        }
+
+        /// <summary>The whole value goes to the one classification line.</summary>
+        public void Distribui() => classificacao.RedistribuiValores(Valor);
+
+        public void Valida()
+        {
+            if (classificacao.IdContaContabil == null)
+                throw new Exception("Conta contábil não informada!");
+            if (IsCentroDeCustosVisivel && classificacao.IdCentroDeCustos == null)
+                throw new Exception("Centro de custos não informado!");
+            if (IsUnidadeDeNegocioVisivel && classificacao.IdUnidadeDeNegocio == null)
+                throw new Exception("Unidade de negócio não informada!");
+        }
+    }
+}
+
+namespace GRBase.contabil.ViewModels
+{
+    public class ClassificacaoContabilViewModel : IxsaVan.contabil.ViewModels.ClassificacaoContabilViewModel
+    {
+        public ClassificacaoContabilViewModel(IxsaVan.generico.IView view, bool isModoConsulta, DataTransfer.DTO.ClassificacaoContabilDTO classificacao)
+            : base(view, isModoConsulta, classificacao) { }
+    }
+}
