@@ -41,6 +41,7 @@ namespace PelvoVo
 
             // adiantamentos e financiamentos
             var adiantamentos = Menu("Adiantamentos e financiamentos");
+            Item(adiantamentos, "Adiantamentos a fornecedores", () => new AdiantamentosAFornecedoresView());
 
             // folha e cadastros
             var folha = Menu("Folha de pagamento");

@@ -1,3 +1,4 @@
+using Cache = Facilities.Caches.Cache;
 using Facilities.Caches;
 using IxsaVan.contabil.ViewModels;
 using IxsaVan.viewModel;
@@ -96,7 +97,7 @@ namespace PelvoVo.ViewModels
                 // changes, so switching to Outros starts it with the amount already typed.
                 this.ClassificacaoVM.Valor = adiantamento.Valor;
 
-                this.notifyProperty(() => lb.Tipo);
+                this.notifyProperty(() => Tipo);
             }
         }
         public int? IdItemDeEstoque
@@ -111,7 +112,7 @@ namespace PelvoVo.ViewModels
 
                 adiantamento.IdItemDeEstoque = value;
 
-                this.notifyProperty(() => lb.IdItemDeEstoque);
+                this.notifyProperty(() => IdItemDeEstoque);
             }
         }
         public string Data
@@ -130,7 +131,7 @@ namespace PelvoVo.ViewModels
                 adiantamento.IdAnoAgricola = Cache.AnoAgricolaCache.Consulta(adiantamento.Data)?.Id ?? 0;
                 this.notify(nameof(IdAnoAgricola));
 
-                this.notifyProperty(() => lb.Data);
+                this.notifyProperty(() => Data);
             }
         }
         public int IdAnoAgricola
@@ -145,7 +146,7 @@ namespace PelvoVo.ViewModels
 
                 adiantamento.IdAnoAgricola = value;
 
-                this.notifyProperty(() => lb.IdAnoAgricola);
+                this.notifyProperty(() => IdAnoAgricola);
             }
         }
         public string NumeroDocumento
@@ -160,7 +161,7 @@ namespace PelvoVo.ViewModels
 
                 adiantamento.NumeroDocumento = value;
 
-                this.notifyProperty(() => lb.NumeroDocumento);
+                this.notifyProperty(() => NumeroDocumento);
             }
         }
         public int? IdLocalDeArmazenagem
@@ -175,7 +176,7 @@ namespace PelvoVo.ViewModels
 
                 adiantamento.IdLocalArmazenagem = value;
 
-                this.notifyProperty(() => lb.IdLocalDeArmazenagem);
+                this.notifyProperty(() => IdLocalDeArmazenagem);
             }
         }
         public decimal PrecoUnitario
@@ -194,7 +195,7 @@ namespace PelvoVo.ViewModels
                 // Valor, so the Combustível branch there does not recompute the price again.
                 adiantamento.Valor = Math.Round(adiantamento.Quantidade * adiantamento.PrecoUnitario, 2);
 
-                this.notifyProperty(() => lb.PrecoUnitario);
+                this.notifyProperty(() => PrecoUnitario);
             }
         }
         public decimal Quantidade
@@ -212,7 +213,7 @@ namespace PelvoVo.ViewModels
                 // which valida then reports.
                 adiantamento.Valor = Math.Round(adiantamento.Quantidade * adiantamento.PrecoUnitario, 2);
 
-                this.notifyProperty(() => lb.Quantidade);
+                this.notifyProperty(() => Quantidade);
             }
         }
         public decimal Valor
@@ -246,7 +247,7 @@ namespace PelvoVo.ViewModels
                         break;
                 }
 
-                this.notifyProperty(() => lb.Valor);
+                this.notifyProperty(() => Valor);
             }
         }
         public string Historico
@@ -261,7 +262,7 @@ namespace PelvoVo.ViewModels
 
                 adiantamento.Historico = value;
 
-                this.notifyProperty(() => lb.Historico);
+                this.notifyProperty(() => Historico);
             }
         }
         public int? IdContaCorrente
@@ -276,7 +277,7 @@ namespace PelvoVo.ViewModels
 
                 adiantamento.IdContaCorrente = value;
 
-                this.notifyProperty(() => lb.IdContaCorrente);
+                this.notifyProperty(() => IdContaCorrente);
             }
         }
         public int? IdUnidadeDeNegocio
@@ -291,7 +292,7 @@ namespace PelvoVo.ViewModels
 
                 adiantamento.IdUnidadeDeNegocio = value;
 
-                notifyProperty(() => lb.IdUnidadeDeNegocio);
+                notifyProperty(() => IdUnidadeDeNegocio);
             }
         }
         public int? IdImovelRural
@@ -310,7 +311,7 @@ namespace PelvoVo.ViewModels
 
                 notify(nameof(DescricaoDoImovelRural));
                 
-                notifyProperty(() => lb.IdImovelRural);
+                notifyProperty(() => IdImovelRural);
             }
         }
         /// <summary>

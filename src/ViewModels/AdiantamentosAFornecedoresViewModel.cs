@@ -1,3 +1,4 @@
+using Cache = Facilities.Caches.Cache;
 using DataTransfer.DTO;
 using Domain.selectable;
 using Domain.service;

@@ -1,3 +1,4 @@
+using Cache = Facilities.Caches.Cache;
 using Facilities;
 using Facilities.Caches;
 using Facilities.classes;

@@ -1,3 +1,4 @@
+using Cache = Facilities.Caches.Cache;
 using DataTransfer.DTO;
 using Facilities.Caches.Cache;
 using Facilities.classes;
@@ -98,7 +99,7 @@ namespace PelvoVo.ViewModels
 
                 this.notify(nameof(this.IdAnoAgricola));
 
-                this.notify(nameof(lb.Data));
+                this.notify(nameof(Data));
             }
         }
 
@@ -117,7 +118,7 @@ namespace PelvoVo.ViewModels
 
                 this.baixa.IdAnoAgricola = value;
 
-                this.notify(nameof(lb.IdAnoAgricola));
+                this.notify(nameof(IdAnoAgricola));
             }
         }
 
@@ -138,7 +139,7 @@ namespace PelvoVo.ViewModels
 
                 this.baixa.ClassificacaoContabil.RedistribuiValores(this.baixa.Valor);
 
-                this.notify(nameof(lb.Valor));
+                this.notify(nameof(Valor));
             }
         }
 
@@ -157,7 +158,7 @@ namespace PelvoVo.ViewModels
 
                 this.baixa.Historico = value;
 
-                this.notify(nameof(lb.Historico));
+                this.notify(nameof(Historico));
             }
         }
 

@@ -25,7 +25,7 @@ namespace PelvoVo.ViewModels
 
 				categoria.IsAtiva = value;
 
-				OnPropertyChanged(lb.IsAtiva);
+				OnPropertyChanged(nameof(IsAtiva));
 			}
 		}
 
@@ -45,7 +45,7 @@ namespace PelvoVo.ViewModels
 
 				validaNome();
 
-				OnPropertyChanged(lb.Nome);
+				OnPropertyChanged(nameof(Nome));
 			}
 		}
         
@@ -99,19 +99,19 @@ namespace PelvoVo.ViewModels
 		private void validaNome()
 		{
 			// Errors are removed first because each branch below adds at most one message.
-			RemoveErrors(lb.Nome.StringValue());
+			RemoveErrors(nameof(Nome));
 
 			if (string.IsNullOrWhiteSpace(categoria.Nome))
 			{
-				AddError(lb.Nome.StringValue(), "Informação obrigatória");
-				RaiseErrorsChanged(lb.Nome.StringValue());
+				AddError(nameof(Nome), "Informação obrigatória");
+				RaiseErrorsChanged(nameof(Nome));
 				return;
 			}
 
 			if (!categoria.Nome.IsAsciiReceitaFederal())
 			{
-				AddError(lb.Nome.StringValue(), "Caracteres especiais não são permitidos");
-				RaiseErrorsChanged(lb.Nome.StringValue());
+				AddError(nameof(Nome), "Caracteres especiais não são permitidos");
+				RaiseErrorsChanged(nameof(Nome));
 				return;
 			}
 
@@ -122,8 +122,8 @@ namespace PelvoVo.ViewModels
 			// duplicate.
 			if ((categoriaExistente != null) && categoriaExistente.Id != categoria.Id)
 			{
-				AddError(lb.Nome.StringValue(), "Nome já utilizado");
-				RaiseErrorsChanged(lb.Nome.StringValue());
+				AddError(nameof(Nome), "Nome já utilizado");
+				RaiseErrorsChanged(nameof(Nome));
 			}
 		}
 		#endregion

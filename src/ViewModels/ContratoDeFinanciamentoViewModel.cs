@@ -1,5 +1,6 @@
 #region [ using ]
 
+using Cache = Facilities.Caches.Cache;
 using DataTransfer.DTO;
 using Facilities.Caches;
 using Facilities.classes;

@@ -1,3 +1,4 @@
+using Cache = Facilities.Caches.Cache;
 using DataTransfer.DTO;
 using Facilities.Caches;
 using Facilities.classes;
@@ -98,7 +99,7 @@ namespace PelvoVo.ViewModels
 
                 contrato.Ativo = value;
 
-                lb.Ativo.Notify();
+                notify(nameof(Ativo));
             }
         }
         
@@ -112,7 +113,7 @@ namespace PelvoVo.ViewModels
 
                 contrato.Data = value.FormatAndParse();
 
-                lb.Data.Notify();
+                notify(nameof(Data));
             }
         }
         
@@ -132,7 +133,7 @@ namespace PelvoVo.ViewModels
                     Nome = cedente.Nome,
                 };
 
-                lb.IdCedente.Notify();
+                notify(nameof(IdCedente));
             }
         }
         
@@ -158,7 +159,7 @@ namespace PelvoVo.ViewModels
                 // one, so the choice is reset.
                 IdContaCorrentePagamentos = 0;
 
-                lb.IdFavorecido.Notify();
+                notify(nameof(IdFavorecido));
             }
         }
         
@@ -179,7 +180,7 @@ namespace PelvoVo.ViewModels
                 // The description is derived from the account snapshot, so it must be notified by
                 // name after the snapshot changes.
                 notify("DescricaoDaContaContabilCedente");
-                lb.IdContaContabilCedente.Notify();
+                notify(nameof(IdContaContabilCedente));
             }
         }
         
@@ -199,7 +200,7 @@ namespace PelvoVo.ViewModels
                 };
                 notify("DescricaoDaContaContabilFavorecido");
 
-                lb.IdContaContabilFavorecido.Notify();
+                notify(nameof(IdContaContabilFavorecido));
             }
         }
 
@@ -235,7 +236,7 @@ namespace PelvoVo.ViewModels
 
                 notify("IsContaCorrentePagamentosVisible");
 
-                lb.PermitePagamentos.Notify();
+                notify(nameof(PermitePagamentos));
             }
         }
 
@@ -260,7 +261,7 @@ namespace PelvoVo.ViewModels
                 }
                 : null;
 
-                lb.IdContaCorrentePagamentos.Notify();
+                notify(nameof(IdContaCorrentePagamentos));
             }
         }
 
@@ -272,7 +273,7 @@ namespace PelvoVo.ViewModels
 
                 isModoConsulta = value;
 
-                lb.IsModoConsulta.Notify();
+                notify(nameof(IsModoConsulta));
             }
         }
         public bool IsContaCorrentePagamentosVisible => contrato.PermitePagamentos;

@@ -1,3 +1,4 @@
+using Cache = Facilities.Caches.Cache;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

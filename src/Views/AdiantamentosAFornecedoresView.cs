@@ -90,12 +90,13 @@ namespace PelvoVo.Views
         }
 
         /// <summary>
-        /// Shows the entries of one account in a modal dialog and disposes it when the dialog
+        /// Opens a new advance of the account in a modal dialog and disposes it when the dialog
         /// closes.
         /// </summary>
         public void ApresentaLancamentos(int idConta)
         {
-            AdiantamentosAFornecedorView view = new AdiantamentosAFornecedorView(idConta);
+            var conta = WebserviceClients.Services.Financeiro2.ConsultaContaDeAdiantamento(Login.SessionId, idConta);
+            AdiantamentoAFornecedorView view = new AdiantamentoAFornecedorView(new DataTransfer.DTO.AdiantamentoAFornecedorDTO { IdContaDeAdiantamento = idConta }, conta, false);
             view.ShowDialog();
             view.Dispose();
         }
@@ -696,7 +697,7 @@ namespace PelvoVo.Views
             // 
             // imageList
             // 
-            this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
+            this.imageList.Images.Add(new System.Drawing.Bitmap(16, 16)); // blank placeholder: the image stream came without its data
             this.imageList.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList.Images.SetKeyName(0, "filter.png");
             // 

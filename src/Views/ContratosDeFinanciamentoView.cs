@@ -2345,7 +2345,7 @@ namespace PelvoVo.Views
             // 
             // images
             // 
-            this.images.ImageStream = ((ImageListStreamer)(resources.GetObject("images.ImageStream")));
+            this.images.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16) }); // blank placeholders: the image stream came without its data
             this.images.TransparentColor = Color.Transparent;
             this.images.Images.SetKeyName(0, "baseline_play_arrow_black_18dp.png");
             this.images.Images.SetKeyName(1, "expanded.png");

@@ -11,6 +11,7 @@ namespace DataTransfer.DTO
         public bool IsAnalitica { get; set; }
         public bool ExigeCentroDeCustos { get; set; }
         public bool ExigeUnidadeDeNegocios { get; set; }
+        public int? IdContaIRPF { get; set; }
         public override string ToString() => Classificacao + " " + Nome;
     }
 }

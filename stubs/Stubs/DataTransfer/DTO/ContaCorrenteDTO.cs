@@ -10,6 +10,7 @@ namespace DataTransfer.DTO
         public int IdEmpresa { get; set; }
         public string NomeDaEmpresa { get; set; }
         public string Nome { get; set; }
+        public string Descricao => Nome + " (" + NomeDaEmpresa + ")";
         public string Situacao { get; set; }
         public bool IsAtiva => Situacao == "ATIVA";
         public string TipoDeConta { get; set; }

@@ -23,6 +23,16 @@ namespace Facilities.Caches
         public static List<ContaCorrenteDTO> ContasCorrentesPermitidas =>
             ContasCorrentes.Where(c => c.IdsUsuariosAutorizados == null || c.IdsUsuariosAutorizados.Count == 0 || c.IdsUsuariosAutorizados.Contains(Login.IdUsuario)).ToList();
 
+        private static List<ContaDeAdiantamentoDTO> contasDeAdiantamento;
+
+        public static List<ContaDeAdiantamentoDTO> ContasDeAdiantamento
+        {
+            get => contasDeAdiantamento ?? (contasDeAdiantamento = ErpServer.Lista<ContaDeAdiantamentoDTO>());
+            set => contasDeAdiantamento = value;
+        }
+
+        public static ImoveisRuraisDTO ImoveisRurais => new ImoveisRuraisDTO { Itens = ErpServer.Lista<ImoveisRuraisDTO.Item>("ImovelRural") };
+
         public static List<Usuario> Usuarios => ErpServer.Lista<Usuario>();
 
         public static List<Banco> Bancos => ErpServer.Lista<Banco>();

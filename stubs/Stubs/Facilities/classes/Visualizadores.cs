@@ -24,7 +24,7 @@ namespace Facilities.classes
         public static void View(string caminho) => Visualizador.Abre(caminho);
     }
 
-    internal static class Visualizador
+    public static class Visualizador
     {
         public static void Abre(string caminho)
         {

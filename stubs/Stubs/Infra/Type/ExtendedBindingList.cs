@@ -37,6 +37,34 @@ namespace Infra.Type
         /// Shows only the loaded items in which some property's text contains the text searched
         /// for, ignoring case; an empty text shows them all.
         /// </summary>
+        /// <summary>The index of the last row (the totals row of the screens that have one).</summary>
+        public int LastIndex => Count - 1;
+
+        /// <summary>Inserts an item at the position given, in the shown and in the original lists.</summary>
+        public void InsertNewItem(int indice, T item)
+        {
+            var original = indice < Count ? dadosOriginais.IndexOf(this[indice]) : -1;
+            dadosOriginais.Insert(original < 0 ? dadosOriginais.Count : original, item);
+            Insert(indice, item);
+        }
+
+        /// <summary>Searches all rows but the last fixas ones (totals rows), which stay at the end.</summary>
+        public void Search(string texto, int fixas)
+        {
+            var fim = dadosOriginais.Skip(System.Math.Max(0, dadosOriginais.Count - fixas)).ToList();
+            var corpo = dadosOriginais.Take(dadosOriginais.Count - fim.Count).ToList();
+            dadosOriginais = corpo;
+            Search(texto);
+            dadosOriginais = corpo.Concat(fim).ToList();
+            var avisar = RaiseListChangedEvents;
+            RaiseListChangedEvents = false;
+            foreach (var item in fim)
+                Add(item);
+            RaiseListChangedEvents = avisar;
+            if (avisar)
+                ResetBindings();
+        }
+
         public void Search(string texto)
         {
             var propriedades = TypeDescriptor.GetProperties(typeof(T)).Cast<PropertyDescriptor>().ToList();

@@ -45,7 +45,7 @@ namespace IxsaVan.generico
 
         /// <summary>Writes the grid as a PDF and shows it.</summary>
         public void exportToPdf(DataGridView grid, string titulo, string filtros, string rodape, bool paisagem = true) =>
-            PdfViewer.View(FileWriter.Write(new GridPdfBuilder().Build(grid, titulo, filtros, rodape, paisagem)));
+            Facilities.classes.PdfViewer.View(FileWriter.Write(new GridPdfBuilder().Build(grid, titulo, filtros, rodape, paisagem)));
 
         /// <summary>The chosen item, or null when the dialog is cancelled.</summary>
         public SelectableItem SelecionaItem(string titulo, IEnumerable<SelectableItem> itens) =>

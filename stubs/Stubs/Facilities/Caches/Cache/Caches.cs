@@ -27,12 +27,17 @@ namespace Facilities.Caches.Cache
     {
         public static List<ContaContabilDTO> Contas => ErpServer.Lista<ContaContabilDTO>();
         public static ContaContabilDTO ConsultaContaPorId(int? id) => id == null ? null : ErpServer.Consulta<ContaContabilDTO>(id.Value);
+
+        /// <summary>The ledger account whose id is the value of the system parameter of that name.</summary>
+        public static ContaContabilDTO ConsultaContaParametrizada(string nomeDoParametro) =>
+            ConsultaContaPorId(ParametroDeSistemaCache.ValorDeParametroAsInt(nomeDoParametro) is int id && id > 0 ? id : (int?)null);
     }
 
     public static class UnidadeDeNegocioCache
     {
         public static List<UnidadeDeNegocioDTO> Unidades => ErpServer.Lista<UnidadeDeNegocioDTO>();
         public static List<UnidadeDeNegocioDTO> UnidadesMaes => Unidades.Where(u => u.IdUnidadeMae == null).ToList();
+        public static List<UnidadeDeNegocioDTO> UnidadesMaesAtivas => UnidadesMaes.Where(u => u.Ativa).ToList();
         public static UnidadeDeNegocioDTO Consulta(int? id) => id == null ? null : ErpServer.Consulta<UnidadeDeNegocioDTO>(id.Value);
     }
 
@@ -44,6 +49,8 @@ namespace Facilities.Caches.Cache
 
         public static bool ValorDeParametroAsBool(string nome) =>
             string.Equals(ValorDeParametro(nome), "true", StringComparison.OrdinalIgnoreCase) || ValorDeParametro(nome) == "S";
+
+        public static bool IsVerticalAgricola => ValorDeParametroAsBool("VERTICAL_AGRICOLA");
 
         public static int ValorDeParametroAsInt(string nome) =>
             int.TryParse(ValorDeParametro(nome), out var valor) ? valor : 0;

@@ -1,0 +1,34 @@
+// Stand-in for the ERP caches used by the advances and financing screens, read from ErpServer.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DataTransfer.DTO;
+using WebserviceClients;
+
+namespace Facilities.Caches.Cache
+{
+    public static class AnoAgricolaCache
+    {
+        public static List<AnoAgricolaDTO> AnosAgricolas => ErpServer.Lista<AnoAgricolaDTO>().OrderByDescending(a => a.AnoInicial).ToList();
+        public static AnoAgricolaDTO Consulta(int id) => ErpServer.Consulta<AnoAgricolaDTO>(id);
+
+        /// <summary>The agricultural year that contains the date.</summary>
+        public static AnoAgricolaDTO Consulta(DateTime data) => AnosAgricolas.FirstOrDefault(a => a.DataInicial <= data.Date && data.Date <= a.DataFinal);
+    }
+
+    public static class ItemDeEstoqueCache
+    {
+        public static List<ItemDeEstoqueDTO> Combustiveis => ErpServer.Lista<ItemDeEstoqueDTO>().Where(i => i.IsCombustivel).OrderBy(i => i.Nome).ToList();
+        public static ItemDeEstoqueDTO Consulta(int? id) => id == null ? null : ErpServer.Consulta<ItemDeEstoqueDTO>(id.Value);
+    }
+
+    public static class LocalDeArmazenagemCache
+    {
+        public static List<LocalDeArmazenagemDTO> LocaisPermitidos => ErpServer.Lista<LocalDeArmazenagemDTO>();
+    }
+
+    public static class ContaIRPFCache
+    {
+        public static ContaIRPFDTO ConsultaContaPorId(int? id) => id == null ? null : ErpServer.Consulta<ContaIRPFDTO>(id.Value);
+    }
+}
