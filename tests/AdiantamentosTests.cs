@@ -34,5 +34,53 @@ namespace PelvoVo.Tests
                 Assert.Equal(6000m, (decimal)grid.Rows[2].Cells["Saldo"].Value);
             });
         }
+
+        private static void Clica(Form tela, string botao) =>
+            tela.Controls.Find("toolBar", true).OfType<ToolStrip>().First().Items[botao].PerformClick();
+
+        [Fact]
+        public void NovaContaDeAdiantamentoIsSavedAndListed()
+        {
+            Ui.Run(() =>
+            {
+                var tela = AbreDoMenu("Adiantamentos a fornecedores");
+                Ui.Answering(() => Clica(tela, "btCriarConta"), f =>
+                {
+                    Ui.Find<ComboBox>(f, "cbEmpresa").SelectedValue = 1;
+                    Ui.Find<ComboBox>(f, "cbFornecedor").SelectedValue = 2;
+                    f.BeginInvoke((Action)(() => Ui.Find<Button>(f, "btSalvar").PerformClick()));
+                });
+                Assert.Equal(4, Ui.Find<DataGridView>(tela, "grid").RowCount);
+                var conta = ErpServer.Lista<ContaDeAdiantamentoDTO>().Last();
+                Assert.Equal(new[] { 1, 2, 7 }, new[] { conta.IdEmpresa, conta.IdTitular.Value, conta.IdContaContabil });
+            });
+        }
+
+        [Fact]
+        public void LancamentosOfAnAccountIncludesANewAdvance()
+        {
+            Ui.Run(() =>
+            {
+                var tela = AbreDoMenu("Adiantamentos a fornecedores");
+                var grid = Ui.Find<DataGridView>(tela, "grid");
+                grid.CurrentCell = grid.Rows[0].Cells["NomeDoFornecedor"];
+                var dialogos = Ui.Answering(() => Clica(tela, "btLancamentos"), f =>
+                {
+                    Ui.Find<ComboBox>(f, "cbTipo").SelectedItem = "Dinheiro";
+                    Ui.Find<IxsaVan.components.DateTextBox>(f, "tbData").TextBox.Text = "01/11/2026";
+                    Ui.Find<ComboBox>(f, "cbContaCorrente").SelectedValue = 1;
+                    Ui.Find<TextBox>(f, "tbValor").Text = "1000";
+                    Ui.Find<Button>(f, "btGerarHistorico").PerformClick();
+                    f.BeginInvoke((Action)(() => Ui.Find<Button>(f, "btSalvar").PerformClick()));
+                });
+                Assert.True(dialogos.Count == 1, string.Join(" | ", dialogos));
+                var novo = ErpServer.Lista<AdiantamentoAFornecedorDTO>().Last();
+                Assert.Equal(3, novo.Id);
+                Assert.Equal(1, novo.IdContaDeAdiantamento);
+                Assert.Equal(1000m, novo.Valor);
+                Assert.Equal(2, novo.IdAnoAgricola);
+                Assert.Equal("ADIANTAMENTO A Insumos Rurais Ltda", novo.Historico);
+            });
+        }
     }
 }
