@@ -42,6 +42,7 @@ namespace PelvoVo
             // adiantamentos e financiamentos
             var adiantamentos = Menu("Adiantamentos e financiamentos");
             Item(adiantamentos, "Adiantamentos a fornecedores", () => new AdiantamentosAFornecedoresView());
+            Item(adiantamentos, "Contratos de mútuo", () => new ContratosDeMutuoView());
 
             // folha e cadastros
             var folha = Menu("Folha de pagamento");

@@ -82,5 +82,31 @@ namespace PelvoVo.Tests
                 Assert.Equal("ADIANTAMENTO A Insumos Rurais Ltda", novo.Historico);
             });
         }
+
+        [Fact]
+        public void ContratoDeMutuoIsEditedAndConsultedReadOnly()
+        {
+            Ui.Run(() =>
+            {
+                var tela = AbreDoMenu("Contratos de mútuo");
+                var grid = Ui.Find<DataGridView>(tela, "grid");
+                Assert.Equal("Matriz Agro", grid.Rows[0].Cells["NomeDoCedente"].Value);
+                Ui.Answering(() => Clica(tela, "btAlterar"), f =>
+                {
+                    Ui.Find<CheckBox>(f, "ckAtivo").Checked = false;
+                    f.BeginInvoke((Action)(() => Ui.Find<Button>(f, "btSalvar").PerformClick()));
+                });
+                Assert.False(ErpServer.Consulta<ContratoDeMutuoDTO>(1).Ativo);
+                Assert.Equal("Inativo", grid.Rows[0].Cells["Situacao"].Value);
+
+                var somenteLeitura = false;
+                Ui.Answering(() => Clica(tela, "btConsultar"), f =>
+                {
+                    somenteLeitura = !Ui.Find<Button>(f, "btSalvar").Enabled;
+                    f.Close();
+                });
+                Assert.True(somenteLeitura);
+            });
+        }
     }
 }

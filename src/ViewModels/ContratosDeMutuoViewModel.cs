@@ -244,9 +244,8 @@ namespace PelvoVo.ViewModels
             {
                 var contrato = Contratos[indice].Contrato;
 
-                // Opens the editor on the listed instance itself, not on a clone, with the same
-                // flag as editing.
-                view.EditaContrato(contrato, false);
+                // Opens the editor on the listed instance itself, not on a clone, in consulta mode.
+                view.EditaContrato(contrato, true);
             }
             catch(ArgumentOutOfRangeException)
             {

@@ -2,7 +2,16 @@
 // written once under IxsaVan and takes the GRBase name here.
 namespace GRBase.generico
 {
-    public interface IView : IxsaVan.generico.IView { }
+    public interface IView : IxsaVan.generico.IView
+    {
+        /// <summary>The rights (funções) that the screens check by name.</summary>
+        public enum Funcao
+        {
+            ContratosDeMutuoInclusao = 1301,
+            ContratosDeMutuoAlteracao = 1302,
+            ContratosDeMutuoExclusao = 1303,
+        }
+    }
 
     public class GenericFormModal : IxsaVan.generico.GenericFormModal { }
 

@@ -31,6 +31,8 @@ namespace Facilities.Caches
             set => contasDeAdiantamento = value;
         }
 
+        public static List<ContratoDeMutuoDTO> ContratosDeMutuo { get; set; }
+
         public static ImoveisRuraisDTO ImoveisRurais => new ImoveisRuraisDTO { Itens = ErpServer.Lista<ImoveisRuraisDTO.Item>("ImovelRural") };
 
         public static List<Usuario> Usuarios => ErpServer.Lista<Usuario>();

@@ -81,6 +81,8 @@ namespace Infra.Type
                 ResetBindings();
         }
 
+        public void Add(IEnumerable<T> itens) => AddRange(itens);
+
         public void AddRange(IEnumerable<T> itens)
         {
             RaiseListChangedEvents = false;

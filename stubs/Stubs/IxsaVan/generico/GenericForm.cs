@@ -74,6 +74,25 @@ namespace IxsaVan.generico
                 return selecao.ShowDialog(this) == DialogResult.OK;
         }
 
+        /// <summary>The chosen ledger account, or null when the dialog is cancelled.</summary>
+        public DataTransfer.DTO.ContaContabilDTO SelecionaContaContabil(bool apenasAnaliticas)
+        {
+            using (var selecao = new IxsaVan.selecao.Views.SelecaoDeContaContabilView(apenasAnaliticas))
+                return selecao.ShowDialog(this) == DialogResult.OK ? selecao.ContaSelecionada : null;
+        }
+
+        /// <summary>Makes the inputs under the control read-only; buttons other than cancel/close are disabled.</summary>
+        public void AplicaModoConsulta(Control raiz)
+        {
+            foreach (Control controle in raiz.Controls)
+            {
+                if (controle is TextBoxBase texto) texto.ReadOnly = true;
+                else if (controle is ComboBox || controle is CheckBox || controle is DateTimePicker) controle.Enabled = false;
+                else if (controle is Button botao && botao != CancelButton) botao.Enabled = false;
+                AplicaModoConsulta(controle);
+            }
+        }
+
         public void Fecha(bool resultado)
         {
             DialogResult = resultado ? DialogResult.OK : DialogResult.Cancel;

@@ -19,5 +19,6 @@ namespace IxsaVan.generico
         SelectableItem SelecionaItem(string titulo, string subtitulo, IEnumerable<SelectableItem> itens, bool permiteNulo, bool mostraCodigo);
         List<int> SelecionaMultiplosItens(string titulo, IEnumerable<SelectableItem> itens, List<int> selecionados, bool exigeSelecao);
         bool SelecionaOpcoesDeAutoFiltro(SelectableList opcoes);
+        DataTransfer.DTO.ContaContabilDTO SelecionaContaContabil(bool apenasAnaliticas);
     }
 }
