@@ -1,6 +1,6 @@
 using Cache = Facilities.Caches.Cache;
 using DataTransfer.DTO;
-using Facilities.Caches.Cache;
+using static Facilities.Caches.Cache;
 using Facilities.classes;
 using GRBase.contabil.ViewModels;
 using GRBase.viewModel;

@@ -1,7 +1,7 @@
-// Stand-in for the client's Excel viewer: writes a grid as a real .xlsx and shows it. It lives in
-// ExcelUtility, the namespace that the module's code names it by.
+// Stand-in for the client's Excel viewers (namespace ExcelUtility, where the callers find them):
+// a Windows Forms grid or a WPF DataGrid written as a real .xlsx (with the filters' descriptions
+// under the title) and shown.
 using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Forms;
 using Facilities.classes;
 
@@ -12,11 +12,18 @@ namespace ExcelUtility
         public static void View(DataGridView grid, string nomeDoAplicativo, string titulo) =>
             View(FileWriter.Write(new GridExcelWriter().Build(grid, titulo), null, null, ".xlsx"));
 
-        /// <summary>The same, with the filters described after the title.</summary>
         public static void View(DataGridView grid, string nomeDoAplicativo, string titulo, Dictionary<string, string> filtros) =>
-            View(grid, nomeDoAplicativo, filtros == null || filtros.Count == 0 ? titulo
-                : titulo + " (" + string.Join("; ", filtros.Select(f => f.Key + f.Value)) + ")");
+            View(FileWriter.Write(new GridExcelWriter().Build(grid, titulo + "  " + PdfUtility.PdfBuilder.Descricao(filtros)), null, null, ".xlsx"));
+
+        public static void View(DataGridView grid, string nomeDoAplicativo, string titulo, List<string> filtros) =>
+            View(FileWriter.Write(new GridExcelWriter().Build(grid, titulo + "  " + string.Join("   ", filtros)), null, null, ".xlsx"));
 
         public static void View(string caminho) => Visualizador.Abre(caminho);
+    }
+
+    public static class WpfXlsViewer
+    {
+        public static void View(System.Windows.Controls.DataGrid grid, string nomeDoAplicativo, string titulo) =>
+            XlsViewer.View(FileWriter.Write(new WpfGridExcelWriter().Build(grid, titulo), null, null, ".xlsx"));
     }
 }

@@ -37,32 +37,12 @@ namespace Infra.Type
         /// Shows only the loaded items in which some property's text contains the text searched
         /// for, ignoring case; an empty text shows them all.
         /// </summary>
-        /// <summary>The index of the last row (the totals row of the screens that have one).</summary>
-        public int LastIndex => Count - 1;
-
         /// <summary>Inserts an item at the position given, in the shown and in the original lists.</summary>
         public void InsertNewItem(int indice, T item)
         {
             var original = indice < Count ? dadosOriginais.IndexOf(this[indice]) : -1;
             dadosOriginais.Insert(original < 0 ? dadosOriginais.Count : original, item);
             Insert(indice, item);
-        }
-
-        /// <summary>Searches all rows but the last fixas ones (totals rows), which stay at the end.</summary>
-        public void Search(string texto, int fixas)
-        {
-            var fim = dadosOriginais.Skip(System.Math.Max(0, dadosOriginais.Count - fixas)).ToList();
-            var corpo = dadosOriginais.Take(dadosOriginais.Count - fim.Count).ToList();
-            dadosOriginais = corpo;
-            Search(texto);
-            dadosOriginais = corpo.Concat(fim).ToList();
-            var avisar = RaiseListChangedEvents;
-            RaiseListChangedEvents = false;
-            foreach (var item in fim)
-                Add(item);
-            RaiseListChangedEvents = avisar;
-            if (avisar)
-                ResetBindings();
         }
 
         public void Search(string texto)
@@ -82,6 +62,12 @@ namespace Infra.Type
         }
 
         public void Add(IEnumerable<T> itens) => AddRange(itens);
+        /// <summary>As Search, but a text shorter than tamanhoMinimo shows all the items.</summary>
+        public void Search(string texto, int tamanhoMinimo) =>
+            Search((texto ?? string.Empty).Trim().Length < tamanhoMinimo ? string.Empty : texto);
+
+        /// <summary>The index of the last item (-1 when empty).</summary>
+        public int LastIndex => Count - 1;
 
         public void AddRange(IEnumerable<T> itens)
         {
@@ -135,6 +121,23 @@ namespace Infra.Type
                 Add(item);
             RaiseListChangedEvents = true;
             ResetBindings();
+        }
+    }
+
+    /// <summary>Checks the indexes of the rows chosen on a grid.</summary>
+    public static class ValidadorDeIndices
+    {
+        /// <summary>
+        /// No index, or one outside 0..ultimoIndice, throws ArgumentOutOfRangeException (callers
+        /// take it as "nothing chosen"); with apenasUm, more than one index is refused.
+        /// </summary>
+        public static void Valida(IEnumerable<int> indices, int ultimoIndice = int.MaxValue, bool apenasUm = false)
+        {
+            var lista = indices?.ToList() ?? new List<int>();
+            if (!lista.Any() || lista.Any(i => i < 0 || i > ultimoIndice))
+                throw new System.ArgumentOutOfRangeException(nameof(indices), "Nenhum registro selecionado!");
+            if (apenasUm && lista.Count > 1)
+                throw new System.Exception("Selecione apenas um registro!");
         }
     }
 }

@@ -20,5 +20,13 @@ namespace IxsaVan.generico
         List<int> SelecionaMultiplosItens(string titulo, IEnumerable<SelectableItem> itens, List<int> selecionados, bool exigeSelecao);
         bool SelecionaOpcoesDeAutoFiltro(SelectableList opcoes);
         DataTransfer.DTO.ContaContabilDTO SelecionaContaContabil(bool apenasAnaliticas);
+        bool EditaPeriodo(DataTransfer.DTO.BasicPeriodoDTO periodo);
+        bool EditaPeriodo(DataTransfer.DTO.BasicPeriodoDTO periodo, int maximoDeDias);
+        List<DataTransfer.DTO.EmpresaDTO> SelecionaEmpresas(List<DataTransfer.DTO.EmpresaDTO> empresas, List<int> idsSelecionados);
+        List<int> SelecionaClientesFornecedores(List<DataTransfer.DTO.ClienteFornecedorDTO> clientesFornecedores, List<int> idsSelecionados);
+        List<int> SelecionaContasContabeis(List<DataTransfer.DTO.ContaContabilDTO> contas, List<int> idsSelecionados);
+        bool ApresentaLancamentoContabil(DataTransfer.DTO.LancamentoContabilDTO lancamento);
+        void ApresentaHistoricoDeTransacoes(string tabela, int id, string caption);
+        void AtribuiPermissoes();
     }
 }
