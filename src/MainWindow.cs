@@ -54,6 +54,7 @@ namespace PelvoVo
             // adiantamentos e financiamentos
             var adiantamentos = Menu("Adiantamentos e financiamentos");
             Item(adiantamentos, "Adiantamentos a fornecedores", () => new AdiantamentosAFornecedoresView());
+            Item(adiantamentos, "Adiantamentos de clientes", () => new AdiantamentosDeClientesView());
             Item(adiantamentos, "Contratos de mútuo", () => new ContratosDeMutuoView());
 
             // folha e cadastros

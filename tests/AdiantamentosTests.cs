@@ -108,5 +108,35 @@ namespace PelvoVo.Tests
                 Assert.True(somenteLeitura);
             });
         }
+
+        [Fact]
+        public void AdiantamentosDeClientesOpensTheCustomerEntriesAndTransfersToAnotherCustomer()
+        {
+            Ui.Run(() =>
+            {
+                var tela = AbreDoMenu("Adiantamentos de clientes");
+                var saldos = Ui.Find<DataGridView>(tela, "grid");
+                Assert.Equal(2, saldos.RowCount);
+                Assert.Equal(5000m, (decimal)saldos.Rows[0].Cells["ValorSaldo"].Value);
+                saldos.CurrentCell = saldos.Rows[0].Cells["NomeDoCliente"];
+                Clica(tela, "btLancamentos");
+                Ui.Pump();
+                var lancamentos = tela.MdiParent.MdiChildren.OfType<AdiantamentosDeClienteView>().Single();
+                var grid = Ui.Find<DataGridView>(lancamentos, "grid");
+                Assert.Equal(4, grid.RowCount);
+                Assert.Equal(-5000m, (decimal)grid.Rows[3].Cells["ValorSaldo"].Value);
+
+                var item = (ToolStripDropDownItem)lancamentos.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripItem>()).First(i => i.Name == "btTransferir");
+                Ui.Answering(() => item.DropDownItems["miTransferirAdiantamentoParaOutroCliente"].PerformClick(),
+                    f => { Ui.Find<TextBox>(f, "tbValor").Text = "01/12/2026"; f.DialogResult = DialogResult.OK; },
+                    f => { Ui.Find<TextBox>(f, "tbValor").Text = "2000"; f.DialogResult = DialogResult.OK; },
+                    f => { var selecao = (IxsaVan.selecao.Views.SelecaoView)f; selecao.Localiza("Horizonte"); selecao.Marca(0); selecao.Confirma(); },
+                    Ui.Close(DialogResult.Yes));
+                var destino = ErpServer.Lista<AdiantamentosDeClienteDTO.Item>("AdiantamentoDeCliente").Last();
+                Assert.Equal(new[] { 2, 1 }, new[] { destino.IdCliente, destino.IdEmpresa });
+                Assert.Equal(2000m, destino.ValorCredito);
+                Assert.Equal(-3000m, (decimal)grid.Rows[grid.RowCount - 1].Cells["ValorSaldo"].Value);
+            });
+        }
     }
 }

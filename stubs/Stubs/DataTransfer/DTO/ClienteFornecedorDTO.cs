@@ -10,6 +10,7 @@ namespace DataTransfer.DTO
         public string Cnpj { get; set; }
         public string Cpf { get; set; }
         public string CpfCnpj => Cnpj ?? Cpf;
+        public string CpfCnpjFormatado => Infra.TypeExtension.Extensions.FormataCnpjCpf(CpfCnpj);
         public bool IsCliente { get; set; }
         public bool IsFornecedor { get; set; }
         public bool IsFuncionario { get; set; }

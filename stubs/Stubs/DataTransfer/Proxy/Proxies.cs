@@ -15,6 +15,9 @@ namespace DataTransfer.Proxy
     public class ContratoDeVendaDeGraosProxy
     {
         public int Id { get; set; }
+        public int IdContrato { get => Id; set => Id = value; }
+        public int IdEmpresa { get; set; }
+        public int IdCliente { get; set; }
         public string Numero { get; set; }
         public string NomeDoCliente { get; set; }
         public DateTime? Data { get; set; }

@@ -196,6 +196,53 @@ namespace IxsaVan.generico
             }
         }
 
+        /// <summary>A date typed by the user within the limits, or null when cancelled.</summary>
+        public DateTime? EditaData(DateTime data, DateTime dataMinima, DateTime dataMaxima)
+        {
+            var texto = Pergunta("Data", data.ToString("dd/MM/yyyy"));
+            if (texto == null) return null;
+            if (!DateTime.TryParseExact(texto, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out var valor) || valor < dataMinima || valor > dataMaxima)
+                throw new Exception($"Data inválida! Permitido: {dataMinima:dd/MM/yyyy} a {dataMaxima:dd/MM/yyyy}");
+            return valor;
+        }
+
+        /// <summary>A number typed by the user within the limits, or null when cancelled.</summary>
+        public decimal? EditaNumeroDecimal(string titulo, decimal valor, decimal minimo, decimal maximo)
+        {
+            var texto = Pergunta(titulo, valor.ToString("#,##0.00"));
+            if (texto == null) return null;
+            if (!decimal.TryParse(texto, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture, out var numero) || numero < minimo || numero > maximo)
+                throw new Exception($"Valor inválido! Permitido: {minimo:#,##0.00} a {maximo:#,##0.00}");
+            return numero;
+        }
+
+        public DataTransfer.DTO.ClienteFornecedorDTO SelecionaClienteFornecedor(IEnumerable<DataTransfer.DTO.ClienteFornecedorDTO> clientesFornecedores)
+        {
+            using (var selecao = new IxsaVan.selecao.FSelecionaClienteFornecedor(clientesFornecedores))
+                return selecao.ShowDialog(this) == DialogResult.OK ? selecao.ClienteFornecedorSelecionado : null;
+        }
+
+        public DataTransfer.DTO.EmpresaDTO SelecionaEmpresa()
+        {
+            var item = SelecionaItem("Empresa", Facilities.Caches.Cache.EmpresaCache.EmpresasAtivas.ConvertAll(e => new SelectableItem(false, e.Id, e.Nome, e)));
+            return item?.Item as DataTransfer.DTO.EmpresaDTO;
+        }
+
+        /// <summary>A one-field input dialog: the text typed, or null when cancelled.</summary>
+        protected string Pergunta(string titulo, string valor)
+        {
+            using (var dialogo = new Form { Text = titulo, Width = 300, Height = 120, StartPosition = FormStartPosition.CenterParent, FormBorderStyle = FormBorderStyle.FixedDialog })
+            {
+                var campo = new TextBox { Name = "tbValor", Text = valor, Left = 10, Top = 10, Width = 260 };
+                var ok = new Button { Text = "OK", Left = 110, Top = 40, DialogResult = DialogResult.OK };
+                var cancelar = new Button { Text = "Cancelar", Left = 195, Top = 40, DialogResult = DialogResult.Cancel };
+                dialogo.Controls.AddRange(new Control[] { campo, ok, cancelar });
+                dialogo.AcceptButton = ok;
+                dialogo.CancelButton = cancelar;
+                return dialogo.ShowDialog(this) == DialogResult.OK ? campo.Text : null;
+            }
+        }
+
         public void Fecha(bool resultado)
         {
             DialogResult = resultado ? DialogResult.OK : DialogResult.Cancel;

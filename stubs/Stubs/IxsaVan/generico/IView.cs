@@ -20,6 +20,10 @@ namespace IxsaVan.generico
         List<int> SelecionaMultiplosItens(string titulo, IEnumerable<SelectableItem> itens, List<int> selecionados, bool exigeSelecao);
         bool SelecionaOpcoesDeAutoFiltro(SelectableList opcoes);
         DataTransfer.DTO.ContaContabilDTO SelecionaContaContabil(bool apenasAnaliticas);
+        DateTime? EditaData(DateTime data, DateTime dataMinima, DateTime dataMaxima);
+        decimal? EditaNumeroDecimal(string titulo, decimal valor, decimal minimo, decimal maximo);
+        DataTransfer.DTO.ClienteFornecedorDTO SelecionaClienteFornecedor(IEnumerable<DataTransfer.DTO.ClienteFornecedorDTO> clientesFornecedores);
+        DataTransfer.DTO.EmpresaDTO SelecionaEmpresa();
         bool EditaPeriodo(DataTransfer.DTO.BasicPeriodoDTO periodo);
         bool EditaPeriodo(DataTransfer.DTO.BasicPeriodoDTO periodo, int maximoDeDias);
         List<DataTransfer.DTO.EmpresaDTO> SelecionaEmpresas(List<DataTransfer.DTO.EmpresaDTO> empresas, List<int> idsSelecionados);

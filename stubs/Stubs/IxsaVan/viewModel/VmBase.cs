@@ -27,6 +27,15 @@ namespace IxsaVan.viewModel
 
         public void OnPropertyChanged(string propertyName) => notify(propertyName);
 
+        /// <summary>Notifies each of the named properties.</summary>
+        public void notify(string primeira, string segunda, params string[] outras)
+        {
+            notify(primeira);
+            notify(segunda);
+            foreach (var nome in outras)
+                notify(nome);
+        }
+
         public void notifyProperty<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
 
         public void OnPropertyChanged<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));

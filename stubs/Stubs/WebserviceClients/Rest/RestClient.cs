@@ -19,10 +19,19 @@ namespace WebserviceClients.Rest
     public static class RestClient
     {
         private static readonly Dictionary<string, MethodInfo> rotas =
-            typeof(RestClient).Assembly.GetTypes()
+            tiposCarregaveis()
                 .SelectMany(t => t.GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
                 .Where(m => m.GetCustomAttribute<RotaAttribute>() != null)
                 .ToDictionary(m => m.GetCustomAttribute<RotaAttribute>().Rota, StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>The route classes (this namespace); under Mono the WPF pieces elsewhere cannot load and are left out.</summary>
+        private static IEnumerable<Type> tiposCarregaveis()
+        {
+            IEnumerable<Type> tipos;
+            try { tipos = typeof(RestClient).Assembly.GetTypes(); }
+            catch (ReflectionTypeLoadException ex) { tipos = ex.Types.Where(t => t != null); }
+            return tipos.Where(t => t.Namespace == typeof(RestClient).Namespace);
+        }
 
         private static object chama(string rota, object[] argumentos)
         {
