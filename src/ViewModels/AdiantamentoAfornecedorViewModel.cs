@@ -1,4 +1,3 @@
-using Cache = Facilities.Caches.Cache;
 using Facilities.Caches;
 using IxsaVan.contabil.ViewModels;
 using IxsaVan.viewModel;

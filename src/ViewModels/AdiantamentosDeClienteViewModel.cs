@@ -1,4 +1,3 @@
-using Cache = Facilities.Caches.Cache;
 using Facilities;
 using Facilities.Caches;
 using Facilities.classes;

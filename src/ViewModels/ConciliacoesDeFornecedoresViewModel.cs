@@ -1,4 +1,3 @@
-using Cache = Facilities.Caches.Cache;
 using DataTransfer.DTO;
 using Domain.selectable;
 using Domain.service;

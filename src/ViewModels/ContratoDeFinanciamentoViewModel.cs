@@ -1,6 +1,5 @@
 #region [ using ]
 
-using Cache = Facilities.Caches.Cache;
 using DataTransfer.DTO;
 using Facilities.Caches;
 using Facilities.classes;

@@ -1,4 +1,3 @@
-using Cache = Facilities.Caches.Cache;
 using DataTransfer.DTO;
 using Facilities.Caches;
 using Facilities.classes;

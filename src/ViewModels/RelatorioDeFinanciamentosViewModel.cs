@@ -1,4 +1,3 @@
-using Cache = Facilities.Caches.Cache;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
