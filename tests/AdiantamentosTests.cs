@@ -128,7 +128,7 @@ namespace PelvoVo.Tests
 
                 var item = (ToolStripDropDownItem)lancamentos.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripItem>()).First(i => i.Name == "btTransferir");
                 Ui.Answering(() => item.DropDownItems["miTransferirAdiantamentoParaOutroCliente"].PerformClick(),
-                    f => { Ui.Find<TextBox>(f, "tbValor").Text = "01/12/2026"; f.DialogResult = DialogResult.OK; },
+                    f => { f.Controls.OfType<TextBox>().First().Text = "01/12/2026"; ((Button)f.AcceptButton).PerformClick(); },
                     f => { Ui.Find<TextBox>(f, "tbValor").Text = "2000"; f.DialogResult = DialogResult.OK; },
                     f => { var selecao = (IxsaVan.selecao.Views.SelecaoView)f; selecao.Localiza("Horizonte"); selecao.Marca(0); selecao.Confirma(); },
                     Ui.Close(DialogResult.Yes));

@@ -1,5 +1,5 @@
 using DataTransfer.DTO;
-using Facilities.Caches.Cache;
+using static Facilities.Caches.Cache;
 using GRBase.Interfaces;
 using GRBase.viewModel;
 using Infra.Service;

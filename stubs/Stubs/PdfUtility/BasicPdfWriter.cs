@@ -13,6 +13,16 @@ namespace PdfUtility
         public const int HORIZONTAL_ALIGN_CENTER = Element.ALIGN_CENTER;
         public const int HORIZONTAL_ALIGN_RIGHT = Element.ALIGN_RIGHT;
 
+        /// <summary>The colours the builders name.</summary>
+        public static class Color
+        {
+            public static readonly BaseColor BLACK = BaseColor.Black;
+            public static readonly BaseColor WHITE = BaseColor.White;
+        }
+
+        /// <summary>The page footer a builder sets on the document.</summary>
+        public HeaderFooter pageFooter;
+
         public static readonly Font ARIAL_6_NORMAL = FontFactory.GetFont(FontFactory.HELVETICA, 6, Font.NORMAL);
         public static readonly Font ARIAL_6_BOLD = FontFactory.GetFont(FontFactory.HELVETICA, 6, Font.BOLD);
         public static readonly Font ARIAL_8_NORMAL = FontFactory.GetFont(FontFactory.HELVETICA, 8, Font.NORMAL);
@@ -61,6 +71,9 @@ namespace PdfUtility
             table.AddCell(celula);
         }
 
+        /// <summary>One cell holding the lines given, one under the other.</summary>
+        public void AddCell(System.Collections.Generic.IEnumerable<string> linhas) =>
+            AddCell(string.Join("\n", linhas), HORIZONTAL_ALIGN_LEFT);
         /// <summary>A cell with the table's default cell settings (alignment, borders, colours).</summary>
         public void AddCell(string texto) => table.AddCell(new Phrase(texto ?? string.Empty, currentFont));
 

@@ -1,18 +1,17 @@
-// Stand-in for the ERP type of the same name: the members that PelvoVo uses.
+// Stand-in for the ERP data transfer object of the same name: the fields that PelvoVo reads and writes.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace DataTransfer.DTO
 {
     public class AnoAgricolaDTO
     {
         public int Id { get; set; }
-        public string Nome { get; set; }
-        public int AnoInicial { get; set; }
-        public int AnoFinal { get; set; }
+        public string AnoFormatado { get; set; }
         public DateTime DataInicial { get; set; }
         public DateTime DataFinal { get; set; }
-        public string AnoFormatado => AnoInicial == AnoFinal ? AnoInicial.ToString() : AnoInicial + "/" + AnoFinal;
+        public bool Ativo { get; set; } = true;
         public override string ToString() => AnoFormatado;
     }
 }

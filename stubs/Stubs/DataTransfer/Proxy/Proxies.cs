@@ -15,12 +15,13 @@ namespace DataTransfer.Proxy
     public class ContratoDeVendaDeGraosProxy
     {
         public int Id { get; set; }
-        public int IdContrato { get => Id; set => Id = value; }
         public int IdEmpresa { get; set; }
-        public int IdCliente { get; set; }
         public string Numero { get; set; }
         public string NomeDoCliente { get; set; }
         public DateTime? Data { get; set; }
+        public int IdContrato { get; set; }
+        public int IdCliente { get; set; }
+        public bool Encerrado { get; set; }
         public override string ToString() => Numero;
     }
 }

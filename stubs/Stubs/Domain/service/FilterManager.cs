@@ -1,7 +1,5 @@
-// Stand-in for the framework's FilterManager: per-column auto-filters over a list. Each column's
-// options are the distinct values of that property in the original data; a row passes when the
-// option of its value is selected in every column that has options.
-using System;
+// Stand-in for the framework's column auto-filter: for each property the distinct values of the
+// loaded rows are offered; the rows shown are those whose values are all among the ones checked.
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -11,75 +9,58 @@ namespace Domain.service
 {
     public class FilterManager<T>
     {
-        private List<T> dadosOriginais = new List<T>();
+        private List<T> dadosOriginais;
         private Dictionary<string, SelectableList> opcoes = new Dictionary<string, SelectableList>();
 
-        public FilterManager() { }
+        public FilterManager() : this(new List<T>()) { }
 
-        public FilterManager(IEnumerable<T> dados) => ReplaceOriginalData(dados);
-
-        public List<T> FilteredData { get; private set; } = new List<T>();
-
-        /// <summary>Takes new data; values that were unselected in a column stay unselected.</summary>
-        public void ReplaceOriginalData(IEnumerable<T> dados)
+        public FilterManager(List<T> dados)
         {
             dadosOriginais = dados.ToList();
-            foreach (var nome in opcoes.Keys.ToList())
-            {
-                var desmarcados = new HashSet<string>(opcoes[nome].Where(o => !o.Selected).Select(o => o.Caption));
-                var novas = criaOpcoes(nome);
-                novas.ForEach(o => o.Selected = !desmarcados.Contains(o.Caption));
-                SelectableList.Copy(novas, opcoes[nome]);
-            }
-            ApplyFilters();
+            FilteredData = dadosOriginais.ToList();
         }
 
-        public SelectableList GetOptions(string nomeDaPropriedade)
+        public IEnumerable<T> FilteredData { get; private set; }
+
+        private static string texto(T item, string propriedade) =>
+            TypeDescriptor.GetProperties(typeof(T)).Find(propriedade, true)?.GetValue(item)?.ToString() ?? "";
+
+        /// <summary>The distinct values of the property, checked when they are shown.</summary>
+        public SelectableList GetOptions(string propriedade)
         {
-            if (!opcoes.TryGetValue(nomeDaPropriedade, out var lista))
-                opcoes[nomeDaPropriedade] = lista = criaOpcoes(nomeDaPropriedade);
+            var valores = dadosOriginais.Select(i => texto(i, propriedade)).Distinct().OrderBy(v => v).ToList();
+            opcoes.TryGetValue(propriedade, out var atuais);
+            var lista = new SelectableList();
+            var indice = 0;
+            foreach (var valor in valores)
+                lista.Add(new SelectableItem(atuais == null || atuais.Any(o => o.Selected && o.Caption == valor), indice++, valor));
+            opcoes[propriedade] = lista;
             return lista;
         }
 
-        public bool IsFiltered(string nomeDaPropriedade) =>
-            opcoes.TryGetValue(nomeDaPropriedade, out var lista) && lista.Any(o => !o.Selected);
+        public bool IsFiltered(string propriedade) => opcoes.TryGetValue(propriedade, out var lista) && lista.Any(o => !o.Selected);
 
-        public void ApplyFilters()
+        public void ApplyFilters() =>
+            FilteredData = dadosOriginais.Where(i => opcoes.All(o => o.Value.Any(v => v.Selected && v.Caption == texto(i, o.Key)))).ToList();
+
+        public void ReplaceOriginalData(List<T> dados)
         {
-            var filtros = opcoes.Where(o => o.Value.Any(i => !i.Selected))
-                .Select(o => new { Propriedade = propriedade(o.Key), Aceitos = new HashSet<string>(o.Value.Where(i => i.Selected).Select(i => i.Caption)) })
-                .Where(f => f.Propriedade != null)
-                .ToList();
-            FilteredData = dadosOriginais.Where(d => filtros.All(f => f.Aceitos.Contains(texto(f.Propriedade.GetValue(d))))).ToList();
+            dadosOriginais = dados.ToList();
+            ApplyFilters();
         }
 
         public FilterManager<T> Clone()
         {
-            var copia = new FilterManager<T> { dadosOriginais = dadosOriginais.ToList(), FilteredData = FilteredData.ToList() };
-            copia.opcoes = opcoes.ToDictionary(o => o.Key, o => o.Value);
-            return copia;
-        }
-
-        private static PropertyDescriptor propriedade(string nome) => TypeDescriptor.GetProperties(typeof(T)).Find(nome, false);
-
-        private static string texto(object valor)
-        {
-            switch (valor)
+            var clone = new FilterManager<T>(dadosOriginais);
+            foreach (var o in opcoes)
             {
-                case null: return "(vazio)";
-                case DateTime data: return data.ToString("dd/MM/yyyy");
-                case decimal numero: return numero.ToString("#,##0.00");
-                default: return string.IsNullOrEmpty(valor.ToString()) ? "(vazio)" : valor.ToString();
+                var lista = new SelectableList();
+                lista.AddRange(o.Value.Select(v => new SelectableItem(v.Selected, v.Id, v.Caption)));
+                clone.opcoes[o.Key] = lista;
             }
+            return clone;
         }
 
-        private SelectableList criaOpcoes(string nome)
-        {
-            var p = propriedade(nome);
-            if (p == null)
-                throw new Exception("Coluna sem filtro: " + nome);
-            var valores = dadosOriginais.Select(d => texto(p.GetValue(d))).Distinct().OrderBy(v => v).ToList();
-            return new SelectableList(valores.Select((v, i) => new SelectableItem(true, i + 1, v)));
-        }
+        public static void Copy(FilterManager<T> origem, FilterManager<T> destino) => destino.opcoes = origem.Clone().opcoes;
     }
 }

@@ -37,14 +37,6 @@ namespace Infra.Type
         /// Shows only the loaded items in which some property's text contains the text searched
         /// for, ignoring case; an empty text shows them all.
         /// </summary>
-        /// <summary>Inserts an item at the position given, in the shown and in the original lists.</summary>
-        public void InsertNewItem(int indice, T item)
-        {
-            var original = indice < Count ? dadosOriginais.IndexOf(this[indice]) : -1;
-            dadosOriginais.Insert(original < 0 ? dadosOriginais.Count : original, item);
-            Insert(indice, item);
-        }
-
         public void Search(string texto)
         {
             var propriedades = TypeDescriptor.GetProperties(typeof(T)).Cast<PropertyDescriptor>().ToList();
@@ -61,7 +53,6 @@ namespace Infra.Type
                 ResetBindings();
         }
 
-        public void Add(IEnumerable<T> itens) => AddRange(itens);
         /// <summary>As Search, but a text shorter than tamanhoMinimo shows all the items.</summary>
         public void Search(string texto, int tamanhoMinimo) =>
             Search((texto ?? string.Empty).Trim().Length < tamanhoMinimo ? string.Empty : texto);
@@ -77,6 +68,16 @@ namespace Infra.Type
             RaiseListChangedEvents = true;
             ResetBindings();
         }
+
+        public void Add(IEnumerable<T> itens) => AddRange(itens);
+
+        /// <summary>Inserts the item at the position given, among the shown and the loaded items.</summary>
+        public void InsertNewItem(int indice, T item)
+        {
+            dadosOriginais.Insert(System.Math.Min(indice, dadosOriginais.Count), item);
+            Insert(indice, item);
+        }
+
 
         public void ClearAll()
         {

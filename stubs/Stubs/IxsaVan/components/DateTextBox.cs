@@ -1,5 +1,5 @@
-// Stand-in for the framework's DateTextBox: a text box for a date (dd/MM/yyyy) with a calendar
-// button that writes the picked date into the text.
+// Stand-in for the framework's date box: a text box for a typed date (dd/MM/yyyy) with a button
+// that opens a calendar.
 using System;
 using System.Windows.Forms;
 
@@ -7,34 +7,40 @@ namespace IxsaVan.components
 {
     public class DateTextBox : UserControl
     {
-        private readonly MonthCalendar calendario = new MonthCalendar { MaxSelectionCount = 1 };
-        private Form popup;
+        private readonly Button btCalendario = new Button { Text = "...", Dock = DockStyle.Right, Width = 24 };
 
         public DateTextBox()
         {
-            Height = 21;
             TextBox = new TextBox { Dock = DockStyle.Fill };
-            var botao = new Button { Text = "…", Dock = DockStyle.Right, Width = 22 };
-            botao.Click += (s, e) => mostraCalendario();
-            calendario.DateSelected += (s, e) =>
-            {
-                TextBox.Text = e.Start.ToString("dd/MM/yyyy");
-                popup?.Close();
-            };
+            Height = TextBox.Height;
             Controls.Add(TextBox);
-            Controls.Add(botao);
+            Controls.Add(btCalendario);
+            btCalendario.Click += (s, e) => abreCalendario();
         }
 
+        /// <summary>The text box that holds the typed date; bindings go to its Text.</summary>
         public TextBox TextBox { get; }
 
-        private void mostraCalendario()
+        public override string Text
         {
-            popup = new Form { FormBorderStyle = FormBorderStyle.None, StartPosition = FormStartPosition.Manual, ShowInTaskbar = false, AutoSize = true };
-            popup.Controls.Add(calendario);
-            popup.Location = PointToScreen(new System.Drawing.Point(0, Height));
-            popup.Deactivate += (s, e) => popup.Close();
-            popup.FormClosed += (s, e) => popup.Controls.Remove(calendario);
-            popup.Show(FindForm());
+            get => TextBox.Text;
+            set => TextBox.Text = value;
+        }
+
+        private void abreCalendario()
+        {
+            using (var form = new Form { Text = "Data", FormBorderStyle = FormBorderStyle.FixedToolWindow, StartPosition = FormStartPosition.CenterParent, AutoSize = true })
+            {
+                var calendario = new MonthCalendar { MaxSelectionCount = 1 };
+                calendario.DateSelected += (s, e) => { form.DialogResult = DialogResult.OK; };
+                form.Controls.Add(calendario);
+                if (form.ShowDialog(this) == DialogResult.OK)
+                {
+                    TextBox.Text = calendario.SelectionStart.ToString("dd/MM/yyyy");
+                    foreach (Binding binding in TextBox.DataBindings)
+                        binding.WriteValue();
+                }
+            }
         }
     }
 }

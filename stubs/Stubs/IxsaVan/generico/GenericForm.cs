@@ -19,14 +19,17 @@ namespace IxsaVan.generico
 
         /// <summary>
         /// After Load (where the screens add their bindings), whenever a binding's source tells of
-        /// a change (INotifyPropertyChanged), every binding to that source reads it again, as .NET
-        /// does: Mono's bindings only push the controls' values to the source.
+        /// a change (INotifyPropertyChanged), the bindings to that property (to all, for an empty
+        /// name) read it again, as .NET does: Mono's bindings only push the controls' values to the
+        /// source. What the controls push back while they are read is not read again.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
             LigaBindings(this);
         }
+
+        private bool lendoBindings;
 
         private readonly Dictionary<object, List<Binding>> bindingsPorFonte = new Dictionary<object, List<Binding>>();
 
@@ -41,10 +44,16 @@ namespace IxsaVan.generico
                     bindingsPorFonte[fonte] = bindings = new List<Binding>();
                     fonte.PropertyChanged += (s, a) =>
                     {
-                        if (IsDisposed) return;
-                        foreach (var ligado in bindings.ToArray())
-                            if (ligado.Control != null && !ligado.Control.IsDisposed)
-                                ligado.ReadValue();
+                        if (IsDisposed || lendoBindings) return;
+                        lendoBindings = true;
+                        try
+                        {
+                            foreach (var ligado in bindings.ToArray())
+                                if (ligado.Control != null && !ligado.Control.IsDisposed
+                                    && (string.IsNullOrEmpty(a.PropertyName) || ligado.BindingMemberInfo.BindingField == a.PropertyName))
+                                    ligado.ReadValue();
+                        }
+                        finally { lendoBindings = false; }
                     };
                 }
                 if (!bindings.Contains(binding))
@@ -170,13 +179,6 @@ namespace IxsaVan.generico
                 return selecao.ShowDialog(this) == DialogResult.OK ? selecao.ItensSelecionados.ConvertAll(i => i.Id) : null;
         }
 
-        /// <summary>Shows a column's auto-filter options; true when the user confirms them.</summary>
-        public bool SelecionaOpcoesDeAutoFiltro(SelectableList opcoes)
-        {
-            using (var selecao = new IxsaVan.selecao.FSelecionaOpcoes(opcoes))
-                return selecao.ShowDialog(this) == DialogResult.OK;
-        }
-
         /// <summary>The chosen ledger account, or null when the dialog is cancelled.</summary>
         public DataTransfer.DTO.ContaContabilDTO SelecionaContaContabil(bool apenasAnaliticas)
         {
@@ -196,16 +198,6 @@ namespace IxsaVan.generico
             }
         }
 
-        /// <summary>A date typed by the user within the limits, or null when cancelled.</summary>
-        public DateTime? EditaData(DateTime data, DateTime dataMinima, DateTime dataMaxima)
-        {
-            var texto = Pergunta("Data", data.ToString("dd/MM/yyyy"));
-            if (texto == null) return null;
-            if (!DateTime.TryParseExact(texto, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out var valor) || valor < dataMinima || valor > dataMaxima)
-                throw new Exception($"Data inválida! Permitido: {dataMinima:dd/MM/yyyy} a {dataMaxima:dd/MM/yyyy}");
-            return valor;
-        }
-
         /// <summary>A number typed by the user within the limits, or null when cancelled.</summary>
         public decimal? EditaNumeroDecimal(string titulo, decimal valor, decimal minimo, decimal maximo)
         {
@@ -216,7 +208,16 @@ namespace IxsaVan.generico
             return numero;
         }
 
-        public DataTransfer.DTO.ClienteFornecedorDTO SelecionaClienteFornecedor(IEnumerable<DataTransfer.DTO.ClienteFornecedorDTO> clientesFornecedores)
+        public DataTransfer.DTO.ClienteFornecedorDTO SelecionaClienteFornecedor(IEnumerable<DataTransfer.DTO.ClienteFornecedorDTO> clientesFornecedores) =>
+            SelecionaClienteFornecedor(new List<DataTransfer.DTO.ClienteFornecedorDTO>(clientesFornecedores));
+
+        /// <summary>Shows in the grid only the list's items that contain the text searched for.</summary>
+        public void ApplyFilter<T>(DataGridView grid, Infra.Type.ExtendedBindingList<T> lista, string texto) => lista.Search(texto);
+
+        public void SelectRow(DataGridView grid, int indice) => DataGridFacilities.SelectRow(grid, indice);
+
+        /// <summary>The customer or supplier chosen, or null when the dialog is cancelled.</summary>
+        public DataTransfer.DTO.ClienteFornecedorDTO SelecionaClienteFornecedor(List<DataTransfer.DTO.ClienteFornecedorDTO> clientesFornecedores)
         {
             using (var selecao = new IxsaVan.selecao.FSelecionaClienteFornecedor(clientesFornecedores))
                 return selecao.ShowDialog(this) == DialogResult.OK ? selecao.ClienteFornecedorSelecionado : null;
@@ -241,6 +242,27 @@ namespace IxsaVan.generico
                 dialogo.CancelButton = cancelar;
                 return dialogo.ShowDialog(this) == DialogResult.OK ? campo.Text : null;
             }
+        }
+
+        /// <summary>Lets the user check the values a column filter keeps; false when cancelled.</summary>
+        public bool SelecionaOpcoesDeAutoFiltro(IList<SelectableItem> opcoes)
+        {
+            using (var selecao = new SelecionaMultiplosItensView("Filtro", opcoes, true))
+            {
+                if (selecao.ShowDialog(this) != DialogResult.OK)
+                    return false;
+                var marcados = selecao.ItensSelecionados.ConvertAll(i => i.Id);
+                foreach (var opcao in opcoes)
+                    opcao.Selected = marcados.Contains(opcao.Id);
+                return true;
+            }
+        }
+
+        /// <summary>The date typed, or null when the dialog is cancelled.</summary>
+        public DateTime? EditaData(DateTime data, DateTime dataMinima, DateTime dataMaxima)
+        {
+            using (var dialogo = new EdicaoDeDataView("Data", dataMinima, dataMaxima, ("Data:", data)))
+                return dialogo.ShowDialog(this) == DialogResult.OK ? dialogo.Data(0) : (DateTime?)null;
         }
 
         public void Fecha(bool resultado)

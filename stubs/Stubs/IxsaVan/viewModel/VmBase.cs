@@ -39,6 +39,10 @@ namespace IxsaVan.viewModel
         public void notifyProperty<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
 
         public void OnPropertyChanged<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
+        public void notify<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
+
+        /// <summary>Notifies the property named by the text or enum value given.</summary>
+        public void NotifyPropertyChanged(object propertyName) => notify(propertyName?.ToString());
         /// <summary>Notifies each of the named properties.</summary>
         public void Changed(params Expression<Func<object>>[] propriedades)
         {

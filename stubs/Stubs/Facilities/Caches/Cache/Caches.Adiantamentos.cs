@@ -9,16 +9,6 @@ namespace Facilities.Caches
 {
     public static partial class Cache
     {
-        /// <summary>Crop years (table AnoAgricolaDTO).</summary>
-        public class AnoAgricolaCache : CacheBase
-        {
-            public static List<AnoAgricolaDTO> AnosAgricolas => ErpServer.Lista<AnoAgricolaDTO>().OrderByDescending(a => a.AnoInicial).ToList();
-            public static AnoAgricolaDTO Consulta(int id) => ErpServer.Consulta<AnoAgricolaDTO>(id);
-
-            /// <summary>The agricultural year that contains the date.</summary>
-            public static AnoAgricolaDTO Consulta(DateTime data) => AnosAgricolas.FirstOrDefault(a => a.DataInicial <= data.Date && data.Date <= a.DataFinal);
-        }
-
         public class ItemDeEstoqueCache : CacheBase
         {
             public static List<ItemDeEstoqueDTO> Combustiveis => ErpServer.Lista<ItemDeEstoqueDTO>().Where(i => i.IsCombustivel).OrderBy(i => i.Nome).ToList();

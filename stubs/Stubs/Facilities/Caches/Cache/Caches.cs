@@ -48,10 +48,22 @@ namespace Facilities.Caches
             /// <summary>The deepest level of the chart of accounts (its analytic accounts' level).</summary>
             public static int MaiorGrau => Contas.Select(c => c.Grau).DefaultIfEmpty(0).Max();
             public static ContaContabilDTO ConsultaContaPorId(int? id) => id == null ? null : ErpServer.Consulta<ContaContabilDTO>(id.Value);
+            /// <summary>The account whose id the system parameter of that name holds, or null when it is not set.</summary>
+            public static ContaContabilDTO ConsultaContaParametrizada(string nomeDoParametro)
+            {
+                var id = ParametroDeSistemaCache.ValorDeParametroAsInt(nomeDoParametro);
+                return id == 0 ? null : ConsultaContaPorId(id);
+            }
+        }
 
-            /// <summary>The ledger account whose id is the value of the system parameter of that name.</summary>
-            public static ContaContabilDTO ConsultaContaParametrizada(string nomeDoParametro) =>
-                ConsultaContaPorId(ParametroDeSistemaCache.ValorDeParametroAsInt(nomeDoParametro) is int id && id > 0 ? id : (int?)null);
+        /// <summary>Crop years: the seed's table AnoAgricolaDTO.</summary>
+        public class AnoAgricolaCache : CacheBase
+        {
+            public static List<AnoAgricolaDTO> AnosAgricolas => ErpServer.Lista<AnoAgricolaDTO>();
+            public static List<AnoAgricolaDTO> AnosAgricolasAtivos => AnosAgricolas.Where(a => a.Ativo).OrderBy(a => a.DataInicial).ToList();
+            public static AnoAgricolaDTO Consulta(int id) => ErpServer.Consulta<AnoAgricolaDTO>(id);
+            /// <summary>The crop year whose period holds the date, or null.</summary>
+            public static AnoAgricolaDTO Consulta(DateTime data) => AnosAgricolas.FirstOrDefault(a => data.Date >= a.DataInicial.Date && data.Date <= a.DataFinal.Date);
         }
 
         public class UnidadeDeNegocioCache : CacheBase
