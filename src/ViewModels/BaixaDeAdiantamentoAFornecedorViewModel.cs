@@ -1,5 +1,5 @@
 using DataTransfer.DTO;
-using Facilities.Caches.Cache;
+using static Facilities.Caches.Cache;
 using Facilities.classes;
 using GRBase.contabil.ViewModels;
 using GRBase.viewModel;
@@ -98,7 +98,7 @@ namespace PelvoVo.ViewModels
 
                 this.notify(nameof(this.IdAnoAgricola));
 
-                this.notify(nameof(lb.Data));
+                this.notify(nameof(Data));
             }
         }
 
@@ -117,7 +117,7 @@ namespace PelvoVo.ViewModels
 
                 this.baixa.IdAnoAgricola = value;
 
-                this.notify(nameof(lb.IdAnoAgricola));
+                this.notify(nameof(IdAnoAgricola));
             }
         }
 
@@ -138,7 +138,7 @@ namespace PelvoVo.ViewModels
 
                 this.baixa.ClassificacaoContabil.RedistribuiValores(this.baixa.Valor);
 
-                this.notify(nameof(lb.Valor));
+                this.notify(nameof(Valor));
             }
         }
 
@@ -157,7 +157,7 @@ namespace PelvoVo.ViewModels
 
                 this.baixa.Historico = value;
 
-                this.notify(nameof(lb.Historico));
+                this.notify(nameof(Historico));
             }
         }
 

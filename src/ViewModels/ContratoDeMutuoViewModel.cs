@@ -1,12 +1,10 @@
 using DataTransfer.DTO;
 using Facilities.Caches;
 using Facilities.classes;
-using Facilities.Extensions;
 using GRBase.generico;
 using GRBase.viewModel;
 using Infra.Type;
 using Infra.TypeExtension;
-using PhysicalObjects;
 using PropertyChanged;
 using System;
 using System.Collections.Generic;
@@ -100,7 +98,7 @@ namespace PelvoVo.ViewModels
 
                 contrato.Ativo = value;
 
-                lb.Ativo.Notify();
+                notify(nameof(Ativo));
             }
         }
         
@@ -114,7 +112,7 @@ namespace PelvoVo.ViewModels
 
                 contrato.Data = value.FormatAndParse();
 
-                lb.Data.Notify();
+                notify(nameof(Data));
             }
         }
         
@@ -134,7 +132,7 @@ namespace PelvoVo.ViewModels
                     Nome = cedente.Nome,
                 };
 
-                lb.IdCedente.Notify();
+                notify(nameof(IdCedente));
             }
         }
         
@@ -160,7 +158,7 @@ namespace PelvoVo.ViewModels
                 // one, so the choice is reset.
                 IdContaCorrentePagamentos = 0;
 
-                lb.IdFavorecido.Notify();
+                notify(nameof(IdFavorecido));
             }
         }
         
@@ -181,7 +179,7 @@ namespace PelvoVo.ViewModels
                 // The description is derived from the account snapshot, so it must be notified by
                 // name after the snapshot changes.
                 notify("DescricaoDaContaContabilCedente");
-                lb.IdContaContabilCedente.Notify();
+                notify(nameof(IdContaContabilCedente));
             }
         }
         
@@ -201,7 +199,7 @@ namespace PelvoVo.ViewModels
                 };
                 notify("DescricaoDaContaContabilFavorecido");
 
-                lb.IdContaContabilFavorecido.Notify();
+                notify(nameof(IdContaContabilFavorecido));
             }
         }
 
@@ -237,7 +235,7 @@ namespace PelvoVo.ViewModels
 
                 notify("IsContaCorrentePagamentosVisible");
 
-                lb.PermitePagamentos.Notify();
+                notify(nameof(PermitePagamentos));
             }
         }
 
@@ -262,7 +260,7 @@ namespace PelvoVo.ViewModels
                 }
                 : null;
 
-                lb.IdContaCorrentePagamentos.Notify();
+                notify(nameof(IdContaCorrentePagamentos));
             }
         }
 
@@ -274,7 +272,7 @@ namespace PelvoVo.ViewModels
 
                 isModoConsulta = value;
 
-                lb.IsModoConsulta.Notify();
+                notify(nameof(IsModoConsulta));
             }
         }
         public bool IsContaCorrentePagamentosVisible => contrato.PermitePagamentos;

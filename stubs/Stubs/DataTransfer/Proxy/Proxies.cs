@@ -15,6 +15,7 @@ namespace DataTransfer.Proxy
     public class ContratoDeVendaDeGraosProxy
     {
         public int Id { get; set; }
+        public int IdEmpresa { get; set; }
         public string Numero { get; set; }
         public string NomeDoCliente { get; set; }
         public DateTime? Data { get; set; }

@@ -91,7 +91,6 @@ namespace Domain.selectable
     }
 
     /// <summary>A plain list of selectable items.</summary>
-    public class SelectableList : List<SelectableItem> { }
 
     /// <summary>Builds a selectable list from records with an Id and a Nome.</summary>
     public class SelectableListFactory

@@ -12,6 +12,8 @@ namespace Domain.service
         private List<T> dadosOriginais;
         private Dictionary<string, SelectableList> opcoes = new Dictionary<string, SelectableList>();
 
+        public FilterManager() : this(new List<T>()) { }
+
         public FilterManager(List<T> dados)
         {
             dadosOriginais = dados.ToList();

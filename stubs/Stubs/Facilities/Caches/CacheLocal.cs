@@ -23,6 +23,17 @@ namespace Facilities.Caches
         public static List<ContaCorrenteDTO> ContasCorrentesPermitidas =>
             ContasCorrentes.Where(c => c.IdsUsuariosAutorizados == null || c.IdsUsuariosAutorizados.Count == 0 || c.IdsUsuariosAutorizados.Contains(Login.IdUsuario)).ToList();
 
+        private static List<ContaDeAdiantamentoDTO> contasDeAdiantamento;
+
+        public static List<ContaDeAdiantamentoDTO> ContasDeAdiantamento
+        {
+            get => contasDeAdiantamento ?? (contasDeAdiantamento = ErpServer.Lista<ContaDeAdiantamentoDTO>());
+            set => contasDeAdiantamento = value;
+        }
+
+        public static List<ContratoDeMutuoDTO> ContratosDeMutuo { get; set; }
+
+        public static ImoveisRuraisDTO ImoveisRurais => new ImoveisRuraisDTO { Itens = ErpServer.Lista<ImoveisRuraisDTO.Item>("ImovelRural") };
         private static List<Domain.entity.EventoFinanceiro> eventosFinanceiros;
 
         /// <summary>The financial events, read once; a new event is added to this list by the screen that creates it.</summary>

@@ -31,13 +31,14 @@ namespace IxsaVan.generico
                 controle.DataBindings.Remove(binding);
         }
 
-        /// <summary>Read-only mode: every input of the container is disabled, buttons stay.</summary>
+        /// <summary>Read-only mode: every input of the container is disabled, and the form's accept (save) button; other buttons stay.</summary>
         public void AplicaModoConsulta(Control container)
         {
             foreach (Control controle in container.Controls)
             {
                 if (controle is TextBoxBase caixa) caixa.ReadOnly = true;
                 else if (controle is ComboBox || controle is CheckBox || controle is RadioButton || controle is DateTimePicker) controle.Enabled = false;
+                else if (controle is Button && controle == AcceptButton) controle.Enabled = false;
                 else if (!(controle is Button)) AplicaModoConsulta(controle);
             }
         }

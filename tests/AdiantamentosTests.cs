@@ -1,0 +1,142 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DataTransfer.DTO;
+using PelvoVo.Views;
+using WebserviceClients;
+using Xunit;
+
+namespace PelvoVo.Tests
+{
+    public class AdiantamentosTests
+    {
+        private static ToolStripItem ItemDoMenu(MainWindow main, string texto) =>
+            main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).First(i => i.Text == texto);
+
+        private static Form AbreDoMenu(string texto)
+        {
+            var main = new MainWindow();
+            main.Show();
+            var dialogos = Ui.Answering(() => { ItemDoMenu(main, texto).PerformClick(); Ui.Pump(); });
+            Assert.True(dialogos.Count == 0, string.Join(" | ", dialogos));
+            return main.MdiChildren.Last();
+        }
+
+        [Fact]
+        public void AdiantamentosAFornecedoresListsAccountBalancesWithTotal()
+        {
+            Ui.Run(() =>
+            {
+                var tela = AbreDoMenu("Adiantamentos a fornecedores");
+                var grid = Ui.Find<DataGridView>(tela, "grid");
+                Assert.Equal(3, grid.RowCount);
+                Assert.Equal(6000m, (decimal)grid.Rows[0].Cells["Saldo"].Value);
+                Assert.Equal(6000m, (decimal)grid.Rows[2].Cells["Saldo"].Value);
+            });
+        }
+
+        private static void Clica(Form tela, string botao) =>
+            tela.Controls.Find("toolBar", true).OfType<ToolStrip>().First().Items[botao].PerformClick();
+
+        [Fact]
+        public void NovaContaDeAdiantamentoIsSavedAndListed()
+        {
+            Ui.Run(() =>
+            {
+                var tela = AbreDoMenu("Adiantamentos a fornecedores");
+                Ui.Answering(() => Clica(tela, "btCriarConta"), f =>
+                {
+                    Ui.Find<ComboBox>(f, "cbEmpresa").SelectedValue = 1;
+                    Ui.Find<ComboBox>(f, "cbFornecedor").SelectedValue = 2;
+                    f.BeginInvoke((Action)(() => Ui.Find<Button>(f, "btSalvar").PerformClick()));
+                });
+                Assert.Equal(4, Ui.Find<DataGridView>(tela, "grid").RowCount);
+                var conta = ErpServer.Lista<ContaDeAdiantamentoDTO>().Last();
+                Assert.Equal(new[] { 1, 2, 7 }, new[] { conta.IdEmpresa, conta.IdTitular.Value, conta.IdContaContabil });
+            });
+        }
+
+        [Fact]
+        public void LancamentosOfAnAccountIncludesANewAdvance()
+        {
+            Ui.Run(() =>
+            {
+                var tela = AbreDoMenu("Adiantamentos a fornecedores");
+                var grid = Ui.Find<DataGridView>(tela, "grid");
+                grid.CurrentCell = grid.Rows[0].Cells["NomeDoFornecedor"];
+                var dialogos = Ui.Answering(() => Clica(tela, "btLancamentos"), f =>
+                {
+                    Ui.Find<ComboBox>(f, "cbTipo").SelectedItem = "Dinheiro";
+                    Ui.Find<IxsaVan.components.DateTextBox>(f, "tbData").TextBox.Text = "01/11/2026";
+                    Ui.Find<ComboBox>(f, "cbContaCorrente").SelectedValue = 1;
+                    Ui.Find<TextBox>(f, "tbValor").Text = "1000";
+                    Ui.Find<Button>(f, "btGerarHistorico").PerformClick();
+                    f.BeginInvoke((Action)(() => Ui.Find<Button>(f, "btSalvar").PerformClick()));
+                });
+                Assert.True(dialogos.Count == 1, string.Join(" | ", dialogos));
+                var novo = ErpServer.Lista<AdiantamentoAFornecedorDTO>().Last();
+                Assert.Equal(3, novo.Id);
+                Assert.Equal(1, novo.IdContaDeAdiantamento);
+                Assert.Equal(1000m, novo.Valor);
+                Assert.Equal(2, novo.IdAnoAgricola);
+                Assert.Equal("ADIANTAMENTO A Insumos Rurais Ltda", novo.Historico);
+            });
+        }
+
+        [Fact]
+        public void ContratoDeMutuoIsEditedAndConsultedReadOnly()
+        {
+            Ui.Run(() =>
+            {
+                var tela = AbreDoMenu("Contratos de mútuo");
+                var grid = Ui.Find<DataGridView>(tela, "grid");
+                Assert.Equal("Matriz Agro", grid.Rows[0].Cells["NomeDoCedente"].Value);
+                Ui.Answering(() => Clica(tela, "btAlterar"), f =>
+                {
+                    Ui.Find<CheckBox>(f, "ckAtivo").Checked = false;
+                    f.BeginInvoke((Action)(() => Ui.Find<Button>(f, "btSalvar").PerformClick()));
+                });
+                Assert.False(ErpServer.Consulta<ContratoDeMutuoDTO>(1).Ativo);
+                Assert.Equal("Inativo", grid.Rows[0].Cells["Situacao"].Value);
+
+                var somenteLeitura = false;
+                Ui.Answering(() => Clica(tela, "btConsultar"), f =>
+                {
+                    somenteLeitura = !Ui.Find<Button>(f, "btSalvar").Enabled;
+                    f.Close();
+                });
+                Assert.True(somenteLeitura);
+            });
+        }
+
+        [Fact]
+        public void AdiantamentosDeClientesOpensTheCustomerEntriesAndTransfersToAnotherCustomer()
+        {
+            Ui.Run(() =>
+            {
+                var tela = AbreDoMenu("Adiantamentos de clientes");
+                var saldos = Ui.Find<DataGridView>(tela, "grid");
+                Assert.Equal(2, saldos.RowCount);
+                Assert.Equal(5000m, (decimal)saldos.Rows[0].Cells["ValorSaldo"].Value);
+                saldos.CurrentCell = saldos.Rows[0].Cells["NomeDoCliente"];
+                Clica(tela, "btLancamentos");
+                Ui.Pump();
+                var lancamentos = tela.MdiParent.MdiChildren.OfType<AdiantamentosDeClienteView>().Single();
+                var grid = Ui.Find<DataGridView>(lancamentos, "grid");
+                Assert.Equal(4, grid.RowCount);
+                Assert.Equal(-5000m, (decimal)grid.Rows[3].Cells["ValorSaldo"].Value);
+
+                var item = (ToolStripDropDownItem)lancamentos.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripItem>()).First(i => i.Name == "btTransferir");
+                Ui.Answering(() => item.DropDownItems["miTransferirAdiantamentoParaOutroCliente"].PerformClick(),
+                    f => { f.Controls.OfType<TextBox>().First().Text = "01/12/2026"; ((Button)f.AcceptButton).PerformClick(); },
+                    f => { Ui.Find<TextBox>(f, "tbValor").Text = "2000"; f.DialogResult = DialogResult.OK; },
+                    f => { var selecao = (IxsaVan.selecao.Views.SelecaoView)f; selecao.Localiza("Horizonte"); selecao.Marca(0); selecao.Confirma(); },
+                    Ui.Close(DialogResult.Yes));
+                var destino = ErpServer.Lista<AdiantamentosDeClienteDTO.Item>("AdiantamentoDeCliente").Last();
+                Assert.Equal(new[] { 2, 1 }, new[] { destino.IdCliente, destino.IdEmpresa });
+                Assert.Equal(2000m, destino.ValorCredito);
+                Assert.Equal(-3000m, (decimal)grid.Rows[grid.RowCount - 1].Cells["ValorSaldo"].Value);
+            });
+        }
+    }
+}
