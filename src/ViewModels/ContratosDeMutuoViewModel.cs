@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using DataTransfer.Constants;
 using DataTransfer.DTO;
 using Facilities.classes;
 using Facilities.Caches;
@@ -245,9 +244,8 @@ namespace PelvoVo.ViewModels
             {
                 var contrato = Contratos[indice].Contrato;
 
-                // Opens the editor on the listed instance itself, not on a clone, with the same
-                // flag as editing.
-                view.EditaContrato(contrato, false);
+                // Opens the editor on the listed instance itself, not on a clone, in consulta mode.
+                view.EditaContrato(contrato, true);
             }
             catch(ArgumentOutOfRangeException)
             {

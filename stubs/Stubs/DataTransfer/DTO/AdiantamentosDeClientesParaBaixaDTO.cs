@@ -23,6 +23,10 @@ namespace DataTransfer.DTO
             public string Nome { get; set; }
             public string NomeFantasia { get; set; }
             public string CnpjCpf { get; set; }
+            public string Cnpj { get; set; }
+            public string Cpf { get; set; }
+            public string NomeDoMunicipio { get; set; }
+            public string SiglaDoEstado { get; set; }
         }
     }
 }

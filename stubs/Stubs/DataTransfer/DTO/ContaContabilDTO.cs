@@ -13,6 +13,7 @@ namespace DataTransfer.DTO
         public bool ExigeUnidadeDeNegocios { get; set; }
         public bool Ativa { get; set; } = true;
         public string ClassificacaoDestino { get; set; }
+        public int? IdContaIRPF { get; set; }
         public override string ToString() => Classificacao + " " + Nome;
     }
 }

@@ -13,6 +13,8 @@ namespace DataTransfer.DTO
             public string Nome { get; set; }
             public List<int> IdsEmpresas { get; set; } = new List<int>();
             public override string ToString() => Nome;
+            public int IdEmpresa { get; set; }
+            public bool HabilitadoParaLancamentos { get; set; } = true;
         }
     }
 }

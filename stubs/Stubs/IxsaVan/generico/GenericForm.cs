@@ -223,7 +223,7 @@ namespace IxsaVan.generico
 
         /// <summary>Writes the grid as a PDF and shows it.</summary>
         public void exportToPdf(DataGridView grid, string titulo, string filtros, string rodape, bool paisagem = true) =>
-            PdfViewer.View(FileWriter.Write(new GridPdfBuilder().Build(grid, titulo, filtros, rodape, paisagem)));
+            PdfUtility.PdfViewer.View(FileWriter.Write(new GridPdfBuilder().Build(grid, titulo, filtros, rodape, paisagem)));
 
         /// <summary>The chosen item, or null when the dialog is cancelled.</summary>
         public SelectableItem SelecionaItem(string titulo, IEnumerable<SelectableItem> itens) =>
@@ -245,6 +245,23 @@ namespace IxsaVan.generico
                 return selecao.ShowDialog(this) == DialogResult.OK ? selecao.ItensSelecionados.ConvertAll(i => i.Id) : null;
         }
 
+        /// <summary>The chosen ledger account, or null when the dialog is cancelled.</summary>
+        public DataTransfer.DTO.ContaContabilDTO SelecionaContaContabil(bool apenasAnaliticas)
+        {
+            using (var selecao = new IxsaVan.selecao.Views.SelecaoDeContaContabilView(apenasAnaliticas))
+                return selecao.ShowDialog(this) == DialogResult.OK ? selecao.ContaSelecionada : null;
+        }
+
+        /// <summary>A number typed by the user within the limits, or null when cancelled.</summary>
+        public decimal? EditaNumeroDecimal(string titulo, decimal valor, decimal minimo, decimal maximo)
+        {
+            var texto = Pergunta(titulo, valor.ToString("#,##0.00"));
+            if (texto == null) return null;
+            if (!decimal.TryParse(texto, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture, out var numero) || numero < minimo || numero > maximo)
+                throw new Exception($"Valor inválido! Permitido: {minimo:#,##0.00} a {maximo:#,##0.00}");
+            return numero;
+        }
+
         /// <summary>Shows in the grid only the list's items that contain the text searched for.</summary>
         public void ApplyFilter<T>(DataGridView grid, Infra.Type.ExtendedBindingList<T> lista, string texto) => lista.Search(texto);
 
@@ -255,6 +272,21 @@ namespace IxsaVan.generico
         {
             using (var selecao = new IxsaVan.selecao.FSelecionaClienteFornecedor(clientesFornecedores))
                 return selecao.ShowDialog(this) == DialogResult.OK ? selecao.ClienteFornecedorSelecionado : null;
+        }
+
+        /// <summary>A one-field input dialog: the text typed, or null when cancelled.</summary>
+        protected string Pergunta(string titulo, string valor)
+        {
+            using (var dialogo = new Form { Text = titulo, Width = 300, Height = 120, StartPosition = FormStartPosition.CenterParent, FormBorderStyle = FormBorderStyle.FixedDialog })
+            {
+                var campo = new TextBox { Name = "tbValor", Text = valor, Left = 10, Top = 10, Width = 260 };
+                var ok = new Button { Text = "OK", Left = 110, Top = 40, DialogResult = DialogResult.OK };
+                var cancelar = new Button { Text = "Cancelar", Left = 195, Top = 40, DialogResult = DialogResult.Cancel };
+                dialogo.Controls.AddRange(new Control[] { campo, ok, cancelar });
+                dialogo.AcceptButton = ok;
+                dialogo.CancelButton = cancelar;
+                return dialogo.ShowDialog(this) == DialogResult.OK ? campo.Text : null;
+            }
         }
 
         /// <summary>Lets the user check the values a column filter keeps; false when cancelled.</summary>

@@ -26,6 +26,8 @@ namespace IxsaVan.generico
         bool EditaClassificacaoContabil(string titulo, bool permiteRateio, ClassificacaoContabilDTO classificacao);
         void ConsultaDocumentosVinculados(string descricao, string tipoDeVinculo, int idVinculo);
         List<int> SelecionaMultiplosItens(string titulo, IEnumerable<SelectableItem> itens, List<int> selecionados, bool exigeSelecao = false);
+        DataTransfer.DTO.ContaContabilDTO SelecionaContaContabil(bool apenasAnaliticas);
+        decimal? EditaNumeroDecimal(string titulo, decimal valor, decimal minimo, decimal maximo);
         DataTransfer.DTO.ClienteFornecedorDTO SelecionaClienteFornecedor(List<DataTransfer.DTO.ClienteFornecedorDTO> clientesFornecedores);
         bool SelecionaOpcoesDeAutoFiltro(IList<SelectableItem> opcoes);
         DateTime? EditaData(DateTime data, DateTime dataMinima, DateTime dataMaxima);

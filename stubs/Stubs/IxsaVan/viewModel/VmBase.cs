@@ -38,6 +38,15 @@ namespace IxsaVan.viewModel
         /// <summary>Tells the bindings that every property changed.</summary>
         public void NotifyAll() => notify(string.Empty);
 
+        /// <summary>Notifies each of the named properties.</summary>
+        public void notify(string primeira, string segunda, params string[] outras)
+        {
+            notify(primeira);
+            notify(segunda);
+            foreach (var nome in outras)
+                notify(nome);
+        }
+
         public void notifyProperty<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
 
         public void notify<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));

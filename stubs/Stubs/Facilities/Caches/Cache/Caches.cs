@@ -65,6 +65,7 @@ namespace Facilities.Caches
             public static List<UnidadeDeNegocioDTO> Unidades => ErpServer.Lista<UnidadeDeNegocioDTO>();
             public static List<UnidadeDeNegocioDTO> UnidadesFilhasAtivas => Unidades.Where(u => u.Ativa && !Unidades.Any(f => f.IdUnidadeMae == u.Id)).ToList();
             public static List<UnidadeDeNegocioDTO> UnidadesMaes => Unidades.Where(u => u.IdUnidadeMae == null).ToList();
+            public static List<UnidadeDeNegocioDTO> UnidadesMaesAtivas => UnidadesMaes.Where(u => u.Ativa).ToList();
             public static UnidadeDeNegocioDTO Consulta(int? id) => id == null ? null : ErpServer.Consulta<UnidadeDeNegocioDTO>(id.Value);
         }
 
