@@ -8,7 +8,6 @@ using GRBase;
 using GRBase.viewModel;
 using Infra.Type;
 using WebserviceClients.Services;
-using static GRBase.generico.IView;
 
 namespace PelvoVo.ViewModels
 {

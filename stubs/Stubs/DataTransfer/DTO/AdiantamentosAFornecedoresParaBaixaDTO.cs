@@ -26,6 +26,8 @@ namespace DataTransfer.DTO
             public string NomeFantasia { get; set; }
             public string Cnpj { get; set; }
             public string Cpf { get; set; }
+            public string NomeDoMunicipio { get; set; }
+            public string SiglaDoEstado { get; set; }
             public string CnpjCpf => string.IsNullOrEmpty(Cnpj) ? Cpf : Cnpj;
         }
     }

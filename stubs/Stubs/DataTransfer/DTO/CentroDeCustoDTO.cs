@@ -5,6 +5,7 @@ namespace DataTransfer.DTO
     {
         public int Id { get; set; }
         public string Nome { get; set; }
+        public int? IdUnidade { get; set; }
         public bool Ativo { get; set; } = true;
         public override string ToString() => Nome;
     }

@@ -93,6 +93,21 @@ namespace Domain.selectable
     /// <summary>A plain list of selectable items.</summary>
     public class SelectableList : ExtendedSelectableList
     {
+        public SelectableList() { }
+
+        public SelectableList(IEnumerable<SelectableItem> itens) { AddRange(itens); }
+
+        /// <summary>A copy whose items are new objects, so changing it leaves this list as it is.</summary>
+        public SelectableList Clone() => new SelectableList(this.Select(i => new SelectableItem(i.Selected, i.Id, i.Caption, i.Item)));
+
+        /// <summary>Puts copies of the items of origem into destino, keeping destino's instance.</summary>
+        public static void Copy(SelectableList origem, SelectableList destino)
+        {
+            var copia = origem.Clone();
+            destino.Clear();
+            destino.AddRange(copia);
+        }
+
         public void ApplySelectedCaptions(IEnumerable<string> captions)
         {
             foreach (var item in this)

@@ -9,7 +9,7 @@ using WebserviceClients;
 
 namespace Facilities.Caches
 {
-    public static class CacheLocal
+    public static partial class CacheLocal
     {
         private static List<ContaCorrenteDTO> contasCorrentes;
 
@@ -22,6 +22,16 @@ namespace Facilities.Caches
         /// <summary>The accounts that the signed-in user is authorized to use.</summary>
         public static List<ContaCorrenteDTO> ContasCorrentesPermitidas =>
             ContasCorrentes.Where(c => c.IdsUsuariosAutorizados == null || c.IdsUsuariosAutorizados.Count == 0 || c.IdsUsuariosAutorizados.Contains(Login.IdUsuario)).ToList();
+
+        private static List<ContaDeAdiantamentoDTO> contasDeAdiantamento;
+
+        public static List<ContaDeAdiantamentoDTO> ContasDeAdiantamento
+        {
+            get => contasDeAdiantamento ?? (contasDeAdiantamento = ErpServer.Lista<ContaDeAdiantamentoDTO>());
+            set => contasDeAdiantamento = value;
+        }
+
+        public static List<ContratoDeMutuoDTO> ContratosDeMutuo { get; set; }
 
         private static List<Domain.entity.EventoFinanceiro> eventosFinanceiros;
 

@@ -29,7 +29,7 @@ namespace IxsaVan.viewModel
         public void notify([CallerMemberName] string propertyName = null) =>
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 
-        public void OnPropertyChanged(string propertyName) => notify(propertyName);
+        public void OnPropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null) => notify(propertyName);
 
         public void OnPropertyChanged<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
 
@@ -37,6 +37,15 @@ namespace IxsaVan.viewModel
 
         /// <summary>Tells the bindings that every property changed.</summary>
         public void NotifyAll() => notify(string.Empty);
+
+        /// <summary>Notifies each of the named properties.</summary>
+        public void notify(string primeira, string segunda, params string[] outras)
+        {
+            notify(primeira);
+            notify(segunda);
+            foreach (var nome in outras)
+                notify(nome);
+        }
 
         public void notifyProperty<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
 

@@ -77,7 +77,7 @@ namespace WebserviceClients.Rest
                         IdContaDeAdiantamento = c.Id,
                         Valor = c.Saldo,
                         Empresa = new AdiantamentosAFornecedoresParaBaixaDTO.Pessoa { Id = c.IdEmpresa, NomeFantasia = empresa?.NomeFantasia ?? empresa?.Nome, Cnpj = empresa?.CnpjCpf },
-                        Fornecedor = new AdiantamentosAFornecedoresParaBaixaDTO.Pessoa { Id = idFornecedor, NomeFantasia = fornecedor?.NomeFantasia ?? fornecedor?.Nome, Cnpj = fornecedor?.Cnpj, Cpf = fornecedor?.Cpf },
+                        Fornecedor = new AdiantamentosAFornecedoresParaBaixaDTO.Pessoa { Id = idFornecedor, NomeFantasia = fornecedor?.NomeFantasia ?? fornecedor?.Nome, Cnpj = fornecedor?.Cnpj, Cpf = fornecedor?.Cpf, NomeDoMunicipio = fornecedor?.Municipio?.Nome, SiglaDoEstado = fornecedor?.Municipio?.SiglaDoEstado },
                     };
                 }).ToList(),
             };
