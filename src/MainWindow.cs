@@ -28,6 +28,7 @@ namespace PelvoVo
 
             // pagar, lançamentos
             var pagar = Menu("Contas a pagar");
+            Item(pagar, "Contas a pagar", () => new ContasAPagarView());
 
             // pagar, autorizações e pagamentos
             Item(pagar, "Contas a pagar por vencimento", () => new FContasAPagarPorVencimento());
