@@ -44,6 +44,10 @@ namespace PelvoVo
 
             // receber
             var receber = Menu("Contas a receber");
+            Item(receber, "Contas a receber", () => new ContasAReceberView());
+            Item(receber, "Contas a receber por cliente", () => new ContasAReceberPorClienteView());
+            Item(receber, "Contas a receber por departamento", () => new ContasAReceberPorDepartamentoView());
+            Item(receber, "Contas a receber por origem", () => new ContasAReceberPorOrigemView());
             Item(receber, "Classes de contas a receber", () => new FClassesDeContasAReceber());
             Item(receber, "Importação de arquivo de retorno", () => new ImportacaoDeArquivoDeRetornoView());
             Item(receber, "Recebimentos de títulos", () => new MDIChilds.RecebimentosDeTitulosMdiChildView());

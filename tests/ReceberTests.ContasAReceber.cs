@@ -91,6 +91,9 @@ namespace PelvoVo.Tests
                             selecao.Marca(0);
                             selecao.Confirma();
                         }));
+                        var linhas = Ui.Find<DataGridView>(f, "gridPartidas");
+                        linhas.Rows[0].Cells["ValorCredito"].Value = 750m;
+                        linhas.Rows[1].Cells["ValorDebito"].Value = 750m;
                         Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
                     }));
                 SemFalhas();

@@ -3,7 +3,7 @@ using DataTransfer.DTO;
 using Domain.dto;
 using Domain.entity;
 using Facilities.Caches;
-using Facilities.Caches.Cache;
+using static Facilities.Caches.Cache;
 using GRBase.generico;
 using PelvoVo.Interfaces;
 using PelvoVo.ViewModels;

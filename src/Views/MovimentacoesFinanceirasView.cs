@@ -260,7 +260,7 @@ namespace PelvoVo.Views
         /// </summary>
         public void EditaContaAReceber(ContaAReceber contaAReceber, bool isModoConsulta)
         {
-            Form view = null; throw new NotSupportedException("Edição de conta a receber ainda não está no build."); // pendente: new ContaAReceberView(contaAReceber, isModoConsulta);
+            Form view = new ContaAReceberView(contaAReceber, isModoConsulta);
 
             view.ShowDialog();
         }
