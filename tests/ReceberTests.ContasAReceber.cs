@@ -51,6 +51,16 @@ namespace PelvoVo.Tests
         private static System.Collections.Generic.IEnumerable<ToolStripItem> ItensDe(ToolStripItem i) =>
             new[] { i }.Concat(i is ToolStripDropDownItem d ? d.DropDownItems.Cast<ToolStripItem>().SelectMany(ItensDe) : Enumerable.Empty<ToolStripItem>());
 
+        /// <summary>Chooses "Receita de vendas" for the entry's first line (the credit), as a user double-clicking it would.</summary>
+        private void EscolheAContaDeReceita(Form f) =>
+            Ui.Answering(() => Ui.Find<IxsaVan.components.PartidasContabeisControl>(f, "partidas").SelecionaConta(0), Responde(s =>
+            {
+                var selecao = (SelecaoView)s;
+                selecao.Localiza("Receita de vendas");
+                selecao.Marca(0);
+                selecao.Confirma();
+            }));
+
         [Fact]
         public void ListaAsContasComALinhaDeTotalEORodape()
         {
@@ -84,13 +94,7 @@ namespace PelvoVo.Tests
                         Digita(f, "tbDataVencimento", "20/01/2027");
                         Digita(f, "tbNumeroDocumento", "NF 2000");
                         Digita(f, "tbValorPrincipal", "750");
-                        Ui.Answering(() => Ui.Find<IxsaVan.components.PartidasContabeisControl>(f, "partidas").SelecionaConta(0), Responde(s =>
-                        {
-                            var selecao = (SelecaoView)s;
-                            selecao.Localiza("Receita de vendas");
-                            selecao.Marca(0);
-                            selecao.Confirma();
-                        }));
+                        EscolheAContaDeReceita(f);
                         var linhas = Ui.Find<DataGridView>(f, "gridPartidas");
                         linhas.Rows[0].Cells["ValorCredito"].Value = 750m;
                         linhas.Rows[1].Cells["ValorDebito"].Value = 750m;
@@ -106,6 +110,175 @@ namespace PelvoVo.Tests
                 Assert.Equal(7, grid.RowCount);
                 Assert.Equal(nova.Id, grid.Rows[5].Cells["Id"].Value);
             }));
+        }
+            [Fact]
+        public void FiltraPorClienteAoAplicarOFiltro()
+        {
+            Ui.Run(() => NaListaDeContas((tela, grid) =>
+            {
+                Ui.Answering(() => Ui.Find<IxsaVan.components.FilterButton>(tela, "filtroDeClientes").PerformTextClick(), Responde(s =>
+                {
+                    var selecao = (SelecaoView)s;
+                    selecao.Localiza("Horizonte");
+                    selecao.Marca(0);
+                    selecao.Confirma();
+                }));
+                Assert.Equal(6, grid.RowCount);
+                Ui.Find<Button>(tela, "btAplicarFiltro").PerformClick();
+                SemFalhas();
+                Assert.Equal(3, grid.RowCount);
+                Assert.Equal(new[] { 2, 4 }, grid.Rows.Cast<DataGridViewRow>().Take(2).Select(r => (int)r.Cells["Id"].Value).OrderBy(i => i));
+                Assert.Equal(3300.50m, grid.Rows[2].Cells["valor"].Value);
+            }));
+        }
+
+        [Fact]
+        public void AlteraAContaSelecionada()
+        {
+            Ui.Run(() => NaListaDeContas((tela, grid) =>
+            {
+                Seleciona(grid, 2);
+                Ui.Answering(() => Menu(tela, "btAlterar").PerformClick(), Responde(f =>
+                {
+                    Digita(f, "tbNumeroDocumento", "NF 1002-A");
+                    EscolheAContaDeReceita(f);
+                    Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
+                }));
+                SemFalhas();
+                Assert.Empty(mensagens);
+                Assert.Equal("NF 1002-A", ErpServer.Consulta<ContaAReceber>(2).NumeroDocumento);
+                Assert.Equal("NF 1002-A", grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["Id"].Value == 2).Cells["NumeroDocumento"].Value);
+            }));
+        }
+
+        [Fact]
+        public void ExcluiAContaAposConfirmarERecusaAContaComRecebimento()
+        {
+            Ui.Run(() => NaListaDeContas((tela, grid) =>
+            {
+                Seleciona(grid, 4);
+                Ui.Answering(() => Menu(tela, "mnExcluir").PerformClick(), Anota());
+                Assert.Contains("recebimentos", mensagens.Single());
+                Assert.NotNull(ErpServer.Consulta<ContaAReceber>(4));
+                mensagens.Clear();
+                Seleciona(grid, 1);
+                Ui.Answering(() => Menu(tela, "mnExcluir").PerformClick(), Anota(DialogResult.Yes));
+                Assert.Contains("exclusão", mensagens.Single());
+                Assert.Null(ErpServer.Consulta<ContaAReceber>(1));
+                Assert.Equal(5, grid.RowCount);
+                Assert.Equal(5300.50m, grid.Rows[4].Cells["valor"].Value);
+            }));
+        }
+            /// <summary>Clicks the form's button or toolbar/menu item of that name.</summary>
+        private static void Clica(Form tela, string nome)
+        {
+            var controle = tela.Controls.Find(nome, true).FirstOrDefault();
+            if (controle is Button botao) botao.PerformClick();
+            else Menu(tela, nome).PerformClick();
+        }
+
+        private static DataGridViewRow Linha(DataGridView grid, int id) =>
+            grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["Id"].Value == id);
+
+        [Fact]
+        public void LancaORecebimentoEQuitaOTituloNoServidor()
+        {
+            Ui.Run(() => NaListaDeContas((tela, grid) =>
+            {
+                Seleciona(grid, 1);
+                Ui.Answering(() => Clica(tela, "btLancarRecebimento"), Responde(f =>
+                {
+                    Assert.IsType<FRecebimentoDeTitulo>(f);
+                    Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
+                }));
+                SemFalhas();
+                Assert.Empty(mensagens);
+                var conta = ErpServer.Consulta<ContaAReceber>(1);
+                Assert.Equal(1500m, conta.ValorPrincipalRecebido);
+                Assert.Equal(0m, conta.SaldoAReceber);
+                Assert.Equal(0m, Linha(grid, 1).Cells["SaldoAReceber"].Value);
+            }));
+        }
+
+        [Fact]
+        public void AlteraOVencimentoDaContaSelecionada()
+        {
+            Ui.Run(() => NaListaDeContas((tela, grid) =>
+            {
+                Seleciona(grid, 2);
+                Ui.Answering(() => Clica(tela, "mnAlterarVencimento"), Responde(f =>
+                {
+                    Digita(f, "tbDataVencimento", "15/02/2027");
+                    Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
+                }));
+                SemFalhas();
+                Assert.Empty(mensagens);
+                Assert.Equal(new DateTime(2027, 2, 15), ErpServer.Consulta<ContaAReceber>(2).DataVencimento);
+                Assert.Equal(new DateTime(2027, 2, 15), Linha(grid, 2).Cells["DataVencimento"].Value);
+            }));
+        }
+
+        [Fact]
+        public void AlteraADataDoFluxoDeCaixa()
+        {
+            Ui.Run(() => NaListaDeContas((tela, grid) =>
+            {
+                Seleciona(grid, 5);
+                Ui.Answering(() => Clica(tela, "mnAlterarDataDoFluxoDeCaixa"), Responde(f =>
+                {
+                    Ui.Find<DateTimePicker>(f, "dpData").Value = new DateTime(2027, 1, 20);
+                    Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
+                }));
+                SemFalhas();
+                Assert.Empty(mensagens);
+                Assert.Equal(new DateTime(2027, 1, 20), ErpServer.Consulta<ContaAReceber>(5).DataFluxoDeCaixa);
+            }));
+        }
+
+        [Fact]
+        public void AbreOResumoUmaSoVez()
+        {
+            Ui.Run(() => NaListaDeContas((tela, grid) =>
+            {
+                Clica(tela, "mnConsultarResumo");
+                Clica(tela, "mnConsultarResumo");
+                var resumo = tela.MdiParent.MdiChildren.OfType<ResumoDeContasAReceberView>().Single();
+                Assert.True(Ui.Find<DataGridView>(resumo, "grid").RowCount > 0);
+            }));
+        }
+
+        [Fact]
+        public void ExportaALista()
+        {
+            Ui.Run(() => NaListaDeContas((tela, grid) =>
+            {
+                var antes = DateTime.UtcNow.AddSeconds(-1);
+                Ui.Answering(() => Clica(tela, "mnExportarParaExcel"), Anota());
+                Assert.True(Ui.LastExport(".xlsx").LastWriteTimeUtc >= antes);
+                Ui.Answering(() => Clica(tela, "mnExportarParaPdf"), Ui.Close(DialogResult.OK), Anota());
+                Assert.True(Ui.LastExport(".pdf").LastWriteTimeUtc >= antes);
+            }));
+        }
+
+        [Fact]
+        public void OResumoPorClienteAbreAsContasDoCliente()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                Item(main, "Contas a receber por cliente").PerformClick();
+                var resumo = main.MdiChildren.OfType<ContasAReceberPorClienteView>().Single();
+                Ui.Pump();
+                var linhas = Ui.Find<DataGridView>(resumo, "grid");
+                var horizonte = linhas.Rows.Cast<DataGridViewRow>().First(r => (r.Cells["NomeDoCliente"].Value as string ?? "").Contains("Horizonte"));
+                linhas.CurrentCell = horizonte.Cells["NomeDoCliente"];
+                horizonte.Selected = true;
+                Clica(resumo, "btDetalhar");
+                var contas = main.MdiChildren.OfType<ContasAReceberView>().Single();
+                var grid = Ui.Find<DataGridView>(contas, "grid");
+                Assert.Equal(new[] { 2 }, grid.Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["Id"].Value).Where(i => i > 0));
+            });
         }
     }
 }
