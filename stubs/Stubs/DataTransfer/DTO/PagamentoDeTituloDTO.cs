@@ -17,6 +17,11 @@ namespace DataTransfer.DTO
         public decimal ValorDeOutrosAcrescimos { get; set; }
         public decimal ValorDaVariacaoCambial { get; set; }
         public decimal ValorPago { get; set; }
+        public string NumeroCheque { get; set; }
+        public decimal ValorPrincipalEmMoedaEstrangeira { get; set; }
+        public decimal ValorDosJurosEmMoedaEstrangeira { get; set; }
+        public decimal TaxaDeCambio { get; set; }
+        public int? IdContaDeAdiantamento { get; set; }
         public Movimentacao MovimentacaoFinanceira { get; set; }
 
         public class Movimentacao

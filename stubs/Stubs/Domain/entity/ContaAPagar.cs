@@ -1,5 +1,6 @@
 // Stand-in for the ERP's payable entity (conta a pagar): the fields that PelvoVo reads and writes.
 using System;
+using System.Collections.Generic;
 using DataTransfer.DTO;
 
 namespace Domain.entity
@@ -89,5 +90,8 @@ namespace Domain.entity
         public decimal? ValorOriginalDosJurosEmMoedaEstrangeira { get; set; }
         public LancamentoContabilDTO LancamentoContabil { get; set; } = new LancamentoContabilDTO();
         public DocumentoEmMoedaEstrangeiraDTO DocumentoEmMoedaEstrangeira { get; set; }
+        public decimal ValorTotalEmMoedaEstrangeira => DocumentoEmMoedaEstrangeira == null ? 0 : DocumentoEmMoedaEstrangeira.ValorPrincipal + DocumentoEmMoedaEstrangeira.ValorDosJuros;
+        /// <summary>The payments of the title, filled by the server when it is consulted.</summary>
+        public List<PagamentoDeTitulo> Pagamentos { get; set; } = new List<PagamentoDeTitulo>();
     }
 }

@@ -11,7 +11,7 @@ namespace Domain.entity
         public string FormaPagamento { get; set; }
         public int Id { get; set; }
         public int IdContaAPagar { get; set; }
-        public int IdMovimentacaoFinanceira { get; set; }
+        public int? IdMovimentacaoFinanceira { get; set; }
         public string NumeroCheque { get; set; }
         public string SituacaoDaMovimentacaoFinanceira { get; set; }
         public decimal TaxaDeCambio { get; set; }

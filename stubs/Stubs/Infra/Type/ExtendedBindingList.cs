@@ -134,7 +134,7 @@ namespace Infra.Type
         /// No index, or one outside 0..ultimoIndice, throws ArgumentOutOfRangeException (callers
         /// take it as "nothing chosen"); with apenasUm, more than one index is refused.
         /// </summary>
-        public static void Valida(IEnumerable<int> indices, int ultimoIndice = int.MaxValue, bool apenasUm = false)
+        public static void Valida(this IEnumerable<int> indices, int ultimoIndice = int.MaxValue, bool apenasUm = false)
         {
             var lista = indices?.ToList() ?? new List<int>();
             if (!lista.Any() || lista.Any(i => i < 0 || i > ultimoIndice))

@@ -16,7 +16,7 @@ namespace WebserviceClients.Rest
         {
             var contas = ErpServer.Lista<ContaAPagar>().Where(c =>
                 ((filtro.IsConsiderarPrevisoes && c.IsPrevisao) || (filtro.IsConsiderarTitulos && c.IsTitulo))
-                && ((filtro.IsConsiderarComSaldoAPagar && c.Valor - c.ValorPago > 0) || (filtro.IsConsiderarQuitados && c.Valor - c.ValorPago <= 0))
+                && ((filtro.IsConsiderarComSaldoAPagar && Financeiro.SaldoAPagar(c) > 0) || (filtro.IsConsiderarQuitados && Financeiro.SaldoAPagar(c) <= 0))
                 && (!filtro.IdsEmpresas.Any() || filtro.IdsEmpresas.Contains(c.IdEmpresa))
                 && (!filtro.IdsFornecedores.Any() || filtro.IdsFornecedores.Contains(c.IdFornecedor))
                 && (!filtro.IdsUnidadesDeNegocio.Any() || (c.IdUnidadeDeNegocio.HasValue && filtro.IdsUnidadesDeNegocio.Contains(c.IdUnidadeDeNegocio.Value)))
@@ -104,7 +104,7 @@ namespace WebserviceClients.Rest
                 titulo.ValorDeOutrosAcrescimosPagos += baixa.ValorDeOutrosAcrescimos;
                 titulo.ValorDaVariacaoCambialPaga += baixa.ValorDaVariacaoCambial;
                 titulo.DataDoUltimoPagamento = compensacao.DataDaBaixa;
-                titulo.SaldoAPagar = titulo.Valor - titulo.ValorPago;
+                titulo.SaldoAPagar = Financeiro.SaldoAPagar(titulo);
                 ErpServer.Salva(titulo);
                 atualizadas.Itens.Add(Financeiro.ItemDe(titulo));
             }

@@ -1,5 +1,5 @@
 // Stand-in for the ERP server's REST routes of contas a pagar (summary by class, payments of
-// titles), answered by ErpServer from the stored records. The balance is Valor - ValorPago, as in Financeiro.Pagar.
+// titles), answered by ErpServer from the stored records. The balance is Financeiro.SaldoAPagar.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,7 +19,7 @@ namespace WebserviceClients.Rest
         public static ResumoDeContasAPagarDTO ListaResumo(FiltroDoResumoDeContasAPagarDTO filtro)
         {
             var contas = ErpServer.Lista<ContaAPagar>()
-                .Where(c => (c.Valor - c.ValorPago) > 0)
+                .Where(c => Financeiro.SaldoAPagar(c) > 0)
                 .Where(c => !filtro.IsFiltrarEmpresas || filtro.IdsEmpresas == null || !filtro.IdsEmpresas.Any() || filtro.IdsEmpresas.Contains(c.IdEmpresa))
                 .ToList();
             var resumo = new ResumoDeContasAPagarDTO();
@@ -37,9 +37,9 @@ namespace WebserviceClients.Rest
                     NomeDaClasse = classe.Nome,
                     DiasInicial = classe.DiasInicial,
                     DiasFinal = classe.DiasFinal,
-                    Previsoes = daClasse.Where(c => c.IsPrevisao).Sum(c => (c.Valor - c.ValorPago)),
-                    Titulos = daClasse.Where(c => c.IsTitulo).Sum(c => (c.Valor - c.ValorPago)),
-                    PrevisoesETitulos = daClasse.Sum(c => (c.Valor - c.ValorPago))
+                    Previsoes = daClasse.Where(c => c.IsPrevisao).Sum(c => Financeiro.SaldoAPagar(c)),
+                    Titulos = daClasse.Where(c => c.IsTitulo).Sum(c => Financeiro.SaldoAPagar(c)),
+                    PrevisoesETitulos = daClasse.Sum(c => Financeiro.SaldoAPagar(c))
                 });
             }
             return resumo;
@@ -87,6 +87,58 @@ namespace WebserviceClients.Rest
             resposta.Empresas = ErpServer.Lista<EmpresaDTO>().Where(e => resposta.Itens.Any(i => i.IdEmpresa == e.Id)).ToList();
             resposta.Fornecedores = ErpServer.Lista<ClienteFornecedorDTO>().Where(f => resposta.Itens.Any(i => i.IdFornecedor == f.Id)).ToList();
             return resposta;
+        }
+
+        /// <summary>The payable as the consultation control shows it, or null.</summary>
+        [Rota("FinanceiroAPI/ContasAPagar/ContaAPagar")]
+        public static ContaAPagarDTO ContaAPagar(int id)
+        {
+            var c = ErpServer.Consulta<ContaAPagar>(id);
+            return c == null ? null : new ContaAPagarDTO
+            {
+                Id = c.Id,
+                DataEmissao = c.DataEmissao,
+                DataVencimento = c.DataVencimento,
+                DataFluxoDeCaixa = c.DataFluxoDeCaixa,
+                Empresa = ErpServer.Consulta<EmpresaDTO>(c.IdEmpresa),
+                Fornecedor = ErpServer.Consulta<ClienteFornecedorDTO>(c.IdFornecedor),
+                NumeroDocumento = c.NumeroDocumento,
+                NumeroParcela = c.NumeroParcela,
+                Valor = c.Valor,
+                Observacoes = c.Observacoes
+            };
+        }
+
+        /// <summary>
+        /// Cancels the payment and every payment made with the same financial movement
+        /// (consolidated), removes the movement and returns the ids of the titles reopened.
+        /// </summary>
+        [Rota("FinanceiroAPI/CancelaPagamentoDeTitulo")]
+        public static IEnumerable<int> CancelaPagamentoDeTitulo(int idPagamento)
+        {
+            var pagamento = ErpServer.Consulta<PagamentoDeTituloDTO>(idPagamento, "PagamentoDeTitulo") ?? throw new Exception("Pagamento não encontrado!");
+            var idMovimentacao = pagamento.MovimentacaoFinanceira?.Id;
+            var doMovimento = idMovimentacao == null ? new List<PagamentoDeTituloDTO> { pagamento }
+                : ErpServer.Lista<PagamentoDeTituloDTO>(p => p.MovimentacaoFinanceira?.Id == idMovimentacao, "PagamentoDeTitulo");
+            if (idMovimentacao != null && ErpServer.Consulta<MovimentacaoFinanceiraDTO>(idMovimentacao.Value)?.Situacao == "R")
+                throw new Exception("O pagamento já foi reconciliado!");
+            foreach (var p in doMovimento)
+                Financeiro.EstornaPagamento(p);
+            if (idMovimentacao != null)
+                ErpServer.Exclui<MovimentacaoFinanceiraDTO>(idMovimentacao.Value);
+            return doMovimento.Select(p => p.IdContaAPagar).Distinct().ToList();
+        }
+
+        /// <summary>Cancels a settlement against an advance: the title is reopened and the advance balance given back.</summary>
+        [Rota("FinanceiroAPI/CancelaBaixaDeTituloContraAdiantamento")]
+        public static void CancelaBaixaDeTituloContraAdiantamento(int idPagamento)
+        {
+            var pagamento = ErpServer.Consulta<PagamentoDeTituloDTO>(idPagamento, "PagamentoDeTitulo") ?? throw new Exception("Baixa não encontrada!");
+            Financeiro.EstornaPagamento(pagamento);
+            var adiantamento = pagamento.IdContaDeAdiantamento == null ? null : ErpServer.Consulta<ContaDeAdiantamentoDTO>(pagamento.IdContaDeAdiantamento.Value);
+            if (adiantamento == null) return;
+            adiantamento.Saldo += pagamento.ValorPago;
+            ErpServer.Salva(adiantamento);
         }
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the ERP server's finance services (contas a pagar), answered by ErpServer.
 // Payables are the table "ContaAPagar"; the names they show are filled from the records they
-// point to, and the balance is Valor - ValorPago.
+// point to, and the balance is SaldoAPagar (Valor - ValorPago).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,7 +12,14 @@ namespace WebserviceClients.Services
 {
     public static partial class Financeiro
     {
-        public static ContaAPagar ConsultaContaAPagar(string sessionId, int id) => ErpServer.Consulta<ContaAPagar>(id);
+        /// <summary>The payable with its payments.</summary>
+        public static ContaAPagar ConsultaContaAPagar(string sessionId, int id)
+        {
+            var conta = ErpServer.Consulta<ContaAPagar>(id);
+            if (conta != null)
+                conta.Pagamentos = PagamentosDoTitulo(id);
+            return conta;
+        }
 
         public static List<ContaAPagar> ListaContasAPagarIdentificadas(string sessionId, int[] ids) =>
             ids.Select(id => ErpServer.Consulta<ContaAPagar>(id) ?? throw new Exception($"Conta a pagar {id} não encontrada!")).ToList();
@@ -131,7 +138,7 @@ namespace WebserviceClients.Services
 
         /// <summary>The company's open forecasts of the supplier.</summary>
         public static List<PrevisaoDeContaAPagarProxy> ListaPrevisoesDeContasAPagarDoFornecedor(string sessionId, int idEmpresa, int idFornecedor) =>
-            ErpServer.Lista<ContaAPagar>(c => c.IsPrevisao && c.IdEmpresa == idEmpresa && c.IdFornecedor == idFornecedor && c.Valor - c.ValorPago > 0)
+            ErpServer.Lista<ContaAPagar>(c => c.IsPrevisao && c.IdEmpresa == idEmpresa && c.IdFornecedor == idFornecedor && SaldoAPagar(c) > 0)
                 .OrderBy(c => c.DataVencimento)
                 .Select(c => new PrevisaoDeContaAPagarProxy
                 {
@@ -139,7 +146,7 @@ namespace WebserviceClients.Services
                     DataVencimento = c.DataVencimento,
                     NumeroDocumento = c.NumeroDocumento,
                     NomeDaUnidadeDeNegocio = c.NomeDaUnidadeDeNegocio,
-                    Valor = c.Valor - c.ValorPago,
+                    Valor = SaldoAPagar(c),
                 }).ToList();
 
         /// <summary>The payment proposal from a bank return file is part of the payments part.</summary>
@@ -164,7 +171,8 @@ namespace WebserviceClients.Services
             conta.NomeDaMoeda = moeda?.Nome ?? conta.NomeDaMoeda;
             conta.SimboloDaMoeda = moeda?.Simbolo ?? conta.SimboloDaMoeda;
             conta.NomeDoAnoAgricola = ErpServer.Consulta<AnoAgricolaDTO>(conta.IdAnoAgricola)?.Nome ?? conta.NomeDoAnoAgricola;
-            conta.SaldoAPagar = conta.Valor - conta.ValorPago;
+            conta.SaldoAPagar = SaldoAPagar(conta);
+            conta.Pagamentos = new List<PagamentoDeTitulo>();
             conta.TimeStamp = DateTime.Now.Ticks.ToString();
             return conta;
         }

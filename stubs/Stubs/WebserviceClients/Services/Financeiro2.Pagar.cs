@@ -1,5 +1,5 @@
 // Stand-in for the ERP server's finance services (contas a pagar by due date, classes of contas a
-// pagar), answered by ErpServer from the stored contas a pagar (table "ContaAPagar"). The balance is Valor - ValorPago, as in Financeiro.Pagar.
+// pagar), answered by ErpServer from the stored contas a pagar (table "ContaAPagar"). The balance is Financeiro.SaldoAPagar.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -32,7 +32,7 @@ namespace WebserviceClients.Services
         public static ContasAPagarPorVencimentoDTO ConsultaContasAPagarPorVencimento(string sessionId, FiltroDeContasAPagarPorVencimentoDTO filtro)
         {
             var contas = ErpServer.Lista<ContaAPagar>()
-                .Where(c => (c.Valor - c.ValorPago) > 0)
+                .Where(c => Financeiro.SaldoAPagar(c) > 0)
                 .Where(c => filtro.IsConsiderarPrevisoes || !c.IsPrevisao)
                 .Where(c => filtro.DataInicial == null || c.DataVencimento.Date >= filtro.DataInicial.Value.Date)
                 .Where(c => filtro.DataFinal == null || c.DataVencimento.Date <= filtro.DataFinal.Value.Date)
@@ -48,7 +48,7 @@ namespace WebserviceClients.Services
                     IsGroupSummary = true,
                     Caption = grupo.Key.ToString("dd/MM/yyyy"),
                     DataVencimento = grupo.Key,
-                    Valor = grupo.Sum(c => (c.Valor - c.ValorPago))
+                    Valor = grupo.Sum(c => Financeiro.SaldoAPagar(c))
                 });
                 foreach (var c in grupo)
                     relatorio.Details.Add(new ContasAPagarPorVencimentoDTO.Item
@@ -68,10 +68,10 @@ namespace WebserviceClients.Services
                         NumeroDocumento = c.NumeroDocumento,
                         NumeroParcela = c.NumeroParcela,
                         Observacoes = c.Observacoes,
-                        Valor = (c.Valor - c.ValorPago)
+                        Valor = Financeiro.SaldoAPagar(c)
                     });
             }
-            relatorio.Details.Add(new ContasAPagarPorVencimentoDTO.Item { IsSummary = true, Caption = "Total", Valor = contas.Sum(c => (c.Valor - c.ValorPago)) });
+            relatorio.Details.Add(new ContasAPagarPorVencimentoDTO.Item { IsSummary = true, Caption = "Total", Valor = contas.Sum(c => Financeiro.SaldoAPagar(c)) });
             return relatorio;
         }
     }
