@@ -41,6 +41,7 @@ namespace PelvoVo
             Item(tesouraria, "Controle de cheques", () => new ControleDeChequesView());
             Item(tesouraria, "Movimentação financeira consolidada", () => new MovimentacaoFinanceiraConsolidadaView());
             Item(tesouraria, "Valores de moedas", () => new ValoresDeMoedasView());
+            ItemWpf(tesouraria, "Movimentação financeira classificada", () => new UserControls.MovimentacaoFinanceiraClassificadaView());
 
             // receber
             var receber = Menu("Contas a receber");

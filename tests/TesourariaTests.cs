@@ -163,5 +163,144 @@ namespace PelvoVo.Tests
                 Assert.Equal(300m, baixa.ValorPago);
             });
         }
+
+        private static T campo<T>(object dono, string nome) =>
+            (T)dono.GetType().GetField(nome, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dono);
+
+        /// <summary>A bank statement of account 1: a payment of 250 (document 000.123) and a credit of 1500 (77).</summary>
+        private static System.Tuple<System.Collections.Generic.List<LancamentoBancarioDTO>, decimal> extrato(System.DateTime dia) =>
+            LeitorDeExtrato.LeOfx($@"<OFX><BANKTRANLIST>
+<STMTTRN><DTPOSTED>{dia:yyyyMMdd}<TRNAMT>-250.00<CHECKNUM>000.123<MEMO>PAGTO COMBUSTIVEL</STMTTRN>
+<STMTTRN><DTPOSTED>{dia:yyyyMMdd}<TRNAMT>1500.00<CHECKNUM>77<MEMO>CRED COOPERATIVA</STMTTRN>
+</BANKTRANLIST><LEDGERBAL><BALAMT>1250.00</LEDGERBAL></OFX>");
+
+        private static ConciliacaoBancariaView abreConciliacao(MovimentacoesFinanceirasView view, System.DateTime dia, params System.Action<Form>[] respostas)
+        {
+            var leitura = extrato(dia);
+            ConciliacaoBancariaView conciliacao = null;
+            var dialogos = Ui.Answering(() => ((Interfaces.IMovimentacoesFinanceirasView)view).ImportaExtrato(vm(view).ContaCorrente, leitura.Item1, leitura.Item2),
+                f => { conciliacao = (ConciliacaoBancariaView)f; foreach (var r in respostas) r(f); f.Close(); });
+            Assert.Single(dialogos);
+            return conciliacao;
+        }
+
+        [Fact]
+        public void ConciliacaoBancariaMarcaOLancamentoComoConciliadoENaoConciliado()
+        {
+            Ui.Run(() =>
+            {
+                var dia = System.DateTime.Today.AddDays(-2);
+                var id = ErpServer.Salva(new MovimentacaoFinanceiraDTO { IdContaCorrente = 1, IdEmpresa = 1, Natureza = "SAIDA", Data = dia.AddDays(-1), DataVencimento = dia.AddDays(-1), Valor = 250m, Descricao = "COMBUSTÍVEL" });
+                var main = new MainWindow();
+                main.Show();
+                var view = abreMovimentacoes(main);
+                int candidatas = -1;
+                string depois = null, documento = null, desfeito = null;
+                abreConciliacao(view, dia, f =>
+                {
+                    var lancamentos = campo<DataGridView>(f, "gridLancamentosBancarios");
+                    Assert.Equal(2, lancamentos.RowCount);
+                    lancamentos.CurrentCell = lancamentos.Rows[0].Cells[1];
+                    candidatas = campo<DataGridView>(f, "gridMovimentacoesFinanceiras").RowCount;
+                    campo<ToolStripMenuItem>(f, "miMarcarComoConciliado").PerformClick();
+                    var m = ErpServer.Consulta<MovimentacaoFinanceiraDTO>(id);
+                    depois = m.Situacao;
+                    documento = m.NumeroDoDocumentoBancario;
+                    campo<ToolStripMenuItem>(f, "miMarcarComoNaoConciliado").PerformClick();
+                    desfeito = ErpServer.Consulta<MovimentacaoFinanceiraDTO>(id).Situacao;
+                });
+                Assert.Equal(1, candidatas);
+                Assert.Equal("C", depois);
+                Assert.Equal("000123", documento);
+                Assert.Equal("N", desfeito);
+            });
+        }
+
+        [Fact]
+        public void ConciliacaoBancariaBaixaContaAReceberPeloCredito()
+        {
+            Ui.Run(() =>
+            {
+                var dia = System.DateTime.Today.AddDays(-2);
+                var main = new MainWindow();
+                main.Show();
+                var view = abreMovimentacoes(main);
+                var dialogos = new System.Collections.Generic.List<string>();
+                abreConciliacao(view, dia, f =>
+                {
+                    var lancamentos = campo<DataGridView>(f, "gridLancamentosBancarios");
+                    lancamentos.CurrentCell = lancamentos.Rows[1].Cells[1];
+                    dialogos = Ui.Answering(() => campo<ToolStripMenuItem>(f, "miBaixarContasAReceber").PerformClick(),
+                        selecao =>
+                        {
+                            var grid = Ui.Find<DataGridView>(selecao, "grid");
+                            grid.ClearSelection();
+                            grid.Rows.Cast<DataGridViewRow>().First(r => ((Domain.entity.ContaAReceber)r.DataBoundItem).Id == 1).Selected = true;
+                            clica(selecao, "btOK");
+                        },
+                        recebimento => clica(recebimento, "btSalvar"));
+                });
+                Assert.Equal(2, dialogos.Count);
+                var movimentacao = ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.IdContaCorrente == 1).Single();
+                Assert.Equal(("ENTRADA", 1500m, "C", "77"), (movimentacao.Natureza, movimentacao.Valor, movimentacao.Situacao, movimentacao.NumeroDoDocumentoBancario));
+                Assert.Equal(1500m, Financeiro2Titulo(1).ValorPrincipalRecebido);
+            });
+        }
+
+        private static Domain.entity.ContaAReceber Financeiro2Titulo(int id) => ErpServer.Consulta<Domain.entity.ContaAReceber>(id);
+
+        private static MovimentacaoFinanceiraClassificadaViewModel classificada(System.DateTime inicio, System.DateTime fim)
+        {
+            var modelo = new MovimentacaoFinanceiraClassificadaViewModel(new IxsaVan.ViewServices());
+            modelo.DataInicial = inicio.ToString("dd/MM/yyyy");
+            modelo.DataFinal = fim.ToString("dd/MM/yyyy");
+            return modelo;
+        }
+
+        [Fact]
+        public void MovimentacaoClassificadaListaPorContaContabilComTotais()
+        {
+            Ui.Run(() =>
+            {
+                var dia = new System.DateTime(2026, 11, 20);
+                ErpServer.Salva(new MovimentacaoFinanceiraDTO
+                {
+                    IdContaCorrente = 1, IdEmpresa = 1, Natureza = "SAIDA", Data = dia, DataVencimento = dia, Valor = 300m, Descricao = "MATERIAL", NomeFavorecido = "Papelaria",
+                    LancamentoContabil = new LancamentoContabilDTO { Partidas = new System.ComponentModel.BindingList<LancamentoContabilDTO.Partida>
+                    {
+                        new LancamentoContabilDTO.Partida { IdContaContabil = 4, ValorCredito = 300m },
+                        new LancamentoContabilDTO.Partida { IdContaContabil = 12, ValorDebito = 200m, IdCentroDeCusto = 1 },
+                        new LancamentoContabilDTO.Partida { IdContaContabil = 13, ValorDebito = 100m }
+                    } }
+                });
+                var modelo = classificada(dia, dia);
+                modelo.AplicaFiltro();
+                var linhas = modelo.Pagamentos.ToList();
+                Assert.Equal(new[] { "4.1.01.001", "4.2.01.001", null }, linhas.Select(l => l.ClassificacaoContabil));
+                Assert.Equal("Administração", linhas[0].NomeDoCentroDeCusto);
+                Assert.Equal("BB Movimento", linhas[1].NomeDaContaCorrente);
+                Assert.IsType<MovimentacaoFinanceiraClassificadaViewModel.SumarioVM>(linhas[2]);
+                Assert.Equal(300m, linhas[2].ValorSaida);
+                Assert.Equal("Collapsed", modelo.VisibilidadeBotoesDoFiltro);
+            });
+        }
+
+        [Fact]
+        public void MovimentacaoClassificadaRecusaPeriodoInvertidoECancelaVoltaAoFiltroAplicado()
+        {
+            Ui.Run(() =>
+            {
+                var modelo = classificada(new System.DateTime(2026, 11, 1), new System.DateTime(2026, 11, 30));
+                modelo.AplicaFiltro();
+                modelo.DataFinal = "01/10/2026";
+                Assert.True(modelo.HasErrors);
+                Assert.Equal("Visible", modelo.VisibilidadeBotoesDoFiltro);
+                modelo.AplicaFiltro();
+                Assert.Equal("Visible", modelo.VisibilidadeBotoesDoFiltro);
+                modelo.CancelaFiltro();
+                Assert.Equal("30/11/2026", modelo.DataFinal);
+                Assert.Equal("Collapsed", modelo.VisibilidadeBotoesDoFiltro);
+            });
+        }
     }
 }

@@ -4,7 +4,7 @@ namespace PelvoVo.ViewModels
     using DataTransfer.DTO;
     using Domain.dto;
     using Domain.entity;
-    using Facilities.Caches.Cache;
+    using static Facilities.Caches.Cache;
     using Facilities.classes;
     using GRBase.generico;
     using GRBase.viewModel;
@@ -441,6 +441,9 @@ namespace PelvoVo.ViewModels
 
                 lancamento.Situacao = "C";
                 movimentacao.Situacao = "C";
+                // As in MarcaLancamentoComoConciliado, the document number keeps the pair exact on
+                // a later rebuild.
+                movimentacao.NumeroDoDocumentoBancario = lancamento.DocumentoSemFormatacao;
 
                 this.view.showWaitCursor();
 

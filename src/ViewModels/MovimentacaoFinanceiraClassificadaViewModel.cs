@@ -525,10 +525,10 @@ namespace PelvoVo.ViewModels
 
             public SumarioVM(ObservableCollection<ItemVM> itensVM)
             {
-                // The count passed to Take is fixed when this constructor runs, while the Select
-                // is lazy, so each read of a total enumerates the collection as it is at that
-                // moment.
-                itens = itensVM.Take(itensVM.Count - 1).Select(p => p.Item);
+                // The Select is lazy, so each read of a total enumerates the collection as it is
+                // at that moment. This row is built before it is added, and its own Item is null
+                // (counted as zero), so every entry row is counted.
+                itens = itensVM.Select(p => p.Item);
             }
         }
     }

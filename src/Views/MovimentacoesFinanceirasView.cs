@@ -240,7 +240,7 @@ namespace PelvoVo.Views
 		/// </summary>
 		public void ImportaExtrato(ContaCorrenteDTO contaCorrente, List<LancamentoBancarioDTO> lancamentosBancarios, decimal saldo)
         {
-            Form form = null; throw new NotSupportedException("Conciliação bancária ainda não está no build."); // pendente: new ConciliacaoBancariaView(contaCorrente, lancamentosBancarios, saldo);
+            Form form = new ConciliacaoBancariaView(contaCorrente, lancamentosBancarios, saldo);
 
             form.ShowDialog();
         }
@@ -250,7 +250,7 @@ namespace PelvoVo.Views
         /// </summary>
         public void EditaContaAPagar(ContaAPagar contaAPagar, bool isModoConsulta)
         {
-            Form form = null; throw new NotSupportedException("Edição de conta a pagar ainda não está no build."); // pendente: new FEditaContaAPagar(contaAPagar, isModoConsulta);
+            Form form = new FEditaContaAPagar(contaAPagar, isModoConsulta);
 
             form.ShowDialog();
         }

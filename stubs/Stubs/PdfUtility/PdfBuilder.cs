@@ -20,13 +20,11 @@ namespace PdfUtility
         public static string Descricao(Dictionary<string, string> filtros) =>
             filtros == null ? null : string.Join("   ", filtros.Select(f => f.Key + f.Value));
 
-        public static MemoryStream Build(int papel, DataGridView grid, string titulo, Dictionary<string, string> filtros, string rodape, bool paisagem) =>
-            new GridPdfBuilder().Build(grid, titulo, Descricao(filtros), rodape, paisagem, Papel(papel, paisagem));
-
-        public static MemoryStream Build(int papel, DataGridView grid, string titulo, string filtros, string rodape, bool paisagem) =>
-            new GridPdfBuilder().Build(grid, titulo, filtros, rodape, paisagem, Papel(papel, paisagem));
-
-        public static MemoryStream Build(int papel, DataGridView grid, string titulo, List<string> filtros, string rodape, bool paisagem) =>
-            new GridPdfBuilder().Build(grid, titulo, filtros == null ? null : string.Join("; ", filtros), rodape, paisagem, Papel(papel, paisagem));
+        /// <summary>
+        /// The filters come as one text, a list of texts or a dictionary of label and value
+        /// (callers pass all three, and null when there are none).
+        /// </summary>
+        public static MemoryStream Build(int papel, DataGridView grid, string titulo, object filtros, string rodape, bool paisagem) =>
+            new GridPdfBuilder().Build(grid, titulo, filtros is Dictionary<string, string> d ? Descricao(d) : filtros is IEnumerable<string> l ? string.Join("; ", l) : (string)filtros, rodape, paisagem, Papel(papel, paisagem));
     }
 }

@@ -31,5 +31,16 @@ namespace DataTransfer.DTO
         public MunicipioDTO Municipio { get; set; }
         public string FormaDeCobranca { get; set; }
         public override string ToString() => Nome;
+
+        /// <summary>A bank account of the customer or supplier.</summary>
+        public class ContaCorrenteDTO
+        {
+            public string CodigoDoBanco { get; set; }
+            public string NomeDoBanco { get; set; }
+            public string CodigoDaAgencia { get; set; }
+            public string NomeDaAgencia { get; set; }
+            public string NumeroDaConta { get; set; }
+            public string TipoDeConta { get; set; }
+        }
     }
 }

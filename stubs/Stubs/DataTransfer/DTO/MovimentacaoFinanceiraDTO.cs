@@ -25,7 +25,8 @@ namespace DataTransfer.DTO
         public decimal Valor { get; set; }
         /// <summary>N (não conciliado) or C (conciliado).</summary>
         public string Situacao { get; set; } = "N";
-        public string DocumentoConciliado { get; set; }
+        /// <summary>The bank statement document the movement was reconciled with.</summary>
+        public string NumeroDoDocumentoBancario { get; set; }
         public int? IdConciliacao { get; set; }
         /// <summary>Where the movement came from: MOVIMENTACAO, TRANSFERENCIA, IMPLANTACAO DE SALDO, CONTA A PAGAR, CONTA A RECEBER.</summary>
         public string Origem { get; set; } = "MOVIMENTACAO";

@@ -8,7 +8,7 @@ namespace DataTransfer.DTO
     public class ResumoParaConciliacaoDeSaldoDTO
     {
         public DateTime? DataDaUltimaConciliacao { get; set; }
-        public DateTime? MaiorDataDeMovimentacao { get; set; }
+        public DateTime MaiorDataDeMovimentacao { get; set; }
         public decimal SaldoInicial { get; set; }
         public int NumeroDeEntradas { get; set; }
         public decimal ValorDasEntradas { get; set; }

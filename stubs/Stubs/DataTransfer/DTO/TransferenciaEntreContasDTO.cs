@@ -16,5 +16,10 @@ namespace DataTransfer.DTO
         public decimal Valor { get; set; }
         public MovimentacaoFinanceiraDTO MovimentacaoDeOrigem { get; set; } = new MovimentacaoFinanceiraDTO { Natureza = "SAIDA" };
         public MovimentacaoFinanceiraDTO MovimentacaoDeDestino { get; set; } = new MovimentacaoFinanceiraDTO { Natureza = "ENTRADA" };
+
+        /// <summary>One side of the transfer (a movement of its account).</summary>
+        public class Movimentacao : MovimentacaoFinanceiraDTO
+        {
+        }
     }
 }

@@ -23,5 +23,7 @@ namespace Domain.entity
         public decimal ValorDosJuros { get; set; }
         public decimal ValorDeOutrosAcrescimos { get; set; }
         public decimal ValorDaVariacaoCambial { get; set; }
+        /// <summary>The movement of the favoured account that the receipt gave.</summary>
+        public int? IdMovimentacaoFinanceira { get; set; }
     }
 }

@@ -27,7 +27,7 @@ namespace WebserviceClients.Rest
             var resumo = new ResumoParaConciliacaoDeSaldoDTO
             {
                 DataDaUltimaConciliacao = ultima?.Data,
-                MaiorDataDeMovimentacao = conciliadas.Count == 0 ? (DateTime?)null : conciliadas.Max(m => m.Data),
+                MaiorDataDeMovimentacao = conciliadas.Count == 0 ? DateTime.MinValue : conciliadas.Max(m => m.Data),
                 SaldoInicial = ultima?.Saldo ?? 0m,
                 NumeroDeEntradas = entradas.Count,
                 ValorDasEntradas = entradas.Sum(m => m.Valor),
@@ -108,6 +108,55 @@ namespace WebserviceClients.Rest
                     ValorSaida = m.Natureza == "ENTRADA" ? (decimal?)null : m.Valor,
                     ValorSaldo = saldo
                 });
+            }
+            return resultado;
+        }
+
+        /// <summary>
+        /// The movements of the period (of the chosen companies, or any) by their classification:
+        /// one item per entry of the movement's accounting posting other than its bank account's
+        /// own ledger account, valued as that entry, with the accounts, cost centres and business
+        /// units they point to.
+        /// </summary>
+        [Rota("FinanceiroAPI/ListaMovimentacaoFinanceiraClassificada")]
+        public static MovimentacaoFinanceiraClassificadaDTO ListaMovimentacaoFinanceiraClassificada(FiltroDaMovimentacaoFinanceiraClassificadaDTO filtro)
+        {
+            var resultado = new MovimentacaoFinanceiraClassificadaDTO();
+            var contas = ErpServer.Lista<ContaCorrenteDTO>().ToDictionary(c => c.Id);
+            var movimentos = ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.Data.Date >= filtro.Periodo.DataInicial.Date && m.Data.Date <= filtro.Periodo.DataFinal.Date
+                    && (filtro.IsIncluirQualquerEmpresa || filtro.IdsEmpresas == null || filtro.IdsEmpresas.Contains(m.IdEmpresa)) && contas.ContainsKey(m.IdContaCorrente))
+                .OrderBy(m => m.Data).ThenBy(m => m.Id);
+            foreach (var m in movimentos)
+            {
+                var conta = contas[m.IdContaCorrente];
+                foreach (var p in (m.LancamentoContabil?.Partidas ?? Enumerable.Empty<LancamentoContabilDTO.Partida>()).Where(p => p.IdContaContabil != 0 && p.IdContaContabil != conta.IdContaContabil))
+                {
+                    var contaContabil = ErpServer.Consulta<ContaContabilDTO>(p.IdContaContabil);
+                    if (contaContabil == null)
+                        continue;
+                    var valor = (p.ValorDebito ?? 0m) + (p.ValorCredito ?? 0m);
+                    resultado.Itens.Add(new MovimentacaoFinanceiraClassificadaDTO.ItemDTO
+                    {
+                        IdMovimentacao = m.Id,
+                        DataDeReferencia = m.Data,
+                        IdContaCorrente = conta.Id,
+                        IdContaContabil = contaContabil.Id,
+                        IdCentroDeCusto = p.IdCentroDeCusto,
+                        IdUnidadeDeNegocio = p.IdUnidadeDeNegocio,
+                        NomeDoFavorecido = m.NomeFavorecido,
+                        Historico = string.IsNullOrEmpty(p.Historico) ? m.Descricao : p.Historico,
+                        ValorEntrada = m.Natureza == "ENTRADA" ? valor : (decimal?)null,
+                        ValorSaida = m.Natureza == "ENTRADA" ? (decimal?)null : valor
+                    });
+                    resultado.ContasContabeis[contaContabil.Id] = new MovimentacaoFinanceiraClassificadaDTO.ContaContabil { Id = contaContabil.Id, Classificacao = contaContabil.Classificacao, Nome = contaContabil.Nome };
+                    resultado.ContasCorrentes[conta.Id] = new MovimentacaoFinanceiraClassificadaDTO.ContaCorrente { Id = conta.Id, Nome = conta.Nome, Tipo = conta.TipoDeConta };
+                    var centro = p.IdCentroDeCusto == null ? null : ErpServer.Consulta<CentroDeCustoDTO>(p.IdCentroDeCusto.Value);
+                    if (p.IdCentroDeCusto != null)
+                        resultado.CentrosDeCustos[p.IdCentroDeCusto.Value] = new MovimentacaoFinanceiraClassificadaDTO.Referencia { Id = p.IdCentroDeCusto.Value, Nome = centro?.Nome };
+                    var unidade = p.IdUnidadeDeNegocio == null ? null : ErpServer.Consulta<UnidadeDeNegocioDTO>(p.IdUnidadeDeNegocio.Value);
+                    if (p.IdUnidadeDeNegocio != null)
+                        resultado.UnidadesDeNegocios[p.IdUnidadeDeNegocio.Value] = new MovimentacaoFinanceiraClassificadaDTO.Referencia { Id = p.IdUnidadeDeNegocio.Value, Nome = unidade?.Nome };
+                }
             }
             return resultado;
         }

@@ -136,6 +136,7 @@ namespace WebserviceClients.Services
         /// </summary>
         public static List<ContaAReceber> SalvaRecebimentoDeTitulos(string sessionId, RecebimentoDeTitulosDTO recebimento)
         {
+            lancaNaContaFavorecida(recebimento);
             var titulos = new List<ContaAReceber>();
             foreach (var r in recebimento.Recebimentos)
             {
@@ -162,6 +163,42 @@ namespace WebserviceClients.Services
                 titulos.Add(conta);
             }
             return titulos;
+        }
+
+        /// <summary>
+        /// What was received enters the favoured account as a movement (origin CONTA A RECEBER):
+        /// one for all the receipts when consolidated, else one each. Each receipt is given the
+        /// id of its movement.
+        /// </summary>
+        private static void lancaNaContaFavorecida(RecebimentoDeTitulosDTO recebimento)
+        {
+            var conta = recebimento.IdContaFavorecida == 0 ? null : ErpServer.Consulta<ContaCorrenteDTO>(recebimento.IdContaFavorecida);
+            if (conta == null)
+                return;
+            var grupos = recebimento.IsConsolidado
+                ? new List<List<RecebimentoDeTitulo>> { recebimento.Recebimentos.ToList() }
+                : recebimento.Recebimentos.Select(r => new List<RecebimentoDeTitulo> { r }).ToList();
+            foreach (var grupo in grupos.Where(g => g.Count > 0))
+            {
+                var id = ErpServer.Salva(new MovimentacaoFinanceiraDTO
+                {
+                    IdEmpresa = conta.IdEmpresa,
+                    IdContaCorrente = conta.Id,
+                    NomeDaContaCorrente = conta.Nome,
+                    Data = recebimento.DataDeRecebimento,
+                    DataVencimento = recebimento.DataDeRecebimento,
+                    Natureza = "ENTRADA",
+                    Valor = grupo.Sum(r => r.ValorPrincipal - r.ValorDosDescontos + r.ValorDaMulta + r.ValorDosJuros + r.ValorDeOutrosAcrescimos + r.ValorDaVariacaoCambial),
+                    Descricao = "RECEBIMENTO DE " + string.Join(", ", grupo.Select(r => r.NumeroDocumento)),
+                    NomeFavorecido = string.Join(", ", grupo.Select(r => r.NomeDoCliente).Distinct()),
+                    NumeroDoDocumento = recebimento.NumeroDoComprovante,
+                    Origem = "CONTA A RECEBER",
+                    IdOrigem = grupo.Count == 1 ? grupo[0].IdContaAReceber : (int?)null,
+                    TimeStamp = DateTime.Now.Ticks.ToString()
+                });
+                foreach (var r in grupo)
+                    r.IdMovimentacaoFinanceira = id;
+            }
         }
 
         public static List<RecebimentoDeTitulo> ListaRecebimentosDeTitulo(string sessionId, int idContaAReceber) =>

@@ -166,7 +166,7 @@ namespace WebserviceClients.Services
         {
             var movimentacao = ConsultaMovimentacaoFinanceira(sessionId, id);
             movimentacao.Situacao = situacao;
-            movimentacao.DocumentoConciliado = situacao == "C" ? documento : null;
+            movimentacao.NumeroDoDocumentoBancario = situacao == "C" ? documento : null;
             if (situacao != "C")
                 movimentacao.IdConciliacao = null;
             ErpServer.Salva(movimentacao);
