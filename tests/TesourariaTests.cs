@@ -164,6 +164,43 @@ namespace PelvoVo.Tests
             });
         }
 
+        [Fact]
+        public void ConsultaOrigemAbreAContaAPagarEmConsulta()
+        {
+            Ui.Run(() =>
+            {
+                var conta = ErpServer.Lista<Domain.entity.ContaAPagar>().First();
+                ErpServer.Salva(new MovimentacaoFinanceiraDTO { IdContaCorrente = 1, IdEmpresa = 1, Natureza = "SAIDA", Data = System.DateTime.Today, DataVencimento = System.DateTime.Today, Valor = 10m, Descricao = "PAGAMENTO", Origem = "CONTA A PAGAR", IdOrigem = conta.Id });
+                var main = new MainWindow();
+                main.Show();
+                var modelo = vm(abreMovimentacoes(main));
+                Form aberto = null;
+                var dialogos = Ui.Answering(() => modelo.ConsultaOrigem(new System.Collections.Generic.List<int> { 1 }), f => { aberto = f; f.Close(); });
+                Assert.Single(dialogos);
+                Assert.IsType<FEditaContaAPagar>(aberto);
+            });
+        }
+
+        [Fact]
+        public void EmiteReciboDaMovimentacaoPeloModelo()
+        {
+            Ui.Run(() =>
+            {
+                ErpServer.Salva(new MovimentacaoFinanceiraDTO { IdContaCorrente = 1, IdEmpresa = 1, Natureza = "SAIDA", Data = System.DateTime.Today, DataVencimento = System.DateTime.Today, Valor = 180m, Descricao = "COMBUSTÍVEL", NomeFavorecido = "Posto Central", NumeroDoDocumento = "NF 55" });
+                var main = new MainWindow();
+                main.Show();
+                var modelo = vm(abreMovimentacoes(main));
+                var texto = string.Empty;
+                var dialogos = Ui.Answering(() => modelo.EmiteRecibo(new System.Collections.Generic.List<int> { 1 }),
+                    f => { var selecao = (IxsaVan.selecao.Views.SelecaoView)f; selecao.Controls.OfType<ListBox>().First().SelectedIndex = 0; selecao.Confirma(); },
+                    f => { Ui.Pump(); texto = Ui.Find<RichTextBox>(f, "tbTexto").Text; f.Close(); });
+                Assert.Equal(2, dialogos.Count);
+                Assert.Contains("Posto Central", texto);
+                Assert.Contains("NF 55", texto);
+                Assert.Equal("Movimentação Financeira", ErpServer.Lista<ReciboDTO>().Single().Origem);
+            });
+        }
+
         private static T campo<T>(object dono, string nome) =>
             (T)dono.GetType().GetField(nome, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dono);
 

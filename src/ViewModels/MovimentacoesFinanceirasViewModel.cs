@@ -626,18 +626,16 @@ namespace PelvoVo.ViewModels
                 var item = movimentoSelecionado(indices);
                 var movimentacao = Financeiro3.ConsultaMovimentacaoFinanceira(Login.SessionId, item.Id);
                 var empresa = Facilities.Caches.Cache.EmpresaCache.Consulta(movimentacao.IdEmpresa);
-                var recibo = new ReciboDTO
+                // As for a payable: the movement's receipt, or one generated from the template chosen.
+                var recibo = Financeiro3.ConsultaRecibo(Login.SessionId, "Movimentação Financeira", movimentacao.Id);
+                if (recibo == null)
                 {
-                    Tipo = "Movimentação Financeira",
-                    IdOrigem = movimentacao.Id,
-                    Data = movimentacao.Data,
-                    Valor = movimentacao.Valor,
-                    NomeDoPagador = movimentacao.IsEntrada ? movimentacao.NomeFavorecido : empresa?.RazaoSocial,
-                    NomeDoRecebedor = movimentacao.IsEntrada ? empresa?.RazaoSocial : movimentacao.NomeFavorecido,
-                    Referente = movimentacao.Descricao,
-                    NumeroDoDocumento = movimentacao.NumeroDoDocumento
-                };
-                view.EditaRecibo(recibo, null);
+                    var modelo = view.SelecionaItem("Selecione o modelo", new Domain.selectable.ExtendedSelectableListFactory().Create(Facilities.Caches.Cache.ModeloDeDocumentoCache.Lista("RECIBO")));
+                    if (modelo == null)
+                        return;
+                    recibo = Financeiro3.GeraReciboDeMovimentacaoFinanceira(Login.SessionId, movimentacao.Id, modelo.Id);
+                }
+                view.EditaRecibo(recibo, empresa?.Logotipo);
             }
             catch (Exception ex)
             {
@@ -683,10 +681,10 @@ namespace PelvoVo.ViewModels
                 switch (item.Origem)
                 {
                     case "CONTA A PAGAR":
-                        view.EditaContaAPagar(WebserviceClients.ErpServer.Consulta<Domain.entity.ContaAPagar>(item.IdOrigem.Value), true);
+                        view.EditaContaAPagar(Financeiro.ConsultaContaAPagar(Login.SessionId, item.IdOrigem.Value), true);
                         break;
                     case "CONTA A RECEBER":
-                        view.EditaContaAReceber(WebserviceClients.ErpServer.Consulta<Domain.entity.ContaAReceber>(item.IdOrigem.Value), true);
+                        view.EditaContaAReceber(Financeiro2.ConsultaContaAReceber(Login.SessionId, item.IdOrigem.Value), true);
                         break;
                     default:
                         edita(indices, true);

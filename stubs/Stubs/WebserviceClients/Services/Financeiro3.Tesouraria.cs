@@ -206,6 +206,28 @@ namespace WebserviceClients.Services
         public static List<string> ListaAnexosDeMovimentacaoFinanceira(string sessionId, int id) =>
             ErpServer.Lista<AnexoDeMovimentacao>(a => a.IdMovimentacao == id).Select(a => a.Nome).ToList();
 
+        /// <summary>
+        /// Generates (and stores) the movement's receipt from the template, as for a payable: the
+        /// payee stands for [FORNECEDOR], the due date for [VENCIMENTO].
+        /// </summary>
+        public static ReciboDTO GeraReciboDeMovimentacaoFinanceira(string sessionId, int idMovimentacao, int idModelo)
+        {
+            var movimentacao = ConsultaMovimentacaoFinanceira(sessionId, idMovimentacao);
+            var modelo = ErpServer.Consulta<ModeloDeDocumentoDTO>(idModelo) ?? throw new Exception("Modelo não encontrado!");
+            var favorecido = movimentacao.IdClienteFornecedor == 0 ? null : ErpServer.Consulta<ClienteFornecedorDTO>(movimentacao.IdClienteFornecedor);
+            var texto = (modelo.Texto ?? string.Empty)
+                .Replace("[FORNECEDOR]", movimentacao.NomeFavorecido ?? string.Empty)
+                .Replace("[CNPJ_CPF]", favorecido?.CpfCnpjFormatado ?? string.Empty)
+                .Replace("[EMPRESA]", ErpServer.Consulta<EmpresaDTO>(movimentacao.IdEmpresa)?.Nome ?? string.Empty)
+                .Replace("[VALOR]", movimentacao.Valor.ToString("#,##0.00"))
+                .Replace("[DOCUMENTO]", movimentacao.NumeroDoDocumento ?? string.Empty)
+                .Replace("[VENCIMENTO]", movimentacao.DataVencimento.ToString("dd/MM/yyyy"))
+                .Replace("[DATA]", DateTime.Today.ToString("dd/MM/yyyy"));
+            var recibo = new ReciboDTO { Origem = "Movimentação Financeira", IdOrigem = idMovimentacao, IdEmpresa = movimentacao.IdEmpresa, IdModelo = idModelo, Data = movimentacao.Data, Valor = movimentacao.Valor, Texto = texto.StartsWith("{\\rtf") ? texto : paraRtf(texto) };
+            recibo.Id = ErpServer.Salva(ErpServer.Copia<ReciboDTO>(recibo));
+            return recibo;
+        }
+
         #region Transferências
 
         public static TransferenciaEntreContasDTO ConsultaTransferenciaEntreContas(string sessionId, int id) =>
