@@ -72,6 +72,8 @@ namespace PelvoVo
             // folha e cadastros
             var folha = Menu("Folha de pagamento");
             Item(folha, "Folhas de pagamento", () => new FolhasDePagamentoView());
+            ItemWpf(folha, "Eventos de folha de pagamento", () => new UserControls.EventosDeFolhaDePagamentoView(Handle));
+            ItemWpf(folha, "Receitas do eSocial", () => new UserControls.ReceitasESocialUserControl(Handle));
         }
 
         private ToolStripMenuItem Menu(string texto)

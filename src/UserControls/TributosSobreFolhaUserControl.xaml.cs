@@ -33,6 +33,7 @@ namespace PelvoVo.UserControls
             };
             InitializeComponent();
             this.DataContext = viewModel;
+            textBoxLocalizar.ViewModel = viewModel;
             // Column preferences are applied after InitializeComponent, because before that call
             // gridTributos is still null.
             Facilities.classes.PreferenciasDeColunasCache.AplicaPreferencias(this.GetType().Name, gridTributos);

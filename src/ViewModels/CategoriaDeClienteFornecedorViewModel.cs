@@ -21,7 +21,7 @@ namespace PelvoVo.ViewModels
                 // and raises PropertyChanged.
                 if (string.Equals(Nome, value, StringComparison.Ordinal)) return;
                 categoria.Nome = value;
-                OnPropertyChanged(Property<CategoriaDeClienteFornecedorViewModel>.Name(lb => lb.Nome));
+                OnPropertyChanged(nameof(Nome));
             }
         }
 
@@ -32,7 +32,7 @@ namespace PelvoVo.ViewModels
             {
                 if (Ativa == value) return;
                 categoria.Ativa = value;
-                OnPropertyChanged(Property<CategoriaDeClienteFornecedorViewModel>.Name(lb => lb.Ativa));
+                OnPropertyChanged(nameof(Ativa));
             }
         }
 

@@ -39,7 +39,7 @@ namespace PelvoVo.ViewModels
                 view.showWaitCursor();
                 // Only the categories cache is refreshed before the list is rebuilt from it,
                 // ordered by name.
-                Cache.Atualiza(new List<CacheBase> { Cache.CategoriaDeClienteFornecedorCache });
+                Cache.Atualiza(new List<CacheBase> { new Cache.CategoriaDeClienteFornecedorCache() });
                 carregaCategorias();
             }
             catch (Exception e)

@@ -1,6 +1,6 @@
 using DataTransfer.DTO;
 using Facilities.Caches;
-using Facilities.Caches.Cache;
+using static Facilities.Caches.Cache;
 using Facilities.classes;
 using GRBase;
 using GRBase.Interfaces;

@@ -172,7 +172,18 @@ namespace PelvoVo.ViewModels
 
             public virtual string NomeDoCentroDeCustos => this.Rateio.NomeDoCentroDeCustos;
 
-            public virtual decimal Valor => this.Rateio.Valor;
+            /// <summary>Edited in the grid; the TOTAL row is told to show the new sum.</summary>
+            public virtual decimal Valor
+            {
+                get => this.Rateio.Valor;
+                set
+                {
+                    if (this.Rateio.Valor == value) return;
+                    this.Rateio.Valor = value;
+                    notify(nameof(Valor));
+                    this.sumario?.NotifyAll();
+                }
+            }
 
             public virtual string VisibilidadeDoBotaoExcluirRateio => "Visible";
 

@@ -488,7 +488,11 @@ namespace PelvoVo.ViewModels {
                 }
             }
 
-            public virtual decimal Valor => this.Item.Valor;
+            /// <summary>Edited in the items grid; the change recalculates the totals (itemVM_PropertyChanged).</summary>
+            public virtual decimal Valor {
+                get => this.Item.Valor;
+                set { if ( this.Item.Valor == value ) return; this.Item.Valor = value; notify( nameof( this.Valor ) ); }
+            }
             public virtual decimal ValorRateado => this.Item.Rateios.Sum( r => r.Valor );
 
             /// <summary>

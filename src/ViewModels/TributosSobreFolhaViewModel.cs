@@ -42,7 +42,7 @@ namespace PelvoVo.ViewModels
 
                 textToSearch = value;
 
-                notify(() => lb.TextToSearch);
+                notify(() => TextToSearch);
 
                 try
                 {
@@ -100,7 +100,7 @@ namespace PelvoVo.ViewModels
                 if (object.Equals(nodes, value))
                     return;
                 nodes = value;
-                notify(() => lb.Nodes);
+                notify(() => Nodes);
             }
         }
 
@@ -117,8 +117,8 @@ namespace PelvoVo.ViewModels
 
                 nodeSelecionado = value;
 
-                notify(() => lb.TituloDaListaDeTributos);
-                notify(() => lb.NodeSelecionado);
+                notify(() => TituloDaListaDeTributos);
+                notify(() => NodeSelecionado);
 
                 atualizaListaDeTributos();
             }
@@ -149,9 +149,9 @@ namespace PelvoVo.ViewModels
 
                 tributosSelecionados = value;
 
-                notify(() => lb.TributoSelecionado);
-                notify(() => lb.VisibilidadeDetalhes);
-                notify(() => lb.TributosSelecionados);
+                notify(() => TributoSelecionado);
+                notify(() => VisibilidadeDetalhes);
+                notify(() => TributosSelecionados);
 
                 recuperaTributo();
                 carregaTributo();
@@ -176,16 +176,16 @@ namespace PelvoVo.ViewModels
                     return;
                 tributo = value;
 
-                notify(() => lb.VisibilidadeContaAPagar);
-                notify(() => lb.VisibilidadePagamentos);
-                notify(() => lb.VisibilidadeProvisaoContabil);
+                notify(() => VisibilidadeContaAPagar);
+                notify(() => VisibilidadePagamentos);
+                notify(() => VisibilidadeProvisaoContabil);
 
-                notify(() => lb.Id);
-                notify(() => lb.NomeDaEmpresa);
-                notify(() => lb.MesEAnoDeCompetencia);
-                notify(() => lb.DataDeLancamento);
-                notify(() => lb.DataDeVencimento);
-                notify(() => lb.Tributo);
+                notify(() => Id);
+                notify(() => NomeDaEmpresa);
+                notify(() => MesEAnoDeCompetencia);
+                notify(() => DataDeLancamento);
+                notify(() => DataDeVencimento);
+                notify(() => Tributo);
             }
         }
 

@@ -58,11 +58,10 @@ namespace PelvoVo.Views
         {
             var view = new GRBase.selecao.Views.SelecaoDeContaContabilView(false);
             view.ShowDialog();
-            // Any result other than OK clears the debit account, so cancelling the picker also
-            // removes the current account.
+            // A cancelled picker keeps the current account; only btRemoverContaDebito clears it.
             viewModel.IdContaDebito = view.DialogResult == System.Windows.Forms.DialogResult.OK
                 ? view.ContaSelecionada.Id 
-                : (int?) null;
+                : viewModel.IdContaDebito;
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the ERP's shared constants: the payroll categories.
+// Stand-in for the ERP's shared constants: the payroll categories and the kinds of tax on the payroll.
 using System.Collections.Generic;
 
 namespace Constants
@@ -12,6 +12,11 @@ namespace Constants
                 "Adiantamento Décimo Terceiro", "Adiantamento Salário", "Autônomos", "Décimo Terceiro",
                 "Férias", "Pró-labore", "Rescisão", "Salário Mensal"
             };
+        }
+
+        public static class TiposDeTributosSobreFolha
+        {
+            public static List<string> Tipos => new List<string> { "INSS", "FGTS", "IRRF", "PIS" };
         }
     }
 }

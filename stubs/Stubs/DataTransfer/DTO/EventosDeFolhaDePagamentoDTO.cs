@@ -1,6 +1,6 @@
 // Stand-in for the ERP's list of payroll events (eventos de folha de pagamento): each event's
 // code, type ("Provento", "Desconto", "Tributo ", "Líquido a pagar"), category and the accounts
-// it is posted to in each payroll category.
+// it is posted to in each payroll category, and the accounts that the events name.
 using System.Collections.Generic;
 
 namespace DataTransfer.DTO
@@ -8,6 +8,15 @@ namespace DataTransfer.DTO
     public class EventosDeFolhaDePagamentoDTO
     {
         public List<Evento> Eventos { get; set; } = new List<Evento>();
+        public List<Conta> Contas { get; set; } = new List<Conta>();
+
+        public class Conta
+        {
+            public int Id { get; set; }
+            public string Classificacao { get; set; }
+            public string Nome { get; set; }
+            public int CodigoReduzido { get; set; }
+        }
 
         public class Evento
         {

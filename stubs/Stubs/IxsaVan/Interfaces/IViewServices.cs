@@ -11,6 +11,7 @@ namespace IxsaVan.Interfaces
         void ShowWaitCursor();
         void ShowDefaultCursor();
         void ShowError(Exception exception);
+        void ShowError(string message);
         void ShowInfo(string message);
         bool Confirm(string question);
     }
@@ -29,6 +30,8 @@ namespace IxsaVan
             ShowDefaultCursor();
             MessageBox.Show(exception.Message, Presentation.Infra.Context.Context.NomeDoAplicativo, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
+
+        public void ShowError(string message) => ShowError(new Exception(message));
 
         public void ShowInfo(string message)
         {

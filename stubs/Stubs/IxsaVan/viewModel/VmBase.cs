@@ -38,6 +38,10 @@ namespace IxsaVan.viewModel
         /// <summary>Tells the bindings that every property changed.</summary>
         public void NotifyAll() => notify(string.Empty);
 
+        public void Notify<T>(Expression<Func<T>> property) => notify(nomeDe(property.Body));
+
+        public void RaisePropertyChanged([CallerMemberName] string propertyName = null) => notify(propertyName);
+
         /// <summary>Notifies each of the named properties.</summary>
         public void notify(string primeira, string segunda, params string[] outras)
         {
@@ -77,6 +81,18 @@ namespace IxsaVan.viewModel
         }
 
         protected void RemoveErrors(string propertyName) => errors.Remove(propertyName);
+
+        /// <summary>Every property's errors (a copy).</summary>
+        public Dictionary<string, List<string>> GetErrors() => errors.ToDictionary(e => e.Key, e => e.Value.ToList());
+
+        /// <summary>Adds another view model's errors (from GetErrors) to these, property by property.</summary>
+        protected void AddErrors(Dictionary<string, List<string>> outros)
+        {
+            foreach (var erro in outros.SelectMany(e => e.Value.Select(v => new { e.Key, v })))
+                AddError(erro.Key, erro.v);
+        }
+
+        public bool ContainErrors(string propertyName) => errors.TryGetValue(propertyName, out var list) && list.Count > 0;
 
         protected void RaiseErrorsChanged(string propertyName) =>
             ErrorsChanged?.Invoke(this, new DataErrorsChangedEventArgs(propertyName));

@@ -65,6 +65,12 @@ namespace Facilities.Caches
         public class CategoriaDeClienteFornecedorCache : CacheBase
         {
             public static List<CategoriaDeClienteFornecedorDTO> Categorias => ErpServer.Lista<CategoriaDeClienteFornecedorDTO>();
+            public static CategoriaDeClienteFornecedorDTO Consulta(int id) => ErpServer.Consulta<CategoriaDeClienteFornecedorDTO>(id);
+            // The cache reads the server on every use: a saved, changed or deleted category is
+            // already there, so these keep nothing.
+            public static void Adiciona(CategoriaDeClienteFornecedorDTO categoria) { }
+            public static void Exclui(CategoriaDeClienteFornecedorDTO categoria) { }
+            public static void CalculaVersao() { }
         }
     }
 }

@@ -32,6 +32,23 @@ namespace Presentation.Infra.Collections
 
         public void ClearAll() => Clear();
 
+        /// <summary>The index of the last item (-1 when empty).</summary>
+        public int LastIndex => Count - 1;
+
+        /// <summary>Inserts the item at the index, in the loaded items too.</summary>
+        public void InsertNewItem(int indice, T item)
+        {
+            var original = indice < Count ? dadosOriginais.IndexOf(this[indice]) : dadosOriginais.Count;
+            dadosOriginais.Insert(original < 0 ? dadosOriginais.Count : original, item);
+            Insert(indice, item);
+        }
+
+        public void RemoveItem(T item)
+        {
+            dadosOriginais.Remove(item);
+            Remove(item);
+        }
+
         /// <summary>Shows only the loaded items in which some property's text contains the text, ignoring case.</summary>
         public void Search(string texto)
         {
