@@ -280,5 +280,312 @@ namespace PelvoVo.Tests
                 Assert.Equal(new[] { 2 }, grid.Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["Id"].Value).Where(i => i > 0));
             });
         }
+            [Fact]
+        public void CompensaOTituloComOAdiantamentoDoCliente()
+        {
+            Ui.Run(() => NaListaDeContas((tela, grid) =>
+            {
+                Seleciona(grid, 1);
+                Ui.Answering(() => Clica(tela, "btCompensar"), Responde(f =>
+                {
+                    Ui.Answering(() => Ui.Find<Button>(f, "btAdiantamento").PerformClick(), Responde(s =>
+                    {
+                        var selecao = (SelecaoView)s;
+                        selecao.Marca(0);
+                        selecao.Confirma();
+                    }));
+                    Ui.Answering(() => Ui.Find<Button>(f, "btBaixar").PerformClick(), Anota());
+                }));
+                SemFalhas();
+                Assert.Empty(mensagens);
+                Assert.Equal(0m, ErpServer.Consulta<ContaAReceber>(1).SaldoAReceber);
+                Assert.Equal(0m, Linha(grid, 1).Cells["SaldoAReceber"].Value);
+                var adiantamentos = ErpServer.Lista<DataTransfer.DTO.AdiantamentosDeClienteDTO.Item>("AdiantamentoDeCliente").Where(a => a.IdCliente == 1 && a.IdEmpresa == 1);
+                Assert.Equal(3500m, adiantamentos.Sum(a => (a.ValorCredito ?? 0) - (a.ValorDebito ?? 0)));
+            }));
+        }
+
+        [Fact]
+        public void FixaOCambioECancelaAFixacao()
+        {
+            Ui.Run(() =>
+            {
+                ErpServer.Salva(new Newtonsoft.Json.Linq.JObject { ["Id"] = 0, ["Nome"] = "OPERA_EM_MOEDAS_ESTRANGEIRAS", ["Valor"] = "true" }, "ParametroDeSistema");
+                var conta = ErpServer.Consulta<ContaAReceber>(5);
+                conta.IdMoeda = 2;
+                conta.ValorTotalEmMoedaEstrangeira = 200m;
+                conta.NomeDaSituacaoDoCambio = "Em aberto";
+                ErpServer.Salva(conta);
+                NaListaDeContas((tela, grid) =>
+                {
+                    Seleciona(grid, 5);
+                    Ui.Answering(() => Clica(tela, "mnFixarCambio"), Responde(f => Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota())));
+                    SemFalhas();
+                    Assert.Empty(mensagens);
+                    Assert.Equal("Fixado", ErpServer.Consulta<ContaAReceber>(5).NomeDaSituacaoDoCambio);
+                    Assert.Equal("Fixado", Linha(grid, 5).Cells["NomeDaSituacaoDoCambio"].Value);
+                    Seleciona(grid, 5);
+                    Ui.Answering(() => Clica(tela, "mnCancelarFixacao"), Anota(DialogResult.Yes));
+                    Assert.Equal("Em aberto", ErpServer.Consulta<ContaAReceber>(5).NomeDaSituacaoDoCambio);
+                });
+            });
+        }
+
+        [Fact]
+        public void GeraARemessaEmiteEListaOBoleto()
+        {
+            Ui.Run(() => NaListaDeContas((tela, grid) =>
+            {
+                Seleciona(grid, 5);
+                Ui.Answering(() => Clica(tela, "mnGerarArquivoDeRemessa"), Responde(f => Ui.Answering(() => Ui.Find<Button>(f, "btGerar").PerformClick(), Anota())));
+                SemFalhas();
+                var boleto = ErpServer.Lista<DataTransfer.DTO.BoletoBancarioDTO>().Single(b => b.IdContaAReceber == 5);
+                Assert.Equal(boleto.NossoNumeroCompleto, Linha(grid, 5).Cells["NossoNumero"].Value);
+                Assert.Contains(Ui.LastExport(".txt").Name, mensagens.Single());
+                mensagens.Clear();
+                Seleciona(grid, 5);
+                Ui.Answering(() => Clica(tela, "mnEmitirBoletos"), Responde(f =>
+                {
+                    var modo = Ui.Find<ComboBox>(f, "cbModoDeEnvio");
+                    modo.SelectedItem = "Impresso";
+                    modo.DataBindings[0].WriteValue();
+                    Ui.Answering(() => Ui.Find<Button>(f, "btEmitir").PerformClick(), Anota());
+                }));
+                SemFalhas();
+                Assert.Contains(boleto.NossoNumeroCompleto, GRBoletoConector.BoletoConector.Impressos);
+                Seleciona(grid, 5);
+                Ui.Answering(() => Clica(tela, "mnListarBoletos"), Responde(f =>
+                {
+                    Assert.Equal(1, Ui.Find<DataGridView>(f, "grid").RowCount);
+                    f.DialogResult = DialogResult.Cancel;
+                }));
+                SemFalhas();
+            }));
+        }
+
+        [Fact]
+        public void ParcelaAConta()
+        {
+            Ui.Run(() => NaListaDeContas((tela, grid) =>
+            {
+                Seleciona(grid, 2);
+                Ui.Answering(() => Clica(tela, "mnParcelar"), Responde(f =>
+                {
+                    Digita(f, "tbParcelas", "2");
+                    EscolheAContaDeReceita(f);
+                    Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
+                }));
+                SemFalhas();
+                Assert.Empty(mensagens);
+                var parcelas = ErpServer.Lista<ContaAReceber>().Where(c => c.NumeroDocumento == "NF 1002").ToList();
+                Assert.Equal(2, parcelas.Count);
+                Assert.Equal(2300.50m, parcelas.Sum(c => c.ValorPrincipal));
+                Assert.Equal(7, grid.RowCount);
+            }));
+        }
+
+        [Fact]
+        public void ConsultaERecusaORecebimentoESalvaComoNova()
+        {
+            Ui.Run(() => NaListaDeContas((tela, grid) =>
+            {
+                Seleciona(grid, 2);
+                Ui.Answering(() => Clica(tela, "btConsultarRecebimentos"), Anota());
+                Assert.Contains("Não há recebimentos", mensagens.Single());
+                mensagens.Clear();
+                Ui.Answering(() => Clica(tela, "mnSalvarComoContaAReceber"), Responde(f =>
+                {
+                    Digita(f, "tbNumeroDocumento", "NF 1003");
+                    EscolheAContaDeReceita(f);
+                    Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
+                }));
+                SemFalhas();
+                Assert.Empty(mensagens);
+                var nova = ErpServer.Lista<ContaAReceber>().Single(c => c.NumeroDocumento == "NF 1003");
+                Assert.Equal(2300.50m, nova.ValorPrincipal);
+                Assert.NotNull(ErpServer.Consulta<ContaAReceber>(2));
+                Assert.Equal(7, grid.RowCount);
+            }));
+        }
+
+        [Fact]
+        public void ConsultaORecebimentoEEmiteORecibo()
+        {
+            Ui.Run(() => NaListaDeContas((tela, grid) =>
+            {
+                Seleciona(grid, 1);
+                Ui.Answering(() => Clica(tela, "btLancarRecebimento"), Responde(f => Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota())));
+                Seleciona(grid, 1);
+                Ui.Answering(() => Clica(tela, "btConsultarRecebimentos"), Responde(f =>
+                {
+                    Assert.Equal(1, Ui.Find<DataGridView>(f, "grid").RowCount);
+                    f.DialogResult = DialogResult.Cancel;
+                }));
+                Seleciona(grid, 1);
+                string texto = null;
+                Ui.Answering(() => Clica(tela, "mnEmitirRecibo"), Responde(f =>
+                {
+                    texto = Ui.Find<RichTextBox>(f, "tbTexto").Text;
+                    f.DialogResult = DialogResult.Cancel;
+                }));
+                SemFalhas();
+                Assert.Empty(mensagens);
+                Assert.Contains("Cooperativa Grãos do Sul", texto);
+                Assert.Contains("NF 1001", texto);
+            }));
+        }
+            [Theory]
+        [InlineData("Contas a receber por departamento")]
+        [InlineData("Contas a receber por origem")]
+        public void OsResumosPorDepartamentoEPorOrigemAbremAsContasDaLinha(string menu)
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                Item(main, menu).PerformClick();
+                var resumo = main.MdiChildren.Single();
+                Ui.Pump();
+                var linhas = Ui.Find<DataGridView>(resumo, "grid");
+                Assert.True(linhas.RowCount > 1, "o resumo não tem linhas");
+                linhas.CurrentCell = linhas.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                linhas.Rows[0].Selected = true;
+                Ui.Answering(() => Clica(resumo, "btDetalhar"), Anota());
+                Assert.Empty(mensagens);
+                var contas = main.MdiChildren.OfType<ContasAReceberView>().Single();
+                Assert.True(Ui.Find<DataGridView>(contas, "grid").RowCount > 1);
+            });
+        }
+
+        [Fact]
+        public void IncluiUmaClasseDeContasAReceber()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                Ui.Answering(() => Item(main, "Classes de contas a receber").PerformClick(), Responde(f =>
+                {
+                    Ui.Answering(() => Clica(f, "btIncluir"), Responde(e =>
+                    {
+                        Ui.Find<TextBox>(e, "tbNome").Text = "Vencidas há mais de um ano";
+                        Ui.Find<NumericUpDown>(e, "nuDiasInicial").Value = 366;
+                        Ui.Find<NumericUpDown>(e, "nuDiasFinal").Value = 9999;
+                        Ui.Answering(() => Ui.Find<Button>(e, "btSalvar").PerformClick(), Anota());
+                    }));
+                    f.DialogResult = DialogResult.Cancel;
+                }));
+                SemFalhas();
+                Assert.Empty(mensagens);
+                Assert.Contains(ErpServer.Lista<Newtonsoft.Json.Linq.JObject>("ClasseDeContaAReceber"), c => (string)c["Nome"] == "Vencidas há mais de um ano" && (int)c["DiasInicial"] == 366);
+            });
+        }
+
+        [Fact]
+        public void ImportaORetornoEQuitaOTituloDoBoleto()
+        {
+            Ui.Run(() =>
+            {
+                ErpServer.Salva(new DataTransfer.DTO.BoletoBancarioDTO { IdContaAReceber = 5, IdContaCorrente = 4, IdEmpresa = 2, NossoNumero = "00000007", NossoNumeroCompleto = "09/00000007", Valor = 1200m, Situacao = "Remetido" });
+                var linha = new char[400];
+                for (var i = 0; i < linha.Length; i++) linha[i] = ' ';
+                void poe(int inicio, string texto) => texto.CopyTo(0, linha, inicio, texto.Length);
+                poe(0, "1");
+                poe(62, "00000007");
+                poe(108, "06");
+                poe(110, DateTime.Today.ToString("ddMMyy"));
+                poe(253, "0000000120000");
+                var arquivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "RETORNO_TESTE.RET");
+                System.IO.File.WriteAllLines(arquivo, new[] { "0RETORNO", new string(linha), "9" });
+                var main = new MainWindow();
+                main.Show();
+                Ui.Answering(() => Item(main, "Importação de arquivo de retorno").PerformClick(), Responde(f =>
+                {
+                    Ui.Find<TextBox>(f, "tbNomeDoArquivo").Text = arquivo;
+                    Ui.Answering(() => Ui.Find<Button>(f, "btImportar").PerformClick(), Anota());
+                }));
+                SemFalhas();
+                Assert.Equal(new[] { "Concluído com sucesso!" }, mensagens);
+                Assert.Equal(0m, ErpServer.Consulta<ContaAReceber>(5).SaldoAReceber);
+                Assert.Equal("Liquidado", ErpServer.Lista<DataTransfer.DTO.BoletoBancarioDTO>().Single(b => b.IdContaAReceber == 5).Situacao);
+            });
+        }
+            [Fact]
+        public void SalvaComoRecorrenteUmaPorMes()
+        {
+            Ui.Run(() => NaListaDeContas((tela, grid) =>
+            {
+                Seleciona(grid, 2);
+                Ui.Answering(() => Clica(tela, "mnSalvarComoContaAReceberRecorrente"), Responde(s =>
+                {
+                    var selecao = (SelecaoView)s;
+                    selecao.Localiza("Mensal");
+                    selecao.Marca(0);
+                    selecao.Confirma();
+                }), Responde(f =>
+                {
+                    Assert.IsType<FEditaContaAReceberRecorrente>(f);
+                    EscolheAContaDeReceita(f);
+                    Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
+                }));
+                SemFalhas();
+                Assert.Empty(mensagens);
+                var criadas = ErpServer.Lista<ContaAReceber>().Where(c => c.NumeroDocumento == "NF 1002" && c.Id != 2).OrderBy(c => c.DataVencimento).ToList();
+                Assert.Equal(2, criadas.Count);
+                Assert.Equal(criadas[0].DataVencimento.AddMonths(1), criadas[1].DataVencimento);
+                Assert.Equal(8, grid.RowCount);
+            }));
+        }
+
+        [Fact]
+        public void AnotaConsultaAnexosEOLogDaConta()
+        {
+            Ui.Run(() => NaListaDeContas((tela, grid) =>
+            {
+                Seleciona(grid, 2);
+                Ui.Answering(() => Clica(tela, "mnIncluirAnotacao"), Responde(f =>
+                {
+                    Ui.Find<TextBox>(f, "tbTexto").Text = "Cliente pediu prorrogação";
+                    Ui.Find<Button>(f, "btOk").PerformClick();
+                }));
+                SemFalhas();
+                Assert.Equal("Cliente pediu prorrogação", ErpServer.Lista<DataTransfer.DTO.AnotacaoDTO>().Single(a => a.IdOrigem == 2).Texto);
+                Seleciona(grid, 2);
+                Ui.Answering(() => Clica(tela, "mnConsultarAnexos"), Anota());
+                Assert.Contains("Nenhum documento anexado", mensagens.Single());
+                Seleciona(grid, 2);
+                Ui.Answering(() => Menu(tela, "btAlterar").PerformClick(), Responde(f =>
+                {
+                    EscolheAContaDeReceita(f);
+                    Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
+                }));
+                Seleciona(grid, 2);
+                Ui.Answering(() => Clica(tela, "mnConsultarLog"), Responde(f =>
+                {
+                    Assert.True(Ui.Find<DataGridView>(f, "grid").RowCount > 0);
+                    f.DialogResult = DialogResult.Cancel;
+                }));
+                SemFalhas();
+            }));
+        }
+            /// <summary>RecebimentosDeTitulosView is WPF (not run under Mono): its view model's list, through the project's own view services.</summary>
+        [Fact]
+        public void OsRecebimentosDoPeriodoListamOTituloRecebidoEOTotal()
+        {
+            Ui.Run(() =>
+            {
+                WebserviceClients.Services.Financeiro2.SalvaRecebimentoDeTitulos(null, new Domain.dto.RecebimentoDeTitulosDTO
+                {
+                    DataDeRecebimento = DateTime.Today, IdContaFavorecida = 1,
+                    Recebimentos = new Infra.Type.ExtendedBindingList<RecebimentoDeTitulo> { new RecebimentoDeTitulo { IdContaAReceber = 1, IdCliente = 1, ValorPrincipal = 1500m } },
+                });
+                var vm = new PelvoVo.ViewModels.RecebimentosDeTitulosViewModel(new IxsaVan.ViewServices());
+                Ui.Answering(() => vm.Atualiza(), Anota());
+                Assert.Empty(mensagens);
+                Assert.Equal(2, vm.Recebimentos.Count);
+                Assert.Equal(1, vm.Recebimentos[0].IdContaAReceber);
+                Assert.Equal(1500m, vm.Recebimentos[1].ValorTotalRecebido);
+            });
+        }
     }
 }

@@ -633,12 +633,14 @@ namespace PelvoVo.ViewModels
                     return;
                 }
                 var empresa = Cache.EmpresaCache.Consulta(item.IdEmpresa);
+                var texto = $"Recebemos de {item.NomeDoCliente} a importância de {item.ValorRecebido:#,##0.00}, referente ao documento {item.NumeroDocumento} {item.NumeroParcela}.";
                 var recibo = new ReciboDTO
                 {
                     IdEmpresa = item.IdEmpresa,
                     NomeDaEmpresa = empresa?.Nome,
                     Valor = item.ValorRecebido,
-                    Texto = $"Recebemos de {item.NomeDoCliente} a importância de {item.ValorRecebido:#,##0.00}, referente ao documento {item.NumeroDocumento} {item.NumeroParcela}.",
+                    // The receipt view edits RTF: letters beyond ASCII go as \u escapes.
+                    Texto = "{\\rtf1\\ansi " + string.Concat(texto.Select(c => c > 127 ? $"\\u{(int)c}?" : c == '\\' || c == '{' || c == '}' ? "\\" + c : c.ToString())) + "}",
                 };
                 view.EditaRecibo(recibo, null);
             }

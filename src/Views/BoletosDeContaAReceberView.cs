@@ -28,7 +28,7 @@ namespace PelvoVo.Views
             Controls.Add(grid);
             Controls.Add(barra);
             grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) viewModel.ConsultaBoleto(e.RowIndex); };
-            Load += (s, e) => grid.DataSource = viewModel.Boletos;
+            Load += (s, e) => { grid.DataSource = viewModel.Boletos; viewModel.AtualizaView(); };
         }
 
         private int indice() => grid.CurrentRow?.Index ?? -1;

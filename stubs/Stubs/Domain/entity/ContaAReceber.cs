@@ -62,7 +62,27 @@ namespace Domain.entity
         public decimal ValorDaVariacaoCambial { get; set; }
         public decimal Valor { get; set; }
 
-        public decimal ValorPrincipalRecebido { get; set; }
+        /// <summary>
+        /// What is received of the principal; a change moves the amounts to receive and the
+        /// balance with it (as a settlement of the title does), except while the record is read.
+        /// </summary>
+        public decimal ValorPrincipalRecebido
+        {
+            get => valorPrincipalRecebido;
+            set
+            {
+                var diferenca = value - valorPrincipalRecebido;
+                valorPrincipalRecebido = value;
+                if (lendo) return;
+                ValorPrincipalAReceber -= diferenca;
+                ValorRecebido += diferenca;
+                SaldoAReceber -= diferenca;
+            }
+        }
+        private decimal valorPrincipalRecebido;
+        private bool lendo;
+        [System.Runtime.Serialization.OnDeserializing] private void aoLer(System.Runtime.Serialization.StreamingContext contexto) => lendo = true;
+        [System.Runtime.Serialization.OnDeserialized] private void aoLido(System.Runtime.Serialization.StreamingContext contexto) => lendo = false;
         public decimal ValorDosDescontosAplicados { get; set; }
         public decimal ValorDaMultaRecebida { get; set; }
         public decimal ValorDosJurosRecebidos { get; set; }

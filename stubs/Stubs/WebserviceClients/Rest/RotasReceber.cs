@@ -1,6 +1,6 @@
 // Stand-in for the ERP server's REST routes used by contas a receber and boletos, answered by
-// ErpServer. Customers' advances are the table "AdiantamentoDeCliente" (IdEmpresa, IdCliente,
-// Valor): an advance is a positive record, a settlement by compensation a negative one.
+// ErpServer. Customers' advances are the table "AdiantamentoDeCliente" (AdiantamentosDeClienteDTO.Item):
+// an advance received is a credit, a settlement by compensation a debit.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -59,9 +59,9 @@ namespace WebserviceClients.Rest
             {
                 IdEmpresa = idEmpresa,
                 IdCliente = idCliente,
-                Saldos = ErpServer.Lista<JObject>("AdiantamentoDeCliente")
-                    .GroupBy(a => new { IdEmpresa = (int)a["IdEmpresa"], IdCliente = (int)a["IdCliente"] })
-                    .Select(g => new { g.Key, Valor = g.Sum(a => (decimal)a["Valor"]) })
+                Saldos = ErpServer.Lista<AdiantamentosDeClienteDTO.Item>("AdiantamentoDeCliente")
+                    .GroupBy(a => new { a.IdEmpresa, a.IdCliente })
+                    .Select(g => new { g.Key, Valor = g.Sum(a => (a.ValorCredito ?? 0) - (a.ValorDebito ?? 0)) })
                     .Where(s => s.Valor > 0)
                     .Select(s =>
                     {
@@ -97,7 +97,12 @@ namespace WebserviceClients.Rest
                     ValorDosDescontos = r.ValorDoDesconto,
                 }))
             });
-            ErpServer.Salva(new JObject { ["Id"] = 0, ["IdEmpresa"] = compensacao.Adiantamento.IdEmpresa, ["IdCliente"] = compensacao.Adiantamento.IdCliente, ["Valor"] = -total }, "AdiantamentoDeCliente");
+            ErpServer.Salva(new AdiantamentosDeClienteDTO.Item
+            {
+                IdPartida = ErpServer.Lista<AdiantamentosDeClienteDTO.Item>("AdiantamentoDeCliente").Select(l => l.IdPartida).DefaultIfEmpty(0).Max() + 1,
+                IdEmpresa = compensacao.Adiantamento.IdEmpresa, IdCliente = compensacao.Adiantamento.IdCliente, Data = compensacao.DataDaBaixa,
+                Descricao = "COMPENSAÇÃO DE CONTAS A RECEBER", ValorDebito = total,
+            }, "AdiantamentoDeCliente");
             foreach (var conta in ErpServer.Lista<ContaAReceber>(c => c.IdCliente == compensacao.Adiantamento.IdCliente))
             {
                 conta.SaldoDeAdiantamentos = saldo - total;

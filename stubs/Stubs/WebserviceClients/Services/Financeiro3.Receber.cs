@@ -24,6 +24,15 @@ namespace WebserviceClients.Services
                 return documento;
             }).ToList();
 
+        /// <summary>A receivable whose exchange was fixed (SalvaFixacaoDeCambio) is in the fixed situation.</summary>
+        private static void fixaCambioDeContaAReceber(int id)
+        {
+            var conta = ErpServer.Consulta<ContaAReceber>(id);
+            if (conta == null) return;
+            conta.NomeDaSituacaoDoCambio = SituacaoDeCambioVO.Fixado.Nome;
+            ErpServer.Salva(conta);
+        }
+
         /// <summary>Puts the exchange of the receivables back in the open situation.</summary>
         public static void CancelaFixacaoDeCambio(string sessionId, string tipoDeDocumento, List<int> ids)
         {
