@@ -587,5 +587,33 @@ namespace PelvoVo.Tests
                 Assert.Equal(1500m, vm.Recebimentos[1].ValorTotalRecebido);
             });
         }
+            [Fact]
+        public void OModeloDeEmailServeAoEnvioDoBoletoPorEmail()
+        {
+            Ui.Run(() => NaListaDeContas((tela, grid) =>
+            {
+                Ui.Answering(() => Clica(tela, "mnAlterarModeloDeEmailDeEnvioDeBoletos"), Responde(s =>
+                {
+                    var selecao = (SelecaoView)s;
+                    selecao.Localiza("Filial");
+                    selecao.Marca(0);
+                    selecao.Confirma();
+                }), Responde(f =>
+                {
+                    Ui.Find<TextBox>(f, "tbAssunto").Text = "Seu boleto";
+                    Ui.Find<Button>(f, "btOk").PerformClick();
+                }));
+                SemFalhas();
+                Seleciona(grid, 5);
+                Ui.Answering(() => Clica(tela, "mnGerarArquivoDeRemessa"), Responde(f => Ui.Answering(() => Ui.Find<Button>(f, "btGerar").PerformClick(), Anota())));
+                mensagens.Clear();
+                Seleciona(grid, 5);
+                Ui.Answering(() => Clica(tela, "mnEmitirBoletos"), Responde(f => Ui.Answering(() => Ui.Find<Button>(f, "btEmitir").PerformClick(), Anota())));
+                SemFalhas();
+                var email = ErpServer.Lista<Newtonsoft.Json.Linq.JObject>("EmailEnviado").Single();
+                Assert.StartsWith("financeiro@coopsul", (string)email["Destinatarios"]);
+                Assert.Equal("Seu boleto", (string)email["Assunto"]);
+            }));
+        }
     }
 }
