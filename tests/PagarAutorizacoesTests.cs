@@ -2,6 +2,9 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using DataTransfer.DTO;
+using Domain.entity;
+using PelvoVo.Views;
+using WebserviceClients;
 using Xunit;
 
 namespace PelvoVo.Tests
@@ -105,5 +108,68 @@ namespace PelvoVo.Tests
             });
         }
 
+        private static ContasAPagarView abreContasAPagar(MainWindow main)
+        {
+            var item = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "Contas a pagar")
+                .DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Contas a pagar");
+            item.PerformClick();
+            Ui.Pump();
+            return main.MdiChildren.OfType<ContasAPagarView>().Single();
+        }
+
+        private static DataGridView gridDe(Form tela) =>
+            (DataGridView)typeof(ContasAPagarView).GetField("grid", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tela);
+
+        /// <summary>Selects the row of the document in the list of contas a pagar.</summary>
+        private static void selecionaDocumento(Form tela, string documento)
+        {
+            var g = gridDe(tela);
+            var linha = g.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["NumeroDocumento"].Value == documento);
+            g.ClearSelection();
+            g.CurrentCell = linha.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            linha.Selected = true;
+        }
+
+        private static ToolStripItem itemDaTela(Form tela, string nome) =>
+            (ToolStripItem)typeof(ContasAPagarView).GetField(nome, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tela);
+
+        /// <summary>Fills the payment of the selected titles: account, date, cheque, interest and its account, then saves.</summary>
+        private static Action<Form> paga(string data, decimal juros) => f =>
+        {
+            Ui.Pump();
+            Ui.Find<ComboBox>(f, "cbContaSacada").SelectedValue = 1;
+            Ui.Find<IxsaVan.components.DateTextBox>(f, "tbDataDePagamento").TextBox.Text = data;
+            Ui.Find<ComboBox>(f, "cbFormaDePagamento").SelectedItem = "Cheque";
+            Ui.Find<TextBox>(f, "tbNumeroDoCheque").Text = "000321";
+            var pagamentos = Ui.Find<DataGridView>(f, "gridPagamentos");
+            pagamentos.Rows[0].Cells["ValorDosJuros"].Value = juros;
+            Ui.Pump();
+            Ui.Find<IxsaVan.components.NumericTextBox>(f, "tbCodigoContaJuros").Text = "410";
+            f.ValidateChildren();
+            Assert.Empty(Ui.Answering(Ui.Find<Button>(f, "btSalvar").PerformClick));
+        };
+
+        [Fact]
+        public void LancarPagamentoSettlesTheTitleWithInterestAndCheque()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var tela = abreContasAPagar(main);
+                selecionaDocumento(tela, "NF 1001");
+                var vistos = Ui.Answering(itemDaTela(tela, "btLancarPagamento").PerformClick, paga("15/12/2026", 20m));
+                Assert.Contains("Pagamento de títulos", vistos.Single());
+
+                var titulo = ErpServer.Consulta<ContaAPagar>(1);
+                Assert.Equal(1020m, titulo.ValorPago);
+                Assert.Equal(0m, titulo.Valor - titulo.ValorPago);
+                Assert.Equal(new DateTime(2026, 12, 15), titulo.DataDoUltimoPagamento);
+                var saida = ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.Origem == "PAGAMENTO").Single();
+                Assert.Equal((1, 1020m, "000321"), (saida.IdContaCorrente, saida.Valor, saida.NumeroDoDocumento));
+                var linha = gridDe(tela).Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["NumeroDocumento"].Value == "NF 1001");
+                Assert.Equal(0m, ((ContasAPagarDTO.Item)((dynamic)linha.DataBoundItem).Item).SaldoAPagar);
+            });
+        }
     }
 }

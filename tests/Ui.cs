@@ -47,6 +47,7 @@ namespace PelvoVo.Tests
                         ErpServer.Reinicia();
                         Login.Entra();
                         CacheLocal.ContasCorrentes = null;
+                        CacheLocal.ContratosDeMutuo = null;
                         erroNaResposta = null;
                         acao();
                         if (erroNaResposta != null)

@@ -1528,7 +1528,7 @@ namespace PelvoVo.ViewModels
                 // Rounded to 2 decimals per payment before summing, so the total is the sum of
                 // rounded values. If TaxaDeCambio is null the product is null and the assignment
                 // to a decimal throws.
-                Pagamento.ValorDaVariacaoCambial = decimal.Round((Pagamento.ValorPrincipalEmMoedaEstrangeira + Pagamento.ValorDosJurosEmMoedaEstrangeira) * taxaInicial, 2);
+                Pagamento.ValorDaVariacaoCambial = decimal.Round((decimal)((Pagamento.ValorPrincipalEmMoedaEstrangeira + Pagamento.ValorDosJurosEmMoedaEstrangeira) * taxaInicial), 2);
 
                 notify(nameof(ValorDaVariacaoCambial));
                 notify(nameof(ValorParaPagamento));

@@ -6,11 +6,15 @@ using Domain.entity;
 
 namespace PelvoVo.Views
 {
-    // The payment members of IContasAPagarView belong to the part "pagar, autorizações e
-    // pagamentos", which replaces this file with the real ones.
+    // The payment members of IContasAPagarView (part "pagar, autorizações e pagamentos").
     public partial class ContasAPagarView
     {
-        public bool EditaPagamento(PagamentoDeTitulosDTO pagamento) => throw new NotSupportedException("Pagamentos: parte 2");
+        /// <summary>Opens the payment of the batch; true when it was saved.</summary>
+        public bool EditaPagamento(PagamentoDeTitulosDTO pagamento)
+        {
+            using (var view = new PagamentoDeTitulosView(pagamento))
+                return view.ShowDialog(this) == System.Windows.Forms.DialogResult.OK;
+        }
 
         public bool EditaAutorizacaoDePagamento(AutorizacaoDePagamentoDTO autorizacao, IEnumerable<ContaCorrenteDTO> contasCorrentes, bool modoConsulta) =>
             throw new NotSupportedException("Pagamentos: parte 2");
@@ -18,6 +22,14 @@ namespace PelvoVo.Views
         public AutorizacaoDePagamentoProxy SelecionaAutorizacaoDePagamento(IEnumerable<AutorizacaoDePagamentoProxy> autorizacoes, IEnumerable<ContaCorrenteDTO> contasCorrentes) =>
             throw new NotSupportedException("Pagamentos: parte 2");
 
-        public IEnumerable<int> ConsultaPagamentos(ContaAPagar contaAPagar) => throw new NotSupportedException("Pagamentos: parte 2");
+        /// <summary>Shows the title's payments; returns the titles whose payments were cancelled.</summary>
+        public IEnumerable<int> ConsultaPagamentos(ContaAPagar contaAPagar)
+        {
+            using (var view = new ConsultaDePagamentosDeTitulosView(contaAPagar))
+            {
+                view.ShowDialog(this);
+                return view.IdsContasAPagarCanceladas;
+            }
+        }
     }
 }

@@ -26,6 +26,7 @@ namespace DataTransfer.DTO
         public string Bairro { get; set; }
         public string Cep { get; set; }
         public string Email { get; set; }
+        public string EmailNotificacaoPagamentos { get; set; }
         public bool IsProtestar { get; set; }
         public int DiasProtesto { get; set; }
         public MunicipioDTO Municipio { get; set; }

@@ -14,6 +14,7 @@ namespace DataTransfer.DTO
         public string Situacao { get; set; }
         public bool IsAtiva => Situacao == "ATIVA";
         public string TipoDeConta { get; set; }
+        public bool IsPassivo => TipoDeConta == "PASSIVO";
         public int IdBanco { get; set; }
         public string CodigoDoBanco { get; set; }
         public string NomeDoBanco { get; set; }
@@ -48,7 +49,7 @@ namespace DataTransfer.DTO
         /// day of the month, or of the next month when fewer than carencia days are left.
         /// Without a due day, data itself.
         /// </summary>
-        public System.DateTime ProximoVencimentoComCarencia(System.DateTime data, int carencia)
+        public System.DateTime ProximoVencimentoComCarencia(System.DateTime data, int carencia = 10)
         {
             if (DiaDeVencimento == null || DiaDeVencimento == 0)
                 return data;

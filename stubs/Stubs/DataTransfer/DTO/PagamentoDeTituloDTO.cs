@@ -22,6 +22,9 @@ namespace DataTransfer.DTO
         public decimal ValorDosJurosEmMoedaEstrangeira { get; set; }
         public decimal TaxaDeCambio { get; set; }
         public int? IdContaDeAdiantamento { get; set; }
+        /// <summary>What the payment added to the title's total (charges over its own, less discounts).</summary>
+        public decimal AjusteDoValorDoTitulo { get; set; }
+        public string Aprovacao { get; set; }
         public Movimentacao MovimentacaoFinanceira { get; set; }
 
         public class Movimentacao

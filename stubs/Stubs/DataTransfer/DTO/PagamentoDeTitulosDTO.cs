@@ -27,6 +27,18 @@ namespace DataTransfer.DTO
         public ClassificacaoContabil ClassificacaoOutrosAcrescimos { get; set; }
         public ClassificacaoContabil ClassificacaoVariacaoCambial { get; set; }
         public ContasAPagarDTO ContasAPagarAtualizadas { get; set; }
+        public ParcelamentoDTO Parcelamento { get; set; }
+        public string NumeroDoCheque { get; set; }
+        public string NumeroDoComprovante { get; set; }
+        public bool IsConsolidado { get; set; }
+        public bool NotificarFavorecidos { get; set; }
+        public bool AnexarRecibo { get; set; }
+        public int? IdModeloDoRecibo { get; set; }
+        /// <summary>True when the batch was proposed from a bank return file.</summary>
+        public bool IsArquivoDePagamentos { get; set; }
+        public string Aprovacao { get; set; }
+        /// <summary>The payees whose e-mail differs from the one they came with.</summary>
+        public List<Favorecido> FavorecidosComEmailAlterado => Favorecidos.Where(f => f.Email != f.EmailOriginal).ToList();
 
         public class Favorecido
         {
@@ -36,6 +48,13 @@ namespace DataTransfer.DTO
             public string Cpf { get; set; }
             public string Email { get; set; }
             public string EmailOriginal { get; set; }
+
+            /// <summary>Throws when the payee's e-mail is missing or malformed.</summary>
+            public void Valida()
+            {
+                if (!Infra.Service.ValidadorDeEmail.Valida(Email))
+                    throw new Exception($"E-mail de {Nome} inválido!" + Environment.NewLine);
+            }
 
             public override bool Equals(object obj) => obj is Favorecido f && f.IdFornecedor == IdFornecedor && f.Email == Email;
             public override int GetHashCode() => IdFornecedor;
@@ -62,7 +81,10 @@ namespace DataTransfer.DTO
             public decimal ValorBaixaProvisaoJuros { get; set; }
             public decimal ValorPrincipalEmMoedaEstrangeira { get; set; }
             public decimal ValorDosJurosEmMoedaEstrangeira { get; set; }
-            public decimal TaxaDeCambio { get; set; }
+            public decimal? TaxaDeCambio { get; set; }
+            public decimal ValorParaPagamento => ValorPrincipal - ValorDosDescontos + ValorDaMulta + ValorDosJuros + ValorDaVariacaoCambial + ValorDeOutrosAcrescimos;
+            /// <summary>What the bank return file reported against the title, or null.</summary>
+            public string MensagemDeErro { get; set; }
         }
 
         public class ClassificacaoContabil
@@ -71,8 +93,23 @@ namespace DataTransfer.DTO
             public int IdConta { get; set; }
             public int CodigoReduzidoDaConta { get; set; }
             public string NomeDaConta { get; set; }
+            public bool ExigeCentroDeCustos { get; set; }
+            public bool ExigeUnidadeDeNegocio { get; set; }
             public int? IdCentroDeCusto { get; set; }
+            public string NomeDoCentroDeCusto { get; set; }
             public int? IdUnidadeDeNegocio { get; set; }
+            public string NomeDaUnidadeDeNegocio { get; set; }
+
+            /// <summary>Throws when the account is missing or lacks the unit/cost centre it requires.</summary>
+            public void Valida(IEnumerable<ContaContabilDTO> contas)
+            {
+                if (IdConta == 0 || !contas.Any(c => c.Id == IdConta))
+                    throw new Exception($"Conta de {Referencia} não informada!" + Environment.NewLine);
+                if (ExigeUnidadeDeNegocio && IdUnidadeDeNegocio == null)
+                    throw new Exception($"Unidade de negócio de {Referencia} não informada!" + Environment.NewLine);
+                if (ExigeCentroDeCustos && IdCentroDeCusto == null)
+                    throw new Exception($"Centro de custo de {Referencia} não informado!" + Environment.NewLine);
+            }
         }
     }
 }

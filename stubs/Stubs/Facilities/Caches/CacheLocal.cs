@@ -31,7 +31,13 @@ namespace Facilities.Caches
             set => contasDeAdiantamento = value;
         }
 
-        public static List<ContratoDeMutuoDTO> ContratosDeMutuo { get; set; }
+        private static List<ContratoDeMutuoDTO> contratosDeMutuo;
+
+        public static List<ContratoDeMutuoDTO> ContratosDeMutuo
+        {
+            get => contratosDeMutuo ?? (contratosDeMutuo = ErpServer.Lista<ContratoDeMutuoDTO>());
+            set => contratosDeMutuo = value;
+        }
 
         private static List<Domain.entity.EventoFinanceiro> eventosFinanceiros;
 

@@ -89,6 +89,9 @@ namespace WebserviceClients.Rest
             return resposta;
         }
 
+        [Rota("FinanceiroAPI/ContasAPagar/SalvaPagamento")]
+        public static ContasAPagarDTO SalvaPagamento(PagamentoDeTitulosDTO lote) => Financeiro.SalvaPagamento(lote);
+
         /// <summary>The payable as the consultation control shows it, or null.</summary>
         [Rota("FinanceiroAPI/ContasAPagar/ContaAPagar")]
         public static ContaAPagarDTO ContaAPagar(int id)
