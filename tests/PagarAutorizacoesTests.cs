@@ -171,5 +171,108 @@ namespace PelvoVo.Tests
                 Assert.Equal(0m, ((ContasAPagarDTO.Item)((dynamic)linha.DataBoundItem).Item).SaldoAPagar);
             });
         }
+
+        [Fact]
+        public void ConsultarPagamentosCancelsAPaymentAndReopensTheTitle()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var tela = abreContasAPagar(main);
+                selecionaDocumento(tela, "NF 1001");
+                Ui.Answering(itemDaTela(tela, "btLancarPagamento").PerformClick, paga("15/12/2026", 20m));
+
+                selecionaDocumento(tela, "NF 1001");
+                var linhas = 0;
+                var confirmacoes = new System.Collections.Generic.List<string>();
+                Ui.Answering(itemDaTela(tela, "btConsultarPagamentos").PerformClick, f =>
+                {
+                    var pagamentos = Ui.Find<DataGridView>(f, "grid");
+                    linhas = pagamentos.RowCount;
+                    pagamentos.CurrentCell = pagamentos.Rows[0].Cells[0];
+                    confirmacoes.AddRange(Ui.Answering(Ui.Find<Button>(f, "btCancelarPagamento").PerformClick, Ui.Close(DialogResult.Yes)));
+                    f.DialogResult = DialogResult.OK;
+                });
+                // the payment and the totals line; the cancelling is confirmed
+                Assert.Equal(2, linhas);
+                Assert.Contains("Confirma cancelamento?", confirmacoes.Single());
+                var titulo = ErpServer.Consulta<ContaAPagar>(1);
+                Assert.Equal((0m, 1000m), (titulo.ValorPago, titulo.Valor));
+                Assert.Empty(ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.Origem == "PAGAMENTO"));
+            });
+        }
+
+        /// <summary>A bank slip's bar code (FEBRABAN, bank 001) for the amount and due date.</summary>
+        private static string codigoDeBarras(decimal valor, DateTime vencimento)
+        {
+            var fator = (vencimento - new DateTime(2025, 2, 22)).Days + 1000;
+            var semDv = "0019" + fator.ToString("0000") + ((long)(valor * 100)).ToString("0000000000") + new string('7', 25);
+            var soma = semDv.Reverse().Select((c, i) => (c - '0') * (2 + i % 8)).Sum();
+            var dv = 11 - soma % 11;
+            return semDv.Substring(0, 4) + (dv == 0 || dv == 10 || dv == 11 ? 1 : dv) + semDv.Substring(4);
+        }
+
+        /// <summary>Chooses the paying account, reads the slip of the first title and saves the authorization.</summary>
+        private static Action<Form> autoriza(string codigo) => f =>
+        {
+            Ui.Pump();
+            Ui.Find<IxsaVan.components.LookupTextBox>(f, "tbContaCorrente").SelectedId = 1;
+            var itens = Ui.Find<DataGridView>(f, "gridItens");
+            itens.CurrentCell = itens.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            if (codigo != null)
+                Assert.Empty(Ui.Answering(() => f.GetType().GetMethod("lkLancarCodigoDeBarras_LinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(f, new object[] { null, null }), c =>
+                    {
+                        Ui.Find<CheckBox>(c, "cbLeitorOtico").Checked = true;
+                        Ui.Find<TextBox>(c, "tbCodigoDeBarras").Text = codigo;
+                        Ui.Find<Button>(c, "btOk").PerformClick();
+                    }).Skip(1));
+            Assert.Empty(Ui.Answering(Ui.Find<Button>(f, "btSalvar").PerformClick));
+        };
+
+        [Fact]
+        public void AutorizarPagamentoStoresTheTitlesWithTheirBarCode()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var tela = abreContasAPagar(main);
+                selecionaDocumento(tela, "NF 1001");
+                var codigo = codigoDeBarras(1000m, new DateTime(2026, 12, 10));
+                var vistos = Ui.Answering(itemDaTela(tela, "mnAutorizarPagamento").PerformClick, autoriza(codigo));
+                Assert.Single(vistos);
+
+                var autorizacao = ErpServer.Lista<AutorizacaoDePagamentoDTO>().Single();
+                Assert.Equal((1, 1000m), (autorizacao.IdContaCorrente, autorizacao.ValorAutorizado));
+                Assert.Equal(codigo, ErpServer.Consulta<ContaAPagar>(1).CodigoDeBarras);
+                var linha = gridDe(tela).Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["NumeroDocumento"].Value == "NF 1001");
+                Assert.Equal(1000m, ((ContasAPagarDTO.Item)((dynamic)linha.DataBoundItem).Item).ValorAutorizado);
+            });
+        }
+
+        [Fact]
+        public void AutorizarPagamentoJoinsAnAuthorizationStillPending()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var tela = abreContasAPagar(main);
+                selecionaDocumento(tela, "NF 1001");
+                Ui.Answering(itemDaTela(tela, "mnAutorizarPagamento").PerformClick, autoriza(null));
+
+                selecionaDocumento(tela, "NF 1002");
+                var vistos = Ui.Answering(itemDaTela(tela, "mnAutorizarPagamento").PerformClick,
+                    f => Ui.Find<Button>(f, "btSelecionar").PerformClick(),
+                    f => Assert.Empty(Ui.Answering(Ui.Find<Button>(f, "btSalvar").PerformClick)));
+                Assert.StartsWith("Autorizações de pagamento", vistos[0]);
+
+                var autorizacao = ErpServer.Lista<AutorizacaoDePagamentoDTO>().Single();
+                Assert.Equal(new[] { 1, 2 }, autorizacao.Itens.Select(i => i.IdContaAPagar));
+                Assert.Equal(3500m, autorizacao.ValorAutorizado);
+            });
+        }
     }
 }

@@ -1,5 +1,5 @@
 using DataTransfer.DTO;
-using Facilities.Caches.Cache;
+using static Facilities.Caches.Cache;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,5 @@
 using Domain.entity;
+using Domain.type;
 using Facilities.Caches;
 using Facilities.classes;
 using IxsaVan.viewModel;
@@ -933,7 +934,7 @@ namespace PelvoVo.ViewModels
 
             public virtual decimal SaldoAPagar => Item.SaldoAPagar;
 
-            public virtual decimal ValorAutorizado => Item.ValorAutorizado;
+            public virtual decimal ValorAutorizado { get => Item.ValorAutorizado; set => Item.ValorAutorizado = value; }
 
             public virtual string FormaDeCobranca => Item.FormaDeCobranca;
 

@@ -12,6 +12,8 @@ using Newtonsoft.Json;
 using PelvoVo.Interfaces;
 using WebserviceClients.Services;
 using Cache = Facilities.Caches.Cache;
+using PelvoVo.Factories;
+using PelvoVo.Validators;
 
 namespace PelvoVo.ViewModels
 {
@@ -449,6 +451,23 @@ namespace PelvoVo.ViewModels
                 }
 
                 var autorizacao = new AutorizacaoDePagamentoDTO { IdEmpresa = itens.First().IdEmpresa, DataDeReferencia = DateTime.Today };
+                // With authorizations of the company still to be authorized, the titles may join
+                // one of them instead of a new one.
+                var pendentes = Financeiro3.ListaAutorizacoesDePagamentoPendentes(Login.SessionId, autorizacao.IdEmpresa);
+                if (pendentes.Any())
+                {
+                    var escolhida = view.SelecionaAutorizacaoDePagamento(pendentes, ContasCorrentes);
+                    if (escolhida == null)
+                        return;
+                    if (escolhida.Id > 0)
+                        autorizacao = Financeiro3.ConsultaAutorizacaoDePagamento(Login.SessionId, escolhida.Id);
+                }
+                // The selected titles are the authorization's items, as the authorization screen
+                // adds the ones it selects.
+                AutorizacaoDePagamentoValidator.Valida(autorizacao, itens);
+                var fabrica = new AutorizacaoDePagamentoFactory();
+                foreach (var item in itens)
+                    autorizacao.Itens.Add(fabrica.CriaItem(item, Cache.ClienteFornecedorCache.Consulta(item.IdFornecedor)));
                 if (!view.EditaAutorizacaoDePagamento(autorizacao, ContasCorrentes, false))
                     return;
 

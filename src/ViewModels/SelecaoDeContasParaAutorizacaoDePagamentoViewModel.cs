@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Facilities.Caches.Cache;
+using static Facilities.Caches.Cache;
 using System.Linq;
 
 using Facilities.classes;
@@ -9,6 +9,7 @@ using Presentation.Infra.Collections;
 using GRBase.viewModel;
 using WebserviceClients.Rest;
 using Domain.selectable;
+using Infra.Type;
 
 namespace PelvoVo.ViewModels
 {
@@ -247,27 +248,27 @@ namespace PelvoVo.ViewModels
 
                     IsConsiderarTitulos = true,
 
-                    PeriodoDeEmissao = new BasicPeriodoDTO
+                    PeriodoDeEmissao = new PeriodoDTO
                     {
                         ConsiderarDataInicial = false,
                         ConsiderarDataFinal = false
                     },
 
-                    PeriodoDeVencimento = new BasicPeriodoDTO
+                    PeriodoDeVencimento = new PeriodoDTO
                     {
                         ConsiderarDataInicial = false,
                         ConsiderarDataFinal = true,
                         DataFinal = DateTime.Today.AddMonths(12)
                     },
 
-                    PeriodoDeFluxo = new BasicPeriodoDTO
+                    PeriodoDeFluxo = new PeriodoDTO
                     {
                         ConsiderarDataInicial = false,
                         ConsiderarDataFinal = true,
                         DataFinal = DateTime.Today.AddMonths(12)
                     },
 
-                    PeriodoDePagamento = new BasicPeriodoDTO
+                    PeriodoDePagamento = new PeriodoDTO
                     {
                         ConsiderarDataInicial = false,
                         ConsiderarDataFinal = false

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using DataTransfer.DTO;
 using DataTransfer.Proxy;
@@ -16,11 +15,19 @@ namespace PelvoVo.Views
                 return view.ShowDialog(this) == System.Windows.Forms.DialogResult.OK;
         }
 
-        public bool EditaAutorizacaoDePagamento(AutorizacaoDePagamentoDTO autorizacao, IEnumerable<ContaCorrenteDTO> contasCorrentes, bool modoConsulta) =>
-            throw new NotSupportedException("Pagamentos: parte 2");
+        /// <summary>Opens the authorization (read-only in modoConsulta); true when it was saved.</summary>
+        public bool EditaAutorizacaoDePagamento(AutorizacaoDePagamentoDTO autorizacao, IEnumerable<ContaCorrenteDTO> contasCorrentes, bool modoConsulta)
+        {
+            using (var view = new AutorizacaoDePagamentoView(autorizacao, contasCorrentes, modoConsulta))
+                return view.ShowDialog(this) == System.Windows.Forms.DialogResult.OK;
+        }
 
-        public AutorizacaoDePagamentoProxy SelecionaAutorizacaoDePagamento(IEnumerable<AutorizacaoDePagamentoProxy> autorizacoes, IEnumerable<ContaCorrenteDTO> contasCorrentes) =>
-            throw new NotSupportedException("Pagamentos: parte 2");
+        /// <summary>The authorization chosen (one without id for a new one), or null when cancelled.</summary>
+        public AutorizacaoDePagamentoProxy SelecionaAutorizacaoDePagamento(IEnumerable<AutorizacaoDePagamentoProxy> autorizacoes, IEnumerable<ContaCorrenteDTO> contasCorrentes)
+        {
+            using (var view = new SelecaoDeAutorizacaoDePagamentoView(autorizacoes, contasCorrentes))
+                return view.ShowDialog(this) == System.Windows.Forms.DialogResult.OK ? view.AutorizacaoSelecionada : null;
+        }
 
         /// <summary>Shows the title's payments; returns the titles whose payments were cancelled.</summary>
         public IEnumerable<int> ConsultaPagamentos(ContaAPagar contaAPagar)

@@ -1,4 +1,6 @@
 // Stand-in for the ERP data transfer object of the same name: the fields that PelvoVo reads and writes.
+using System.Collections.Generic;
+
 namespace DataTransfer.DTO
 {
     public class ClienteFornecedorDTO
@@ -32,10 +34,21 @@ namespace DataTransfer.DTO
         public MunicipioDTO Municipio { get; set; }
         public string FormaDeCobranca { get; set; }
         public override string ToString() => Nome;
+        public List<ContaCorrenteDTO> ContasCorrentes { get; set; } = new List<ContaCorrenteDTO>();
+        public DadosPixDTO DadosPix { get; set; } = new DadosPixDTO();
+
+        /// <summary>The supplier's Pix key (null when it has none).</summary>
+        public class DadosPixDTO
+        {
+            public string Chave { get; set; }
+        }
 
         /// <summary>A bank account of the customer or supplier.</summary>
         public class ContaCorrenteDTO
         {
+            public int Id { get; set; }
+            public string Operacao { get; set; }
+            public string Variacao { get; set; }
             public string CodigoDoBanco { get; set; }
             public string NomeDoBanco { get; set; }
             public string CodigoDaAgencia { get; set; }

@@ -98,6 +98,8 @@ namespace DataTransfer.DTO
             public int? ContagemDeArquivos { get; set; }
             public int ContagemDeAnotacoes { get; set; }
             public bool IsPossuiAnotacoes => ContagemDeAnotacoes > 0;
+            /// <summary>True when the payroll the payable came from was checked.</summary>
+            public bool IsOrigemConferida { get; set; }
 
             /// <summary>Copies every settable field of origem into destino.</summary>
             public static void Copia(Item origem, Item destino)

@@ -10,6 +10,6 @@ namespace DataTransfer.DTO
         public int IdContaCorrente { get; set; }
         public decimal ValorDaMovimentacaoFutura { get; set; }
         public decimal ValorDoSaldoAtual { get; set; }
-        public decimal ValorDoSaldoProjetado { get; set; }
+        public decimal ValorDoSaldoProjetado => ValorDoSaldoAtual + ValorDaMovimentacaoFutura;
     }
 }

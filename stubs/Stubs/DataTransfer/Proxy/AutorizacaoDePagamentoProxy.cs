@@ -6,6 +6,10 @@ namespace DataTransfer.Proxy
 {
     public class AutorizacaoDePagamentoProxy
     {
-
+        public int Id { get; set; }
+        public DateTime DataDeReferencia { get; set; }
+        public int IdContaCorrente { get; set; }
+        public bool PagamentoAutorizado { get; set; }
+        public decimal ValorAutorizado { get; set; }
     }
 }

@@ -106,6 +106,9 @@ namespace Infra.Type
             Sort(nomeDaPropriedade, direcaoNova);
         }
 
+        public void Sort(string nomeDaPropriedade, System.Windows.Forms.SortOrder ordem) =>
+            Sort(nomeDaPropriedade, ordem == System.Windows.Forms.SortOrder.Descending ? ListSortDirection.Descending : ListSortDirection.Ascending);
+
         public void Sort(string nomeDaPropriedade, ListSortDirection direcao)
         {
             var propriedade = TypeDescriptor.GetProperties(typeof(T)).Find(nomeDaPropriedade, true);

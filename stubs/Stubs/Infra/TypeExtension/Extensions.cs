@@ -43,7 +43,7 @@ namespace Infra.TypeExtension
 
         public static string LimitLength(this string texto, int tamanho) => texto == null || texto.Length <= tamanho ? texto : texto.Substring(0, tamanho);
 
-        public static string ToSeparatedString<T>(this IEnumerable<T> itens, string separador) => string.Join(separador, itens);
+        public static string ToSeparatedString<T>(this IEnumerable<T> itens, string separador = ", ") => string.Join(separador, itens);
 
         /// <summary>
         /// Reads a typed date, dd/MM/yyyy with or without separators, a two-digit year or none

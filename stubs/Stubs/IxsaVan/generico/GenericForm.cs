@@ -222,8 +222,11 @@ namespace IxsaVan.generico
             MessageBox.Show(this, pergunta, Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
 
         /// <summary>Writes the grid as a PDF and shows it.</summary>
-        public void exportToPdf(DataGridView grid, string titulo, string filtros, string rodape, bool paisagem = true) =>
-            PdfUtility.PdfViewer.View(FileWriter.Write(new GridPdfBuilder().Build(grid, titulo, filtros, rodape, paisagem)));
+        /// <summary>The filters are a text, or "name value" pairs written one a line.</summary>
+        public void exportToPdf(DataGridView grid, string titulo, object filtros, string rodape, bool paisagem = true) =>
+            PdfUtility.PdfViewer.View(FileWriter.Write(new GridPdfBuilder().Build(grid, titulo,
+                filtros is IDictionary<string, string> pares ? string.Join(System.Environment.NewLine, pares.Select(f => f.Key + " " + f.Value)) : (string)filtros,
+                rodape, paisagem)));
 
         /// <summary>The chosen item, or null when the dialog is cancelled.</summary>
         public SelectableItem SelecionaItem(string titulo, IEnumerable<SelectableItem> itens) =>

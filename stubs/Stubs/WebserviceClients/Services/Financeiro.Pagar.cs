@@ -214,6 +214,7 @@ namespace WebserviceClients.Services
             Valor = c.Valor,
             ValorPrincipal = c.ValorPrincipal,
             ValorPago = c.ValorPago,
+            ValorAutorizado = Financeiro3.ValorAutorizadoDaContaAPagar(c.Id),
             ValorPrincipalPago = c.ValorPrincipalPago,
             SaldoDeAdiantamentos = c.SaldoDeAdiantamentos,
             ValorPrincipalEmMoedaEstrangeira = c.DocumentoEmMoedaEstrangeira?.ValorPrincipal,

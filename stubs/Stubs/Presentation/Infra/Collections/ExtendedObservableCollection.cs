@@ -43,6 +43,28 @@ namespace Presentation.Infra.Collections
             Insert(indice, item);
         }
 
+        /// <summary>
+        /// The index of the first item after indiceInicial in which some property's text contains
+        /// the text (ignoring case), or -1.
+        /// </summary>
+        public int Find(string texto, int indiceInicial)
+        {
+            if (string.IsNullOrWhiteSpace(texto)) return -1;
+            var propriedades = TypeDescriptor.GetProperties(typeof(T)).Cast<PropertyDescriptor>().ToList();
+            for (var i = indiceInicial + 1; i < Count; i++)
+                if (this[i] != null && propriedades.Any(p => p.GetValue(this[i])?.ToString().IndexOf(texto.Trim(), System.StringComparison.OrdinalIgnoreCase) >= 0))
+                    return i;
+            return -1;
+        }
+
+        /// <summary>Shows the items given in place of the ones shown (the loaded items stay).</summary>
+        public void Replace(IEnumerable<T> itens)
+        {
+            base.ClearItems();
+            foreach (var item in itens)
+                Add(item);
+        }
+
         public void RemoveItem(T item)
         {
             dadosOriginais.Remove(item);
