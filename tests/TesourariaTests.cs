@@ -284,6 +284,32 @@ namespace PelvoVo.Tests
             });
         }
 
+        [Fact]
+        public void ConciliacaoBancariaIncluiTransferenciaConciliadaNaConta()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var view = abreMovimentacoes(main);
+                var dialogos = new System.Collections.Generic.List<string>();
+                abreConciliacao(view, System.DateTime.Today.AddDays(-2), f =>
+                {
+                    campo<DataGridView>(f, "gridLancamentosBancarios").CurrentCell = campo<DataGridView>(f, "gridLancamentosBancarios").Rows[0].Cells[1];
+                    dialogos = Ui.Answering(() => campo<ToolStripMenuItem>(f, "miIncluirTransferencia").PerformClick(), t =>
+                    {
+                        Ui.Find<ComboBox>(t, "IdContaDeDestino").SelectedValue = 3;
+                        digita(t, "Descricao", "APLICAÇÃO");
+                        clica(t, "btSalvar");
+                    });
+                });
+                Assert.Single(dialogos);
+                var saida = ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.IdContaCorrente == 1).Single();
+                Assert.Equal(("SAIDA", 250m, "C", "000123"), (saida.Natureza, saida.Valor, saida.Situacao, saida.NumeroDoDocumentoBancario));
+                Assert.Equal("N", ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.IdContaCorrente == 3).Single().Situacao);
+            });
+        }
+
         private static Domain.entity.ContaAReceber Financeiro2Titulo(int id) => ErpServer.Consulta<Domain.entity.ContaAReceber>(id);
 
         private static MovimentacaoFinanceiraClassificadaViewModel classificada(System.DateTime inicio, System.DateTime fim)

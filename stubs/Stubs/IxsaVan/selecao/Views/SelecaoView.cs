@@ -37,6 +37,9 @@ namespace IxsaVan.selecao.Views
             lista.DoubleClick += (s, e) => { if (!multipla) Confirma(); };
             lista.ItemCheck += (s, e) =>
             {
+                // Mono raises ItemCheck for the items that Mostra adds checked: not a user's choice.
+                if (mostrando)
+                    return;
                 var item = (SelectableItem)lista.Items[e.Index];
                 item.Selected = e.NewValue == CheckState.Checked;
                 if (!multipla && item.Selected)
@@ -61,13 +64,17 @@ namespace IxsaVan.selecao.Views
         /// <summary>Chooses the item shown at the given position (single choice) or toggles its check.</summary>
         public void Marca(int indice) => lista.SetItemChecked(indice, !lista.GetItemChecked(indice));
 
+        private bool mostrando;
+
         private void Mostra()
         {
+            mostrando = true;
             lista.BeginUpdate();
             lista.Items.Clear();
             foreach (var item in itens.Where(i => (i.Caption ?? "").IndexOf(tbLocalizar.Text, StringComparison.OrdinalIgnoreCase) >= 0))
                 lista.Items.Add(item, item.Selected);
             lista.EndUpdate();
+            mostrando = false;
         }
 
         public void Confirma()
