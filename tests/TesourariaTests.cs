@@ -310,6 +310,42 @@ namespace PelvoVo.Tests
             });
         }
 
+        [Fact]
+        public void ConciliacaoDeSaldoSoSalvaComOSaldoCalculadoEVinculaOsConciliados()
+        {
+            Ui.Run(() =>
+            {
+                var ontem = System.DateTime.Today.AddDays(-1);
+                var id = ErpServer.Salva(new MovimentacaoFinanceiraDTO { IdContaCorrente = 1, IdEmpresa = 1, Natureza = "ENTRADA", Data = ontem, DataVencimento = ontem, Valor = 500m, Situacao = "C" });
+                var resumo = WebserviceClients.Rest.RestClient.Get<ResumoParaConciliacaoDeSaldoDTO>("FinanceiroAPI/ResumoParaConciliacaoDeSaldo", 1);
+                var conciliacao = new ConciliacaoDeSaldoDTO { IdContaCorrente = 1, Data = System.DateTime.Today, Saldo = 400m };
+                var modelo = new ConciliacaoDeSaldoViewModel(new GRBase.ViewServices(), resumo, conciliacao);
+                Assert.False(modelo.Salva());
+                Assert.True(modelo.HasErrors);
+                modelo.Saldo = 500m;
+                Assert.True(modelo.Salva());
+                var salva = ErpServer.Lista<ConciliacaoDeSaldoDTO>().Single();
+                Assert.Equal(salva.Id, ErpServer.Consulta<MovimentacaoFinanceiraDTO>(id).IdConciliacao);
+            });
+        }
+
+        [Fact]
+        public void VinculaLancamentoAConciliacaoEscolhida()
+        {
+            Ui.Run(() =>
+            {
+                var idConciliacao = ErpServer.Salva(new ConciliacaoDeSaldoDTO { IdContaCorrente = 1, Data = System.DateTime.Today.AddDays(-5), Saldo = 0m });
+                var id = ErpServer.Salva(new MovimentacaoFinanceiraDTO { IdContaCorrente = 1, IdEmpresa = 1, Natureza = "SAIDA", Data = System.DateTime.Today, DataVencimento = System.DateTime.Today, Valor = 80m, Descricao = "TARIFA" });
+                var main = new MainWindow();
+                main.Show();
+                var modelo = vm(abreMovimentacoes(main));
+                var dialogos = Ui.Answering(() => modelo.VinculaConciliacao(new System.Collections.Generic.List<int> { 1 }), f => clica(f, "btOK"));
+                Assert.Single(dialogos);
+                var movimentacao = ErpServer.Consulta<MovimentacaoFinanceiraDTO>(id);
+                Assert.Equal((idConciliacao, "C"), (movimentacao.IdConciliacao.Value, movimentacao.Situacao));
+            });
+        }
+
         private static Domain.entity.ContaAReceber Financeiro2Titulo(int id) => ErpServer.Consulta<Domain.entity.ContaAReceber>(id);
 
         private static MovimentacaoFinanceiraClassificadaViewModel classificada(System.DateTime inicio, System.DateTime fim)
