@@ -201,6 +201,21 @@ namespace WebserviceClients.Services
             }
         }
 
+        /// <summary>The receipt leaves its movement: the movement goes with its last receipt.</summary>
+        private static void desfazLancamentoNaContaFavorecida(RecebimentoDeTitulo r)
+        {
+            var movimentacao = r.IdMovimentacaoFinanceira == null ? null : ErpServer.Consulta<MovimentacaoFinanceiraDTO>(r.IdMovimentacaoFinanceira.Value);
+            if (movimentacao == null)
+                return;
+            if (!ErpServer.Lista<RecebimentoDeTitulo>(x => x.IdMovimentacaoFinanceira == movimentacao.Id && x.Id != r.Id).Any())
+            {
+                ErpServer.Exclui<MovimentacaoFinanceiraDTO>(movimentacao.Id);
+                return;
+            }
+            movimentacao.Valor -= r.ValorPrincipal - r.ValorDosDescontos + r.ValorDaMulta + r.ValorDosJuros + r.ValorDeOutrosAcrescimos + r.ValorDaVariacaoCambial;
+            ErpServer.Salva(movimentacao);
+        }
+
         public static List<RecebimentoDeTitulo> ListaRecebimentosDeTitulo(string sessionId, int idContaAReceber) =>
             ErpServer.Lista<RecebimentoDeTitulo>(r => r.IdContaAReceber == idContaAReceber).OrderBy(r => r.DataDeRecebimento).ToList();
 
@@ -219,6 +234,7 @@ namespace WebserviceClients.Services
             conta.ValorDeOutrosAcrescimosRecebidos -= r.ValorDeOutrosAcrescimos;
             conta.ValorDeOutrosAcrescimosAReceber += r.ValorDeOutrosAcrescimos;
             conta.ValorDaVariacaoCambialRecebida -= r.ValorDaVariacaoCambial;
+            desfazLancamentoNaContaFavorecida(r);
             ErpServer.Exclui<RecebimentoDeTitulo>(idRecebimento);
             conta.DataDoUltimoRecebimento = ListaRecebimentosDeTitulo(sessionId, conta.Id).Select(x => (DateTime?)x.DataDeRecebimento).LastOrDefault();
             conta.CalculaValores();
