@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DataTransfer.DTO;
 using Facilities.Caches;
+using PelvoVo.Interfaces;
 using PelvoVo.ViewModels;
 using WebserviceClients;
 using WebserviceClients.Rest;
@@ -122,25 +123,25 @@ namespace PelvoVo.Tests
         {
             Ui.Run(() =>
             {
-                var vm = Receitas(r => new ReceitaESocialViewModel(r) { Codigo = "1082", Descricao = "Contribuicao previdenciaria", IdContaDebito = 17 }.Salva());
+                var vm = Receitas(r => new ReceitaESocialViewModel(r) { Codigo = "1200", Descricao = "Contribuicao ao SAT", IdContaDebito = 17 }.Salva());
+                Assert.Equal("4.1.01.001 - Despesas administrativas (401)", vm.ReceitasVM.Single(r => r.Codigo == "1082").DescricaoContaDebito);
                 vm.IncluiReceita();
-                var linha = vm.ReceitasVM.Single();
+                var linha = vm.ReceitasVM.Single(r => r.Codigo == "1200");
                 Assert.Equal("4.1.01.002 - Encargos sociais (402)", linha.DescricaoContaDebito);
 
                 // A fresh list hangs each code's account on it again (Denormaliza).
-                var lida = Receitas(r => false).ReceitasVM.Single();
-                Assert.Equal("1082", lida.Codigo);
+                var lida = Receitas(r => false).ReceitasVM.Single(r => r.Codigo == "1200");
                 Assert.Equal(linha.DescricaoContaDebito, lida.DescricaoContaDebito);
 
-                vm.EditaReceita = r => new ReceitaESocialViewModel(r) { Descricao = "Contribuicao patronal", IdContaDebito = null }.Salva();
+                vm.EditaReceita = r => new ReceitaESocialViewModel(r) { Descricao = "Contribuicao ao RAT", IdContaDebito = null }.Salva();
                 vm.ReceitasSelecionadas = new List<ReceitasESocialViewModel.ReceitaVM> { linha };
                 vm.AlteraReceita();
-                Assert.Equal("Contribuicao patronal", linha.Descricao);
+                Assert.Equal("Contribuicao ao RAT", linha.Descricao);
                 Assert.Null(linha.DescricaoContaDebito);
 
                 Ui.Answering(vm.ExcluiReceitas, Ui.Close(DialogResult.Yes));
-                Assert.Empty(vm.ReceitasVM);
-                Assert.Empty(Receitas(r => false).ReceitasVM);
+                Assert.DoesNotContain(vm.ReceitasVM, r => r.Codigo == "1200");
+                Assert.Equal(3, Receitas(r => false).ReceitasVM.Count);
             });
         }
 
@@ -149,8 +150,6 @@ namespace PelvoVo.Tests
         {
             Ui.Run(() =>
             {
-                Assert.True(new ReceitaESocialViewModel(new ReceitaESocialDTO()) { Codigo = "1082", Descricao = "Contribuicao" }.Salva());
-
                 var vazia = new ReceitaESocialViewModel(new ReceitaESocialDTO());
                 Assert.False(vazia.Salva());
                 Assert.Equal("O código é obrigatório", vazia.GetErrors("Codigo").Cast<string>().Single());
@@ -163,7 +162,11 @@ namespace PelvoVo.Tests
                 var repetida = new ReceitaESocialViewModel(new ReceitaESocialDTO()) { Codigo = "1082", Descricao = "Outra" };
                 Assert.Equal("Código já utilizado", repetida.GetErrors("Codigo").Cast<string>().Single());
                 Assert.False(repetida.Salva());
-                Assert.Single(ErpServer.Lista<ReceitaESocialDTO>("ReceitaESocial"));
+
+                // The code's own record keeps its code when saved again.
+                var propria = RestClient.Get<ReceitaESocialDTO>("FinanceiroAPI/ReceitasESocial/Consulta", 1);
+                Assert.True(new ReceitaESocialViewModel(propria) { Descricao = "Contribuicao patronal" }.Salva());
+                Assert.Equal(3, ErpServer.Lista<ReceitaESocialDTO>("ReceitaESocial").Count);
             });
         }
 
@@ -209,6 +212,189 @@ namespace PelvoVo.Tests
                 Ui.Answering(() => vm.ExcluiAnexo(anexo), Ui.Close(DialogResult.Yes));
                 Assert.Empty(vm.Anexos);
                 Assert.Empty(RestClient.Get<DocumentosVinculadosDTO>("AdministracaoAPI/DocumentosVinculados", vm.Origem, 7).Itens);
+            });
+        }
+
+        /// <summary>
+        /// Stands where TributoSobreFolhaView (WPF) opens SelecaoDeReceitasESocialView: the
+        /// selection's own view model takes the given codes and is confirmed.
+        /// </summary>
+        private class EscolheReceitas : ITributoSobreFolhaView
+        {
+            private readonly string[] codigos;
+            public EscolheReceitas(params string[] codigos) { this.codigos = codigos; }
+            public List<string> Oferecidas { get; } = new List<string>();
+
+            public List<ReceitasESocialDTO.Receita> SelecionaReceitasESocial(ReceitasESocialDTO receitas)
+            {
+                var selecao = new SelecaoDeReceitasESocialViewModel(receitas);
+                Oferecidas.AddRange(selecao.ItensParaSelecao.Select(r => r.Codigo));
+                selecao.IncluiItensNaSelecao(selecao.ItensParaSelecao.Where(r => codigos.Contains(r.Codigo)).ToList());
+                return selecao.AplicaSelecao() ? selecao.ItensSelecionados.ToList() : null;
+            }
+        }
+
+        /// <summary>Splits the item between the given cost centres through the split dialog's view model.</summary>
+        private static Func<TributoSobreFolhaDTO, TributoSobreFolhaDTO.Item, bool> Rateia(params decimal[] valores) => (tributo, item) =>
+        {
+            var rateio = new RateioDeItemDeTributoSobreFolhaViewModel(item)
+            {
+                SelecionaCentrosDeCustos = usados => ErpServer.Lista<CentroDeCustoDTO>().Where(c => !usados.Contains(c.Id)).Take(valores.Length).ToList()
+            };
+            rateio.AdicionaCentrosDeCustos();
+            for (var i = 0; i < valores.Length; i++)
+                rateio.Rateios[i].Valor = valores[i];
+            return rateio.Salva();
+        };
+
+        [Fact]
+        public void PayrollTaxIsIncludedWithItsCodesAndSplitAndShownUnderItsCompanyAndYear()
+        {
+            Ui.Run(() =>
+            {
+                var escolha = new EscolheReceitas("1082", "1138");
+                var vm = new TributosSobreFolhaViewModel
+                {
+                    EditaTributo = t =>
+                    {
+                        var editor = new TributoSobreFolhaViewModel(escolha, t) { IdEmpresa = 2, EditaRateio = Rateia(200m, 100m) };
+                        editor.AdicionaItens();
+                        editor.Itens[0].Valor = 300m;
+                        editor.Itens[1].Valor = 100m;
+                        editor.RateiaItem(editor.Itens[0]);
+                        Assert.Equal(400m, editor.Itens.Last().Valor);
+                        Assert.Equal(300m, editor.Itens.Last().ValorRateado);
+                        return editor.Salva();
+                    }
+                };
+                Assert.Equal(new[] { "Matriz Agro" }, vm.Nodes.Select(n => n.Texto));
+                // Only the codes that have their debit account set are offered.
+                Assert.Empty(Ui.Answering(vm.IncluiTributo));
+                Assert.Equal(new[] { "1082", "1138" }, escolha.Oferecidas);
+
+                var ano = DateTime.Today.Year.ToString("0000");
+                Assert.Equal("Filial Serviços - " + ano, vm.TituloDaListaDeTributos);
+                Assert.True(vm.NodeSelecionado.Parent.IsExpanded);
+                Assert.Equal(vm.Tributos.Single(), vm.TributoSelecionado);
+                Assert.Equal(string.Format("{0:00}/{1}", DateTime.Today.Month, ano), vm.MesEAnoDeCompetencia);
+                Assert.Equal(new[] { "1082", "1138", "TOTAL" }, vm.ItensDeTributo.Select(i => i.Codigo));
+                Assert.Equal((400m, 300m), (vm.ItensDeTributo.Last().Valor, vm.ItensDeTributo.Last().ValorRateado));
+
+                var salvo = ErpServer.Consulta<TributoSobreFolhaDTO>(vm.Id.Value);
+                Assert.Equal(new[] { (1, "Administração", 200m), (2, "Lavoura", 100m) },
+                    salvo.Itens[0].Rateios.Select(r => (r.IdCentroDeCustos, r.NomeDoCentroDeCustos, r.Valor)));
+                Assert.Empty(salvo.Itens[1].Rateios);
+            });
+        }
+
+        [Fact]
+        public void PayrollTaxIsEditedAndDeletedFromTheList()
+        {
+            Ui.Run(() =>
+            {
+                var vm = new TributosSobreFolhaViewModel
+                {
+                    EditaTributo = t => new TributoSobreFolhaViewModel(new EscolheReceitas(), t) { DataDeVencimento = "15/12/2026" }.Salva()
+                };
+                vm.NodeSelecionado = vm.Nodes[0].Nodes.Single();
+                vm.TributosSelecionados = vm.Tributos.ToList();
+                var linha = vm.TributoSelecionado;
+                Assert.Empty(Ui.Answering(vm.AlteraTributo));
+                Assert.Equal(new DateTime(2026, 12, 15), linha.DataDeVencimento);
+                Assert.Equal(new DateTime(2026, 12, 15), ErpServer.Consulta<TributoSobreFolhaDTO>(1).DataDeVencimento);
+
+                Ui.Answering(vm.ExcluiTributos, Ui.Close(DialogResult.Yes));
+                Assert.Empty(vm.Tributos);
+                Assert.Equal("Collapsed", vm.VisibilidadeListaDeTributos);
+                Assert.Empty(ErpServer.Lista<TributoSobreFolhaDTO>());
+            });
+        }
+
+        [Fact]
+        public void PayrollTaxIsNotSavedWithoutValueWithASplitThatDiffersOrDueBeforeItsCompetence()
+        {
+            Ui.Run(() =>
+            {
+                var tributo = new TributoSobreFolhaDTO { IdEmpresa = 1, DataDeLancamento = new DateTime(2026, 11, 30), MesDeCompetencia = 11, AnoDeCompetencia = 2026, DataDeVencimento = new DateTime(2026, 12, 20) };
+                var editor = new TributoSobreFolhaViewModel(new EscolheReceitas("1082"), tributo) { EditaRateio = Rateia(300m) };
+                var mensagens = Ui.Answering(() => Assert.False(editor.Salva()), Ui.Close(DialogResult.OK));
+                Assert.Contains("O formulário contém erros!", mensagens.Single());
+                Assert.Equal("Valor inválido", editor.GetErrors("Valor").Cast<string>().Single());
+
+                editor.AdicionaItens();
+                editor.Itens[0].Valor = 300m;
+                Assert.Equal(300m, editor.Valor);
+                editor.RateiaItem(editor.Itens[0]);
+                // The value changed after the split: the split no longer adds up.
+                editor.Itens[0].Valor = 350m;
+                Ui.Answering(() => Assert.False(editor.Salva()), Ui.Close(DialogResult.OK));
+                Assert.Equal("Valor rateado difere do valor da receita", editor.GetErrors("ValorRateado").Cast<string>().Single());
+
+                editor.Itens[0].Valor = 300m;
+                editor.DataDeVencimento = "31/10/2026";
+                Ui.Answering(() => Assert.False(editor.Salva()), Ui.Close(DialogResult.OK));
+                Assert.Equal("Vencimento anterior à competência", editor.GetErrors("DataDeVencimento").Cast<string>().Single());
+
+                editor.DataDeVencimento = "20/12/2026";
+                Assert.True(editor.Salva());
+                Assert.Equal(2, ErpServer.Lista<TributoSobreFolhaDTO>().Count);
+            });
+        }
+
+        [Fact]
+        public void SplitOfAnItemMustAddUpToItsValueInPositiveParts()
+        {
+            Ui.Run(() =>
+            {
+                var item = new TributoSobreFolhaDTO.Item { Codigo = "1082", Valor = 300m };
+                var rateio = new RateioDeItemDeTributoSobreFolhaViewModel(item) { SelecionaCentrosDeCustos = usados => null };
+                var mensagens = Ui.Answering(() => Assert.False(rateio.Salva()), Ui.Close(DialogResult.OK));
+                Assert.Contains("Nenhum rateio informado!", mensagens.Single());
+
+                rateio.SelecionaCentrosDeCustos = usados => ErpServer.Lista<CentroDeCustoDTO>().Where(c => !usados.Contains(c.Id)).ToList();
+                rateio.AdicionaCentrosDeCustos();
+                rateio.Rateios[0].Valor = 300m;
+                Assert.Equal("TOTAL", rateio.Rateios.Last().NomeDoCentroDeCustos);
+                Assert.Equal(300m, rateio.Rateios.Last().Valor);
+                mensagens = Ui.Answering(() => Assert.False(rateio.Salva()), Ui.Close(DialogResult.OK));
+                Assert.Contains("O formulário contém erros!", mensagens.Single());
+
+                rateio.Rateios[0].Valor = 200m;
+                rateio.Rateios[1].Valor = 99.99m;
+                mensagens = Ui.Answering(() => Assert.False(rateio.Salva()), Ui.Close(DialogResult.OK));
+                Assert.Contains("A soma dos rateios difere do valor da receita!", mensagens.Single());
+
+                rateio.ExcluiCentroDeCusto(rateio.Rateios[1]);
+                rateio.Rateios[0].Valor = 300m;
+                Assert.True(rateio.Salva());
+                Assert.Single(item.Rateios);
+            });
+        }
+
+        [Fact]
+        public void AutomaticSplitFollowsTheSalariesOrTheMonthBefore()
+        {
+            Ui.Run(() =>
+            {
+                // December repeats November's split of 1082 (the seed's 600 all on Administração).
+                var tributo = new TributoSobreFolhaDTO { IdEmpresa = 1, DataDeLancamento = new DateTime(2026, 12, 10), MesDeCompetencia = 12, AnoDeCompetencia = 2026, DataDeVencimento = new DateTime(2026, 12, 20) };
+                var editor = new TributoSobreFolhaViewModel(new EscolheReceitas("1082"), tributo);
+                editor.AdicionaItens();
+                editor.Itens[0].Valor = 70m;
+                editor.CopiaRateioDoMesAnterior();
+                Assert.Equal(new[] { ("Administração", 70m) }, tributo.Itens[0].Rateios.Select(r => (r.NomeDoCentroDeCustos, r.Valor)));
+
+                // A second sheet of November puts 1000 of salaries on Lavoura beside Administração's 3000.
+                ErpServer.Salva(new FolhaDePagamentoDTO { IdEmpresa = 1, IdCentroDeCusto = 2, DataDeReferencia = new DateTime(2026, 11, 1), ValorTotalDosProventos = 1000m });
+                tributo = new TributoSobreFolhaDTO { IdEmpresa = 1, DataDeLancamento = new DateTime(2026, 11, 30), MesDeCompetencia = 11, AnoDeCompetencia = 2026, DataDeVencimento = new DateTime(2026, 12, 20) };
+                editor = new TributoSobreFolhaViewModel(new EscolheReceitas("1082", "1138"), tributo);
+                editor.AdicionaItens();
+                editor.Itens[0].Valor = 100.01m;
+                editor.Itens[1].Valor = 50m;
+                editor.RateiaProporcionalAosSalarios();
+                Assert.Equal(new[] { 75.01m, 25.00m }, tributo.Itens[0].Rateios.Select(r => r.Valor));
+                Assert.Empty(tributo.Itens[1].Rateios); // 1138's account needs no cost centre
+                Assert.True(editor.Salva());
             });
         }
     }

@@ -5,5 +5,7 @@ namespace DataTransfer.DTO
     {
         public const string PREVISAO = "Previsao";
         public const string TITULO = "Titulo";
+
+        public int Id { get; set; }
     }
 }
