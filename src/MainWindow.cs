@@ -41,6 +41,7 @@ namespace PelvoVo
             Item(tesouraria, "Controle de cheques", () => new ControleDeChequesView());
             Item(tesouraria, "Movimentação financeira consolidada", () => new MovimentacaoFinanceiraConsolidadaView());
             Item(tesouraria, "Valores de moedas", () => new ValoresDeMoedasView());
+            ItemWpf(tesouraria, "Movimentação financeira classificada", () => new UserControls.MovimentacaoFinanceiraClassificadaView());
 
             // receber
             var receber = Menu("Contas a receber");
@@ -74,6 +75,7 @@ namespace PelvoVo
             Item(folha, "Folhas de pagamento", () => new FolhasDePagamentoView());
             ItemWpf(folha, "Eventos de folha de pagamento", () => new UserControls.EventosDeFolhaDePagamentoView(Handle));
             ItemWpf(folha, "Receitas do eSocial", () => new UserControls.ReceitasESocialUserControl(Handle));
+            ItemWpf(folha, "Tributos sobre folha", () => new UserControls.TributosSobreFolhaUserControl(Handle));
         }
 
         private ToolStripMenuItem Menu(string texto)

@@ -30,6 +30,7 @@ namespace PelvoVo.Tests
                 var textos = folha.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToList();
                 Assert.Contains("Eventos de folha de pagamento", textos);
                 Assert.Contains("Receitas do eSocial", textos);
+                Assert.Contains("Tributos sobre folha", textos);
             });
         }
 
