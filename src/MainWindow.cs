@@ -79,6 +79,7 @@ namespace PelvoVo
             Item(folha, "Folhas de pagamento", () => new FolhasDePagamentoView());
             ItemWpf(folha, "Eventos de folha de pagamento", () => new UserControls.EventosDeFolhaDePagamentoView(Handle));
             ItemWpf(folha, "Receitas do eSocial", () => new UserControls.ReceitasESocialUserControl(Handle));
+            ItemWpf(folha, "Tributos sobre folha", () => new UserControls.TributosSobreFolhaUserControl(Handle));
         }
 
         private ToolStripMenuItem Menu(string texto)
