@@ -37,8 +37,9 @@ namespace IxsaVan.selecao.Views
             lista.DoubleClick += (s, e) => { if (!multipla) Confirma(); };
             lista.ItemCheck += (s, e) =>
             {
-                // Mostra re-adds the checked items, which raises ItemCheck again: not a choice.
-                if (mostrando) return;
+                // Mono raises ItemCheck for the items that Mostra adds checked: not a user's choice.
+                if (mostrando)
+                    return;
                 var item = (SelectableItem)lista.Items[e.Index];
                 item.Selected = e.NewValue == CheckState.Checked;
                 if (!multipla && item.Selected)
