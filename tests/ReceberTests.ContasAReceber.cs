@@ -615,5 +615,21 @@ namespace PelvoVo.Tests
                 Assert.Equal("Seu boleto", (string)email["Assunto"]);
             }));
         }
+            [Fact]
+        public void ConsultaAContaSemPoderSalvar()
+        {
+            Ui.Run(() => NaListaDeContas((tela, grid) =>
+            {
+                Seleciona(grid, 2);
+                Ui.Answering(() => Clica(tela, "mnConsultar"), Responde(f =>
+                {
+                    Assert.Equal("Conta a receber (consulta)", f.Text);
+                    Assert.False(Ui.Find<Button>(f, "btSalvar").Visible);
+                    Assert.Equal("NF 1002", Ui.Find<TextBox>(f, "tbNumeroDocumento").Text);
+                    f.DialogResult = DialogResult.Cancel;
+                }));
+                SemFalhas();
+            }));
+        }
     }
 }
