@@ -631,5 +631,23 @@ namespace PelvoVo.Tests
                 SemFalhas();
             }));
         }
+            [Fact]
+        public void AOrigemDeUmRecebimentoNaTesourariaAbreAContaAReceberEmConsulta()
+        {
+            Ui.Run(() =>
+            {
+                ErpServer.Salva(new DataTransfer.DTO.MovimentacaoFinanceiraDTO { IdContaCorrente = 1, IdEmpresa = 1, Natureza = "ENTRADA", Data = DateTime.Today, DataVencimento = DateTime.Today, Valor = 1500m, Descricao = "RECEBIMENTO", Origem = "CONTA A RECEBER", IdOrigem = 1 });
+                var main = new MainWindow();
+                main.Show();
+                var item = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).First(i => i.Text == "Movimentações financeiras");
+                Ui.Answering(() => { item.PerformClick(); Ui.Pump(); });
+                var tela = main.MdiChildren.OfType<MovimentacoesFinanceirasView>().Single();
+                var modelo = (PelvoVo.ViewModels.MovimentacoesFinanceirasViewModel)typeof(MovimentacoesFinanceirasView).GetField("viewModel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(tela);
+                Form aberto = null;
+                Ui.Answering(() => modelo.ConsultaOrigem(new System.Collections.Generic.List<int> { 1 }), f => { aberto = f; f.DialogResult = DialogResult.Cancel; });
+                Assert.IsType<ContaAReceberView>(aberto);
+                Assert.Equal("Conta a receber (consulta)", aberto.Text);
+            });
+        }
     }
 }
