@@ -649,5 +649,42 @@ namespace PelvoVo.Tests
                 Assert.Equal("Conta a receber (consulta)", aberto.Text);
             });
         }
+            [Fact]
+        public void IncluiUmaContaParceladaEmDuasParcelas()
+        {
+            Ui.Run(() => NaListaDeContas((tela, grid) =>
+            {
+                Ui.Answering(() => Clica(tela, "mnIncluirContaAPagarParcelada"), Responde(f =>
+                {
+                    Assert.IsType<FEditaContaAReceberParcelada>(f);
+                    var empresa = Ui.Find<ComboBox>(f, "cbFavorecidos");
+                    empresa.SelectedValue = 1;
+                    empresa.DataBindings[0].WriteValue();
+                    Ui.Find<TextBox>(f, "tbIdCliente").Text = "2";
+                    f.ValidateChildren();
+                    Digita(f, "tbNumeroDocumento", "NF 3000");
+                    Digita(f, "tbParcelas", "2");
+                    var parcelas = Ui.Find<DataGridView>(f, "gridParcelas");
+                    foreach (var linha in new[] { 0, 1 })
+                    {
+                        parcelas.CurrentCell = parcelas.Rows[linha].Cells["ValorPrincipalDaParcela"];
+                        parcelas.BeginEdit(true);
+                        parcelas.EditingControl.Text = "500";
+                        parcelas.EndEdit();
+                    }
+                    EscolheAContaDeReceita(f);
+                    var linhas = Ui.Find<DataGridView>(f, "gridPartidas");
+                    linhas.Rows[0].Cells["ValorCredito"].Value = 1000m;
+                    linhas.Rows[1].Cells["ValorDebito"].Value = 1000m;
+                    Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
+                }));
+                SemFalhas();
+                Assert.Empty(mensagens);
+                var criadas = ErpServer.Lista<ContaAReceber>().Where(c => c.NumeroDocumento == "NF 3000").ToList();
+                Assert.Equal(new[] { 500m, 500m }, criadas.Select(c => c.ValorPrincipal));
+                Assert.All(criadas, c => Assert.Equal(2, c.IdCliente));
+                Assert.Equal(8, grid.RowCount);
+            }));
+        }
     }
 }
