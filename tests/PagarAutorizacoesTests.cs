@@ -274,5 +274,55 @@ namespace PelvoVo.Tests
                 Assert.Equal(3500m, autorizacao.ValorAutorizado);
             });
         }
+
+        /// <summary>A line of a CNAB 240 file: blanks with the values at their (1-based) positions.</summary>
+        private static string linhaCnab(params (int posicao, string valor)[] campos)
+        {
+            var linha = new string(' ', 240).ToCharArray();
+            foreach (var (posicao, valor) in campos)
+                valor.CopyTo(0, linha, posicao - 1, valor.Length);
+            return new string(linha);
+        }
+
+        [Fact]
+        public void ImportarRetornoBancarioPaysTheTitlesOfTheFile()
+        {
+            Ui.Run(() =>
+            {
+                var arquivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "retorno-pagamentos.ret");
+                System.IO.File.WriteAllLines(arquivo, new[]
+                {
+                    linhaCnab((1, "001"), (8, "0")),
+                    // title 2 (2500.00) paid 2510.00 on 20/12/2026; title 99 is not known and is left out
+                    linhaCnab((1, "001"), (8, "3"), (14, "A"), (74, "2"), (155, "20122026"), (163, "000000000251000"), (231, "00")),
+                    linhaCnab((1, "001"), (8, "3"), (14, "A"), (74, "99"), (155, "20122026"), (163, "000000000010000"), (231, "00")),
+                });
+                var main = new MainWindow();
+                main.Show();
+                var tela = abreContasAPagar(main);
+                var dialogo = (OpenFileDialog)typeof(ContasAPagarView).GetField("ofArquivoDeRetornoBancario", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tela);
+                decimal juros = -1;
+                Ui.Answering(itemDaTela(tela, "miImportarRetornoBancario").PerformClick,
+                    f =>
+                    {
+                        // Mono's file dialog: the file name typed in its box, then Open.
+                        var campoDoDialogo = typeof(FileDialog).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                        ((Control)campoDoDialogo.First(c => c.Name == "fileNameComboBox").GetValue(dialogo)).Text = arquivo;
+                        ((Button)campoDoDialogo.First(c => c.Name == "openSaveButton").GetValue(dialogo)).PerformClick();
+                    },
+                    f =>
+                    {
+                        Ui.Pump();
+                        juros = (decimal)Ui.Find<DataGridView>(f, "gridPagamentos").Rows[0].Cells["ValorDosJuros"].Value;
+                        Ui.Find<IxsaVan.components.NumericTextBox>(f, "tbCodigoContaJuros").Text = "410";
+                        f.ValidateChildren();
+                        Assert.Empty(Ui.Answering(Ui.Find<Button>(f, "btSalvar").PerformClick));
+                    });
+                Assert.Equal(10m, juros);
+                var titulo = ErpServer.Consulta<ContaAPagar>(2);
+                Assert.Equal((2510m, 0m), (titulo.ValorPago, titulo.Valor - titulo.ValorPago));
+                Assert.Equal(new DateTime(2026, 12, 20), titulo.DataDoUltimoPagamento);
+            });
+        }
     }
 }

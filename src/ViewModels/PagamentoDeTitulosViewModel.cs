@@ -1480,23 +1480,23 @@ namespace PelvoVo.ViewModels
 
             public virtual string NumeroDocumento => Pagamento.NumeroDocumento;
 
-            public virtual decimal ValorPrincipalEmMoedaEstrangeira { get => Pagamento.ValorPrincipalEmMoedaEstrangeira; set => Pagamento.ValorPrincipalEmMoedaEstrangeira = value; }
+            public virtual decimal ValorPrincipalEmMoedaEstrangeira { get => Pagamento.ValorPrincipalEmMoedaEstrangeira; set { Pagamento.ValorPrincipalEmMoedaEstrangeira = value; calculaVariacaoCambial(); } }
 
-            public virtual decimal ValorDosJurosEmMoedaEstrangeira { get => Pagamento.ValorDosJurosEmMoedaEstrangeira; set => Pagamento.ValorDosJurosEmMoedaEstrangeira = value; }
+            public virtual decimal ValorDosJurosEmMoedaEstrangeira { get => Pagamento.ValorDosJurosEmMoedaEstrangeira; set { Pagamento.ValorDosJurosEmMoedaEstrangeira = value; calculaVariacaoCambial(); } }
 
-            public virtual decimal? TaxaDeCambio { get => Pagamento.TaxaDeCambio; set => Pagamento.TaxaDeCambio = value; }
+            public virtual decimal? TaxaDeCambio { get => Pagamento.TaxaDeCambio; set { Pagamento.TaxaDeCambio = value; calculaVariacaoCambial(); } }
 
-            public virtual decimal ValorPrincipal { get => Pagamento.ValorPrincipal; set => Pagamento.ValorPrincipal = value; }
+            public virtual decimal ValorPrincipal { get => Pagamento.ValorPrincipal; set { Pagamento.ValorPrincipal = value; atualizaTotais(); } }
                 
-            public virtual decimal ValorDosJuros { get => Pagamento.ValorDosJuros; set => Pagamento.ValorDosJuros = value; }
+            public virtual decimal ValorDosJuros { get => Pagamento.ValorDosJuros; set { Pagamento.ValorDosJuros = value; atualizaTotais(); } }
 
-            public virtual decimal ValorDaMulta { get => Pagamento.ValorDaMulta; set => Pagamento.ValorDaMulta = value; }
+            public virtual decimal ValorDaMulta { get => Pagamento.ValorDaMulta; set { Pagamento.ValorDaMulta = value; atualizaTotais(); } }
 
-            public virtual decimal ValorDeOutrosAcrescimos { get => Pagamento.ValorDeOutrosAcrescimos; set => Pagamento.ValorDeOutrosAcrescimos = value; }
+            public virtual decimal ValorDeOutrosAcrescimos { get => Pagamento.ValorDeOutrosAcrescimos; set { Pagamento.ValorDeOutrosAcrescimos = value; atualizaTotais(); } }
 
-            public virtual decimal ValorDaVariacaoCambial { get => Pagamento.ValorDaVariacaoCambial; set => Pagamento.ValorDaVariacaoCambial = value; }
+            public virtual decimal ValorDaVariacaoCambial { get => Pagamento.ValorDaVariacaoCambial; set { Pagamento.ValorDaVariacaoCambial = value; atualizaTotais(); } }
 
-            public virtual decimal ValorDosDescontos { get => Pagamento.ValorDosDescontos; set => Pagamento.ValorDosDescontos = value; }
+            public virtual decimal ValorDosDescontos { get => Pagamento.ValorDosDescontos; set { Pagamento.ValorDosDescontos = value; atualizaTotais(); } }
 
             public virtual decimal ValorParaPagamento => Pagamento.ValorParaPagamento;
 
@@ -1509,6 +1509,19 @@ namespace PelvoVo.ViewModels
             public virtual bool IsValorJurosEditavel => Pagamento.IdMoeda == 1;
                 
             public virtual Image Imagem => Pagamento.MensagemDeErro != null ? Resources.alert_circle_outline : Resources.accept;
+
+            /// <summary>An amount edited on the row: the totals row and the sections it shows follow.</summary>
+            private void atualizaTotais()
+            {
+                if (owner == null)
+                {
+                    return;
+                }
+
+                notify(nameof(ValorParaPagamento));
+                owner.calculaTotais();
+                owner.sugereClassificacaoDeAcrescimosEDescontos();
+            }
 
             private void calculaVariacaoCambial()
             {

@@ -149,10 +149,6 @@ namespace WebserviceClients.Services
                     Valor = SaldoAPagar(c),
                 }).ToList();
 
-        /// <summary>The payment proposal from a bank return file is part of the payments part.</summary>
-        public static PagamentoDeTitulosDTO GeraPagamentoDeTitulosUsandoArquivoDeRetornoBancario(string sessionId, string[] linhas) =>
-            throw new NotSupportedException("Pagamentos: parte 2");
-
         private static void altera(int id, Action<ContaAPagar> alteracao)
         {
             var conta = ErpServer.Consulta<ContaAPagar>(id) ?? throw new Exception($"Conta a pagar {id} não encontrada!");

@@ -186,5 +186,95 @@ namespace WebserviceClients.Services
                 atualizadas.Itens.Add(ItemDe(ErpServer.Consulta<ContaAPagar>(titulo.Id)));
             return atualizadas;
         }
-}
+
+        /// <summary>
+        /// The payment proposal read from a bank return file of payments (CNAB 240): the header
+        /// gives the bank and account that paid; each segment A (transfer) or J (bank slip) gives
+        /// the title ("seu número": the payable's id; for a slip, else its bar code), the date and
+        /// the amount paid, and the bank's occurrences ("00" paid, "BD" scheduled; any other is
+        /// kept as the payment's error). Paid over the open principal is interest, under it a
+        /// discount (a slip's own discount and additions when it states them).
+        /// </summary>
+        public static PagamentoDeTitulosDTO GeraPagamentoDeTitulosUsandoArquivoDeRetornoBancario(string sessionId, string[] linhas)
+        {
+            string campo(string linha, int inicio, int fim) => linha.Length >= fim ? linha.Substring(inicio - 1, fim - inicio + 1).Trim() : string.Empty;
+            decimal valor(string texto) => decimal.TryParse(texto, out var v) ? v / 100m : 0m;
+            DateTime? data(string texto) => DateTime.TryParseExact(texto, "ddMMyyyy", null, System.Globalization.DateTimeStyles.None, out var d) ? d : (DateTime?)null;
+            string digitos(string texto) => new string((texto ?? "").Where(char.IsDigit).ToArray()).TrimStart('0');
+
+            var header = linhas.FirstOrDefault(l => l.Length >= 240 && l[7] == '0') ?? throw new Exception("Arquivo inválido: registro header não encontrado!");
+            var banco = campo(header, 1, 3);
+            var numeroDaConta = digitos(campo(header, 59, 70));
+            var detalhes = linhas.Where(l => l.Length >= 240 && l[7] == '3' && (l[13] == 'A' || l[13] == 'J')).ToList();
+            if (!detalhes.Any())
+                throw new Exception("O arquivo não contém pagamentos!");
+
+            var contas = ErpServer.Lista<ContaAPagar>();
+            var lidos = new List<(ContaAPagar titulo, DateTime data, decimal pago, decimal desconto, decimal acrescimo, string ocorrencias, bool boleto)>();
+            foreach (var l in detalhes)
+            {
+                var boleto = l[13] == 'J';
+                var seuNumero = boleto ? campo(l, 183, 202) : campo(l, 74, 93);
+                var titulo = int.TryParse(digitos(seuNumero), out var id) ? contas.FirstOrDefault(c => c.Id == id) : null;
+                if (titulo == null && boleto)
+                    titulo = contas.FirstOrDefault(c => c.CodigoDeBarras == campo(l, 18, 61));
+                if (titulo == null || lidos.Any(t => t.titulo.Id == titulo.Id))
+                    continue;
+                lidos.Add(boleto
+                    ? (titulo, data(campo(l, 145, 152)) ?? DateTime.Today, valor(campo(l, 153, 167)), valor(campo(l, 115, 129)), valor(campo(l, 130, 144)), campo(l, 231, 240), true)
+                    : (titulo, data(campo(l, 155, 162)) ?? data(campo(l, 94, 101)) ?? DateTime.Today, valor(campo(l, 163, 177)) != 0 ? valor(campo(l, 163, 177)) : valor(campo(l, 120, 134)), 0m, 0m, campo(l, 231, 240), false));
+            }
+            if (!lidos.Any())
+                throw new Exception("Nenhum título do arquivo foi encontrado!");
+
+            var idEmpresa = lidos.First().titulo.IdEmpresa;
+            var conta = ErpServer.Lista<ContaCorrenteDTO>().Where(c => c.IdEmpresa == idEmpresa && c.CodigoDoBanco == banco)
+                .OrderByDescending(c => digitos(c.Numero) == numeroDaConta).FirstOrDefault();
+            var dataDePagamento = lidos.First().data;
+            var anoAgricola = ErpServer.Lista<AnoAgricolaDTO>().FirstOrDefault(a => dataDePagamento.Date >= a.DataInicial && dataDePagamento.Date <= a.DataFinal);
+            var lote = new PagamentoDeTitulosDTO
+            {
+                DataDePagamento = dataDePagamento,
+                IdContaSacada = conta?.Id ?? 0,
+                IdEmpresa = idEmpresa,
+                IdEmpresaPagadora = conta?.IdEmpresa ?? 0,
+                FormaDePagamento = lidos.All(t => t.boleto) ? "Boleto" : "Transferência",
+                IsArquivoDePagamentos = true,
+                TitulosPagos = lidos.Select(t => t.titulo).ToList(),
+                ClassificacaoDesconto = new PagamentoDeTitulosDTO.ClassificacaoContabil { Referencia = "desconto" },
+                ClassificacaoMulta = new PagamentoDeTitulosDTO.ClassificacaoContabil { Referencia = "multa" },
+                ClassificacaoJuros = new PagamentoDeTitulosDTO.ClassificacaoContabil { Referencia = "juros" },
+                ClassificacaoOutrosAcrescimos = new PagamentoDeTitulosDTO.ClassificacaoContabil { Referencia = "outros acréscimos" },
+                ClassificacaoVariacaoCambial = new PagamentoDeTitulosDTO.ClassificacaoContabil { Referencia = "variação cambial" },
+            };
+            foreach (var (titulo, dataPaga, pago, desconto, acrescimo, ocorrencias, boleto) in lidos)
+            {
+                var principalEmAberto = titulo.ValorPrincipal - titulo.ValorPrincipalPago;
+                var diferenca = boleto && (desconto != 0 || acrescimo != 0) ? acrescimo - desconto : pago - principalEmAberto;
+                var codigos = Enumerable.Range(0, ocorrencias.Length / 2).Select(i => ocorrencias.Substring(i * 2, 2)).ToList();
+                lote.Pagamentos.Add(new PagamentoDeTitulosDTO.Pagamento
+                {
+                    IdContaAPagar = titulo.Id,
+                    IdFornecedor = titulo.IdFornecedor,
+                    NomeDoFornecedor = titulo.NomeDoFornecedor,
+                    IdMoeda = titulo.IdMoeda,
+                    IdAnoAgricola = anoAgricola?.Id ?? 0,
+                    DataVencimento = titulo.DataVencimento,
+                    FormaDeCobranca = titulo.FormaDeCobranca,
+                    NumeroDocumento = titulo.NumeroDocumento,
+                    NumeroParcela = titulo.NumeroParcela,
+                    OrigemDaContaAPagar = titulo.Origem,
+                    ValorPrincipal = pago - diferenca,
+                    ValorDosJuros = Math.Max(diferenca, 0),
+                    ValorDosDescontos = Math.Max(-diferenca, 0),
+                    MensagemDeErro = codigos.Any() && codigos.All(c => c == "00" || c == "BD") ? null : $"Ocorrência {ocorrencias}",
+                });
+                var fornecedor = ErpServer.Consulta<ClienteFornecedorDTO>(titulo.IdFornecedor);
+                var favorecido = new PagamentoDeTitulosDTO.Favorecido { IdFornecedor = titulo.IdFornecedor, Nome = titulo.NomeDoFornecedor, Cnpj = fornecedor?.Cnpj, Cpf = fornecedor?.Cpf, Email = titulo.EmailNotificacaoPagamento, EmailOriginal = titulo.EmailNotificacaoPagamento };
+                if (!lote.Favorecidos.Contains(favorecido))
+                    lote.Favorecidos.Add(favorecido);
+            }
+            return lote;
+        }
+    }
 }
