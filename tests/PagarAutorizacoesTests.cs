@@ -324,5 +324,61 @@ namespace PelvoVo.Tests
                 Assert.Equal(new DateTime(2026, 12, 20), titulo.DataDoUltimoPagamento);
             });
         }
+
+        [Fact]
+        public void LancarPagamentoByCardSplitsTheMovementInInstalments()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var tela = abreContasAPagar(main);
+                selecionaDocumento(tela, "NF 1002");
+                string forma = null;
+                Ui.Answering(itemDaTela(tela, "btLancarPagamento").PerformClick, f =>
+                {
+                    Ui.Pump();
+                    Ui.Find<IxsaVan.components.DateTextBox>(f, "tbDataDePagamento").TextBox.Text = "15/12/2026";
+                    Ui.Find<ComboBox>(f, "cbContaSacada").SelectedValue = 6;
+                    Ui.Pump();
+                    forma = (string)Ui.Find<ComboBox>(f, "cbFormaDePagamento").SelectedItem;
+                    Ui.Answering(Ui.Find<Button>(f, "btParcelar").PerformClick, p =>
+                    {
+                        Ui.Find<NumericUpDown>(p, "nuParcelas").Value = 3;
+                        Ui.Find<Button>(p, "btOK").PerformClick();
+                    });
+                    Assert.Empty(Ui.Answering(Ui.Find<Button>(f, "btSalvar").PerformClick));
+                });
+                // a liability account pays by credit card, in three monthly instalments from the card's next due date
+                Assert.Equal("Cartão de crédito", forma);
+                var parcelas = ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.Origem == "PAGAMENTO" && m.IdContaCorrente == 6).OrderBy(m => m.DataVencimento).ToList();
+                Assert.Equal(new[] { 833.33m, 833.33m, 833.34m }, parcelas.Select(m => m.Valor));
+                Assert.Equal(new DateTime(2027, 1, 15), parcelas[0].DataVencimento);
+                Assert.Equal(0m, ErpServer.Consulta<ContaAPagar>(2).SaldoAPagar);
+            });
+        }
+
+        [Fact]
+        public void ConsultaDeContaAPagarReloadsTheEditedPayableIntoTheSameRecord()
+        {
+            Ui.Run(() =>
+            {
+                // the WPF consultation control's view model: editing goes through the hosting screen's dialog
+                var viewModel = new PelvoVo.ViewModels.ConsultaDeContaAPagarViewModel
+                {
+                    ContaAPagar = WebserviceClients.Rest.RestClient.Get<ContaAPagarDTO>("FinanceiroAPI/ContasAPagar/ContaAPagar", 1),
+                    EditaContaAPagar = (conta, consulta) =>
+                    {
+                        conta.Observacoes = "Conferida";
+                        WebserviceClients.Services.Financeiro.SalvaContaAPagar(null, conta);
+                        return true;
+                    }
+                };
+                var exibida = viewModel.ContaAPagar;
+                viewModel.Altera();
+                Assert.Same(exibida, viewModel.ContaAPagar);
+                Assert.Equal("Conferida", viewModel.Observacoes);
+            });
+        }
     }
 }
