@@ -45,6 +45,10 @@ namespace PelvoVo
 
             // receber
             var receber = Menu("Contas a receber");
+            Item(receber, "Contas a receber", () => new ContasAReceberView());
+            Item(receber, "Contas a receber por cliente", () => new ContasAReceberPorClienteView());
+            Item(receber, "Contas a receber por departamento", () => new ContasAReceberPorDepartamentoView());
+            Item(receber, "Contas a receber por origem", () => new ContasAReceberPorOrigemView());
             Item(receber, "Classes de contas a receber", () => new FClassesDeContasAReceber());
             Item(receber, "Importação de arquivo de retorno", () => new ImportacaoDeArquivoDeRetornoView());
             Item(receber, "Recebimentos de títulos", () => new MDIChilds.RecebimentosDeTitulosMdiChildView());
@@ -75,6 +79,7 @@ namespace PelvoVo
             Item(folha, "Folhas de pagamento", () => new FolhasDePagamentoView());
             ItemWpf(folha, "Eventos de folha de pagamento", () => new UserControls.EventosDeFolhaDePagamentoView(Handle));
             ItemWpf(folha, "Receitas do eSocial", () => new UserControls.ReceitasESocialUserControl(Handle));
+            ItemWpf(folha, "Tributos sobre folha", () => new UserControls.TributosSobreFolhaUserControl(Handle));
         }
 
         private ToolStripMenuItem Menu(string texto)
