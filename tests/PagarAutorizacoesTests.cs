@@ -203,6 +203,34 @@ namespace PelvoVo.Tests
             });
         }
 
+        [Fact]
+        public void ConsultarPagamentosCancelsACompensationAndGivesTheAdvanceBack()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var tela = abreContasAPagar(main);
+                selecionaDocumento(tela, "NF 1002");
+                Ui.Answering(itemDaTela(tela, "btCompensar").PerformClick, f => Ui.Find<Button>(f, "btSalvar").PerformClick());
+                Assert.Equal(2500m, ErpServer.Consulta<ContaDeAdiantamentoDTO>(1).Saldo);
+
+                selecionaDocumento(tela, "NF 1002");
+                var forma = "";
+                Ui.Answering(itemDaTela(tela, "btConsultarPagamentos").PerformClick, f =>
+                {
+                    var pagamentos = Ui.Find<DataGridView>(f, "grid");
+                    pagamentos.CurrentCell = pagamentos.Rows[0].Cells[0];
+                    forma = ((PelvoVo.ViewModels.ConsultaDePagamentosDeTituloViewModel.PagamentoVM)pagamentos.Rows[0].DataBoundItem).FormaPagamento;
+                    Ui.Answering(Ui.Find<Button>(f, "btCancelarPagamento").PerformClick, Ui.Close(DialogResult.Yes));
+                    f.DialogResult = DialogResult.OK;
+                });
+                Assert.Equal("Adiantamento", forma);
+                Assert.Equal(0m, ErpServer.Consulta<ContaAPagar>(2).ValorPago);
+                Assert.Equal(5000m, ErpServer.Consulta<ContaDeAdiantamentoDTO>(1).Saldo);
+            });
+        }
+
         /// <summary>A bank slip's bar code (FEBRABAN, bank 001) for the amount and due date.</summary>
         private static string codigoDeBarras(decimal valor, DateTime vencimento)
         {

@@ -81,20 +81,8 @@ namespace PelvoVo.Views
         /// <summary>Asks the number of monthly instalments and splits the value over them.</summary>
         public bool EditaParcelamento(ParcelamentoDTO parcelamento)
         {
-            using (var dialogo = new Form())
-            {
-                var f = new FormularioSimples(dialogo, "Parcelamento", 320, 160);
-                var numero = f.Campo("Número de parcelas:", new NumericUpDown { Minimum = 2, Maximum = 120, Value = Math.Max(2, parcelamento.NumeroDeParcelas) });
-                f.Botao("Cancelar", () => dialogo.DialogResult = DialogResult.Cancel);
-                f.Botao("OK", () => dialogo.DialogResult = DialogResult.OK);
-                if (dialogo.ShowDialog(this) != DialogResult.OK)
-                    return false;
-                parcelamento.NumeroDeParcelas = (int)numero.Value;
-                parcelamento.Parcelas = Enumerable.Range(1, parcelamento.NumeroDeParcelas)
-                    .Select(n => new ParcelamentoDTO.ParcelaDTO { Numero = n, Vencimento = parcelamento.VencimentoInicial.AddMonths(n - 1) }).ToList();
-                parcelamento.CalculaValorDasParcelas();
-                return true;
-            }
+            using (var dialogo = new ParcelamentoView(parcelamento))
+                return dialogo.ShowDialog(this) == DialogResult.OK;
         }
 
         public EventoFinanceiro SelecionaEvento(string natureza)

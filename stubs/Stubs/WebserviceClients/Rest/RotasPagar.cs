@@ -85,7 +85,8 @@ namespace WebserviceClients.Rest
 
         /// <summary>
         /// Settles the payables with the advance account of origin: each payable's paid amounts
-        /// grow by its settlement and the account's balance falls by the total.
+        /// grow by its settlement, which is stored as a payment of form "Adiantamento", and the
+        /// account's balance falls by the total.
         /// </summary>
         [Rota("FinanceiroAPI/ContasAPagar/Compensa")]
         public static ContasAPagarDTO Compensa(CompensacaoDeContasAPagarDTO compensacao)
@@ -106,6 +107,12 @@ namespace WebserviceClients.Rest
                 titulo.DataDoUltimoPagamento = compensacao.DataDaBaixa;
                 titulo.SaldoAPagar = Financeiro.SaldoAPagar(titulo);
                 ErpServer.Salva(titulo);
+                ErpServer.Salva(new PagamentoDeTituloDTO
+                {
+                    IdContaAPagar = titulo.Id, DataPagamento = compensacao.DataDaBaixa, FormaPagamento = "Adiantamento", IdContaDeAdiantamento = conta.Id,
+                    ValorPrincipal = baixa.ValorPrincipal, ValorDaMulta = baixa.ValorDaMulta, ValorDeOutrosAcrescimos = baixa.ValorDeOutrosAcrescimos,
+                    ValorDaVariacaoCambial = baixa.ValorDaVariacaoCambial, ValorPago = baixa.ValorDaBaixa,
+                }, "PagamentoDeTitulo");
                 atualizadas.Itens.Add(Financeiro.ItemDe(titulo));
             }
             conta.Saldo -= total;
