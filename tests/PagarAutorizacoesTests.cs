@@ -203,6 +203,34 @@ namespace PelvoVo.Tests
             });
         }
 
+        [Fact]
+        public void ConsultarPagamentosCancelsACompensationAndGivesTheAdvanceBack()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var tela = abreContasAPagar(main);
+                selecionaDocumento(tela, "NF 1002");
+                Ui.Answering(itemDaTela(tela, "btCompensar").PerformClick, f => Ui.Find<Button>(f, "btSalvar").PerformClick());
+                Assert.Equal(2500m, ErpServer.Consulta<ContaDeAdiantamentoDTO>(1).Saldo);
+
+                selecionaDocumento(tela, "NF 1002");
+                var forma = "";
+                Ui.Answering(itemDaTela(tela, "btConsultarPagamentos").PerformClick, f =>
+                {
+                    var pagamentos = Ui.Find<DataGridView>(f, "grid");
+                    pagamentos.CurrentCell = pagamentos.Rows[0].Cells[0];
+                    forma = ((PelvoVo.ViewModels.ConsultaDePagamentosDeTituloViewModel.PagamentoVM)pagamentos.Rows[0].DataBoundItem).FormaPagamento;
+                    Ui.Answering(Ui.Find<Button>(f, "btCancelarPagamento").PerformClick, Ui.Close(DialogResult.Yes));
+                    f.DialogResult = DialogResult.OK;
+                });
+                Assert.Equal("Adiantamento", forma);
+                Assert.Equal(0m, ErpServer.Consulta<ContaAPagar>(2).ValorPago);
+                Assert.Equal(5000m, ErpServer.Consulta<ContaDeAdiantamentoDTO>(1).Saldo);
+            });
+        }
+
         /// <summary>A bank slip's bar code (FEBRABAN, bank 001) for the amount and due date.</summary>
         private static string codigoDeBarras(decimal valor, DateTime vencimento)
         {
@@ -272,6 +300,112 @@ namespace PelvoVo.Tests
                 var autorizacao = ErpServer.Lista<AutorizacaoDePagamentoDTO>().Single();
                 Assert.Equal(new[] { 1, 2 }, autorizacao.Itens.Select(i => i.IdContaAPagar));
                 Assert.Equal(3500m, autorizacao.ValorAutorizado);
+            });
+        }
+
+        /// <summary>A line of a CNAB 240 file: blanks with the values at their (1-based) positions.</summary>
+        private static string linhaCnab(params (int posicao, string valor)[] campos)
+        {
+            var linha = new string(' ', 240).ToCharArray();
+            foreach (var (posicao, valor) in campos)
+                valor.CopyTo(0, linha, posicao - 1, valor.Length);
+            return new string(linha);
+        }
+
+        [Fact]
+        public void ImportarRetornoBancarioPaysTheTitlesOfTheFile()
+        {
+            Ui.Run(() =>
+            {
+                var arquivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "retorno-pagamentos.ret");
+                System.IO.File.WriteAllLines(arquivo, new[]
+                {
+                    linhaCnab((1, "001"), (8, "0")),
+                    // title 2 (2500.00) paid 2510.00 on 20/12/2026; title 99 is not known and is left out
+                    linhaCnab((1, "001"), (8, "3"), (14, "A"), (74, "2"), (155, "20122026"), (163, "000000000251000"), (231, "00")),
+                    linhaCnab((1, "001"), (8, "3"), (14, "A"), (74, "99"), (155, "20122026"), (163, "000000000010000"), (231, "00")),
+                });
+                var main = new MainWindow();
+                main.Show();
+                var tela = abreContasAPagar(main);
+                var dialogo = (OpenFileDialog)typeof(ContasAPagarView).GetField("ofArquivoDeRetornoBancario", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tela);
+                decimal juros = -1;
+                Ui.Answering(itemDaTela(tela, "miImportarRetornoBancario").PerformClick,
+                    f =>
+                    {
+                        // Mono's file dialog: the file name typed in its box, then Open.
+                        var campoDoDialogo = typeof(FileDialog).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                        ((Control)campoDoDialogo.First(c => c.Name == "fileNameComboBox").GetValue(dialogo)).Text = arquivo;
+                        ((Button)campoDoDialogo.First(c => c.Name == "openSaveButton").GetValue(dialogo)).PerformClick();
+                    },
+                    f =>
+                    {
+                        Ui.Pump();
+                        juros = (decimal)Ui.Find<DataGridView>(f, "gridPagamentos").Rows[0].Cells["ValorDosJuros"].Value;
+                        Ui.Find<IxsaVan.components.NumericTextBox>(f, "tbCodigoContaJuros").Text = "410";
+                        f.ValidateChildren();
+                        Assert.Empty(Ui.Answering(Ui.Find<Button>(f, "btSalvar").PerformClick));
+                    });
+                Assert.Equal(10m, juros);
+                var titulo = ErpServer.Consulta<ContaAPagar>(2);
+                Assert.Equal((2510m, 0m), (titulo.ValorPago, titulo.Valor - titulo.ValorPago));
+                Assert.Equal(new DateTime(2026, 12, 20), titulo.DataDoUltimoPagamento);
+            });
+        }
+
+        [Fact]
+        public void LancarPagamentoByCardSplitsTheMovementInInstalments()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var tela = abreContasAPagar(main);
+                selecionaDocumento(tela, "NF 1002");
+                string forma = null;
+                Ui.Answering(itemDaTela(tela, "btLancarPagamento").PerformClick, f =>
+                {
+                    Ui.Pump();
+                    Ui.Find<IxsaVan.components.DateTextBox>(f, "tbDataDePagamento").TextBox.Text = "15/12/2026";
+                    Ui.Find<ComboBox>(f, "cbContaSacada").SelectedValue = 6;
+                    Ui.Pump();
+                    forma = (string)Ui.Find<ComboBox>(f, "cbFormaDePagamento").SelectedItem;
+                    Ui.Answering(Ui.Find<Button>(f, "btParcelar").PerformClick, p =>
+                    {
+                        Ui.Find<NumericUpDown>(p, "nuParcelas").Value = 3;
+                        Ui.Find<Button>(p, "btOK").PerformClick();
+                    });
+                    Assert.Empty(Ui.Answering(Ui.Find<Button>(f, "btSalvar").PerformClick));
+                });
+                // a liability account pays by credit card, in three monthly instalments from the card's next due date
+                Assert.Equal("Cartão de crédito", forma);
+                var parcelas = ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.Origem == "PAGAMENTO" && m.IdContaCorrente == 6).OrderBy(m => m.DataVencimento).ToList();
+                Assert.Equal(new[] { 833.33m, 833.33m, 833.34m }, parcelas.Select(m => m.Valor));
+                Assert.Equal(new DateTime(2027, 1, 15), parcelas[0].DataVencimento);
+                Assert.Equal(0m, ErpServer.Consulta<ContaAPagar>(2).SaldoAPagar);
+            });
+        }
+
+        [Fact]
+        public void ConsultaDeContaAPagarReloadsTheEditedPayableIntoTheSameRecord()
+        {
+            Ui.Run(() =>
+            {
+                // the WPF consultation control's view model: editing goes through the hosting screen's dialog
+                var viewModel = new PelvoVo.ViewModels.ConsultaDeContaAPagarViewModel
+                {
+                    ContaAPagar = WebserviceClients.Rest.RestClient.Get<ContaAPagarDTO>("FinanceiroAPI/ContasAPagar/ContaAPagar", 1),
+                    EditaContaAPagar = (conta, consulta) =>
+                    {
+                        conta.Observacoes = "Conferida";
+                        WebserviceClients.Services.Financeiro.SalvaContaAPagar(null, conta);
+                        return true;
+                    }
+                };
+                var exibida = viewModel.ContaAPagar;
+                viewModel.Altera();
+                Assert.Same(exibida, viewModel.ContaAPagar);
+                Assert.Equal("Conferida", viewModel.Observacoes);
             });
         }
     }
