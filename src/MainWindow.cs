@@ -68,6 +68,9 @@ namespace PelvoVo
             Item(adiantamentos, "Adiantamentos a fornecedores", () => new AdiantamentosAFornecedoresView());
             Item(adiantamentos, "Adiantamentos de clientes", () => new AdiantamentosDeClientesView());
             Item(adiantamentos, "Contratos de mútuo", () => new ContratosDeMutuoView());
+            Item(adiantamentos, "Contratos de financiamento", () => new ContratosDeFinanciamentoView());
+            ItemWpf(adiantamentos, "Relatório de financiamentos", () => new UserControls.RelatorioDeFinanciamentosView());
+            ItemWpf(adiantamentos, "Balanço de adiantamentos a funcionários", () => new UserControls.BalancoDeAdiantamentosAFuncionariosView());
 
             // folha e cadastros
             var folha = Menu("Folha de pagamento");

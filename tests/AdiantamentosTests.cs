@@ -64,14 +64,21 @@ namespace PelvoVo.Tests
                 var tela = AbreDoMenu("Adiantamentos a fornecedores");
                 var grid = Ui.Find<DataGridView>(tela, "grid");
                 grid.CurrentCell = grid.Rows[0].Cells["NomeDoFornecedor"];
-                var dialogos = Ui.Answering(() => Clica(tela, "btLancamentos"), f =>
+                var linhas = 0;
+                var dialogos = Ui.Answering(() => Clica(tela, "btLancamentos"), lancamentos =>
                 {
-                    Ui.Find<ComboBox>(f, "cbTipo").SelectedItem = "Dinheiro";
-                    Ui.Find<IxsaVan.components.DateTextBox>(f, "tbData").TextBox.Text = "01/11/2026";
-                    Ui.Find<ComboBox>(f, "cbContaCorrente").SelectedValue = 1;
-                    Ui.Find<TextBox>(f, "tbValor").Text = "1000";
-                    Ui.Find<Button>(f, "btGerarHistorico").PerformClick();
-                    f.BeginInvoke((Action)(() => Ui.Find<Button>(f, "btSalvar").PerformClick()));
+                    var interno = Ui.Answering(() => Clica(lancamentos, "btIncluir"), f =>
+                    {
+                        Ui.Find<ComboBox>(f, "cbTipo").SelectedItem = "Dinheiro";
+                        Ui.Find<IxsaVan.components.DateTextBox>(f, "tbData").TextBox.Text = "01/11/2026";
+                        Ui.Find<ComboBox>(f, "cbContaCorrente").SelectedValue = 1;
+                        Ui.Find<TextBox>(f, "tbValor").Text = "1000";
+                        Ui.Find<Button>(f, "btGerarHistorico").PerformClick();
+                        f.BeginInvoke((Action)(() => Ui.Find<Button>(f, "btSalvar").PerformClick()));
+                    });
+                    Assert.True(interno.Count == 1, string.Join(" | ", interno));
+                    linhas = Ui.Find<DataGridView>(lancamentos, "grid").RowCount;
+                    lancamentos.Close();
                 });
                 Assert.True(dialogos.Count == 1, string.Join(" | ", dialogos));
                 var novo = ErpServer.Lista<AdiantamentoAFornecedorDTO>().Last();
@@ -80,6 +87,33 @@ namespace PelvoVo.Tests
                 Assert.Equal(1000m, novo.Valor);
                 Assert.Equal(2, novo.IdAnoAgricola);
                 Assert.Equal("ADIANTAMENTO A Insumos Rurais Ltda", novo.Historico);
+                Assert.Equal(4, linhas);
+            });
+        }
+
+        [Fact]
+        public void LancamentosOfAnAccountEditsAnAdvance()
+        {
+            Ui.Run(() =>
+            {
+                var tela = AbreDoMenu("Adiantamentos a fornecedores");
+                var grid = Ui.Find<DataGridView>(tela, "grid");
+                grid.CurrentCell = grid.Rows[0].Cells["NomeDoFornecedor"];
+                object saldoFinal = null;
+                Ui.Answering(() => Clica(tela, "btLancamentos"), lancamentos =>
+                {
+                    var entradas = Ui.Find<DataGridView>(lancamentos, "grid");
+                    entradas.CurrentCell = entradas.Rows[1].Cells[0];
+                    Ui.Answering(() => Clica(lancamentos, "btAlterar"), f =>
+                    {
+                        Ui.Find<TextBox>(f, "tbValor").Text = "3000";
+                        f.BeginInvoke((Action)(() => Ui.Find<Button>(f, "btSalvar").PerformClick()));
+                    });
+                    saldoFinal = entradas.Rows[entradas.RowCount - 1].Cells["Saldo"].Value;
+                    lancamentos.Close();
+                });
+                Assert.Equal(3000m, ErpServer.Consulta<AdiantamentoAFornecedorDTO>(2).Valor);
+                Assert.Equal(6500m, saldoFinal);
             });
         }
 
@@ -136,6 +170,47 @@ namespace PelvoVo.Tests
                 Assert.Equal(new[] { 2, 1 }, new[] { destino.IdCliente, destino.IdEmpresa });
                 Assert.Equal(2000m, destino.ValorCredito);
                 Assert.Equal(-3000m, (decimal)grid.Rows[grid.RowCount - 1].Cells["ValorSaldo"].Value);
+            });
+        }
+    }
+
+    /// <summary>
+    /// The baixa of a supplier advance. (A class of its own: under Mono, the account selection
+    /// dialog nested in the entries and baixa dialogs does not close when a test of
+    /// AdiantamentosTests has used the selection dialog before it in the same test host.)
+    /// </summary>
+    public class BaixaDeAdiantamentoTests
+    {
+        [Fact]
+        public void LancamentosOfAnAccountRecordABaixa()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                Ui.Answering(() => { main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).First(i => i.Text == "Adiantamentos a fornecedores").PerformClick(); Ui.Pump(); });
+                var tela = main.MdiChildren.Last();
+                var grid = Ui.Find<DataGridView>(tela, "grid");
+                grid.CurrentCell = grid.Rows[0].Cells["NomeDoFornecedor"];
+                object saldoFinal = null;
+                Ui.Answering(() => Ui.Item(tela, "btLancamentos").PerformClick(), lancamentos =>
+                {
+                    Ui.Answering(() => Ui.Item(lancamentos, "btBaixar").PerformClick(), f =>
+                    {
+                        Ui.Find<IxsaVan.components.DateTextBox>(f, "tbData").TextBox.Text = "01/12/2026";
+                        Ui.Find<TextBox>(f, "tbValor").Text = "500";
+                        Ui.Find<TextBox>(f, "tbHistorico").Text = "BAIXA POR DEVOLUÇÃO";
+                        Ui.Answering(() => Ui.Find<Button>(f, "btSelecionarContaContabil").PerformClick(),
+                            s => { var selecao = (IxsaVan.selecao.Views.SelecaoView)s; selecao.Localiza("Juros pagos"); selecao.Marca(0); selecao.Confirma(); });
+                        f.BeginInvoke((Action)(() => Ui.Find<Button>(f, "btSalvar").PerformClick()));
+                    });
+                    var entradas = Ui.Find<DataGridView>(lancamentos, "grid");
+                    saldoFinal = entradas.Rows[entradas.RowCount - 1].Cells["Saldo"].Value;
+                    lancamentos.Close();
+                });
+                var baixa = ErpServer.Lista<BaixaDeAdiantamentoAFornecedorDTO>().Last();
+                Assert.Equal(new[] { 1m, 500m }, new[] { baixa.IdContaDeAdiantamento, baixa.Valor });
+                Assert.Equal(5500m, saldoFinal);
             });
         }
     }

@@ -432,7 +432,8 @@ namespace PelvoVo.Tests
                 }));
                 var conta = ErpServer.Consulta<ContaAPagar>(2);
                 Assert.Equal(2500m, conta.ValorPago);
-                Assert.Equal(2500m, ErpServer.Consulta<ContaDeAdiantamentoDTO>(1).Saldo);
+                var baixa = ErpServer.Lista<BaixaDeAdiantamentoAFornecedorDTO>().Last();
+                Assert.Equal(new[] { 1m, 2500m }, new[] { baixa.IdContaDeAdiantamento, baixa.Valor });
                 Assert.Equal(0m, valor(tela, linhaDoDocumento(tela, "NF 1002"), "SaldoAPagar"));
             });
         }

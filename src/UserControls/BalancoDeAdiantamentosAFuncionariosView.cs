@@ -1,8 +1,6 @@
 namespace PelvoVo.UserControls
 {
   using DataTransfer.DTO;
-  using Domain.objetosDeValor;
-  using Domain.Utils.WPF;
   using ExcelUtility;
   using Facilities.classes;
   using IxsaVan;
@@ -22,7 +20,6 @@ namespace PelvoVo.UserControls
   using System.Windows.Input;
   using WForms = System.Windows.Forms;
   using PelvoVo.ViewModels;
-  using PelvoVo.Visitors;
   using PelvoVo.Interfaces;
 
   /// <summary>

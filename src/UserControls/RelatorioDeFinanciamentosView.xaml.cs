@@ -15,7 +15,6 @@ using PelvoVo.Interfaces;
 using PelvoVo.ViewModels;
 using PdfUtility;
 using Presentation.Infra.Context;
-using Presentation.Infra.Wpf;
 using DataGrid = System.Windows.Controls.DataGrid;
 using DataGridRow = System.Windows.Controls.DataGridRow;
 
@@ -230,7 +229,7 @@ namespace PelvoVo.UserControls
 
                 byte[] documento = null;
                 documento = WpfPdfBuilder.Build(tamanhoPapel, gridParcelas, "Relatório de Financiamentos", null,
-                    Context.NomeDoAplicativo, orientacaoPaisagem);
+                    Context.NomeDoAplicativo, orientacaoPaisagem).ToArray();
 
                 // The bytes are written to a file, and the viewer opens that file.
                 PdfViewer.View(FileWriter.Write(documento));

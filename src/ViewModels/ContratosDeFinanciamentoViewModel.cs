@@ -1,7 +1,6 @@
 using DataTransfer.DTO;
 using Facilities.Caches;
 using Facilities.classes;
-using GRBase.extension;
 using GRBase.generico;
 using GRBase.servicos;
 using GRBase.viewModel;
@@ -15,7 +14,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Text.RegularExpressions;
 using Domain.selectable;
-using Domain.clones;
 using System.Collections.Generic;
 using System.Drawing;
 using WebserviceClients.Rest;
@@ -439,10 +437,10 @@ namespace PelvoVo.ViewModels
 				// força a recarga do cache
 				var caches = new List<CacheBase>
 				{
-					Cache.ItemDeEstoqueCache,
-					Cache.AnoAgricolaCache,
-					Cache.UnidadeDeNegocioCache,
-					Cache.LocalDeArmazenagemCache
+					new Cache.ItemDeEstoqueCache(),
+					new Cache.AnoAgricolaCache(),
+					new Cache.UnidadeDeNegocioCache(),
+					new Cache.LocalDeArmazenagemCache()
 				};
 				Cache.Atualiza(caches);
 
@@ -706,7 +704,7 @@ namespace PelvoVo.ViewModels
 				// The supplier cache is refreshed first so the dialog shows current data and not a
 				// stale copy.
 				view.showWaitCursor();
-				Cache.Atualiza(new List<CacheBase> { Cache.ClienteFornecedorCache });
+				Cache.Atualiza(new List<CacheBase> { new Cache.ClienteFornecedorCache() });
 				ClienteFornecedorDTO credor = Cache.ClienteFornecedorCache.Consulta(contrato.Fornecedor.Id);
 
 				if (credor == null)
@@ -983,7 +981,7 @@ namespace PelvoVo.ViewModels
 					!IsAlteracaoDeMovimentacaoFinanceiraHabilitada ||
 					(titulo.IsReconciliada && !IsAlteracaoDeMovimentacaoReconciliadaPermitida); 
 
-				if (!view.EditaMovimentacaoFinanceira(titulo, iptu: false, isFinanciamento: true, readOnly: readOnly))
+				if (!view.EditaMovimentacaoFinanceira(titulo, false, true, readOnly))
 				{
 					return;
 				}
@@ -1022,7 +1020,7 @@ namespace PelvoVo.ViewModels
 				//se o título de conta a pagar tem pagamentos, o campo valor nunca pode ser editável
 				bool soLeitura = !IsAlteracaoDeContaAPagarHabilitada || cap.ValorPago > decimal.Zero; 
 
-				view.EditaContaAPagar(cap, apenasLeitura: soLeitura);
+				view.EditaContaAPagar(cap, soLeitura);
 			}
 			catch (ArgumentOutOfRangeException) { /* não retorna nada */ }
 			catch (Exception ex)

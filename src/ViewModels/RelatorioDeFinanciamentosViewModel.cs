@@ -16,7 +16,6 @@ using Infra.TypeExtension;
 using Domain.entity;
 using Constants.VO;
 using Newtonsoft.Json;
-using Presentation.Command;
 using Presentation.Infra.Collections;
 using WebserviceClients;
 using WebserviceClients.Rest;

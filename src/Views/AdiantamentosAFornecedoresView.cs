@@ -90,13 +90,12 @@ namespace PelvoVo.Views
         }
 
         /// <summary>
-        /// Opens a new advance of the account in a modal dialog and disposes it when the dialog
+        /// Shows the entries of one account in a modal dialog and disposes it when the dialog
         /// closes.
         /// </summary>
         public void ApresentaLancamentos(int idConta)
         {
-            var conta = WebserviceClients.Services.Financeiro2.ConsultaContaDeAdiantamento(Login.SessionId, idConta);
-            AdiantamentoAFornecedorView view = new AdiantamentoAFornecedorView(new DataTransfer.DTO.AdiantamentoAFornecedorDTO { IdContaDeAdiantamento = idConta }, conta, false);
+            AdiantamentosAFornecedorView view = new AdiantamentosAFornecedorView(idConta);
             view.ShowDialog();
             view.Dispose();
         }

@@ -1,17 +1,15 @@
 using DataTransfer.DTO;
 using Domain.entity;
 using Facilities.classes;
-using IxsaVan.comum.views;
 using IxsaVan.contabil.Views;
 using IxsaVan.generico;
-using IxsaVan.generico.extensions;
-using IxsaVan.manager;
 using IxsaVan.selecao.Views;
 using PelvoVo.Interfaces;
 using PelvoVo.Properties;
 using PelvoVo.ViewModels;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
+using Color = System.Drawing.Color;
 using MaterialSkin;
 using MaterialSkin.Controls;
 using PdfUtility;
@@ -693,7 +691,7 @@ namespace PelvoVo.Views
 
                     cardContrato.DrawToBitmap(bitmap, size);
 
-                    var image = iTextSharp.text.Image.GetInstance(bitmap, ImageFormat.Png);
+                    var image = iTextSharp.text.Image.GetInstance(new Func<byte[]>(() => { using (var png = new MemoryStream()) { bitmap.Save(png, ImageFormat.Png); return png.ToArray(); } })());
 
                     image.Alignment = Element.ALIGN_CENTER;
 

@@ -67,7 +67,10 @@ namespace IxsaVan.UserControls
             IdsSelecionados = marcado ? idsSelecionados.Union(new[] { id }).ToList() : idsSelecionados.Where(i => i != id).ToList();
     }
 
-    public class SelecaoDeEmpresasViewModel : SelecaoViewModel<EmpresaDTO>
+    /// <summary>The companies' check list's view model, as the views name its properties.</summary>
+    public abstract class AbstractSelecaoDeEmpresasViewModel : SelecaoViewModel<EmpresaDTO> { }
+
+    public class SelecaoDeEmpresasViewModel : AbstractSelecaoDeEmpresasViewModel
     {
         public List<EmpresaDTO> Empresas { get; set; }
         protected override IEnumerable<EmpresaDTO> Itens => Empresas;
@@ -122,4 +125,14 @@ namespace IxsaVan.UserControls
     public class SelecaoDeClientesFornecedoresUserControl : SelecaoUserControl<SelecaoDeClientesFornecedoresViewModel, ClienteFornecedorDTO> { }
 
     public class SelecaoDeContasCorrentesUserControl : SelecaoUserControl<SelecaoDeContasCorrentesViewModel, ContaCorrenteDTO> { }
+}
+
+namespace IxsaVan.generico
+{
+    public static class DataGridExtensions
+    {
+        /// <summary>The column bound to the property (its SortMemberPath), or null.</summary>
+        public static DataGridColumn FindColumn(this DataGrid grid, string nomeDaPropriedade) =>
+            grid.Columns.FirstOrDefault(c => c.SortMemberPath == nomeDaPropriedade);
+    }
 }

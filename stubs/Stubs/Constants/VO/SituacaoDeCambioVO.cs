@@ -18,5 +18,6 @@ namespace Constants.VO
 
         public static SituacaoDeCambioVO Situacao(string nome) => Situacoes.FirstOrDefault(s => s.Nome == nome);
         public static SituacaoDeCambioVO Situacao(int id) => Situacoes.FirstOrDefault(s => s.Id == id);
+        public static SituacaoDeCambioVO Situacao(int? id) => Situacoes.FirstOrDefault(s => s.Id == id);
     }
 }

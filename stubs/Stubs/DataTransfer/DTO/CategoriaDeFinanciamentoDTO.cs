@@ -6,6 +6,9 @@ namespace DataTransfer.DTO
 {
     public class CategoriaDeFinanciamentoDTO
     {
-
+        public int Id { get; set; }
+        public string Nome { get; set; }
+        public bool IsAtiva { get; set; }
+        public string TimeStamp { get; set; }
     }
 }

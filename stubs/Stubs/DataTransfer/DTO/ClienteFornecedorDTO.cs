@@ -30,6 +30,20 @@ namespace DataTransfer.DTO
         public int DiasProtesto { get; set; }
         public MunicipioDTO Municipio { get; set; }
         public string FormaDeCobranca { get; set; }
+        public ContaContabilDTO ContaContabilFornecedor { get; set; }
+        public System.Collections.Generic.List<ContaCorrenteDTO> ContasCorrentes { get; set; } = new System.Collections.Generic.List<ContaCorrenteDTO>();
+        public DadosPixDTO DadosPix { get; set; }
+        public System.Collections.Generic.List<int> IdsCategorias { get; set; } = new System.Collections.Generic.List<int>();
+        public PaisDTO Pais { get; set; }
         public override string ToString() => Nome;
+
+        public class ContaCorrenteDTO { public string Banco { get; set; } public string Agencia { get; set; } public string Conta { get; set; } }
+        public class DadosPixDTO { public string Chave { get; set; } }
+        public class PaisDTO { public string CodigoIso { get; set; } public string CodigoRfb { get; set; } public string Nome { get; set; } }
+
+        /// <summary>Copies every field of one record into the other.</summary>
+        public static void Copia(ClienteFornecedorDTO origem, ClienteFornecedorDTO destino) =>
+            Newtonsoft.Json.JsonConvert.PopulateObject(Newtonsoft.Json.JsonConvert.SerializeObject(origem), destino,
+                new Newtonsoft.Json.JsonSerializerSettings { ObjectCreationHandling = Newtonsoft.Json.ObjectCreationHandling.Replace });
     }
 }

@@ -1,4 +1,5 @@
 // Stand-in for the ERP's documents attached to a record (by origin and origin id).
+using System;
 using System.Collections.Generic;
 
 namespace DataTransfer.DTO
@@ -19,6 +20,8 @@ namespace DataTransfer.DTO
             /// <summary>Size in Kb.</summary>
             public decimal Tamanho { get; set; }
             public string Conteudo { get; set; }
+            public DateTime ArquivadoEm { get; set; }
+            public string NomeDoUsuario { get; set; }
         }
     }
 }

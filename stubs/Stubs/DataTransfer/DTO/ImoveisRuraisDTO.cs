@@ -11,6 +11,7 @@ namespace DataTransfer.DTO
         {
             public int Id { get; set; }
             public string Nome { get; set; }
+            public string Matricula { get; set; }
             public List<int> IdsEmpresas { get; set; } = new List<int>();
             public override string ToString() => Nome;
             public int IdEmpresa { get; set; }

@@ -25,6 +25,7 @@ namespace DataTransfer.DTO
         public decimal Valor { get; set; }
         /// <summary>N (não conciliado) or C (conciliado).</summary>
         public string Situacao { get; set; } = "N";
+        public bool IsReconciliada => Situacao == "C";
         public string DocumentoConciliado { get; set; }
         public int? IdConciliacao { get; set; }
         /// <summary>Where the movement came from: MOVIMENTACAO, TRANSFERENCIA, IMPLANTACAO DE SALDO, CONTA A PAGAR, CONTA A RECEBER.</summary>

@@ -25,6 +25,10 @@ namespace Domain.selectable
         [Browsable(false)]
         public object Item { get; set; }
 
+        /// <summary>The item under the name some callers use.</summary>
+        [Browsable(false)]
+        public object Objeto { get => Item; set => Item = value; }
+
         public override string ToString() => Caption;
     }
 

@@ -17,6 +17,9 @@ namespace Facilities.classes
             File.WriteAllBytes(caminho, conteudo.ToArray());
             return caminho;
         }
+
+        public static string Write(byte[] conteudo, string pasta = null, string nome = null, string extensao = ".pdf") =>
+            Write(new MemoryStream(conteudo), pasta, nome, extensao);
     }
 
     public static class Visualizador

@@ -28,6 +28,6 @@ namespace Infra.TypeExtension
     public static class StringExtension
     {
         /// <summary>True for null/empty or texts of printable ASCII only (what the Receita Federal files take).</summary>
-        public static bool IsAsciiReceitaFederal(string texto) => string.IsNullOrEmpty(texto) || Regex.IsMatch(texto, @"^[\x20-\x7E]*$");
+        public static bool IsAsciiReceitaFederal(this string texto) => string.IsNullOrEmpty(texto) || Regex.IsMatch(texto, @"^[\x20-\x7E]*$");
     }
 }

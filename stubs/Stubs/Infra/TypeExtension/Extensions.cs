@@ -91,6 +91,8 @@ namespace Infra.TypeExtension
     {
         public static DateTime FormatAndParse(string texto) => texto.FormatAndParse();
 
+        public static DateTime Min(DateTime a, DateTime b) => a <= b ? a : b;
+
         public static class Formats
         {
             public const string Full = "dd/MM/yyyy";

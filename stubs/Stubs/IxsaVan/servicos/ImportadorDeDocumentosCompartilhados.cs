@@ -36,7 +36,8 @@ namespace IxsaVan.servicos
             ErpServer.Salva(new JObject
             {
                 ["Id"] = 0, ["Origem"] = origem, ["IdOrigem"] = idOrigem, ["TipoDeVinculo"] = origem, ["IdVinculo"] = idOrigem,
-                ["Pasta"] = nomeDaPasta, ["Nome"] = Path.GetFileName(arquivo), ["NomeDoArquivo"] = Path.GetFileName(arquivo), ["Caminho"] = destino
+                ["Pasta"] = nomeDaPasta, ["Nome"] = Path.GetFileName(arquivo), ["NomeDoArquivo"] = Path.GetFileName(arquivo), ["Caminho"] = destino,
+                ["Extensao"] = Path.GetExtension(arquivo), ["Tamanho"] = new FileInfo(arquivo).Length / 1024m, ["ArquivadoEm"] = System.DateTime.Now, ["NomeDoUsuario"] = Facilities.classes.Login.NomeDoUsuario
             }, "DocumentoVinculado");
             view?.showInfo("Arquivo anexado: " + Path.GetFileName(arquivo));
             return true;

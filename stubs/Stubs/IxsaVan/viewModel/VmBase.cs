@@ -78,6 +78,20 @@ namespace IxsaVan.viewModel
 
         protected void RemoveErrors(string propertyName) => errors.Remove(propertyName);
 
+        /// <summary>All the errors, by property.</summary>
+        public Dictionary<string, List<string>> GetErrors() => errors.ToDictionary(e => e.Key, e => e.Value.ToList());
+
+        /// <summary>Adds errors of another view model (a row's) under their property names.</summary>
+        protected void AddErrors(Dictionary<string, List<string>> outros)
+        {
+            foreach (var erro in outros)
+                foreach (var texto in erro.Value)
+                    AddError(erro.Key, texto);
+        }
+
+        /// <summary>Notifies the change of the calling property.</summary>
+        public void NotifyThis([CallerMemberName] string propertyName = null) => notify(propertyName);
+
         protected void RaiseErrorsChanged(string propertyName) =>
             ErrorsChanged?.Invoke(this, new DataErrorsChangedEventArgs(propertyName));
     }

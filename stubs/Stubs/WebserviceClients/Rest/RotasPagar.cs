@@ -69,13 +69,13 @@ namespace WebserviceClients.Rest
                 IdFornecedor = idFornecedor,
                 IdContaDeAdiantamento = propria.Id,
                 IdContaContabil = propria.IdContaContabil,
-                Saldos = contas.Where(c => c.Saldo > 0).Select(c =>
+                Saldos = contas.Where(c => Services.Financeiro2.SaldoDaConta(c.Id, DateTime.MaxValue) > 0).Select(c =>
                 {
                     var empresa = ErpServer.Consulta<EmpresaDTO>(c.IdEmpresa);
                     return new AdiantamentosAFornecedoresParaBaixaDTO.SaldoDTO
                     {
                         IdContaDeAdiantamento = c.Id,
-                        Valor = c.Saldo,
+                        Valor = Services.Financeiro2.SaldoDaConta(c.Id, DateTime.MaxValue),
                         Empresa = new AdiantamentosAFornecedoresParaBaixaDTO.Pessoa { Id = c.IdEmpresa, NomeFantasia = empresa?.NomeFantasia ?? empresa?.Nome, Cnpj = empresa?.CnpjCpf },
                         Fornecedor = new AdiantamentosAFornecedoresParaBaixaDTO.Pessoa { Id = idFornecedor, NomeFantasia = fornecedor?.NomeFantasia ?? fornecedor?.Nome, Cnpj = fornecedor?.Cnpj, Cpf = fornecedor?.Cpf, NomeDoMunicipio = fornecedor?.Municipio?.Nome, SiglaDoEstado = fornecedor?.Municipio?.SiglaDoEstado },
                     };
@@ -92,7 +92,7 @@ namespace WebserviceClients.Rest
         {
             var conta = ErpServer.Consulta<ContaDeAdiantamentoDTO>(compensacao.IdContaDeAdiantamentoDeOrigem) ?? throw new Exception("Adiantamento não encontrado!");
             var total = compensacao.Baixas.Sum(b => b.ValorDaBaixa);
-            if (conta.Saldo < total)
+            if (Services.Financeiro2.SaldoDaConta(conta.Id, DateTime.MaxValue) < total)
                 throw new Exception("Valor insuficiente de adiantamentos!");
             var atualizadas = new ContasAPagarDTO();
             foreach (var baixa in compensacao.Baixas)
@@ -108,8 +108,18 @@ namespace WebserviceClients.Rest
                 ErpServer.Salva(titulo);
                 atualizadas.Itens.Add(Financeiro.ItemDe(titulo));
             }
-            conta.Saldo -= total;
-            ErpServer.Salva(conta);
+            // The account's balance is its advances less its settlements: the compensation is one settlement.
+            ErpServer.Salva(new BaixaDeAdiantamentoAFornecedorDTO
+            {
+                IdContaDeAdiantamento = conta.Id,
+                Data = compensacao.DataDaBaixa,
+                IdAnoAgricola = Facilities.Caches.Cache.AnoAgricolaCache.Consulta(compensacao.DataDaBaixa)?.Id ?? 0,
+                Historico = "COMPENSAÇÃO DE CONTAS A PAGAR",
+                Valor = total,
+                IdUsuario = Facilities.classes.Login.IdUsuario,
+                NomeDoUsuario = Facilities.classes.Login.NomeDoUsuario,
+                DataEHora = DateTime.Now
+            });
             return atualizadas;
         }
 

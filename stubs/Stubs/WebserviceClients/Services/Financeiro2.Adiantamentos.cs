@@ -59,6 +59,14 @@ namespace WebserviceClients.Services
             return new RetornoDeGravacaoDTO { Id = ErpServer.Salva(copia), TimeStamp = copia.TimeStamp };
         }
 
+        /// <summary>The advances of the account, by date.</summary>
+        public static List<AdiantamentoAFornecedorDTO> ListaAdiantamentosDaConta(string sessionId, int idConta) =>
+            ErpServer.Lista<AdiantamentoAFornecedorDTO>(a => a.IdContaDeAdiantamento == idConta).OrderBy(a => a.Data).ToList();
+
+        /// <summary>The settlements of the account, by date.</summary>
+        public static List<BaixaDeAdiantamentoAFornecedorDTO> ListaBaixasDaConta(string sessionId, int idConta) =>
+            ErpServer.Lista<BaixaDeAdiantamentoAFornecedorDTO>(b => b.IdContaDeAdiantamento == idConta).OrderBy(b => b.Data).ToList();
+
         /// <summary>Advances less settlements of the account up to the date (a settlement being edited left out).</summary>
         internal static decimal SaldoDaConta(int idConta, DateTime ate, int idBaixaIgnorada = 0) =>
             ErpServer.Lista<AdiantamentoAFornecedorDTO>(a => a.IdContaDeAdiantamento == idConta && a.Data <= ate).Sum(a => a.Valor)

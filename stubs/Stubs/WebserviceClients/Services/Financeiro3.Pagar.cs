@@ -76,19 +76,34 @@ namespace WebserviceClients.Services
         public static ValorDeMoedaDTO ConsultaValorDeMoeda(string sessionId, int idMoeda, DateTime data) =>
             ErpServer.Lista<ValorDeMoedaDTO>(v => v.IdMoeda == idMoeda && v.Data.Date <= data.Date).OrderBy(v => v.Data).LastOrDefault();
 
+        /// <summary>The financing contracts (stored by the contracts screen) of the company and supplier.</summary>
         public static List<ContratoDeFinanciamentoProxy> ListaContratosDeFinanciamentoDaEmpresaEFornecedor(string sessionId, int idEmpresa, int idFornecedor) =>
-            ErpServer.Lista<ContratoDeFinanciamentoProxy>(c => c.IdEmpresa == idEmpresa && c.IdFornecedor == idFornecedor);
+            ErpServer.Lista<ContratoDeFinanciamentoDTO>(c => c.Empresa?.Id == idEmpresa && c.Fornecedor?.Id == idFornecedor)
+                .Select(c => new ContratoDeFinanciamentoProxy { Id = c.Id, NumeroDoContrato = c.NumeroDoContrato, DataDaContratacao = c.DataDaContratacao, IdEmpresa = c.Empresa.Id, IdFornecedor = c.Fornecedor.Id, IdMoeda = c.Moeda?.Id ?? 1 }).ToList();
 
-        /// <summary>Stores the contract (giving its id to contrato) and links the payables to it.</summary>
+        /// <summary>Stores a contract with the header given (giving its id to contrato) and links the payables to it.</summary>
         public static void CriaContratoDeFinanciamentoEVinculaContasAPagar(string sessionId, ContratoDeFinanciamentoProxy contrato, List<int> idsContasAPagar)
         {
-            contrato.Id = ErpServer.Salva(ErpServer.Copia<ContratoDeFinanciamentoProxy>(contrato));
+            var moeda = ErpServer.Consulta<MoedaDTO>(contrato.IdMoeda);
+            contrato.Id = ErpServer.Salva(new ContratoDeFinanciamentoDTO
+            {
+                NumeroDoContrato = contrato.NumeroDoContrato,
+                DataDaContratacao = contrato.DataDaContratacao,
+                Empresa = new ContratoDeFinanciamentoDTO.EmpresaDTO { Id = contrato.IdEmpresa, Nome = ErpServer.Consulta<EmpresaDTO>(contrato.IdEmpresa)?.Nome },
+                Fornecedor = new ContratoDeFinanciamentoDTO.FornecedorDTO { Id = contrato.IdFornecedor, Nome = ErpServer.Consulta<ClienteFornecedorDTO>(contrato.IdFornecedor)?.Nome },
+                Moeda = new ContratoDeFinanciamentoDTO.MoedaDTO { Id = contrato.IdMoeda, Nome = moeda?.Nome, Simbolo = moeda?.Simbolo },
+                UnidadeDeNegocio = new ContratoDeFinanciamentoDTO.UnidadeDeNegocioDTO(),
+                ContaCredito = new ContratoDeFinanciamentoDTO.ContaContabilDTO(),
+                ContaDebitoCapital = new ContratoDeFinanciamentoDTO.ContaContabilDTO(),
+                ContaDebitoProvisaoJuros = new ContratoDeFinanciamentoDTO.ContaContabilDTO(),
+                ValorTomado = idsContasAPagar.Select(id => ErpServer.Consulta<ContaAPagar>(id)).Where(c => c != null).Sum(c => c.ValorPrincipal)
+            });
             VinculaContasAPagarAContratoDeFinanciamento(sessionId, idsContasAPagar, contrato.Id);
         }
 
         public static void VinculaContasAPagarAContratoDeFinanciamento(string sessionId, List<int> idsContasAPagar, int idContrato)
         {
-            var contrato = ErpServer.Consulta<ContratoDeFinanciamentoProxy>(idContrato) ?? throw new Exception("Contrato não encontrado!");
+            var contrato = ErpServer.Consulta<ContratoDeFinanciamentoDTO>(idContrato) ?? throw new Exception("Contrato não encontrado!");
             foreach (var id in idsContasAPagar)
             {
                 var conta = ErpServer.Consulta<ContaAPagar>(id) ?? throw new Exception($"Conta a pagar {id} não encontrada!");

@@ -32,6 +32,33 @@ namespace Presentation.Infra.Collections
 
         public void ClearAll() => Clear();
 
+        /// <summary>Replaces the loaded items with the ones given.</summary>
+        public void Replace(IEnumerable<T> itens)
+        {
+            Clear();
+            foreach (var item in itens.ToList())
+                AddItem(item);
+        }
+
+        /// <summary>Removes the item from the loaded items and from those shown.</summary>
+        public void RemoveItem(T item)
+        {
+            dadosOriginais.Remove(item);
+            Remove(item);
+        }
+
+        /// <summary>Shows only the loaded items in which one of the properties named contains the text, ignoring case.</summary>
+        public void Search(List<string> nomesDasPropriedades, string texto)
+        {
+            var propriedades = TypeDescriptor.GetProperties(typeof(T)).Cast<PropertyDescriptor>().Where(p => nomesDasPropriedades.Contains(p.Name)).ToList();
+            var encontrados = string.IsNullOrWhiteSpace(texto) ? dadosOriginais
+                : dadosOriginais.Where(i => i != null && propriedades.Any(p =>
+                    p.GetValue(i)?.ToString().IndexOf(texto.Trim(), System.StringComparison.OrdinalIgnoreCase) >= 0)).ToList();
+            base.ClearItems();
+            foreach (var item in encontrados)
+                Add(item);
+        }
+
         /// <summary>Shows only the loaded items in which some property's text contains the text, ignoring case.</summary>
         public void Search(string texto)
         {
