@@ -25,6 +25,7 @@ namespace DataTransfer.DTO
         public decimal Valor { get; set; }
         /// <summary>N (não conciliado) or C (conciliado).</summary>
         public string Situacao { get; set; } = "N";
+        public bool IsReconciliada => Situacao == "C";
         /// <summary>The bank statement document the movement was reconciled with.</summary>
         public string NumeroDoDocumentoBancario { get; set; }
         public int? IdConciliacao { get; set; }
