@@ -212,8 +212,10 @@ namespace PelvoVo.Tests
                 main.Show();
                 var tela = abreContasAPagar(main);
                 selecionaDocumento(tela, "NF 1002");
+                Func<decimal> baixado = () => ErpServer.Lista<BaixaDeAdiantamentoAFornecedorDTO>(b => b.IdContaDeAdiantamento == 1).Sum(b => b.Valor);
+                var antes = baixado();
                 Ui.Answering(itemDaTela(tela, "btCompensar").PerformClick, f => Ui.Find<Button>(f, "btSalvar").PerformClick());
-                Assert.Equal(2500m, ErpServer.Consulta<ContaDeAdiantamentoDTO>(1).Saldo);
+                Assert.Equal(antes + 2500m, baixado());
 
                 selecionaDocumento(tela, "NF 1002");
                 var forma = "";
@@ -227,7 +229,7 @@ namespace PelvoVo.Tests
                 });
                 Assert.Equal("Adiantamento", forma);
                 Assert.Equal(0m, ErpServer.Consulta<ContaAPagar>(2).ValorPago);
-                Assert.Equal(5000m, ErpServer.Consulta<ContaDeAdiantamentoDTO>(1).Saldo);
+                Assert.Equal(antes, baixado());
             });
         }
 

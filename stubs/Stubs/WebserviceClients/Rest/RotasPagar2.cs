@@ -138,10 +138,13 @@ namespace WebserviceClients.Rest
         {
             var pagamento = ErpServer.Consulta<PagamentoDeTituloDTO>(idPagamento, "PagamentoDeTitulo") ?? throw new Exception("Baixa não encontrada!");
             Financeiro.EstornaPagamento(pagamento);
-            var adiantamento = pagamento.IdContaDeAdiantamento == null ? null : ErpServer.Consulta<ContaDeAdiantamentoDTO>(pagamento.IdContaDeAdiantamento.Value);
-            if (adiantamento == null) return;
-            adiantamento.Saldo += pagamento.ValorPago;
-            ErpServer.Salva(adiantamento);
+            // The compensation's settlement of the advance account falls by the payment (and goes when nothing is left).
+            var baixa = ErpServer.Lista<BaixaDeAdiantamentoAFornecedorDTO>(b => b.IdContaDeAdiantamento == pagamento.IdContaDeAdiantamento
+                && b.Historico == "COMPENSAÇÃO DE CONTAS A PAGAR" && b.Data == pagamento.DataPagamento && b.Valor >= pagamento.ValorPago).FirstOrDefault();
+            if (baixa == null) return;
+            baixa.Valor -= pagamento.ValorPago;
+            if (baixa.Valor == 0) ErpServer.Exclui<BaixaDeAdiantamentoAFornecedorDTO>(baixa.Id);
+            else ErpServer.Salva(baixa);
         }
     }
 }
