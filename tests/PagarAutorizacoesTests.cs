@@ -2,6 +2,9 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using DataTransfer.DTO;
+using Domain.entity;
+using PelvoVo.Views;
+using WebserviceClients;
 using Xunit;
 
 namespace PelvoVo.Tests
@@ -105,5 +108,310 @@ namespace PelvoVo.Tests
             });
         }
 
+        private static ContasAPagarView abreContasAPagar(MainWindow main)
+        {
+            var item = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "Contas a pagar")
+                .DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Contas a pagar");
+            item.PerformClick();
+            Ui.Pump();
+            return main.MdiChildren.OfType<ContasAPagarView>().Single();
+        }
+
+        private static DataGridView gridDe(Form tela) =>
+            (DataGridView)typeof(ContasAPagarView).GetField("grid", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tela);
+
+        /// <summary>Selects the row of the document in the list of contas a pagar.</summary>
+        private static void selecionaDocumento(Form tela, string documento)
+        {
+            var g = gridDe(tela);
+            var linha = g.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["NumeroDocumento"].Value == documento);
+            g.ClearSelection();
+            g.CurrentCell = linha.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            linha.Selected = true;
+        }
+
+        private static ToolStripItem itemDaTela(Form tela, string nome) =>
+            (ToolStripItem)typeof(ContasAPagarView).GetField(nome, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tela);
+
+        /// <summary>Fills the payment of the selected titles: account, date, cheque, interest and its account, then saves.</summary>
+        private static Action<Form> paga(string data, decimal juros) => f =>
+        {
+            Ui.Pump();
+            Ui.Find<ComboBox>(f, "cbContaSacada").SelectedValue = 1;
+            Ui.Find<IxsaVan.components.DateTextBox>(f, "tbDataDePagamento").TextBox.Text = data;
+            Ui.Find<ComboBox>(f, "cbFormaDePagamento").SelectedItem = "Cheque";
+            Ui.Find<TextBox>(f, "tbNumeroDoCheque").Text = "000321";
+            var pagamentos = Ui.Find<DataGridView>(f, "gridPagamentos");
+            pagamentos.Rows[0].Cells["ValorDosJuros"].Value = juros;
+            Ui.Pump();
+            Ui.Find<IxsaVan.components.NumericTextBox>(f, "tbCodigoContaJuros").Text = "410";
+            f.ValidateChildren();
+            Assert.Empty(Ui.Answering(Ui.Find<Button>(f, "btSalvar").PerformClick));
+        };
+
+        [Fact]
+        public void LancarPagamentoSettlesTheTitleWithInterestAndCheque()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var tela = abreContasAPagar(main);
+                selecionaDocumento(tela, "NF 1001");
+                var vistos = Ui.Answering(itemDaTela(tela, "btLancarPagamento").PerformClick, paga("15/12/2026", 20m));
+                Assert.Contains("Pagamento de títulos", vistos.Single());
+
+                var titulo = ErpServer.Consulta<ContaAPagar>(1);
+                Assert.Equal(1020m, titulo.ValorPago);
+                Assert.Equal(0m, titulo.Valor - titulo.ValorPago);
+                Assert.Equal(new DateTime(2026, 12, 15), titulo.DataDoUltimoPagamento);
+                var saida = ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.Origem == "PAGAMENTO").Single();
+                Assert.Equal((1, 1020m, "000321"), (saida.IdContaCorrente, saida.Valor, saida.NumeroDoDocumento));
+                var linha = gridDe(tela).Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["NumeroDocumento"].Value == "NF 1001");
+                Assert.Equal(0m, ((ContasAPagarDTO.Item)((dynamic)linha.DataBoundItem).Item).SaldoAPagar);
+            });
+        }
+
+        [Fact]
+        public void ConsultarPagamentosCancelsAPaymentAndReopensTheTitle()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var tela = abreContasAPagar(main);
+                selecionaDocumento(tela, "NF 1001");
+                Ui.Answering(itemDaTela(tela, "btLancarPagamento").PerformClick, paga("15/12/2026", 20m));
+
+                selecionaDocumento(tela, "NF 1001");
+                var linhas = 0;
+                var confirmacoes = new System.Collections.Generic.List<string>();
+                Ui.Answering(itemDaTela(tela, "btConsultarPagamentos").PerformClick, f =>
+                {
+                    var pagamentos = Ui.Find<DataGridView>(f, "grid");
+                    linhas = pagamentos.RowCount;
+                    pagamentos.CurrentCell = pagamentos.Rows[0].Cells[0];
+                    confirmacoes.AddRange(Ui.Answering(Ui.Find<Button>(f, "btCancelarPagamento").PerformClick, Ui.Close(DialogResult.Yes)));
+                    f.DialogResult = DialogResult.OK;
+                });
+                // the payment and the totals line; the cancelling is confirmed
+                Assert.Equal(2, linhas);
+                Assert.Contains("Confirma cancelamento?", confirmacoes.Single());
+                var titulo = ErpServer.Consulta<ContaAPagar>(1);
+                Assert.Equal((0m, 1000m), (titulo.ValorPago, titulo.Valor));
+                Assert.Empty(ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.Origem == "PAGAMENTO"));
+            });
+        }
+
+        [Fact]
+        public void ConsultarPagamentosCancelsACompensationAndGivesTheAdvanceBack()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var tela = abreContasAPagar(main);
+                selecionaDocumento(tela, "NF 1002");
+                Ui.Answering(itemDaTela(tela, "btCompensar").PerformClick, f => Ui.Find<Button>(f, "btSalvar").PerformClick());
+                Assert.Equal(3500m, saldoDoAdiantamento(1));
+
+                selecionaDocumento(tela, "NF 1002");
+                var forma = "";
+                Ui.Answering(itemDaTela(tela, "btConsultarPagamentos").PerformClick, f =>
+                {
+                    var pagamentos = Ui.Find<DataGridView>(f, "grid");
+                    pagamentos.CurrentCell = pagamentos.Rows[0].Cells[0];
+                    forma = ((PelvoVo.ViewModels.ConsultaDePagamentosDeTituloViewModel.PagamentoVM)pagamentos.Rows[0].DataBoundItem).FormaPagamento;
+                    Ui.Answering(Ui.Find<Button>(f, "btCancelarPagamento").PerformClick, Ui.Close(DialogResult.Yes));
+                    f.DialogResult = DialogResult.OK;
+                });
+                Assert.Equal("Adiantamento", forma);
+                Assert.Equal(0m, ErpServer.Consulta<ContaAPagar>(2).ValorPago);
+                Assert.Equal(6000m, saldoDoAdiantamento(1));
+            });
+        }
+
+        /// <summary>The balance of the advance account as the advances screen gives it (advances less settlements).</summary>
+        private static decimal saldoDoAdiantamento(int idConta) =>
+            WebserviceClients.Services.Financeiro2.ListaAdiantamentosAFornecedores(Facilities.classes.Login.SessionId,
+                new FiltroDeAdiantamentosAFornecedoresDTO { DataDeReferencia = new DateTime(2100, 1, 1) }).Itens.Single(i => i.IdContaAdiantamento == idConta).Saldo;
+
+        /// <summary>A bank slip's bar code (FEBRABAN, bank 001) for the amount and due date.</summary>
+        private static string codigoDeBarras(decimal valor, DateTime vencimento)
+        {
+            var fator = (vencimento - new DateTime(2025, 2, 22)).Days + 1000;
+            var semDv = "0019" + fator.ToString("0000") + ((long)(valor * 100)).ToString("0000000000") + new string('7', 25);
+            var soma = semDv.Reverse().Select((c, i) => (c - '0') * (2 + i % 8)).Sum();
+            var dv = 11 - soma % 11;
+            return semDv.Substring(0, 4) + (dv == 0 || dv == 10 || dv == 11 ? 1 : dv) + semDv.Substring(4);
+        }
+
+        /// <summary>Chooses the paying account, reads the slip of the first title and saves the authorization.</summary>
+        private static Action<Form> autoriza(string codigo) => f =>
+        {
+            Ui.Pump();
+            Ui.Find<IxsaVan.components.LookupTextBox>(f, "tbContaCorrente").SelectedId = 1;
+            var itens = Ui.Find<DataGridView>(f, "gridItens");
+            itens.CurrentCell = itens.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            if (codigo != null)
+                Assert.Empty(Ui.Answering(() => f.GetType().GetMethod("lkLancarCodigoDeBarras_LinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(f, new object[] { null, null }), c =>
+                    {
+                        Ui.Find<CheckBox>(c, "cbLeitorOtico").Checked = true;
+                        Ui.Find<TextBox>(c, "tbCodigoDeBarras").Text = codigo;
+                        Ui.Find<Button>(c, "btOk").PerformClick();
+                    }).Skip(1));
+            Assert.Empty(Ui.Answering(Ui.Find<Button>(f, "btSalvar").PerformClick));
+        };
+
+        [Fact]
+        public void AutorizarPagamentoStoresTheTitlesWithTheirBarCode()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var tela = abreContasAPagar(main);
+                selecionaDocumento(tela, "NF 1001");
+                var codigo = codigoDeBarras(1000m, new DateTime(2026, 12, 10));
+                var vistos = Ui.Answering(itemDaTela(tela, "mnAutorizarPagamento").PerformClick, autoriza(codigo));
+                Assert.Single(vistos);
+
+                var autorizacao = ErpServer.Lista<AutorizacaoDePagamentoDTO>().Single();
+                Assert.Equal((1, 1000m), (autorizacao.IdContaCorrente, autorizacao.ValorAutorizado));
+                Assert.Equal(codigo, ErpServer.Consulta<ContaAPagar>(1).CodigoDeBarras);
+                var linha = gridDe(tela).Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["NumeroDocumento"].Value == "NF 1001");
+                Assert.Equal(1000m, ((ContasAPagarDTO.Item)((dynamic)linha.DataBoundItem).Item).ValorAutorizado);
+            });
+        }
+
+        [Fact]
+        public void AutorizarPagamentoJoinsAnAuthorizationStillPending()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var tela = abreContasAPagar(main);
+                selecionaDocumento(tela, "NF 1001");
+                Ui.Answering(itemDaTela(tela, "mnAutorizarPagamento").PerformClick, autoriza(null));
+
+                selecionaDocumento(tela, "NF 1002");
+                var vistos = Ui.Answering(itemDaTela(tela, "mnAutorizarPagamento").PerformClick,
+                    f => Ui.Find<Button>(f, "btSelecionar").PerformClick(),
+                    f => Assert.Empty(Ui.Answering(Ui.Find<Button>(f, "btSalvar").PerformClick)));
+                Assert.StartsWith("Autorizações de pagamento", vistos[0]);
+
+                var autorizacao = ErpServer.Lista<AutorizacaoDePagamentoDTO>().Single();
+                Assert.Equal(new[] { 1, 2 }, autorizacao.Itens.Select(i => i.IdContaAPagar));
+                Assert.Equal(3500m, autorizacao.ValorAutorizado);
+            });
+        }
+
+        /// <summary>A line of a CNAB 240 file: blanks with the values at their (1-based) positions.</summary>
+        private static string linhaCnab(params (int posicao, string valor)[] campos)
+        {
+            var linha = new string(' ', 240).ToCharArray();
+            foreach (var (posicao, valor) in campos)
+                valor.CopyTo(0, linha, posicao - 1, valor.Length);
+            return new string(linha);
+        }
+
+        [Fact]
+        public void ImportarRetornoBancarioPaysTheTitlesOfTheFile()
+        {
+            Ui.Run(() =>
+            {
+                var arquivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "retorno-pagamentos.ret");
+                System.IO.File.WriteAllLines(arquivo, new[]
+                {
+                    linhaCnab((1, "001"), (8, "0")),
+                    // title 2 (2500.00) paid 2510.00 on 20/12/2026; title 99 is not known and is left out
+                    linhaCnab((1, "001"), (8, "3"), (14, "A"), (74, "2"), (155, "20122026"), (163, "000000000251000"), (231, "00")),
+                    linhaCnab((1, "001"), (8, "3"), (14, "A"), (74, "99"), (155, "20122026"), (163, "000000000010000"), (231, "00")),
+                });
+                var main = new MainWindow();
+                main.Show();
+                var tela = abreContasAPagar(main);
+                var dialogo = (OpenFileDialog)typeof(ContasAPagarView).GetField("ofArquivoDeRetornoBancario", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tela);
+                decimal juros = -1;
+                Ui.Answering(itemDaTela(tela, "miImportarRetornoBancario").PerformClick,
+                    f =>
+                    {
+                        // Mono's file dialog: the file name typed in its box, then Open.
+                        var campoDoDialogo = typeof(FileDialog).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                        ((Control)campoDoDialogo.First(c => c.Name == "fileNameComboBox").GetValue(dialogo)).Text = arquivo;
+                        ((Button)campoDoDialogo.First(c => c.Name == "openSaveButton").GetValue(dialogo)).PerformClick();
+                    },
+                    f =>
+                    {
+                        Ui.Pump();
+                        juros = (decimal)Ui.Find<DataGridView>(f, "gridPagamentos").Rows[0].Cells["ValorDosJuros"].Value;
+                        Ui.Find<IxsaVan.components.NumericTextBox>(f, "tbCodigoContaJuros").Text = "410";
+                        f.ValidateChildren();
+                        Assert.Empty(Ui.Answering(Ui.Find<Button>(f, "btSalvar").PerformClick));
+                    });
+                Assert.Equal(10m, juros);
+                var titulo = ErpServer.Consulta<ContaAPagar>(2);
+                Assert.Equal((2510m, 0m), (titulo.ValorPago, titulo.Valor - titulo.ValorPago));
+                Assert.Equal(new DateTime(2026, 12, 20), titulo.DataDoUltimoPagamento);
+            });
+        }
+
+        [Fact]
+        public void LancarPagamentoByCardSplitsTheMovementInInstalments()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var tela = abreContasAPagar(main);
+                selecionaDocumento(tela, "NF 1002");
+                string forma = null;
+                Ui.Answering(itemDaTela(tela, "btLancarPagamento").PerformClick, f =>
+                {
+                    Ui.Pump();
+                    Ui.Find<IxsaVan.components.DateTextBox>(f, "tbDataDePagamento").TextBox.Text = "15/12/2026";
+                    Ui.Find<ComboBox>(f, "cbContaSacada").SelectedValue = 6;
+                    Ui.Pump();
+                    forma = (string)Ui.Find<ComboBox>(f, "cbFormaDePagamento").SelectedItem;
+                    Ui.Answering(Ui.Find<Button>(f, "btParcelar").PerformClick, p =>
+                    {
+                        Ui.Find<NumericUpDown>(p, "nuParcelas").Value = 3;
+                        Ui.Find<Button>(p, "btOK").PerformClick();
+                    });
+                    Assert.Empty(Ui.Answering(Ui.Find<Button>(f, "btSalvar").PerformClick));
+                });
+                // a liability account pays by credit card, in three monthly instalments from the card's next due date
+                Assert.Equal("Cartão de crédito", forma);
+                var parcelas = ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.Origem == "PAGAMENTO" && m.IdContaCorrente == 6).OrderBy(m => m.DataVencimento).ToList();
+                Assert.Equal(new[] { 833.33m, 833.33m, 833.34m }, parcelas.Select(m => m.Valor));
+                Assert.Equal(new DateTime(2027, 1, 15), parcelas[0].DataVencimento);
+                Assert.Equal(0m, ErpServer.Consulta<ContaAPagar>(2).SaldoAPagar);
+            });
+        }
+
+        [Fact]
+        public void ConsultaDeContaAPagarReloadsTheEditedPayableIntoTheSameRecord()
+        {
+            Ui.Run(() =>
+            {
+                // the WPF consultation control's view model: editing goes through the hosting screen's dialog
+                var viewModel = new PelvoVo.ViewModels.ConsultaDeContaAPagarViewModel
+                {
+                    ContaAPagar = WebserviceClients.Rest.RestClient.Get<ContaAPagarDTO>("FinanceiroAPI/ContasAPagar/ContaAPagar", 1),
+                    EditaContaAPagar = (conta, consulta) =>
+                    {
+                        conta.Observacoes = "Conferida";
+                        WebserviceClients.Services.Financeiro.SalvaContaAPagar(null, conta);
+                        return true;
+                    }
+                };
+                var exibida = viewModel.ContaAPagar;
+                viewModel.Altera();
+                Assert.Same(exibida, viewModel.ContaAPagar);
+                Assert.Equal("Conferida", viewModel.Observacoes);
+            });
+        }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using DataTransfer.DTO;
 using DataTransfer.Proxy;
@@ -6,18 +5,38 @@ using Domain.entity;
 
 namespace PelvoVo.Views
 {
-    // The payment members of IContasAPagarView belong to the part "pagar, autorizações e
-    // pagamentos", which replaces this file with the real ones.
+    // The payment members of IContasAPagarView (part "pagar, autorizações e pagamentos").
     public partial class ContasAPagarView
     {
-        public bool EditaPagamento(PagamentoDeTitulosDTO pagamento) => throw new NotSupportedException("Pagamentos: parte 2");
+        /// <summary>Opens the payment of the batch; true when it was saved.</summary>
+        public bool EditaPagamento(PagamentoDeTitulosDTO pagamento)
+        {
+            using (var view = new PagamentoDeTitulosView(pagamento))
+                return view.ShowDialog(this) == System.Windows.Forms.DialogResult.OK;
+        }
 
-        public bool EditaAutorizacaoDePagamento(AutorizacaoDePagamentoDTO autorizacao, IEnumerable<ContaCorrenteDTO> contasCorrentes, bool modoConsulta) =>
-            throw new NotSupportedException("Pagamentos: parte 2");
+        /// <summary>Opens the authorization (read-only in modoConsulta); true when it was saved.</summary>
+        public bool EditaAutorizacaoDePagamento(AutorizacaoDePagamentoDTO autorizacao, IEnumerable<ContaCorrenteDTO> contasCorrentes, bool modoConsulta)
+        {
+            using (var view = new AutorizacaoDePagamentoView(autorizacao, contasCorrentes, modoConsulta))
+                return view.ShowDialog(this) == System.Windows.Forms.DialogResult.OK;
+        }
 
-        public AutorizacaoDePagamentoProxy SelecionaAutorizacaoDePagamento(IEnumerable<AutorizacaoDePagamentoProxy> autorizacoes, IEnumerable<ContaCorrenteDTO> contasCorrentes) =>
-            throw new NotSupportedException("Pagamentos: parte 2");
+        /// <summary>The authorization chosen (one without id for a new one), or null when cancelled.</summary>
+        public AutorizacaoDePagamentoProxy SelecionaAutorizacaoDePagamento(IEnumerable<AutorizacaoDePagamentoProxy> autorizacoes, IEnumerable<ContaCorrenteDTO> contasCorrentes)
+        {
+            using (var view = new SelecaoDeAutorizacaoDePagamentoView(autorizacoes, contasCorrentes))
+                return view.ShowDialog(this) == System.Windows.Forms.DialogResult.OK ? view.AutorizacaoSelecionada : null;
+        }
 
-        public IEnumerable<int> ConsultaPagamentos(ContaAPagar contaAPagar) => throw new NotSupportedException("Pagamentos: parte 2");
+        /// <summary>Shows the title's payments; returns the titles whose payments were cancelled.</summary>
+        public IEnumerable<int> ConsultaPagamentos(ContaAPagar contaAPagar)
+        {
+            using (var view = new ConsultaDePagamentosDeTitulosView(contaAPagar))
+            {
+                view.ShowDialog(this);
+                return view.IdsContasAPagarCanceladas;
+            }
+        }
     }
 }

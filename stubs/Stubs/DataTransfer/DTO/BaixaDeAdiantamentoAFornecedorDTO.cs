@@ -10,6 +10,8 @@ namespace DataTransfer.DTO
         public int Id { get; set; }
         public string TimeStamp { get; set; }
         public int IdContaDeAdiantamento { get; set; }
+        /// <summary>The payment of a title that this settlement is (a compensation in contas a pagar), if any.</summary>
+        public int? IdPagamentoDeTitulo { get; set; }
         public DateTime Data { get; set; }
         public int IdAnoAgricola { get; set; }
         public string Historico { get; set; }

@@ -1,4 +1,6 @@
 // Stand-in for the ERP data transfer object of the same name: the fields that PelvoVo reads and writes.
+using System.Collections.Generic;
+
 namespace DataTransfer.DTO
 {
     public class ClienteFornecedorDTO
@@ -26,19 +28,38 @@ namespace DataTransfer.DTO
         public string Bairro { get; set; }
         public string Cep { get; set; }
         public string Email { get; set; }
+        public string EmailNotificacaoPagamentos { get; set; }
         public bool IsProtestar { get; set; }
         public int DiasProtesto { get; set; }
         public MunicipioDTO Municipio { get; set; }
         public string FormaDeCobranca { get; set; }
         public ContaContabilDTO ContaContabilFornecedor { get; set; }
-        public System.Collections.Generic.List<ContaCorrenteDTO> ContasCorrentes { get; set; } = new System.Collections.Generic.List<ContaCorrenteDTO>();
-        public DadosPixDTO DadosPix { get; set; }
         public System.Collections.Generic.List<int> IdsCategorias { get; set; } = new System.Collections.Generic.List<int>();
         public PaisDTO Pais { get; set; }
         public override string ToString() => Nome;
+        public List<ContaCorrenteDTO> ContasCorrentes { get; set; } = new List<ContaCorrenteDTO>();
+        public DadosPixDTO DadosPix { get; set; } = new DadosPixDTO();
 
-        public class ContaCorrenteDTO { public string Banco { get; set; } public string Agencia { get; set; } public string Conta { get; set; } }
-        public class DadosPixDTO { public string Chave { get; set; } }
+        /// <summary>The supplier's Pix key (null when it has none).</summary>
+        public class DadosPixDTO
+        {
+            public string Chave { get; set; }
+        }
+
+        /// <summary>A bank account of the customer or supplier.</summary>
+        public class ContaCorrenteDTO
+        {
+            public int Id { get; set; }
+            public string Operacao { get; set; }
+            public string Variacao { get; set; }
+            public string CodigoDoBanco { get; set; }
+            public string NomeDoBanco { get; set; }
+            public string CodigoDaAgencia { get; set; }
+            public string NomeDaAgencia { get; set; }
+            public string NumeroDaConta { get; set; }
+            public string TipoDeConta { get; set; }
+        }
+
         public class PaisDTO { public string CodigoIso { get; set; } public string CodigoRfb { get; set; } public string Nome { get; set; } }
 
         /// <summary>Copies every field of one record into the other.</summary>

@@ -16,7 +16,7 @@ namespace WebserviceClients.Rest
         {
             var contas = ErpServer.Lista<ContaAPagar>().Where(c =>
                 ((filtro.IsConsiderarPrevisoes && c.IsPrevisao) || (filtro.IsConsiderarTitulos && c.IsTitulo))
-                && ((filtro.IsConsiderarComSaldoAPagar && c.Valor - c.ValorPago > 0) || (filtro.IsConsiderarQuitados && c.Valor - c.ValorPago <= 0))
+                && ((filtro.IsConsiderarComSaldoAPagar && Financeiro.SaldoAPagar(c) > 0) || (filtro.IsConsiderarQuitados && Financeiro.SaldoAPagar(c) <= 0))
                 && (!filtro.IdsEmpresas.Any() || filtro.IdsEmpresas.Contains(c.IdEmpresa))
                 && (!filtro.IdsFornecedores.Any() || filtro.IdsFornecedores.Contains(c.IdFornecedor))
                 && (!filtro.IdsUnidadesDeNegocio.Any() || (c.IdUnidadeDeNegocio.HasValue && filtro.IdsUnidadesDeNegocio.Contains(c.IdUnidadeDeNegocio.Value)))
@@ -85,7 +85,8 @@ namespace WebserviceClients.Rest
 
         /// <summary>
         /// Settles the payables with the advance account of origin: each payable's paid amounts
-        /// grow by its settlement and the account's balance falls by the total.
+        /// grow by its settlement, which is stored as a payment of form "Adiantamento" and as a
+        /// settlement (baixa) of the advance account.
         /// </summary>
         [Rota("FinanceiroAPI/ContasAPagar/Compensa")]
         public static ContasAPagarDTO Compensa(CompensacaoDeContasAPagarDTO compensacao)
@@ -104,22 +105,29 @@ namespace WebserviceClients.Rest
                 titulo.ValorDeOutrosAcrescimosPagos += baixa.ValorDeOutrosAcrescimos;
                 titulo.ValorDaVariacaoCambialPaga += baixa.ValorDaVariacaoCambial;
                 titulo.DataDoUltimoPagamento = compensacao.DataDaBaixa;
-                titulo.SaldoAPagar = titulo.Valor - titulo.ValorPago;
+                titulo.SaldoAPagar = Financeiro.SaldoAPagar(titulo);
                 ErpServer.Salva(titulo);
+                var idPagamento = ErpServer.Salva(new PagamentoDeTituloDTO
+                {
+                    IdContaAPagar = titulo.Id, DataPagamento = compensacao.DataDaBaixa, FormaPagamento = "Adiantamento", IdContaDeAdiantamento = conta.Id,
+                    ValorPrincipal = baixa.ValorPrincipal, ValorDaMulta = baixa.ValorDaMulta, ValorDeOutrosAcrescimos = baixa.ValorDeOutrosAcrescimos,
+                    ValorDaVariacaoCambial = baixa.ValorDaVariacaoCambial, ValorPago = baixa.ValorDaBaixa,
+                }, "PagamentoDeTitulo");
+                // The account's balance is its advances less its settlements: each compensated title is one settlement.
+                ErpServer.Salva(new BaixaDeAdiantamentoAFornecedorDTO
+                {
+                    IdContaDeAdiantamento = conta.Id,
+                    IdPagamentoDeTitulo = idPagamento,
+                    Data = compensacao.DataDaBaixa,
+                    IdAnoAgricola = Facilities.Caches.Cache.AnoAgricolaCache.Consulta(compensacao.DataDaBaixa)?.Id ?? 0,
+                    Historico = "COMPENSAÇÃO " + titulo.NumeroDocumento,
+                    Valor = baixa.ValorDaBaixa,
+                    IdUsuario = Facilities.classes.Login.IdUsuario,
+                    NomeDoUsuario = Facilities.classes.Login.NomeDoUsuario,
+                    DataEHora = DateTime.Now
+                });
                 atualizadas.Itens.Add(Financeiro.ItemDe(titulo));
             }
-            // The account's balance is its advances less its settlements: the compensation is one settlement.
-            ErpServer.Salva(new BaixaDeAdiantamentoAFornecedorDTO
-            {
-                IdContaDeAdiantamento = conta.Id,
-                Data = compensacao.DataDaBaixa,
-                IdAnoAgricola = Facilities.Caches.Cache.AnoAgricolaCache.Consulta(compensacao.DataDaBaixa)?.Id ?? 0,
-                Historico = "COMPENSAÇÃO DE CONTAS A PAGAR",
-                Valor = total,
-                IdUsuario = Facilities.classes.Login.IdUsuario,
-                NomeDoUsuario = Facilities.classes.Login.NomeDoUsuario,
-                DataEHora = DateTime.Now
-            });
             return atualizadas;
         }
 

@@ -32,12 +32,43 @@ namespace Presentation.Infra.Collections
 
         public void ClearAll() => Clear();
 
-        /// <summary>Replaces the loaded items with the ones given.</summary>
+        /// <summary>The index of the last item (-1 when empty).</summary>
+        public int LastIndex => Count - 1;
+
+        /// <summary>Inserts the item at the index, in the loaded items too.</summary>
+        public void InsertNewItem(int indice, T item)
+        {
+            var original = indice < Count ? dadosOriginais.IndexOf(this[indice]) : dadosOriginais.Count;
+            dadosOriginais.Insert(original < 0 ? dadosOriginais.Count : original, item);
+            Insert(indice, item);
+        }
+
+        /// <summary>
+        /// The index of the first item after indiceInicial in which some property's text contains
+        /// the text (ignoring case), or -1.
+        /// </summary>
+        public int Find(string texto, int indiceInicial)
+        {
+            if (string.IsNullOrWhiteSpace(texto)) return -1;
+            var propriedades = TypeDescriptor.GetProperties(typeof(T)).Cast<PropertyDescriptor>().ToList();
+            for (var i = indiceInicial + 1; i < Count; i++)
+                if (this[i] != null && propriedades.Any(p => p.GetValue(this[i])?.ToString().IndexOf(texto.Trim(), System.StringComparison.OrdinalIgnoreCase) >= 0))
+                    return i;
+            return -1;
+        }
+
+        /// <summary>
+        /// Shows the items given in place of the ones shown: when they are all among the loaded
+        /// items, those stay loaded (a filter); otherwise the items given are loaded in their place.
+        /// </summary>
         public void Replace(IEnumerable<T> itens)
         {
-            Clear();
-            foreach (var item in itens.ToList())
-                AddItem(item);
+            var lista = itens.ToList();
+            if (!lista.All(dadosOriginais.Contains))
+                dadosOriginais = new List<T>(lista);
+            base.ClearItems();
+            foreach (var item in lista)
+                Add(item);
         }
 
         /// <summary>Removes the item from the loaded items and from those shown.</summary>

@@ -1,38 +1,32 @@
-// Stand-in for the ERP server's administration services used by the financing screens: the
-// files attached to a record (table "DocumentoVinculado", each row naming the stored copy).
+// Stand-in for the ERP server's file services, answered from ErpServer's table
+// "DocumentoVinculado" (the records ImportadorDeDocumentosCompartilhados writes, each pointing
+// at the copied file through Caminho).
+using System.Collections.Generic;
 using System.IO;
-using System.Linq;
+using DataTransfer.DTO;
 using Newtonsoft.Json.Linq;
 
 namespace WebserviceClients.Services
 {
-    public class ArquivoDTO
-    {
-        public int Id { get; set; }
-        public string Nome { get; set; }
-        public string Extensao { get; set; }
-        public byte[] Dados { get; set; }
-    }
-
     public static partial class Administracao
     {
-        /// <summary>The attached file with its bytes, or null.</summary>
         public static ArquivoDTO ConsultaArquivo(string sessionId, int id)
         {
             var documento = ErpServer.Consulta<JObject>(id, "DocumentoVinculado");
-            if (documento == null) return null;
-            var caminho = (string)documento["Caminho"];
+            if (documento == null)
+                return null;
             var nome = (string)documento["Nome"] ?? "";
+            var caminho = (string)documento["Caminho"];
             return new ArquivoDTO
             {
                 Id = id,
                 Nome = Path.GetFileNameWithoutExtension(nome),
-                Extensao = (string)documento["Extensao"] ?? Path.GetExtension(nome),
+                Extensao = Path.GetExtension(nome),
                 Dados = caminho != null && File.Exists(caminho) ? File.ReadAllBytes(caminho) : new byte[0]
             };
         }
 
-        public static void ExcluiArquivos(string sessionId, int[] ids)
+        public static void ExcluiArquivos(string sessionId, IEnumerable<int> ids)
         {
             foreach (var id in ids)
                 ErpServer.Exclui<JObject>(id, "DocumentoVinculado");
