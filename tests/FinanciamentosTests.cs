@@ -1,7 +1,16 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DataTransfer.DTO;
+using Domain.entity;
+using Domain.selectable;
+using Facilities.Caches;
+using Newtonsoft.Json.Linq;
+using PelvoVo.Interfaces;
+using PelvoVo.ViewModels;
 using PelvoVo.Views;
 using WebserviceClients;
 using Xunit;
@@ -39,6 +48,261 @@ namespace PelvoVo.Tests
                 Assert.Equal(new[] { "Agropecuária Horizonte", "Matriz Agro" }, new[] { no.Parent.Text, no.Parent.Parent.Text });
                 Assert.Equal("CCB 2026-001", Ui.Find<Label>(tela, "lbNumeroDoContrato").Text);
                 Assert.True(Ui.Find<Control>(tela, "cardContrato").Visible);
+            });
+        }
+
+        [Fact]
+        public void ContratoIsExportedToPdf()
+        {
+            Ui.Run(() =>
+            {
+                var tela = AbreDoMenu("Contratos de financiamento");
+                SelecionaContrato(tela, "2026 - CCB 2026-001");
+                var mensagens = Ui.Answering(() => Ui.Find<Button>(tela, "btExportarContratoParaPdf").PerformClick(), Ui.Close(DialogResult.OK));
+                var caminho = mensagens.Single().Split(new[] { "Arquivo gravado em " }, StringSplitOptions.None).Last();
+                Assert.StartsWith("%PDF", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(caminho).Take(4).ToArray()));
+            });
+        }
+
+        /// <summary>A new contract as IncluiContrato builds it, filled in as a user fills in the WPF dialog.</summary>
+        private static ContratoDeFinanciamentoViewModel NovoContrato(string numero)
+        {
+            var contrato = new ContratoDeFinanciamentoDTO
+            {
+                ContaCredito = new ContratoDeFinanciamentoDTO.ContaContabilDTO(),
+                ContaDebitoCapital = new ContratoDeFinanciamentoDTO.ContaContabilDTO(),
+                ContaDebitoProvisaoJuros = new ContratoDeFinanciamentoDTO.ContaContabilDTO(),
+                Empresa = new ContratoDeFinanciamentoDTO.EmpresaDTO(),
+                Fornecedor = new ContratoDeFinanciamentoDTO.FornecedorDTO(),
+                Moeda = new ContratoDeFinanciamentoDTO.MoedaDTO { Id = 1, Nome = "Real", Simbolo = "R$" },
+                Parcelas = new List<ContratoDeFinanciamentoDTO.ParcelaDTO>(),
+                UnidadeDeNegocio = new ContratoDeFinanciamentoDTO.UnidadeDeNegocioDTO(),
+                TaxaReferencial = new ContratoDeFinanciamentoDTO.TaxaReferencialDTO { Id = 3, Nome = "FIXO" }
+            };
+            return new ContratoDeFinanciamentoViewModel(contrato)
+            {
+                NumeroDoContrato = numero,
+                DataDaContratacao = "10/03/2026",
+                IdEmpresa = 1,
+                IdFornecedor = 2,
+                Objeto = "Custeio de milho",
+                SistemaDeAmortizacao = Constants.VO.SistemaDeAmortizacaoVO.Sac.Codigo,
+                FrequenciaAmortizacoes = "Anual",
+                NumeroDeParcelas = 2,
+                TaxaAnualDeJuros = 10m,
+                DataDoPrimeiroVencimento = "10/03/2027",
+                ValorTomado = 100000m,
+                IdContaDebitoCapital = 4,
+                IdContaDebitoProvisaoJuros = 13,
+                IdContaCredito = 9
+            };
+        }
+
+        [Fact]
+        public void NovoContratoComputesTheSacPlanIsSavedAndListedInTheTree()
+        {
+            Ui.Run(() =>
+            {
+                var vm = NovoContrato("CCB 2026-002");
+                var parcelas = vm.Parcelas.Where(p => p.Parcela != null).ToList();
+                Assert.Equal(new[] { "10/03/2027", "10/03/2028" }, parcelas.Select(p => p.DataDeVencimento));
+                Assert.Equal(new[] { 50000m, 50000m }, parcelas.Select(p => p.ValorDaAmortizacao));
+                Assert.Equal(10000m, parcelas[0].ValorDosJuros);
+                Assert.Equal(60000m, parcelas[0].ValorDaPrestacao);
+                Assert.Equal(0m, parcelas[1].ValorDoSaldoDevedor);
+                Assert.Equal(100000m, vm.Parcelas.Last().ValorDaAmortizacao);
+                Assert.True(vm.Salva());
+
+                var tela = AbreDoMenu("Contratos de financiamento");
+                SelecionaContrato(tela, "2026 - CCB 2026-002");
+                Assert.Equal(100000m, decimal.Parse(Ui.Find<Label>(tela, "lbValorTomado").Text));
+                Assert.Equal("Agropecuária Horizonte", Ui.Find<Label>(tela, "lbNomeDoFornecedor").Text);
+            });
+        }
+
+        [Fact]
+        public void ContratoRulesRefuseAUsedNumberAndMissingAccounts()
+        {
+            Ui.Run(() =>
+            {
+                var vm = NovoContrato("CCB 2026-001");
+                vm.IdContaCredito = 0;
+                Assert.False(vm.Salva());
+                Assert.Equal(new[] { "Número já utilizado" }, vm.GetErrors(nameof(vm.NumeroDoContrato)).Cast<string>());
+                Assert.Equal(new[] { "A conta é obrigatória" }, vm.GetErrors(nameof(vm.DescricaoContaCredito)).Cast<string>());
+                Assert.Single(ErpServer.Lista<ContratoDeFinanciamentoDTO>());
+            });
+        }
+
+        [Fact]
+        public void CategoriaIsIncludedFromTheContractAndAUsedNameIsRefused()
+        {
+            Ui.Run(() =>
+            {
+                CacheLocal.CategoriasDeFinanciamento = null;
+                var vm = NovoContrato("CCB 2026-003");
+                var nome = "Custeio";
+                vm.EditaCategoria = c => new CategoriaDeFinanciamentoViewModel(new GRBase.ViewServices(), c) { Nome = nome }.Salva();
+                vm.IncluiCategoria();
+                Assert.Null(vm.IdCategoria);
+                nome = "Comercializacao";
+                vm.IncluiCategoria();
+                Assert.Equal(3, vm.IdCategoria);
+                Assert.Equal("Comercializacao", ErpServer.Consulta<CategoriaDeFinanciamentoDTO>(3).Nome);
+                Assert.True(vm.Salva());
+                Assert.Equal("Comercializacao", ErpServer.Lista<ContratoDeFinanciamentoDTO>().Last().Categoria.Nome);
+            });
+        }
+
+        [Fact]
+        public void TaxasReferenciaisSavesANewValueThatTheContractTakes()
+        {
+            Ui.Run(() =>
+            {
+                var taxas = new TaxasReferenciaisViewModel();
+                Assert.Equal(1, taxas.IdTaxaReferencial);
+                Assert.Equal(2, taxas.Valores.Count);
+                taxas.IncluiValor();
+                Assert.Equal("01/12/2026", taxas.Valores.Last().DataDeReferencia);
+                taxas.Valores.Last().Taxa = 10.15m;
+                Assert.True(taxas.Salva());
+
+                var vm = NovoContrato("CCB 2026-004");
+                vm.IdTaxaReferencial = 1;
+                vm.AtribuirTaxaReferencialDeJuros();
+                Assert.Equal(10.15m, vm.TaxaReferencialDeJuros);
+                Assert.Equal(20.15m, vm.TaxaEfetivaDeJuros);
+            });
+        }
+
+        [Fact]
+        public void TaxasReferenciaisRefusesARepeatedDateAndCancelDropsTheEdits()
+        {
+            Ui.Run(() =>
+            {
+                var taxas = new TaxasReferenciaisViewModel();
+                taxas.IncluiValor();
+                taxas.Valores.Last().DataDeReferencia = "30/11/2026";
+                var mensagens = Ui.Answering(() => Assert.False(taxas.Salva()), Ui.Close(DialogResult.OK));
+                Assert.Contains("Data repetida: 30/11/2026", mensagens.Single());
+                taxas.Cancela();
+                Assert.Equal(2, taxas.Valores.Count);
+                Assert.Equal(2, ErpServer.Consulta<TaxaReferencialDTO>(1).Valores.Count);
+            });
+        }
+
+        private static void ClicaNaContaAPagar(Form contasAPagar, string documento, string item, params Action<Form>[] respostas)
+        {
+            var grid = Ui.Find<DataGridView>(contasAPagar, "grid");
+            var linha = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["NumeroDocumento"].Value == documento);
+            grid.ClearSelection();
+            grid.CurrentCell = linha.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            linha.Selected = true;
+            var menu = (ToolStripItem)contasAPagar.GetType().GetField(item, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(contasAPagar);
+            Ui.Answering(() => menu.PerformClick(), respostas);
+        }
+
+        [Fact]
+        public void ContaAPagarLinkedToTheContractIsShownOpenedAndUnlinked()
+        {
+            Ui.Run(() =>
+            {
+                var contasAPagar = AbreDoMenu("Contas a pagar");
+                ClicaNaContaAPagar(contasAPagar, "NF 77", "mnVincularContratoDeFinanciamento", f =>
+                {
+                    var selecao = (IxsaVan.selecao.Views.SelecaoView)f;
+                    selecao.Controls.OfType<ListBox>().First().SelectedIndex = 0;
+                    selecao.Confirma();
+                });
+                Assert.Equal(1, ErpServer.Consulta<ContaAPagar>(3).IdContratoDeFinanciamento);
+
+                var tela = AbreDoMenu("Contratos de financiamento");
+                SelecionaContrato(tela, "2026 - CCB 2026-001");
+                var parcelas = Ui.Find<DataGridView>(tela, "gridParcelas");
+                Assert.Equal(2, parcelas.RowCount);
+                Assert.Equal(800m, (decimal)parcelas.Rows[1].Cells["SaldoAPagar"].Value);
+                var aberta = Ui.Answering(() => tela.GetType().GetMethod("gridParcelas_CellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(tela, new object[] { parcelas, new DataGridViewCellEventArgs(0, 0) }), f => { Assert.IsType<FEditaContaAPagar>(f); f.Close(); });
+                Assert.Single(aberta);
+
+                ClicaNaContaAPagar(contasAPagar, "NF 77", "mnDesvincularContratoDeFinanciamento", Ui.Close(DialogResult.Yes));
+                Assert.Null(ErpServer.Consulta<ContaAPagar>(3).IdContratoDeFinanciamento);
+                Ui.Find<Button>(tela, "btAtualizarContrato").PerformClick();
+                Ui.Pump();
+                Assert.False(Ui.Find<DataGridView>(tela, "gridParcelas").Visible);
+            });
+        }
+
+        private class RelatorioView : IRelatorioDeFinanciamentosView
+        {
+            public List<SelectableList> Opcoes = new List<SelectableList>();
+            public Func<SelectableList, bool> Escolhe = o => false;
+            public bool SelecionaOpcoesDeAutoFiltro(SelectableList opcoes) { Opcoes.Add(opcoes); return Escolhe(opcoes); }
+        }
+
+        [Fact]
+        public void RelatorioDeFinanciamentosListsTheContractsPayablesDueInThePeriodWithTotals()
+        {
+            Ui.Run(() =>
+            {
+                WebserviceClients.Services.Financeiro3.VinculaContasAPagarAContratoDeFinanciamento(Facilities.classes.Login.SessionId, new List<int> { 3 }, 1);
+                var vm = new RelatorioDeFinanciamentosViewModel(new RelatorioView());
+                vm.DataDeVencimentoInicial = "01/01/2027";
+                vm.DataDeVencimentoFinal = "31/12/2026";
+                vm.AplicaFiltro();
+                Assert.True(vm.HasErrors);
+                vm.DataDeVencimentoFinal = "31/01/2027";
+                vm.AplicaFiltro();
+                Assert.False(vm.HasErrors);
+                Assert.Equal(2, vm.Parcelas.Count);
+                var parcela = vm.Parcelas[0];
+                Assert.Equal(new[] { "CCB 2026-001", "Agropecuária Horizonte", "Matriz Agro", "Real" }, new[] { parcela.NumeroDoContrato, parcela.NomeDoFornecedor, parcela.NomeDaEmpresa, parcela.NomeDaMoeda });
+                Assert.Equal(800m, parcela.SaldoAPagar);
+                Assert.Equal(800m, vm.Parcelas[1].SaldoAPagar);
+                Assert.Equal("2.1.02.001 - Empréstimos e financiamentos (210)", parcela.DescricaoDaContaCredito);
+            });
+        }
+
+        [Fact]
+        public void RelatorioDeFinanciamentosAutoFilterKeepsTheTotalsRow()
+        {
+            Ui.Run(() =>
+            {
+                WebserviceClients.Services.Financeiro3.VinculaContasAPagarAContratoDeFinanciamento(Facilities.classes.Login.SessionId, new List<int> { 3 }, 1);
+                var view = new RelatorioView();
+                var vm = new RelatorioDeFinanciamentosViewModel(view) { DataDeVencimentoInicial = "01/01/2027", DataDeVencimentoFinal = "31/01/2027" };
+                vm.AplicaFiltro();
+                vm.Filtra("NumeroDoContrato");
+                Assert.Equal(2, vm.Parcelas.Count);
+                Assert.IsType<RelatorioDeFinanciamentosViewModel.SumarioParcelasVM>(vm.Parcelas.Last());
+                Assert.Equal("Filter", vm.KindFiltroNumeroDoContrato);
+                view.Escolhe = o => { foreach (var item in o) item.Selected = false; return true; };
+                vm.Filtra("NumeroDoContrato");
+                Assert.Single(vm.Parcelas);
+                Assert.Equal(0m, vm.Parcelas[0].SaldoAPagar);
+                Assert.Equal("FilterCheck", vm.KindFiltroNumeroDoContrato);
+            });
+        }
+
+        [Fact]
+        public void BalancoDeAdiantamentosAFuncionariosGivesEachEmployeesBalance()
+        {
+            Ui.Run(() =>
+            {
+                ErpServer.Salva(new JObject { ["Id"] = 0, ["Nome"] = "CONTA_CONTABIL_ADIANTAMENTOS_A_FUNCIONARIOS", ["Valor"] = "5" }, "ParametroDeSistema");
+                void lanca(int dias, int idFuncionario, decimal? debito, decimal? credito) => ErpServer.Salva(new LancamentoContabilDTO
+                {
+                    IdEmpresa = 1, DataReferencia = DateTime.Today.AddDays(dias), Valor = debito ?? credito.Value,
+                    Partidas = new System.ComponentModel.BindingList<LancamentoContabilDTO.Partida> { new LancamentoContabilDTO.Partida { IdContaContabil = 5, IdClienteFornecedor = idFuncionario, ValorDebito = debito, ValorCredito = credito } }
+                });
+                lanca(-30, 4, 1000m, null);
+                lanca(-2, 4, null, 400m);
+                lanca(-1, 6, 300m, null);
+                var vm = new BalancoDeAdiantamentosAFuncionariosViewModel(new GRBase.ViewServices());
+                vm.Atualiza();
+                Assert.Equal(new[] { "João da Silva", "Maria Souza", null }, vm.Itens.Select(i => i.NomeDoFuncionario));
+                Assert.Equal(new[] { 1000m, 0m, 1000m }, vm.Itens.Select(i => i.SaldoInicial));
+                Assert.Equal(new[] { 600m, 300m, 900m }, vm.Itens.Select(i => i.SaldoFinal));
             });
         }
     }

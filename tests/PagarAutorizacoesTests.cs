@@ -212,10 +212,8 @@ namespace PelvoVo.Tests
                 main.Show();
                 var tela = abreContasAPagar(main);
                 selecionaDocumento(tela, "NF 1002");
-                Func<decimal> baixado = () => ErpServer.Lista<BaixaDeAdiantamentoAFornecedorDTO>(b => b.IdContaDeAdiantamento == 1).Sum(b => b.Valor);
-                var antes = baixado();
                 Ui.Answering(itemDaTela(tela, "btCompensar").PerformClick, f => Ui.Find<Button>(f, "btSalvar").PerformClick());
-                Assert.Equal(antes + 2500m, baixado());
+                Assert.Equal(3500m, saldoDoAdiantamento(1));
 
                 selecionaDocumento(tela, "NF 1002");
                 var forma = "";
@@ -229,9 +227,14 @@ namespace PelvoVo.Tests
                 });
                 Assert.Equal("Adiantamento", forma);
                 Assert.Equal(0m, ErpServer.Consulta<ContaAPagar>(2).ValorPago);
-                Assert.Equal(antes, baixado());
+                Assert.Equal(6000m, saldoDoAdiantamento(1));
             });
         }
+
+        /// <summary>The balance of the advance account as the advances screen gives it (advances less settlements).</summary>
+        private static decimal saldoDoAdiantamento(int idConta) =>
+            WebserviceClients.Services.Financeiro2.ListaAdiantamentosAFornecedores(Facilities.classes.Login.SessionId,
+                new FiltroDeAdiantamentosAFornecedoresDTO { DataDeReferencia = new DateTime(2100, 1, 1) }).Itens.Single(i => i.IdContaAdiantamento == idConta).Saldo;
 
         /// <summary>A bank slip's bar code (FEBRABAN, bank 001) for the amount and due date.</summary>
         private static string codigoDeBarras(decimal valor, DateTime vencimento)

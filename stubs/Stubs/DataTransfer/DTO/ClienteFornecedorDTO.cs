@@ -59,6 +59,7 @@ namespace DataTransfer.DTO
             public string NumeroDaConta { get; set; }
             public string TipoDeConta { get; set; }
         }
+
         public class PaisDTO { public string CodigoIso { get; set; } public string CodigoRfb { get; set; } public string Nome { get; set; } }
 
         /// <summary>Copies every field of one record into the other.</summary>

@@ -85,8 +85,8 @@ namespace WebserviceClients.Rest
 
         /// <summary>
         /// Settles the payables with the advance account of origin: each payable's paid amounts
-        /// grow by its settlement, which is stored as a payment of form "Adiantamento", and the
-        /// account's balance falls by the total.
+        /// grow by its settlement, which is stored as a payment of form "Adiantamento" and as a
+        /// settlement (baixa) of the advance account.
         /// </summary>
         [Rota("FinanceiroAPI/ContasAPagar/Compensa")]
         public static ContasAPagarDTO Compensa(CompensacaoDeContasAPagarDTO compensacao)
@@ -107,26 +107,27 @@ namespace WebserviceClients.Rest
                 titulo.DataDoUltimoPagamento = compensacao.DataDaBaixa;
                 titulo.SaldoAPagar = Financeiro.SaldoAPagar(titulo);
                 ErpServer.Salva(titulo);
-                ErpServer.Salva(new PagamentoDeTituloDTO
+                var idPagamento = ErpServer.Salva(new PagamentoDeTituloDTO
                 {
                     IdContaAPagar = titulo.Id, DataPagamento = compensacao.DataDaBaixa, FormaPagamento = "Adiantamento", IdContaDeAdiantamento = conta.Id,
                     ValorPrincipal = baixa.ValorPrincipal, ValorDaMulta = baixa.ValorDaMulta, ValorDeOutrosAcrescimos = baixa.ValorDeOutrosAcrescimos,
                     ValorDaVariacaoCambial = baixa.ValorDaVariacaoCambial, ValorPago = baixa.ValorDaBaixa,
                 }, "PagamentoDeTitulo");
+                // The account's balance is its advances less its settlements: each compensated title is one settlement.
+                ErpServer.Salva(new BaixaDeAdiantamentoAFornecedorDTO
+                {
+                    IdContaDeAdiantamento = conta.Id,
+                    IdPagamentoDeTitulo = idPagamento,
+                    Data = compensacao.DataDaBaixa,
+                    IdAnoAgricola = Facilities.Caches.Cache.AnoAgricolaCache.Consulta(compensacao.DataDaBaixa)?.Id ?? 0,
+                    Historico = "COMPENSAÇÃO " + titulo.NumeroDocumento,
+                    Valor = baixa.ValorDaBaixa,
+                    IdUsuario = Facilities.classes.Login.IdUsuario,
+                    NomeDoUsuario = Facilities.classes.Login.NomeDoUsuario,
+                    DataEHora = DateTime.Now
+                });
                 atualizadas.Itens.Add(Financeiro.ItemDe(titulo));
             }
-            // The account's balance is its advances less its settlements: the compensation is one settlement.
-            ErpServer.Salva(new BaixaDeAdiantamentoAFornecedorDTO
-            {
-                IdContaDeAdiantamento = conta.Id,
-                Data = compensacao.DataDaBaixa,
-                IdAnoAgricola = Facilities.Caches.Cache.AnoAgricolaCache.Consulta(compensacao.DataDaBaixa)?.Id ?? 0,
-                Historico = "COMPENSAÇÃO DE CONTAS A PAGAR",
-                Valor = total,
-                IdUsuario = Facilities.classes.Login.IdUsuario,
-                NomeDoUsuario = Facilities.classes.Login.NomeDoUsuario,
-                DataEHora = DateTime.Now
-            });
             return atualizadas;
         }
 

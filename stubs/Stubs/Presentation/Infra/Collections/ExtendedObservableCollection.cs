@@ -57,11 +57,17 @@ namespace Presentation.Infra.Collections
             return -1;
         }
 
-        /// <summary>Shows the items given in place of the ones shown (the loaded items stay).</summary>
+        /// <summary>
+        /// Shows the items given in place of the ones shown: when they are all among the loaded
+        /// items, those stay loaded (a filter); otherwise the items given are loaded in their place.
+        /// </summary>
         public void Replace(IEnumerable<T> itens)
         {
+            var lista = itens.ToList();
+            if (!lista.All(dadosOriginais.Contains))
+                dadosOriginais = new List<T>(lista);
             base.ClearItems();
-            foreach (var item in itens)
+            foreach (var item in lista)
                 Add(item);
         }
 
