@@ -686,5 +686,18 @@ namespace PelvoVo.Tests
                 Assert.Equal(8, grid.RowCount);
             }));
         }
+            [Fact]
+        public void ACaixaDeBuscaMostraSoAsContasQueContemOTexto()
+        {
+            Ui.Run(() => NaListaDeContas((tela, grid) =>
+            {
+                Ui.Find<TextBox>(tela, "tbLocalizar").Text = "Horizonte";
+                Ui.Pump(1200);
+                Assert.Equal(new[] { 2, 4 }, grid.Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["Id"].Value).OrderBy(i => i));
+                Ui.Find<TextBox>(tela, "tbLocalizar").Text = "";
+                Ui.Pump(1200);
+                Assert.Equal(6, grid.RowCount);
+            }));
+        }
     }
 }
