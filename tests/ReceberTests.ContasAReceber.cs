@@ -409,7 +409,7 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
-        public void ConsultaORecebimentoEEmiteORecibo()
+        public void ConsultaORecebimentoEmiteOReciboECancelaORecebimento()
         {
             Ui.Run(() => NaListaDeContas((tela, grid) =>
             {
@@ -432,6 +432,18 @@ namespace PelvoVo.Tests
                 Assert.Empty(mensagens);
                 Assert.Contains("Cooperativa Grãos do Sul", texto);
                 Assert.Contains("NF 1001", texto);
+                Seleciona(grid, 1);
+                Ui.Answering(() => Clica(tela, "btConsultarRecebimentos"), Responde(f =>
+                {
+                    var recebimentos = Ui.Find<DataGridView>(f, "grid");
+                    recebimentos.CurrentCell = recebimentos.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Ui.Answering(() => Clica(f, "btCancelarRecebimento"), Anota(DialogResult.Yes));
+                    Assert.Equal(0, recebimentos.RowCount);
+                    f.DialogResult = DialogResult.Cancel;
+                }));
+                SemFalhas();
+                Assert.Equal(1500m, ErpServer.Consulta<ContaAReceber>(1).SaldoAReceber);
+                Assert.Equal(1500m, Linha(grid, 1).Cells["SaldoAReceber"].Value);
             }));
         }
             [Theory]
