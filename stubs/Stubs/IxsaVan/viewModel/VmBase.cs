@@ -94,6 +94,9 @@ namespace IxsaVan.viewModel
 
         public bool ContainErrors(string propertyName) => errors.TryGetValue(propertyName, out var list) && list.Count > 0;
 
+        /// <summary>Notifies the change of the calling property.</summary>
+        public void NotifyThis([CallerMemberName] string propertyName = null) => notify(propertyName);
+
         protected void RaiseErrorsChanged(string propertyName) =>
             ErrorsChanged?.Invoke(this, new DataErrorsChangedEventArgs(propertyName));
     }

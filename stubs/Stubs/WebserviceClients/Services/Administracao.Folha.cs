@@ -21,7 +21,7 @@ namespace WebserviceClients.Services
             {
                 Id = id,
                 Nome = Path.GetFileNameWithoutExtension(nome),
-                Extensao = Path.GetExtension(nome),
+                Extensao = (string)documento["Extensao"] ?? Path.GetExtension(nome),
                 Dados = caminho != null && File.Exists(caminho) ? File.ReadAllBytes(caminho) : new byte[0]
             };
         }
