@@ -197,6 +197,8 @@ namespace PelvoVo.Tests
                 Assert.Equal(1500m, conta.ValorPrincipalRecebido);
                 Assert.Equal(0m, conta.SaldoAReceber);
                 Assert.Equal(0m, Linha(grid, 1).Cells["SaldoAReceber"].Value);
+                // the totals row follows the receipt
+                Assert.Equal(4300.50m, grid.Rows[grid.RowCount - 1].Cells["SaldoAReceber"].Value);
             }));
         }
 

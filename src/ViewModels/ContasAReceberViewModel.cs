@@ -35,6 +35,8 @@ namespace PelvoVo.ViewModels
             var salvo = Login.GetPreferencia("ContasAReceberFiltro");
             filtroAplicado = string.IsNullOrEmpty(salvo) ? new FiltroContasAReceberDTO() : JsonConvert.DeserializeObject<FiltroContasAReceberDTO>(salvo);
             filtro = filtroAplicado.Copia();
+            // The view updates rows in place after a receipt or a compensation and resets the bindings: the totals follow.
+            Detalhes.ListChanged += (s, e) => { if (e.ListChangedType == System.ComponentModel.ListChangedType.Reset && !retotalizando) retotaliza(); };
             AtualizaListagem();
         }
 
@@ -131,6 +133,8 @@ namespace PelvoVo.ViewModels
         }
 
         /// <summary>Recomputes the totals row (the last) after rows were changed in place.</summary>
+        private bool retotalizando;
+
         private void retotaliza()
         {
             if (Detalhes.Count == 0) return;
@@ -141,7 +145,9 @@ namespace PelvoVo.ViewModels
             total.Item.ValorRecebido = novo.ValorRecebido;
             total.Item.SaldoAReceber = novo.SaldoAReceber;
             total.Item.ValorPrincipalRecebido = novo.ValorPrincipalRecebido;
-            Detalhes.ResetBindings();
+            retotalizando = true;
+            try { Detalhes.ResetBindings(); }
+            finally { retotalizando = false; }
             atualizaRodape();
         }
 
