@@ -105,6 +105,8 @@ namespace PelvoVo.Tests
                 Assert.Equal(1780m, salva.ValorTotalLiquido);
                 Assert.Equal("Folha de pagamento - Salário Mensal - Maria Souza - 11/2026", salva.Historico);
                 Assert.Equal(new[] { (6, 1780m), (7, 220m) }, salva.Compromissos.Select(c => (c.IdFornecedor, c.Valor)).OrderBy(c => c.Item1));
+                var contas = ErpServer.Lista<Domain.entity.ContaAPagar>(c => c.Origem == "Folha Pgto" && c.IdOrigem == salva.Id);
+                Assert.Equal(new[] { (6, 1780m), (7, 220m) }, contas.Select(c => (c.IdFornecedor, c.Valor)).OrderBy(c => c.Item1));
                 var lancamento = ErpServer.Lista<LancamentoContabilDTO>().Single(l => l.Origem == "Folha Pgto" && l.IdOrigem == salva.Id);
                 Assert.Equal(2000m, lancamento.Valor);
                 Assert.Equal(3, Grid(view).RowCount);

@@ -1,6 +1,7 @@
 // Stand-in for the ERP server's payroll services, answered by ErpServer. Saving a sheet stores
-// it with the names of the records it points to and posts its accounting entry (origin
-// "Folha Pgto", one partida per item); deleting a sheet removes that entry too.
+// it with the names of the records it points to, posts its accounting entry (origin
+// "Folha Pgto", one partida per item) and keeps one conta a pagar per commitment with a value
+// (origin "Folha Pgto"); deleting a sheet removes that entry and those payables too.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -24,6 +25,8 @@ namespace WebserviceClients.Services
             folha.NomeDoCentroDeCusto = ErpServer.Consulta<CentroDeCustoDTO>(folha.IdCentroDeCusto)?.Nome;
             folha.TimeStamp = DateTime.Now.Ticks.ToString();
             var id = ErpServer.Salva(folha);
+            geraContasAPagar(folha);
+            ErpServer.Salva(folha);
             lancaContabilidade(folha);
             return new RetornoDeGravacaoDTO { Id = id, TimeStamp = folha.TimeStamp };
         }
@@ -45,6 +48,38 @@ namespace WebserviceClients.Services
                     throw new Exception("Folha de pagamento não encontrada!");
                 foreach (var lancamento in ErpServer.Lista<LancamentoContabilDTO>(l => l.Origem == OrigemFolha && l.IdOrigem == id))
                     ErpServer.Exclui<LancamentoContabilDTO>(lancamento.Id);
+                foreach (var conta in ErpServer.Lista<Domain.entity.ContaAPagar>(c => c.Origem == OrigemFolha && c.IdOrigem == id))
+                    ErpServer.Exclui<Domain.entity.ContaAPagar>(conta.Id);
+            }
+        }
+
+        /// <summary>
+        /// The sheet's commitments become its payables: each one with a value is the supplier's
+        /// conta a pagar due on its date; payables of commitments gone or zeroed are removed.
+        /// </summary>
+        private static void geraContasAPagar(FolhaDePagamentoDTO folha)
+        {
+            var contas = ErpServer.Lista<Domain.entity.ContaAPagar>(c => c.Origem == OrigemFolha && c.IdOrigem == folha.Id);
+            var compromissos = folha.Compromissos.Where(c => c.Valor > 0 && c.IdFornecedor > 0).ToList();
+            foreach (var conta in contas.Where(c => compromissos.All(k => k.IdContaAPagar != c.Id)))
+                if (conta.ValorPago == 0) ErpServer.Exclui<Domain.entity.ContaAPagar>(conta.Id);
+            foreach (var compromisso in folha.Compromissos.Except(compromissos))
+                compromisso.IdContaAPagar = null;
+            foreach (var compromisso in compromissos)
+            {
+                var conta = contas.FirstOrDefault(c => c.Id == compromisso.IdContaAPagar) ?? new Domain.entity.ContaAPagar { Origem = OrigemFolha, IdOrigem = folha.Id };
+                var fornecedor = ErpServer.Consulta<ClienteFornecedorDTO>(compromisso.IdFornecedor);
+                conta.IdEmpresa = folha.IdEmpresa;
+                conta.IdFornecedor = compromisso.IdFornecedor;
+                conta.NomeDoFornecedor = fornecedor?.Nome;
+                conta.IdAnoAgricola = folha.IdAnoAgricola;
+                conta.NumeroDocumento = "Folha " + folha.Id;
+                conta.NumeroParcela = "1/1";
+                conta.DataEmissao = folha.DataDeLancamento;
+                conta.DataVencimento = conta.DataFluxoDeCaixa = compromisso.Vencimento ?? folha.DataDeLancamento;
+                conta.ValorPrincipal = conta.Valor = compromisso.Valor;
+                conta.SaldoAPagar = Financeiro.SaldoAPagar(conta);
+                compromisso.IdContaAPagar = ErpServer.Salva(conta);
             }
         }
 
