@@ -236,6 +236,35 @@ namespace PelvoVo.Tests
             WebserviceClients.Services.Financeiro2.ListaAdiantamentosAFornecedores(Facilities.classes.Login.SessionId,
                 new FiltroDeAdiantamentosAFornecedoresDTO { DataDeReferencia = new DateTime(2100, 1, 1) }).Itens.Single(i => i.IdContaAdiantamento == idConta).Saldo;
 
+        [Fact]
+        public void ResumoOpensContasAPagarWithTheTitlesOfTheClickedClass()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var lista = abreContasAPagar(main);
+                itemDaTela(lista, "mnConsultarResumo").PerformClick();
+                Ui.Pump();
+                var resumo = main.MdiChildren.OfType<ResumoDeContasAPagarView>().Single();
+                var grid = Ui.Find<DataGridView>(resumo, "grid");
+                var itens = grid.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<ResumoDeContasAPagarDTO.Item>().ToList();
+                var linha = itens.FindIndex(i => i.Titulos > 0 && i.Previsoes == 0);
+                var classe = itens[linha];
+                Assert.Equal(7300m, itens.Sum(i => i.PrevisoesETitulos));
+
+                // column 2: the titles of that due-date class
+                typeof(ResumoDeContasAPagarView).GetMethod("grid_CellContentClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(resumo, new object[] { grid, new DataGridViewCellEventArgs(2, linha) });
+                Ui.Pump();
+                var aberta = main.MdiChildren.OfType<ContasAPagarView>().Single();
+                Assert.NotSame(lista, aberta);
+                var contas = gridDe(aberta).Rows.Cast<DataGridViewRow>().Where(r => r.Cells["NumeroDocumento"].Value != null)
+                    .Select(r => (decimal)r.Cells["SaldoAPagar"].Value).ToList();
+                Assert.Equal(classe.Titulos, contas.Sum());
+            });
+        }
+
         /// <summary>A bank slip's bar code (FEBRABAN, bank 001) for the amount and due date.</summary>
         private static string codigoDeBarras(decimal valor, DateTime vencimento)
         {

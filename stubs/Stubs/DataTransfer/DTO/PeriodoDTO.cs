@@ -14,8 +14,12 @@ namespace DataTransfer.DTO
             DataFinal = DateTime.Today;
         }
 
-        /// <summary>A period between the two dates, both ends counting.</summary>
-        public PeriodoDTO(DateTime dataInicial, DateTime dataFinal) : base(dataInicial, dataFinal) { }
+        /// <summary>A period between the two dates; like every end of this filter period, an end counts once marked.</summary>
+        public PeriodoDTO(DateTime dataInicial, DateTime dataFinal) : this()
+        {
+            DataInicial = dataInicial;
+            DataFinal = dataFinal;
+        }
 
         /// <summary>True when the date is inside the ends that count.</summary>
         public new bool Contem(DateTime? data) =>
