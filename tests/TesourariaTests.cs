@@ -50,6 +50,7 @@ namespace PelvoVo.Tests
                 var view = abreMovimentacoes(main);
                 var modelo = vm(view);
                 Assert.Equal("BB Movimento", modelo.NomeDaConta);
+                Assert.StartsWith("0 lançamento(s)", view.Controls.Find("statusStrip", true).OfType<StatusStrip>().SelectMany(b => b.Items.Cast<ToolStripItem>()).Single(i => i.Name == "lbInfoRodape").Text);
                 var d1 = Ui.Answering(() => modelo.ImplantaSaldo(), f =>
                 {
                     digita(f, "Valor", "1000");

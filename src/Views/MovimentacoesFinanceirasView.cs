@@ -331,9 +331,10 @@ namespace PelvoVo.Views
             AtribuiPermissoes();
 
             // The footer is copied by hand because a ToolStripStatusLabel is not a bindable
-            // control and cannot take DataBindings. Subscribing after the bindings are in place
-            // means no change notification arrives before the labels are bound.
+            // control and cannot take DataBindings. The view model loaded before this subscription,
+            // so its first footer is copied here.
             viewModel.PropertyChanged += viewModel_PropertyChanged;
+            this.lbInfoRodape.Text = viewModel.InfoRodape;
         }
 
         private void viewModel_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
