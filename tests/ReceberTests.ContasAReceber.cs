@@ -700,7 +700,8 @@ namespace PelvoVo.Tests
                 Assert.Equal(8, grid.RowCount);
             }));
         }
-            [Fact]
+
+        [Fact]
         public void ACaixaDeBuscaMostraSoAsContasQueContemOTexto()
         {
             Ui.Run(() => NaListaDeContas((tela, grid) =>
@@ -708,6 +709,8 @@ namespace PelvoVo.Tests
                 Ui.Find<TextBox>(tela, "tbLocalizar").Text = "Horizonte";
                 Ui.Pump(1200);
                 Assert.Equal(new[] { 2, 4 }, grid.Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["Id"].Value).OrderBy(i => i));
+                // with the totals row hidden, each row keeps its own balance
+                Assert.Equal(new[] { 2300.50m, 0m }, new[] { 2, 4 }.Select(id => (decimal)Linha(grid, id).Cells["SaldoAReceber"].Value));
                 Ui.Find<TextBox>(tela, "tbLocalizar").Text = "";
                 Ui.Pump(1200);
                 Assert.Equal(6, grid.RowCount);

@@ -102,9 +102,10 @@ namespace PelvoVo.ViewModels
                 view.showWaitCursor();
                 var dto = Financeiro2.ListaContasAReceber(Login.SessionId, filtroAplicado);
                 var detalhes = dto.Itens.Select(i => new Detalhe(i)).ToList();
-                detalhes.Add(new Detalhe(totaliza(dto.Itens)));
+                total = new Detalhe(totaliza(dto.Itens));
+                detalhes.Add(total);
+                // the list's reset recomputes the totals row and the footer
                 Detalhes.Replace(detalhes);
-                atualizaRodape();
             }
             catch (Exception ex)
             {
@@ -128,18 +129,19 @@ namespace PelvoVo.ViewModels
 
         private void atualizaRodape()
         {
-            var contas = Detalhes.Take(Math.Max(Detalhes.Count - 1, 0)).ToList();
+            var contas = Detalhes.Where(d => d != total).ToList();
             InfoRodape = $"{contas.Count} conta(s)   Valor: {contas.Sum(d => d.Item.Valor):#,##0.00}   Recebido: {contas.Sum(d => d.Item.ValorRecebido):#,##0.00}   Saldo a receber: {contas.Sum(d => d.Item.SaldoAReceber):#,##0.00}";
         }
 
-        /// <summary>Recomputes the totals row (the last) after rows were changed in place.</summary>
+        /// <summary>The totals row of the last listing (a sort or a search may move or hide it).</summary>
+        private Detalhe total;
         private bool retotalizando;
 
+        /// <summary>Recomputes the totals row over the rows shown after rows were changed in place.</summary>
         private void retotaliza()
         {
-            if (Detalhes.Count == 0) return;
-            var total = Detalhes[Detalhes.Count - 1];
-            var novo = totaliza(Detalhes.Take(Detalhes.Count - 1).Select(d => d.Item));
+            if (total == null) return;
+            var novo = totaliza(Detalhes.Where(d => d != total).Select(d => d.Item));
             total.Item.ValorPrincipal = novo.ValorPrincipal;
             total.Item.Valor = novo.Valor;
             total.Item.ValorRecebido = novo.ValorRecebido;
