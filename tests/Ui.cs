@@ -23,6 +23,9 @@ namespace PelvoVo.Tests
 
         static Ui()
         {
+            // The program runs in pt-BR whatever the machine's culture (Program.Main); so do its tests.
+            System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Globalization.CultureInfo.DefaultThreadCurrentUICulture =
+                new System.Globalization.CultureInfo("pt-BR");
             var thread = new Thread(() =>
             {
                 // An answer that fails inside a dialog's message loop fails the test that gave it.
