@@ -20,12 +20,7 @@ namespace PelvoVo.Tests
         private static ControleDeChequesViewModel vm(ControleDeChequesView view) =>
             (ControleDeChequesViewModel)typeof(ControleDeChequesView).GetField("viewModel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(view);
 
-        private static void digita(Form f, string nome, string texto)
-        {
-            var caixa = f.Controls.Find(nome, true).OfType<TextBox>().First();
-            caixa.Text = texto;
-            foreach (Binding b in caixa.DataBindings) b.WriteValue();
-        }
+        private static void digita(Form f, string nome, string texto) => Ui.Digita(f.Controls.Find(nome, true).OfType<TextBox>().First(), texto);
 
         private static void clica(Form f, string nome) => f.Controls.Find(nome, true).OfType<Button>().First().PerformClick();
 
@@ -93,9 +88,7 @@ namespace PelvoVo.Tests
                 var modelo = registraSequencia(main);
                 var dialogos = Ui.Answering(() => modelo.AlteraSituacaoDeCheque(new[] { 1 }), f =>
                 {
-                    var situacao = f.Controls.Find("Situacao", true).OfType<ComboBox>().First();
-                    situacao.SelectedItem = "Cancelado";
-                    situacao.DataBindings[0].WriteValue();
+                    Ui.Escolhe(f.Controls.Find("Situacao", true).OfType<ComboBox>().First(), "Cancelado");
                     clica(f, "btSalvar");
                 });
                 Assert.Single(dialogos);

@@ -98,6 +98,30 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void IncludesACashAccountWithoutBank()
+        {
+            Ui.Run(() =>
+            {
+                var view = Abre();
+                var dialogos = Ui.Answering(() => Ui.Item(view, "btIncluir").PerformClick(),
+                    dialogo =>
+                    {
+                        Ui.Pump();
+                        Ui.Find<ComboBox>(dialogo, "cbEmpresas").SelectedValue = 2;
+                        Ui.Escolhe(Ui.Find<ComboBox>(dialogo, "cbTipos"), "DINHEIRO");
+                        Ui.Find<TextBox>(dialogo, "tbNome").Text = "Caixa da filial";
+                        Ui.Find<Button>(dialogo, "btSelecionarContaContabil").PerformClick();
+                        Ui.Find<Button>(dialogo, "btSalvar").PerformClick();
+                    },
+                    Escolhe("Caixa"));
+
+                Assert.Equal(2, dialogos.Count);
+                var salva = ErpServer.Lista<ContaCorrenteDTO>().Single(c => c.Nome == "Caixa da filial");
+                Assert.Equal(("DINHEIRO", 0), (salva.TipoDeConta, salva.IdBanco));
+            });
+        }
+
+        [Fact]
         public void EditsTheSelectedAccount()
         {
             Ui.Run(() =>

@@ -187,13 +187,15 @@ namespace PelvoVo.Tests
                 Titulos.Grava();
                 var tela = AbreDoMenu("Geração de caixa");
                 var grid = Ui.Find<DataGridView>(tela, "grid");
-                Ui.Answering(Botao(tela, "btDefinirPreferencias").PerformClick, preferencias =>
+                void preferencias(string grau, string ordem) => Ui.Answering(Botao(tela, "btDefinirPreferencias").PerformClick, dialogo =>
                 {
-                    var ordem = Ui.Find<ComboBox>(preferencias, "cbOrdem");
-                    ordem.SelectedItem = "Alfabética";
-                    ordem.DataBindings[0].WriteValue(); // as the combo's validation does when the focus leaves it
-                    Clica(preferencias, "btOk");
+                    Ui.Escolhe(Ui.Find<ComboBox>(dialogo, "cbGrau"), grau);
+                    Ui.Escolhe(Ui.Find<ComboBox>(dialogo, "cbOrdem"), ordem);
+                    Clica(dialogo, "btOk");
                 });
+                preferencias("Sintético", "Classificação"); // the seed's plan has no parents of these accounts
+                Assert.Empty(Contas(grid));
+                preferencias("Analítico", "Alfabética");
                 Assert.Equal(new[] { "Juros pagos", "Receita de vendas" }, Contas(grid));
 
                 object valor = null;

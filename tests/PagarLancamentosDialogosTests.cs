@@ -50,9 +50,7 @@ namespace PelvoVo.Tests
                 using (var view = new TagsDeContasAPagarView(tags1, tags2))
                     Ui.Answering(() => view.ShowDialog(), f =>
                     {
-                        var tag = Ui.Find<ComboBox>(f, "cbValorTag1");
-                        tag.SelectedItem = "Lavoura";
-                        tag.DataBindings["SelectedItem"].WriteValue();
+                        Ui.Escolhe(Ui.Find<ComboBox>(f, "cbValorTag1"), "Lavoura");
                         Ui.Find<Button>(f, "btSalvar").PerformClick();
                     });
                 Assert.Equal(new[] { "Lavoura", "Lavoura" }, new[] { 1, 2 }.Select(id => ErpServer.Consulta<ContaAPagar>(id).Tag1));

@@ -163,12 +163,11 @@ namespace PelvoVo.Tests
                 {
                     Assert.IsType<FEditaContaAPagar>(f);
                     controle<ComboBox>(f, "cbSacados").SelectedIndex = 0;
-                    var fornecedor = controle<TextBox>(f, "tbIdFornecedor");
-                    fornecedor.Text = "3";
-                    fornecedor.DataBindings[0].WriteValue();
+                    Ui.Digita(controle<TextBox>(f, "tbIdFornecedor"), "3");
                     controle<RadioButton>(f, "rbTitulo").Checked = true;
                     controle<TextBox>(f, "tbNumeroDocumento").Text = "NF 2000";
-                    controle<ComboBox>(f, "cbFormaDeCobranca").SelectedItem = "Boleto";
+                    Ui.Escolhe(controle<ComboBox>(f, "cbFormaDeCobranca"), "Boleto");
+                    Ui.Escolhe(controle<ComboBox>(f, "cbValorTag1"), "Lavoura");
                     var principal = controle<TextBox>(f, "tbValorPrincipal");
                     principal.Text = "150";
                     f.ValidateChildren();
@@ -176,8 +175,7 @@ namespace PelvoVo.Tests
                 }), responde(DialogResult.OK));
                 Assert.True(ErpServer.Lista<ContaAPagar>().Any(c => c.NumeroDocumento == "NF 2000"), string.Join(" | ", mensagens));
                 var nova = ErpServer.Lista<ContaAPagar>().Single(c => c.NumeroDocumento == "NF 2000");
-                Assert.Equal(3, nova.IdFornecedor);
-                Assert.Equal(150m, nova.Valor);
+                Assert.Equal((3, 150m, "Boleto", "Lavoura"), (nova.IdFornecedor, nova.Valor, nova.FormaDeCobranca, nova.Tag1));
                 Assert.Equal(6, grid(tela).RowCount);
                 Assert.Equal(7450m, valor(tela, 5, "Valor"));
             });
@@ -198,7 +196,7 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
-        public void IncludesARecurringPayableOnePerMonth()
+        public void IncludesARecurringPayableAtTheChosenFrequency()
         {
             Ui.Run(() =>
             {
@@ -208,20 +206,18 @@ namespace PelvoVo.Tests
                 {
                     Assert.IsType<FEditaContaAPagarRecorrente>(f);
                     controle<ComboBox>(f, "cbSacados").SelectedIndex = 0;
-                    var fornecedor = controle<TextBox>(f, "tbIdFornecedor");
-                    fornecedor.Text = "3";
-                    fornecedor.DataBindings[0].WriteValue();
+                    Ui.Digita(controle<TextBox>(f, "tbIdFornecedor"), "3");
                     controle<TextBox>(f, "tbNumeroDocumento").Text = "ALUGUEL";
-                    var principal = controle<TextBox>(f, "tbValorPrincipal");
-                    principal.Text = "700";
-                    principal.DataBindings[0].WriteValue();
+                    Assert.True(controle<TextBox>(f, "tbValorPrincipal").Enabled);
+                    Ui.Digita(controle<TextBox>(f, "tbValorPrincipal"), "700");
+                    Ui.Escolhe(controle<ComboBox>(f, "cbFrequencia"), "Trimestral");
                     controle<TextBox>(f, "tbRecorrencia").Text = "3";
                     controle<Button>(f, "btSalvar").PerformClick();
                 }), responde(DialogResult.OK));
                 Assert.True(ErpServer.Lista<ContaAPagar>().Any(c => c.NumeroDocumento == "ALUGUEL"), string.Join(" | ", mensagens));
                 var criadas = ErpServer.Lista<ContaAPagar>().Where(c => c.NumeroDocumento == "ALUGUEL").OrderBy(c => c.DataVencimento).ToList();
                 Assert.Equal(3, criadas.Count);
-                Assert.Equal(criadas[0].DataVencimento.AddMonths(2), criadas[2].DataVencimento);
+                Assert.Equal(criadas[0].DataVencimento.AddMonths(6), criadas[2].DataVencimento);
                 Assert.Equal(8, grid(tela).RowCount);
             });
         }
@@ -395,13 +391,14 @@ namespace PelvoVo.Tests
                 seleciona(tela, 0, 1);
                 clica(tela, "miAtribuirTags", ok(f =>
                 {
-                    var tag = controle<ComboBox>(f, "cbValorTag1");
-                    tag.SelectedItem = "Lavoura";
-                    tag.DataBindings["SelectedItem"].WriteValue();
+                    Ui.Escolhe(controle<ComboBox>(f, "cbValorTag1"), "Lavoura");
                     controle<Button>(f, "btSalvar").PerformClick();
                 }), responde(DialogResult.OK));
                 Assert.True(2 == ErpServer.Lista<ContaAPagar>().Count(c => c.Tag1 == "Lavoura"), string.Join("|", mensagens));
                 Assert.Equal("Lavoura", valor(tela, 1, "Tag1"));
+                object reaberta = null;
+                clica(tela, "miAtribuirTags", f => { reaberta = controle<ComboBox>(f, "cbValorTag1").SelectedItem; f.Close(); });
+                Assert.Equal("Lavoura", reaberta);
             });
         }
 

@@ -539,6 +539,7 @@ namespace PelvoVo.Tests
                 }), Responde(f =>
                 {
                     Assert.IsType<FEditaContaAReceberRecorrente>(f);
+                    Assert.True(Ui.Find<TextBox>(f, "tbValorPrincipal").Enabled);
                     EscolheAContaDeReceita(f);
                     Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
                 }));

@@ -75,6 +75,28 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void MovimentacaoDeEntradaDigitadaEmPtBrSalvaUmaEntrada()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var modelo = vm(abreMovimentacoes(main));
+                var dialogos = Ui.Answering(() => modelo.IncluiMovimentacao(), f =>
+                {
+                    Ui.Escolhe(Ui.Find<ComboBox>(f, "Natureza"), "ENTRADA");
+                    Ui.Digita(Ui.Find<TextBox>(f, "NomeFavorecido"), "Sucataria Oeste");
+                    Ui.Digita(Ui.Find<TextBox>(f, "Descricao"), "VENDA DE SUCATA");
+                    Ui.Digita(Ui.Find<TextBox>(f, "Valor"), "350,75");
+                    clica(f, "btSalvar");
+                });
+                Assert.Equal(new string[0], dialogos.Skip(1));
+                var salva = ErpServer.Lista<MovimentacaoFinanceiraDTO>().Single(m => m.Descricao == "VENDA DE SUCATA");
+                Assert.Equal(("ENTRADA", 350.75m), (salva.Natureza, salva.Valor));
+            });
+        }
+
+        [Fact]
         public void TransferenciaGeraSaidaNaOrigemEEntradaNoDestino()
         {
             Ui.Run(() =>

@@ -143,6 +143,22 @@ namespace PelvoVo.Tests
         public static FileInfo LastExport(string extensao) =>
             new DirectoryInfo(FileWriter.Pasta).GetFiles("*" + extensao).OrderBy(f => f.LastWriteTimeUtc).LastOrDefault();
 
+        /// <summary>Types the text as a user does: the box takes the focus, the text is typed, Tab leaves it (it validates).</summary>
+        public static void Digita(Control caixa, string texto)
+        {
+            caixa.Focus();
+            caixa.Text = texto;
+            caixa.FindForm().SelectNextControl(caixa, true, true, true, true);
+        }
+
+        /// <summary>Chooses the item as a user does: the combo takes the focus, the item is picked, Tab leaves it (it validates).</summary>
+        public static void Escolhe(ComboBox combo, object item)
+        {
+            combo.Focus();
+            combo.SelectedItem = item;
+            combo.FindForm().SelectNextControl(combo, true, true, true, true);
+        }
+
         public static T Find<T>(Control raiz, string nome) where T : Control =>
             (T)raiz.Controls.Find(nome, true).First();
     }

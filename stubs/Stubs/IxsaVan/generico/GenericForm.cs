@@ -19,57 +19,86 @@ namespace IxsaVan.generico
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
-        /// After Load (where the screens add their bindings), whenever a binding's source tells of
-        /// a change (INotifyPropertyChanged), the bindings to that property (to all, for an empty
-        /// name) read it again, as .NET does: Mono's bindings only push the controls' values to the
-        /// source. What the controls push back while they are read is not read again.
+        /// From Load on (the screens add their bindings in Load), each binding is joined as it is
+        /// added: whenever its source tells of a change (INotifyPropertyChanged), the bindings to
+        /// that property (to all, for an empty name) read it again, as .NET does: Mono's bindings
+        /// only push the controls' values to the source. What the controls push back while they
+        /// are read is not read again.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
             foreach (var grid in grades(this))
                 grid.DataBindingComplete += (s, a) => tipaCelulas((DataGridView)s);
+            foreach (var controle in new[] { this }.Concat(descendentes(this)))
+                controle.DataBindings.CollectionChanged += (s, a) => { if (a.Element is Binding binding) liga(binding); };
             base.OnLoad(e);
             LigaBindings(this);
         }
 
+        private static IEnumerable<Control> descendentes(Control pai) =>
+            pai.Controls.Cast<Control>().SelectMany(filho => new[] { filho }.Concat(descendentes(filho)));
+
         private readonly Dictionary<object, List<Binding>> bindingsPorFonte = new Dictionary<object, List<Binding>>();
+
+        private readonly HashSet<Binding> ligados = new HashSet<Binding>();
 
         public void LigaBindings(Control raiz)
         {
             foreach (Binding binding in raiz.DataBindings)
-            {
-                if (!(binding.DataSource is System.ComponentModel.INotifyPropertyChanged fonte))
-                    continue;
-                if (!bindingsPorFonte.TryGetValue(fonte, out var bindings))
-                {
-                    bindingsPorFonte[fonte] = bindings = new List<Binding>();
-                    var lendo = false;
-                    fonte.PropertyChanged += (s, a) =>
-                    {
-                        // Not again while reading (a control that writes back would loop), and not
-                        // into a control that the user is typing in (as .NET leaves the binding
-                        // that is writing); only the bindings of the property that changed (all,
-                        // for an empty name), as .NET does.
-                        if (IsDisposed || lendo) return;
-                        lendo = true;
-                        try
-                        {
-                            foreach (var ligado in bindings.ToArray())
-                                if (ligado.Control != null && !ligado.Control.IsDisposed && !ligado.Control.Focused
-                                    && (string.IsNullOrEmpty(a.PropertyName) || string.Equals(ligado.BindingMemberInfo.BindingField, a.PropertyName, StringComparison.OrdinalIgnoreCase)))
-                                    ligado.ReadValue();
-                        }
-                        finally
-                        {
-                            lendo = false;
-                        }
-                    };
-                }
-                if (!bindings.Contains(binding))
-                    bindings.Add(binding);
-            }
+                liga(binding);
             foreach (Control filho in raiz.Controls)
                 LigaBindings(filho);
+        }
+
+        private void liga(Binding binding)
+        {
+            if (!ligados.Add(binding))
+                return;
+            if (binding.Control is ComboBox combo && binding.DataSourceUpdateMode == DataSourceUpdateMode.OnPropertyChanged)
+                escreveDoCombo(combo, binding);
+            if (!(binding.DataSource is System.ComponentModel.INotifyPropertyChanged fonte))
+                return;
+            if (!bindingsPorFonte.TryGetValue(fonte, out var bindings))
+            {
+                bindingsPorFonte[fonte] = bindings = new List<Binding>();
+                var lendo = false;
+                fonte.PropertyChanged += (s, a) =>
+                {
+                    // Not again while reading (a control that writes back would loop), and not
+                    // into a control that the user is typing in (as .NET leaves the binding
+                    // that is writing); only the bindings of the property that changed (all,
+                    // for an empty name), as .NET does.
+                    if (IsDisposed || lendo) return;
+                    lendo = true;
+                    try
+                    {
+                        foreach (var ligado in bindings.ToArray())
+                            if (ligado.Control != null && !ligado.Control.IsDisposed && !ligado.Control.Focused
+                                && (string.IsNullOrEmpty(a.PropertyName) || string.Equals(ligado.BindingMemberInfo.BindingField, a.PropertyName, StringComparison.OrdinalIgnoreCase)))
+                                ligado.ReadValue();
+                    }
+                    finally
+                    {
+                        lendo = false;
+                    }
+                };
+            }
+            bindings.Add(binding);
+        }
+
+        /// <summary>
+        /// Mono's ComboBox raises no SelectedItemChanged, and no TextChanged in DropDownList
+        /// style, so its bindings never push those: as .NET, SelectedItem goes to the source when
+        /// the combo validates (the focus leaves it), the Text of a DropDownList as the selection
+        /// changes.
+        /// </summary>
+        private static void escreveDoCombo(ComboBox combo, Binding binding)
+        {
+            void escreve(object s, EventArgs e) { if (binding.Control == combo) binding.WriteValue(); }
+            if (binding.PropertyName == nameof(ComboBox.SelectedItem))
+                combo.Validating += escreve;
+            else if (binding.PropertyName == nameof(ComboBox.Text) && combo.DropDownStyle == ComboBoxStyle.DropDownList)
+                combo.SelectedIndexChanged += escreve;
         }
 
         /// <summary>Tells the bindings to the form's own properties that one of them changed.</summary>
