@@ -74,6 +74,27 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void SearchAndSortKeepTheSummaryRowLast()
+        {
+            Ui.Run(() =>
+            {
+                var view = AbreFolhas();
+                view.SelecionaNode(2026, 11, "Salário Mensal");
+                Ui.Find<TextBox>(view, "tbLocalizar").Text = "João";
+                Ui.Pump(1200);
+                var grid = Grid(view);
+                var coluna = grid.Columns["NomeDoFuncionario"].Index;
+                typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(coluna, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+                Ui.Pump();
+                Assert.Equal(new object[] { "João da Silva", null }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[coluna].Value));
+                Assert.IsType<FolhasDePagamentoViewModel.SumarioVM>(grid.Rows[1].DataBoundItem);
+                SelecionaLinha(grid, 0);
+                Assert.Single(Ui.Answering(() => Clica(view, "mnConsultar"), Ui.Close(DialogResult.Cancel)));
+            });
+        }
+
+        [Fact]
         public void IncludedSheetIsSavedWithItsEntryAndPayablesAndShownInTheTree()
         {
             Ui.Run(() =>

@@ -107,8 +107,12 @@ namespace PelvoVo.Tests
                 var tela = abre();
                 controle<TextBox>(tela, "tbLocalizar").Text = "Horizonte";
                 Ui.Pump(1200);
-                Assert.Equal(1, grid(tela).RowCount);
-                Assert.Equal(800m, valor(tela, 0, "Valor"));
+                Assert.Equal(2, grid(tela).RowCount);
+                Assert.Equal(new object[] { 800m, 800m }, new[] { valor(tela, 0, "Valor"), valor(tela, 1, "Valor") });
+                seleciona(tela, 0);
+                Form aberto = null;
+                clica(tela, "btAlterar", f => { aberto = f; f.Close(); });
+                Assert.IsType<FEditaContaAPagar>(aberto);
             });
         }
 

@@ -41,8 +41,8 @@ namespace Infra.Type
         {
             var propriedades = TypeDescriptor.GetProperties(typeof(T)).Cast<PropertyDescriptor>().ToList();
             var encontrados = string.IsNullOrWhiteSpace(texto) ? dadosOriginais
-                : dadosOriginais.Where(i => propriedades.Any(p =>
-                    p.GetValue(i)?.ToString().IndexOf(texto.Trim(), System.StringComparison.OrdinalIgnoreCase) >= 0)).ToList();
+                : semTotais(dadosOriginais).Where(i => propriedades.Any(p =>
+                    p.GetValue(i)?.ToString().IndexOf(texto.Trim(), System.StringComparison.OrdinalIgnoreCase) >= 0)).Concat(totais(dadosOriginais)).ToList();
             var avisar = RaiseListChangedEvents;
             RaiseListChangedEvents = false;
             ClearItems();
@@ -52,6 +52,15 @@ namespace Infra.Type
             if (avisar)
                 ResetBindings();
         }
+
+        /// <summary>
+        /// The lists put their totals row last, as an item of a type derived from the list's own:
+        /// a search keeps it and a sort leaves it last.
+        /// </summary>
+        private static List<T> totais(List<T> itens) =>
+            itens.Skip(itens.Count - 1).Where(i => i != null && i.GetType() != typeof(T)).ToList();
+
+        private static IEnumerable<T> semTotais(List<T> itens) => itens.Take(itens.Count - totais(itens).Count);
 
         /// <summary>As Search, but a text shorter than tamanhoMinimo shows all the items.</summary>
         public void Search(string texto, int tamanhoMinimo) =>
@@ -116,11 +125,11 @@ namespace Infra.Type
                 return;
             ordem = nomeDaPropriedade;
             this.direcao = direcao;
-            List<T> ordena(IEnumerable<T> itens) => direcao == ListSortDirection.Ascending
-                ? itens.OrderBy(i => propriedade.GetValue(i)).ToList()
-                : itens.OrderByDescending(i => propriedade.GetValue(i)).ToList();
+            List<T> ordena(List<T> itens) => (direcao == ListSortDirection.Ascending
+                ? semTotais(itens).OrderBy(i => propriedade.GetValue(i))
+                : semTotais(itens).OrderByDescending(i => propriedade.GetValue(i))).Concat(totais(itens)).ToList();
             dadosOriginais = ordena(dadosOriginais);
-            var visiveis = ordena(this);
+            var visiveis = ordena(this.ToList());
             RaiseListChangedEvents = false;
             ClearItems();
             foreach (var item in visiveis)
