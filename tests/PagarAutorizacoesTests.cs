@@ -142,7 +142,11 @@ namespace PelvoVo.Tests
             Ui.Find<ComboBox>(f, "cbFormaDePagamento").SelectedItem = "Cheque";
             Ui.Find<TextBox>(f, "tbNumeroDoCheque").Text = "000321";
             var pagamentos = Ui.Find<DataGridView>(f, "gridPagamentos");
-            pagamentos.Rows[0].Cells["ValorDosJuros"].Value = juros;
+            pagamentos.Focus();
+            pagamentos.CurrentCell = pagamentos.Rows[0].Cells["ValorDosJuros"];
+            pagamentos.BeginEdit(true); // the interest typed by hand
+            pagamentos.EditingControl.Text = juros.ToString("#,##0.00");
+            Ui.Find<Button>(f, "btSalvar").Focus();
             Ui.Pump();
             Ui.Find<IxsaVan.components.NumericTextBox>(f, "tbCodigoContaJuros").Text = "410";
             f.ValidateChildren();

@@ -162,6 +162,7 @@ namespace PelvoVo.Tests
         {
             Ui.Run(() =>
             {
+                ErpServer.Salva(new Newtonsoft.Json.Linq.JObject { ["Id"] = 0, ["IdFornecedor"] = 3, ["NumeroDocumento"] = "NF 9", ["DataVencimento"] = new System.DateTime(2026, 11, 1), ["NumeroParcela"] = "1/1", ["Valor"] = 90m }, "ContaAPagar");
                 ErpServer.Salva(new Newtonsoft.Json.Linq.JObject { ["Id"] = 0, ["IdFornecedor"] = 3, ["NumeroDocumento"] = "NF 10", ["DataVencimento"] = new System.DateTime(2026, 12, 1), ["NumeroParcela"] = "1/1", ["Valor"] = 400m }, "ContaAPagar");
                 ErpServer.Salva(new MovimentacaoFinanceiraDTO { IdContaCorrente = 1, IdEmpresa = 1, Natureza = "SAIDA", IdClienteFornecedor = 3, NomeFavorecido = "Insumos Rurais Ltda", Data = new System.DateTime(2026, 12, 2), Valor = 300m, NumeroDoDocumento = "TED 7" });
                 var main = new MainWindow();
@@ -172,11 +173,20 @@ namespace PelvoVo.Tests
                 var dialogos = Ui.Answering(item.PerformClick, f =>
                 {
                     var modelo = (SubstituicaoDeBaixasViewModel)f.GetType().GetField("viewModel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
-                    modelo.IdFornecedor = 3;
-                    modelo.AdicionaBaixa(0, 0);
-                    saldoDaConta = modelo.DetalhesContasAPagar[0].SaldoAPagar;
+                    Ui.Find<IxsaVan.components.LookupTextBox>(f, "lookupFornecedor").Localiza("Insumos");
+                    Ui.Pump();
+                    // The payment is dragged onto the second bill (NF 10), while the first stays current.
+                    var contas = Ui.Find<DataGridView>(f, "gridContasAPagar");
+                    var alvo = contas.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["NumeroDocumento"].Value == "NF 10").Index;
+                    Assert.NotEqual(contas.CurrentRow.Index, alvo);
+                    var pagamentos = Ui.Find<DataGridView>(f, "gridPagamentos");
+                    pagamentos.Rows[0].Selected = true;
+                    var ponto = contas.PointToScreen(contas.GetCellDisplayRectangle(1, alvo, false).Location + new System.Drawing.Size(3, 3));
+                    typeof(Control).GetMethod("OnDragDrop", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(contas, new object[] {
+                        new DragEventArgs(new DataObject(modelo.DetalhesPagamentos[0]), 1, ponto.X, ponto.Y, DragDropEffects.Move, DragDropEffects.Move) });
+                    saldoDaConta = modelo.DetalhesContasAPagar[alvo].SaldoAPagar;
                     saldoDoPagamento = modelo.DetalhesPagamentos[0].SaldoDisponivel;
-                    modelo.Salva();
+                    Ui.Find<Button>(f, "btSalvar").PerformClick();
                     f.Close();
                 });
                 Assert.Equal(100m, saldoDaConta);

@@ -8,10 +8,10 @@ namespace Facilities.classes
 {
     public static class DataGridFacilities
     {
-        /// <summary>The index of the current row; throws IndexOutOfRangeException when no row is selected.</summary>
+        /// <summary>The index of the selected row (else of the current one); throws IndexOutOfRangeException when no row is selected.</summary>
         public static int SelectedIndex(this DataGridView grid)
         {
-            var linha = grid.CurrentRow ?? grid.SelectedRows.Cast<DataGridViewRow>().FirstOrDefault();
+            var linha = grid.SelectedRows.Cast<DataGridViewRow>().FirstOrDefault() ?? grid.CurrentRow;
             if (linha == null || linha.Index < 0)
                 throw new IndexOutOfRangeException("Nenhuma linha selecionada!");
             return linha.Index;
@@ -30,9 +30,14 @@ namespace Facilities.classes
             return resultado;
         }
 
+        /// <summary>
+        /// Selects the row and makes it current; not while a cell is being edited (Mono raises
+        /// the grid's Enter again as the edit box takes the focus), as moving the cell drops the
+        /// edit.
+        /// </summary>
         public static void SelectRow(DataGridView grid, int indice)
         {
-            if (indice < 0 || indice >= grid.RowCount)
+            if (indice < 0 || indice >= grid.RowCount || grid.IsCurrentCellInEditMode)
                 return;
             grid.ClearSelection();
             var coluna = grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
