@@ -210,8 +210,8 @@ namespace PelvoVo.Tests
             var linhas = new[]
             {
                 new object[] { "CNPJ", "CEI", "CPF", "Nome", "Evento", "Descrição", "Tipo", "Valor" },
-                new object[] { "11222333000181", "123456789012", "123.456.789-09", "João da Silva", "001", "Salário base", "Provento", 2500.0 },
-                new object[] { "11222333000181", "123456789012", "123.456.789-09", "João da Silva", "101", "INSS", "Desconto", 275.0 },
+                new object[] { "11222333000181", "123456789012", "123.456.789-09", "João da Silva", "001", "Salário base", "Provento", 2500.5 },
+                new object[] { "11222333000181", "123456789012", "123.456.789-09", "João da Silva", "101", "INSS", "Desconto", 275.25 },
                 new object[] { "11222333000181", "123456789012", "987.654.321-00", "Maria Souza", "001", "Salário base", "Provento", 1800.0 }
             };
             for (var i = 0; i < linhas.Length; i++)
@@ -239,21 +239,21 @@ namespace PelvoVo.Tests
             {
                 case "miImportarLayoutPadrao":
                     arquivo = Arquivo(".csv", "CNPJ;Empregador;CEI;CAEPF;CPF;Nome;Evento;Descricao;Tipo;Valor",
-                        "11.222.333/0001-81;Matriz Agro;123456789012;;123.456.789-09;João da Silva;001;Salário base;Provento;2500",
-                        "11.222.333/0001-81;Matriz Agro;123456789012;;123.456.789-09;João da Silva;101;INSS;Desconto;275",
-                        "11.222.333/0001-81;Matriz Agro;123456789012;;987.654.321-00;Maria Souza;001;Salário base;Provento;1800");
+                        "11.222.333/0001-81;Matriz Agro;123456789012;;123.456.789-09;João da Silva;001;Salário base;Provento;2500,50",
+                        "11.222.333/0001-81;Matriz Agro;123456789012;;123.456.789-09;João da Silva;101;INSS;Desconto;275,25",
+                        "11.222.333/0001-81;Matriz Agro;123456789012;;987.654.321-00;Maria Souza;001;Salário base;Provento;1800,00");
                     break;
                 case "miImportarNasajon":
                     arquivo = Arquivo(".txt",
-                        "11222333000181|123456789012|12345678909|João da Silva|001|Salário base|Provento|2500",
-                        "11222333000181|123456789012|12345678909|João da Silva|101|INSS|Desconto|275",
-                        "11222333000181|123456789012|98765432100|Maria Souza|001|Salário base|Provento|1800");
+                        "11222333000181|123456789012|12345678909|João da Silva|001|Salário base|Provento|2500,50",
+                        "11222333000181|123456789012|12345678909|João da Silva|101|INSS|Desconto|275,25",
+                        "11222333000181|123456789012|98765432100|Maria Souza|001|Salário base|Provento|1800,00");
                     break;
                 case "miImportarQestor":
                     arquivo = Arquivo(".csv", "CNPJ;CEI;CPF;Nome;Evento;Descricao;Tipo;Valor",
-                        "11222333000181;123456789012;12345678909;João da Silva;001;Salário base;Provento;2500",
-                        "11222333000181;123456789012;12345678909;João da Silva;101;INSS;Desconto;275",
-                        "11222333000181;123456789012;98765432100;Maria Souza;001;Salário base;Provento;1800");
+                        "11222333000181;123456789012;12345678909;João da Silva;001;Salário base;Provento;2500,50",
+                        "11222333000181;123456789012;12345678909;João da Silva;101;INSS;Desconto;275,25",
+                        "11222333000181;123456789012;98765432100;Maria Souza;001;Salário base;Provento;1800,00");
                     break;
                 default:
                     arquivo = PlanilhaDominio();
@@ -265,9 +265,9 @@ namespace PelvoVo.Tests
                 var respostas = Ui.Answering(() => Clica(view, menu), EscolheArquivo(arquivo), EscolheCategoria("Salário Mensal"), Importa());
                 Assert.Equal(3, respostas.Count);
                 var importadas = ErpServer.Lista<FolhaDePagamentoDTO>().Where(f => f.Id > 1).OrderBy(f => f.IdFuncionario).ToList();
-                Assert.Equal(new[] { (4, 2225m), (6, 1800m) }, importadas.Select(f => (f.IdFuncionario.Value, f.ValorTotalLiquido)));
+                Assert.Equal(new[] { (4, 2225.25m), (6, 1800m) }, importadas.Select(f => (f.IdFuncionario.Value, f.ValorTotalLiquido)));
                 Assert.All(importadas, f => Assert.Equal((1, 1, "123456789012"), (f.IdEmpresa, f.IdCentroDeCusto, f.MatriculaCEI)));
-                Assert.Equal(275m, importadas[0].Compromissos.Single(c => c.IdFornecedor == 7).Valor);
+                Assert.Equal(275.25m, importadas[0].Compromissos.Single(c => c.IdFornecedor == 7).Valor);
                 Assert.Equal("Salário Mensal", Ui.Find<TreeView>(view, "treeView").SelectedNode.Text);
                 Assert.Equal(3, Grid(view).RowCount);
             });
@@ -305,8 +305,8 @@ namespace PelvoVo.Tests
         public void DominioFileByCostCentreBecomesABalancedSheet()
         {
             var arquivo = Arquivo(".txt",
-                "1|301126|5003|5002|240|0|FGTS do mês",
-                "1|301126|5003|5001|100|0|INSS patronal");
+                "1|301126|5003|5002|240.50|0|FGTS do mês",
+                "1|301126|5003|5001|100,25|0|INSS patronal");
             Ui.Run(() =>
             {
                 var view = AbreFolhas();
@@ -320,9 +320,9 @@ namespace PelvoVo.Tests
                 });
                 Assert.Equal(2, respostas.Count);
                 var folha = ErpServer.Lista<FolhaDePagamentoDTO>().Single(f => f.Id > 1);
-                Assert.Equal(new[] { (17, "DEBITO", 240m), (16, "CREDITO", 240m), (17, "DEBITO", 100m), (15, "CREDITO", 100m) },
+                Assert.Equal(new[] { (17, "DEBITO", 240.5m), (16, "CREDITO", 240.5m), (17, "DEBITO", 100.25m), (15, "CREDITO", 100.25m) },
                     folha.Itens.Select(i => (i.IdContaContabil, i.Natureza, i.Valor)));
-                Assert.Equal(340m, folha.ValorTotalDosDebitos);
+                Assert.Equal(340.75m, folha.ValorTotalDosDebitos);
             });
         }
     }

@@ -39,12 +39,12 @@ namespace PelvoVo.ViewModels
       return linhas;
     }
 
-    /// <summary>A cell's text; numbers are written the Brazilian way (1234,56).</summary>
+    /// <summary>A cell's text; numbers are written in the culture that the standard layout reads them in.</summary>
     private static string texto(ICell celula)
     {
       if (celula == null) return "";
       return celula.CellType == CellType.Numeric
-        ? ((decimal)celula.NumericCellValue).ToString(CultureInfo.GetCultureInfo("pt-BR"))
+        ? ((decimal)celula.NumericCellValue).ToString(CultureInfo.CurrentCulture)
         : celula.ToString();
     }
   }
