@@ -270,6 +270,13 @@ namespace PelvoVo.Tests
                 Assert.Equal(275.25m, importadas[0].Compromissos.Single(c => c.IdFornecedor == 7).Valor);
                 Assert.Equal("Salário Mensal", Ui.Find<TreeView>(view, "treeView").SelectedNode.Text);
                 Assert.Equal(3, Grid(view).RowCount);
+                // A tax of the month is split in proportion to the imported sheets' salaries.
+                var tributo = new TributoSobreFolhaDTO { IdEmpresa = 1, MesDeCompetencia = DateTime.Today.Month, AnoDeCompetencia = DateTime.Today.Year };
+                var editor = new TributoSobreFolhaViewModel(new FolhaWpfTests.EscolheReceitas("1082"), tributo);
+                editor.AdicionaItens();
+                editor.Itens[0].Valor = 100m;
+                Assert.Empty(Ui.Answering(editor.RateiaProporcionalAosSalarios));
+                Assert.Equal(new[] { (1, 100m) }, tributo.Itens[0].Rateios.Select(r => (r.IdCentroDeCustos, r.Valor)));
             });
         }
 

@@ -220,7 +220,7 @@ namespace PelvoVo.Tests
         /// Stands where TributoSobreFolhaView (WPF) opens SelecaoDeReceitasESocialView: the
         /// selection's own view model takes the given codes and is confirmed.
         /// </summary>
-        private class EscolheReceitas : ITributoSobreFolhaView
+        internal class EscolheReceitas : ITributoSobreFolhaView
         {
             private readonly string[] codigos;
             public EscolheReceitas(params string[] codigos) { this.codigos = codigos; }

@@ -1,7 +1,8 @@
 // Stand-in for the ERP server's payroll services, answered by ErpServer. Saving a sheet stores
-// it with the names of the records it points to, posts its accounting entry (origin
-// "Folha Pgto", one partida per item) and keeps one conta a pagar per commitment with a value
-// (origin "Folha Pgto"); deleting a sheet removes that entry and those payables too.
+// it with the names of the records it points to and its totals computed from its lines, posts
+// its accounting entry (origin "Folha Pgto", one partida per item) and keeps one conta a pagar
+// per commitment with a value (origin "Folha Pgto"); deleting a sheet removes that entry and
+// those payables too.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -23,6 +24,10 @@ namespace WebserviceClients.Services
             folha.Empresa = ErpServer.Consulta<EmpresaDTO>(folha.IdEmpresa);
             folha.NomeDoFuncionario = folha.IdFuncionario == null ? folha.NomeDoFuncionario : ErpServer.Consulta<ClienteFornecedorDTO>(folha.IdFuncionario.Value)?.Nome;
             folha.NomeDoCentroDeCusto = ErpServer.Consulta<CentroDeCustoDTO>(folha.IdCentroDeCusto)?.Nome;
+            folha.CalculaTotalDosProventos();
+            folha.CalculaTotalDosDescontos();
+            folha.CalculaValorLiquido();
+            folha.CalculaTotalDosItens();
             folha.TimeStamp = DateTime.Now.Ticks.ToString();
             var id = ErpServer.Salva(folha);
             geraContasAPagar(folha);
