@@ -189,8 +189,5 @@ namespace PelvoVo.Views
         private System.Windows.Forms.ToolStripMenuItem mnQuitados;
         private System.Windows.Forms.ToolStripMenuItem mnComSaldoAPagar;
         private System.Windows.Forms.OpenFileDialog ofArquivoDeRetornoBancario;
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size ClientSize;
-        private System.Drawing.Font Font;
     }
 }

@@ -17,8 +17,6 @@ namespace PelvoVo.Views
             InitializeComponent();
             viewModel = new ContasAPagarViewModel(this);
             KeyPreview = true;
-            Shown += view_Shown;
-            KeyDown += view_KeyDown;
             viewModel.PropertyChanged += viewModel_PropertyChanged;
         }
 
