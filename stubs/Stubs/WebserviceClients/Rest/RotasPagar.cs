@@ -96,6 +96,8 @@ namespace WebserviceClients.Rest
             if (Services.Financeiro2.SaldoDaConta(conta.Id, DateTime.MaxValue) < total)
                 throw new Exception("Valor insuficiente de adiantamentos!");
             var atualizadas = new ContasAPagarDTO();
+            // The caller adds the total to the advance balance of each row of the supplier: the rows go back with the balance before it.
+            var adiantamentos = -Financeiro.SaldoDeAdiantamentosDoFornecedor(conta.IdEmpresa, conta.IdFornecedor);
             foreach (var baixa in compensacao.Baixas)
             {
                 var titulo = ErpServer.Consulta<ContaAPagar>(baixa.IdContaAPagar) ?? throw new Exception($"Conta a pagar {baixa.IdContaAPagar} não encontrada!");
@@ -128,6 +130,7 @@ namespace WebserviceClients.Rest
                 });
                 atualizadas.Itens.Add(Financeiro.ItemDe(titulo));
             }
+            atualizadas.Itens.ForEach(i => i.SaldoDeAdiantamentos = adiantamentos);
             return atualizadas;
         }
 

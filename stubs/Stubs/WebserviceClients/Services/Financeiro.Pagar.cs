@@ -21,8 +21,14 @@ namespace WebserviceClients.Services
             return conta;
         }
 
+        /// <summary>The payables, each with its supplier's advance balance in the company.</summary>
         public static List<ContaAPagar> ListaContasAPagarIdentificadas(string sessionId, int[] ids) =>
-            ids.Select(id => ErpServer.Consulta<ContaAPagar>(id) ?? throw new Exception($"Conta a pagar {id} não encontrada!")).ToList();
+            ids.Select(id => ErpServer.Consulta<ContaAPagar>(id) ?? throw new Exception($"Conta a pagar {id} não encontrada!"))
+                .Select(c => { c.SaldoDeAdiantamentos = SaldoDeAdiantamentosDoFornecedor(c.IdEmpresa, c.IdFornecedor); return c; }).ToList();
+
+        /// <summary>The balance of the supplier's advance accounts in the company, as the advances screens give it.</summary>
+        internal static decimal SaldoDeAdiantamentosDoFornecedor(int idEmpresa, int idFornecedor) =>
+            ErpServer.Lista<ContaDeAdiantamentoDTO>(a => a.IdEmpresa == idEmpresa && a.IdTitular == idFornecedor).Sum(a => Financeiro2.SaldoDaConta(a.Id, DateTime.MaxValue));
 
         /// <summary>Stores the payable (new: gets an id); a title made from a forecast replaces it.</summary>
         public static RetornoDeGravacaoDTO SalvaContaAPagar(string sessionId, ContaAPagar conta)
@@ -173,7 +179,7 @@ namespace WebserviceClients.Services
             return conta;
         }
 
-        /// <summary>The list row of a stored payable.</summary>
+        /// <summary>The list row of a stored payable; the supplier's advances are negative there, as the list's alert reads them.</summary>
         public static ContasAPagarDTO.Item ItemDe(ContaAPagar c) => new ContasAPagarDTO.Item
         {
             Id = c.Id,
@@ -212,7 +218,7 @@ namespace WebserviceClients.Services
             ValorPago = c.ValorPago,
             ValorAutorizado = Financeiro3.ValorAutorizadoDaContaAPagar(c.Id),
             ValorPrincipalPago = c.ValorPrincipalPago,
-            SaldoDeAdiantamentos = c.SaldoDeAdiantamentos,
+            SaldoDeAdiantamentos = -SaldoDeAdiantamentosDoFornecedor(c.IdEmpresa, c.IdFornecedor),
             ValorPrincipalEmMoedaEstrangeira = c.DocumentoEmMoedaEstrangeira?.ValorPrincipal,
             ValorOriginalDosJurosEmMoedaEstrangeira = c.DocumentoEmMoedaEstrangeira?.ValorDosJuros,
             ValorPrincipalPagoEmMoedaEstrangeira = c.ValorPrincipalEmMoedaEstrangeiraPago,
