@@ -18,6 +18,7 @@ namespace DataTransfer.DTO
         public decimal ValorDaVariacaoCambial { get; set; }
         public decimal ValorPago { get; set; }
         public string NumeroCheque { get; set; }
+        public string NumeroComprovante { get; set; }
         public decimal ValorPrincipalEmMoedaEstrangeira { get; set; }
         public decimal ValorDosJurosEmMoedaEstrangeira { get; set; }
         public decimal TaxaDeCambio { get; set; }

@@ -73,6 +73,8 @@ namespace WebserviceClients.Rest
                     NumeroDocumento = c.NumeroDocumento,
                     NumeroParcela = c.NumeroParcela,
                     FormaPagamento = p.FormaPagamento,
+                    NumeroCheque = p.NumeroCheque,
+                    NumeroComprovante = p.NumeroComprovante,
                     ValorTotalDaContaAPagar = c.Valor,
                     ValorPrincipalPago = p.ValorPrincipal,
                     ValorDosDescontosObtidos = p.ValorDosDescontos,

@@ -111,6 +111,7 @@ namespace WebserviceClients.Services
                         DataPagamento = lote.DataDePagamento.Date,
                         FormaPagamento = lote.FormaDePagamento,
                         NumeroCheque = lote.NumeroDoCheque,
+                        NumeroComprovante = lote.NumeroDoComprovante,
                         ValorPrincipal = p.ValorPrincipal,
                         ValorDosDescontos = p.ValorDosDescontos,
                         ValorDaMulta = p.ValorDaMulta,
