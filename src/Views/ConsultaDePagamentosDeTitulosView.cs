@@ -27,12 +27,9 @@ namespace PelvoVo.Views
             StartPosition = FormStartPosition.CenterParent;
             ClientSize = new System.Drawing.Size(900, 360);
 
-            var cabecalho = new Label
-            {
-                Name = "lbCabecalho", Dock = DockStyle.Top, Height = 48, Padding = new Padding(6),
-                Text = $"{viewModel.NumeroDoTitulo} - {viewModel.NomeDoFornecedor} - vencimento {viewModel.DataVencimento:dd/MM/yyyy}\n" +
-                       $"Valor: {viewModel.Valor}    Pago: {viewModel.ValorPago}    Saldo a pagar: {viewModel.SaldoAPagar}"
-            };
+            string textoDoCabecalho() => $"{viewModel.NumeroDoTitulo} - {viewModel.NomeDoFornecedor} - vencimento {viewModel.DataVencimento:dd/MM/yyyy}\n" +
+                       $"Valor: {viewModel.Valor}    Pago: {viewModel.ValorPago}    Saldo a pagar: {viewModel.SaldoAPagar}";
+            var cabecalho = new Label { Name = "lbCabecalho", Dock = DockStyle.Top, Height = 48, Padding = new Padding(6), Text = textoDoCabecalho() };
             coluna("DataPagamento", "Data", "dd/MM/yyyy");
             coluna("DescricaoDaContaCorrente", "Conta corrente / forma", null, 220);
             if (viewModel.IsValorPrincipalEmMoedaEstrangeiraVisivel) coluna("ValorPrincipalEmMoedaEstrangeira", "Principal (" + viewModel.SimboloDaMoeda + ")", "#,##0.00");
@@ -50,7 +47,15 @@ namespace PelvoVo.Views
             var botoes = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 38, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(4) };
             var btFechar = new Button { Name = "btFechar", Text = "Fechar", Width = 110, DialogResult = DialogResult.OK };
             var btCancelarPagamento = new Button { Name = "btCancelarPagamento", Text = "Cancelar pagamento", Width = 150, Enabled = viewModel.IsCancelamentoHabilitado };
-            btCancelarPagamento.Click += (s, e) => viewModel.CancelaPagamento(DataGridFacilities.SelectedIndexes(grid));
+            btCancelarPagamento.Click += (s, e) =>
+            {
+                viewModel.CancelaPagamento(DataGridFacilities.SelectedIndexes(grid));
+                // The header reads the title: after a cancellation, its amounts as the server now holds them.
+                var atual = WebserviceClients.Services.Financeiro.ConsultaContaAPagar(Login.SessionId, titulo.Id);
+                (titulo.Valor, titulo.ValorPago, titulo.SaldoAPagar) = (atual.Valor, atual.ValorPago, atual.SaldoAPagar);
+                (titulo.ValorPrincipalEmMoedaEstrangeiraPago, titulo.ValorDosJurosEmMoedaEstrangeiraPago) = (atual.ValorPrincipalEmMoedaEstrangeiraPago, atual.ValorDosJurosEmMoedaEstrangeiraPago);
+                cabecalho.Text = textoDoCabecalho();
+            };
             botoes.Controls.AddRange(new Control[] { btFechar, btCancelarPagamento });
             Controls.Add(grid);
             Controls.Add(botoes);
