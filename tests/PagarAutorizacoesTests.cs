@@ -141,6 +141,7 @@ namespace PelvoVo.Tests
             Ui.Find<IxsaVan.components.DateTextBox>(f, "tbDataDePagamento").TextBox.Text = data;
             Ui.Find<ComboBox>(f, "cbFormaDePagamento").SelectedItem = "Cheque";
             Ui.Find<TextBox>(f, "tbNumeroDoCheque").Text = "000321";
+            Ui.Find<TextBox>(f, "tbNumeroDoComprovante").Text = "C-55";
             var pagamentos = Ui.Find<DataGridView>(f, "gridPagamentos");
             pagamentos.Rows[0].Cells["ValorDosJuros"].Value = juros;
             Ui.Pump();
@@ -169,6 +170,10 @@ namespace PelvoVo.Tests
                 Assert.Equal((1, 1020m, "000321"), (saida.IdContaCorrente, saida.Valor, saida.NumeroDoDocumento));
                 var linha = gridDe(tela).Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["NumeroDocumento"].Value == "NF 1001");
                 Assert.Equal(0m, ((ContasAPagarDTO.Item)((dynamic)linha.DataBoundItem).Item).SaldoAPagar);
+                // the payments of titles (WPF screen) list it with its cheque and receipt numbers
+                var pagamentos = new PelvoVo.ViewModels.PagamentosDeTitulosViewModel(new GRBase.ViewServices()) { DataInicial = "15/12/2026", DataFinal = "15/12/2026" };
+                pagamentos.AplicaFiltro();
+                Assert.Equal(("000321", "C-55"), (pagamentos.Pagamentos[0].NumeroCheque, pagamentos.Pagamentos[0].NumeroComprovante));
             });
         }
 
@@ -185,6 +190,7 @@ namespace PelvoVo.Tests
 
                 selecionaDocumento(tela, "NF 1001");
                 var linhas = 0;
+                var cabecalho = "";
                 var confirmacoes = new System.Collections.Generic.List<string>();
                 Ui.Answering(itemDaTela(tela, "btConsultarPagamentos").PerformClick, f =>
                 {
@@ -192,11 +198,13 @@ namespace PelvoVo.Tests
                     linhas = pagamentos.RowCount;
                     pagamentos.CurrentCell = pagamentos.Rows[0].Cells[0];
                     confirmacoes.AddRange(Ui.Answering(Ui.Find<Button>(f, "btCancelarPagamento").PerformClick, Ui.Close(DialogResult.Yes)));
+                    cabecalho = Ui.Find<Label>(f, "lbCabecalho").Text;
                     f.DialogResult = DialogResult.OK;
                 });
                 // the payment and the totals line; the cancelling is confirmed
                 Assert.Equal(2, linhas);
                 Assert.Contains("Confirma cancelamento?", confirmacoes.Single());
+                Assert.EndsWith("Pago: R$ 0,00    Saldo a pagar: R$ 1.000,00", cabecalho);
                 var titulo = ErpServer.Consulta<ContaAPagar>(1);
                 Assert.Equal((0m, 1000m), (titulo.ValorPago, titulo.Valor));
                 Assert.Empty(ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.Origem == "PAGAMENTO"));
@@ -228,6 +236,8 @@ namespace PelvoVo.Tests
                 Assert.Equal("Adiantamento", forma);
                 Assert.Equal(0m, ErpServer.Consulta<ContaAPagar>(2).ValorPago);
                 Assert.Equal(6000m, saldoDoAdiantamento(1));
+                var linha = gridDe(tela).Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["NumeroDocumento"].Value == "NF 1001");
+                Assert.Equal(-6000m, linha.Cells["SaldoDeAdiantamentos"].Value);
             });
         }
 
@@ -417,6 +427,37 @@ namespace PelvoVo.Tests
                 Assert.Equal(new[] { 833.33m, 833.33m, 833.34m }, parcelas.Select(m => m.Valor));
                 Assert.Equal(new DateTime(2027, 1, 15), parcelas[0].DataVencimento);
                 Assert.Equal(0m, ErpServer.Consulta<ContaAPagar>(2).SaldoAPagar);
+            });
+        }
+
+        [Fact]
+        public void ConsultaDePagamentoDeTituloShowsOnlyTheColumnsWithAmounts()
+        {
+            Ui.Run(() =>
+            {
+                // the WPF control's view model: setting the payments has the control apply its columns' visibility
+                var aplicadas = 0;
+                var vm = new PelvoVo.ViewModels.ConsultaDePagamentoDeTituloViewModel { AtribuiVisibilidadeDasColunas = () => ++aplicadas > 0 };
+                vm.Pagamentos = new System.Collections.Generic.List<PagamentoDeTituloDTO> { new PagamentoDeTituloDTO { ValorPrincipal = 1000m, ValorDosJuros = 20m, ValorPago = 1020m } };
+                Assert.Equal((1, true, true, false), (aplicadas, vm.IsValorPrincipalVisivel, vm.IsValorDosJurosVisivel, vm.IsValorDosDescontosVisivel));
+                Assert.Equal(("TOTAL", 1020m), (vm.PagamentosVM.Last().DescricaoDaContaCorrente, vm.PagamentosVM.Last().ValorPago));
+            });
+        }
+
+        [Fact]
+        public void NotificacaoDeFavorecidoAsksAValidEmailAndTheReceiptTemplateWhenAttaching()
+        {
+            Ui.Run(() =>
+            {
+                var vm = new PelvoVo.ViewModels.NotificacaoDeFavorecidoViewModel(new GRBase.ViewServices(), new NotificacaoDePagamentoDTO { NomeDoFornecedor = "Insumos Rurais Ltda", Email = "compras" }) { IsAnexarRecibo = true };
+                Assert.False(vm.Notifica());
+                Assert.Equal(("E-mail inválido", "Informação obrigatória"), (vm.GetErrors("Email").Cast<string>().Single(), vm.GetErrors("IdModeloDoRecibo").Cast<string>().Single()));
+                vm.Email = "compras@insumos.example";
+                vm.IdModeloDoRecibo = vm.ModelosDeRecibos.Single().Id;
+                var sucesso = false;
+                Assert.Single(Ui.Answering(() => sucesso = vm.Notifica()));
+                Assert.True(sucesso);
+                Assert.Equal(1, ErpServer.Lista<NotificacaoDePagamentoDTO>("EmailEnviado").Single().IdModeloDoRecibo);
             });
         }
 

@@ -149,6 +149,23 @@ namespace PelvoVo.Tests
                 campo<ToolStripItem>(tela, "btAtualizar").PerformClick();
                 Ui.Pump();
                 Assert.Equal(7400m, valor(tela, grid(tela).RowCount - 1, "Valor"));
+                // the supplier's advances (5000 + 2500 - 1500, shown as a credit); Horizonte has none
+                Assert.Equal((-6000m, 0m), (valor(tela, linhaDoDocumento(tela, "NF 1001"), "SaldoDeAdiantamentos"), valor(tela, linhaDoDocumento(tela, "NF 77"), "SaldoDeAdiantamentos")));
+            });
+        }
+
+        [Fact]
+        public void OpensAtItsDesignedSizeAndAShortcutActsOnce()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                Assert.Equal("Tahoma", tela.Font.OriginalFontName);
+                Assert.True(tela.ClientSize.Width >= 1035, tela.ClientSize.ToString());
+                seleciona(tela, linhaDoDocumento(tela, "NF 1001"));
+                // F2: one edit form (each dialog left open is cancelled)
+                var abertos = Ui.Answering(() => typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tela, new object[] { new KeyEventArgs(Keys.F2) }));
+                Assert.Single(abertos);
             });
         }
 
@@ -180,6 +197,10 @@ namespace PelvoVo.Tests
                 Assert.Equal(150m, nova.Valor);
                 Assert.Equal(6, grid(tela).RowCount);
                 Assert.Equal(7450m, valor(tela, 5, "Valor"));
+                // no seeded payment points at the new title (id 5) in the payments of titles
+                var pagamentos = new PelvoVo.ViewModels.PagamentosDeTitulosViewModel(new GRBase.ViewServices()) { DataInicial = "01/01/2026", DataFinal = "31/12/2026" };
+                pagamentos.AplicaFiltro();
+                Assert.DoesNotContain(pagamentos.Pagamentos, p => p.IdContaAPagar == nova.Id);
             });
         }
 
@@ -435,6 +456,8 @@ namespace PelvoVo.Tests
                 var baixa = ErpServer.Lista<BaixaDeAdiantamentoAFornecedorDTO>().Last();
                 Assert.Equal(new[] { 1m, 2500m }, new[] { baixa.IdContaDeAdiantamento, baixa.Valor });
                 Assert.Equal(0m, valor(tela, linhaDoDocumento(tela, "NF 1002"), "SaldoAPagar"));
+                // the supplier's rows show the advances left: 6000 - 2500
+                Assert.Equal((-3500m, -3500m), (valor(tela, linhaDoDocumento(tela, "NF 1002"), "SaldoDeAdiantamentos"), valor(tela, linhaDoDocumento(tela, "NF 1001"), "SaldoDeAdiantamentos")));
             });
         }
 
