@@ -520,6 +520,24 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void HiddenColumnsStayHiddenWhenTheScreenIsOpenedAgain()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                clica(tela, "mnSelecionarColunas", ok(f =>
+                {
+                    var colunas = ((Facilities.classes.FSelecionaColunas)f).Colunas;
+                    colunas.SetItemChecked(colunas.Items.IndexOf("Observações"), false);
+                    ((Button)f.AcceptButton).PerformClick();
+                }));
+                Assert.False(grid(tela).Columns["Observacoes"].Visible);
+                tela.Close();
+                Assert.False(grid(abre()).Columns["Observacoes"].Visible);
+            });
+        }
+
+        [Fact]
         public void ExportsTheListToPdfAndExcel()
         {
             Ui.Run(() =>

@@ -18,18 +18,6 @@ namespace Facilities.classes
                 coluna.Visible = !ocultas.Contains(coluna.Name);
         }
 
-        /// <summary>As for Windows Forms grids, for a WPF grid's columns (by header).</summary>
-        public static void AplicaPreferencias(string nomeDaTela, System.Windows.Controls.DataGrid grid)
-        {
-            if (!colunasOcultas.TryGetValue(nomeDaTela, out var ocultas))
-                return;
-            foreach (var coluna in grid.Columns)
-                coluna.Visibility = ocultas.Contains(coluna.Header?.ToString()) ? System.Windows.Visibility.Collapsed : System.Windows.Visibility.Visible;
-        }
-
-        public static void SalvaPreferencias(string nomeDaTela, System.Windows.Controls.DataGrid grid) =>
-            colunasOcultas[nomeDaTela] = new HashSet<string>(grid.Columns.Where(c => c.Visibility != System.Windows.Visibility.Visible).Select(c => c.Header?.ToString()));
-
         public static void SalvaPreferencias(string nomeDaTela, DataGridViewColumnCollection colunas) =>
             colunasOcultas[nomeDaTela] = new HashSet<string>(colunas.Cast<DataGridViewColumn>().Where(c => !c.Visible).Select(c => c.Name));
 
