@@ -132,6 +132,8 @@ namespace PelvoVo.Tests
                 Assert.Equal(3170m, ErpServer.Consulta<FolhaDePagamentoDTO>(1).ValorTotalLiquido);
                 Assert.Equal(3500m, ErpServer.Consulta<LancamentoContabilDTO>(1).Valor);
                 Assert.Equal(3170m, Grid(view).Rows[0].Cells["ValorTotalLiquido"].Value);
+                SelecionaLinha(Grid(view), 0);
+                Assert.Equal(new[] { "Alteração" }, PagarLancamentosTests.log(view));
             });
         }
 

@@ -48,6 +48,15 @@ namespace PelvoVo.Tests
         private static int linhaDoDocumento(Form tela, string documento) =>
             grid(tela).Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["NumeroDocumento"].Value == documento).Index;
 
+        /// <summary>The actions that Consultar log lists for the selected row.</summary>
+        internal static List<string> log(Form tela)
+        {
+            var acoes = new List<string>();
+            Ui.Answering(() => campo<ToolStripItem>(tela, "mnConsultarLog").PerformClick(),
+                f => { acoes.AddRange(Ui.Find<DataGridView>(f, "grid").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Acao"].Value)); f.Close(); });
+            return acoes;
+        }
+
         private static object valor(Form tela, int linha, string coluna) => grid(tela).Rows[linha].Cells[coluna].Value;
 
         /// <summary>Fills the dialog and confirms it; a dialog left open (refused) is then cancelled.</summary>
@@ -253,6 +262,8 @@ namespace PelvoVo.Tests
                 }));
                 Assert.Equal(new DateTime(2027, 1, 15), ErpServer.Consulta<ContaAPagar>(3).DataVencimento);
                 Assert.Equal(new DateTime(2027, 1, 15), valor(tela, linhaDoDocumento(tela, "NF 77"), "DataVencimento"));
+                seleciona(tela, linhaDoDocumento(tela, "NF 77"));
+                Assert.Equal(new[] { "Alteração" }, log(tela));
             });
         }
 

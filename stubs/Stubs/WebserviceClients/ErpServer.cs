@@ -75,8 +75,12 @@ namespace WebserviceClients
                     linha["Id"] = id;
                     typeof(T).GetProperty("Id")?.SetValue(registro, id);
                 }
+                var antes = linhas.FirstOrDefault(l => (int?)l["Id"] == id);
                 linhas.RemoveAll(l => (int?)l["Id"] == id);
                 linhas.Add(linha);
+                // a save that changes nothing is no alteration
+                if (antes == null || !JToken.DeepEquals(antes, linha))
+                    registra(nomeDaTabela ?? typeof(T).Name, id, antes == null ? "Inclusão" : "Alteração");
                 return id;
             }
         }
@@ -84,7 +88,34 @@ namespace WebserviceClients
         public static bool Exclui<T>(int id, string nomeDaTabela = null)
         {
             lock (trava)
-                return tabela(nomeDaTabela ?? typeof(T).Name).RemoveAll(l => (int?)l["Id"] == id) > 0;
+            {
+                var excluido = tabela(nomeDaTabela ?? typeof(T).Name).RemoveAll(l => (int?)l["Id"] == id) > 0;
+                if (excluido)
+                    registra(nomeDaTabela ?? typeof(T).Name, id, "Exclusão");
+                return excluido;
+            }
+        }
+
+        /// <summary>
+        /// The tables whose records a screen offers a log of (the framework's "Consultar log"), by
+        /// the name that the screen asks the log for.
+        /// </summary>
+        private static readonly Dictionary<string, string> tabelasComLog = new Dictionary<string, string>
+        {
+            ["ContaAPagar"] = "CONTAS A PAGAR", ["ContaAReceber"] = "CONTAS A RECEBER", ["FolhaDePagamentoDTO"] = "Folha de pagamento",
+            ["ContratoDeFinanciamentoDTO"] = "CONTRATO DE FINANCIAMENTO", ["MoedaDTO"] = "MOEDA", ["ValorDeMoedaDTO"] = "VALOR_DE_MOEDA",
+            ["BoletoBancarioDTO"] = "BOLETOS BANCÁRIOS",
+        };
+
+        /// <summary>Logs an operation on a record of those tables (table "HistoricoDeTransacao").</summary>
+        private static void registra(string nomeDaTabela, int id, string acao)
+        {
+            if (tabelasComLog.TryGetValue(nomeDaTabela, out var nomeNoLog))
+                Salva(new JObject
+                {
+                    ["Id"] = 0, ["Tabela"] = nomeNoLog, ["IdObjeto"] = id, ["Data"] = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss"),
+                    ["Usuario"] = Facilities.classes.Login.NomeDoUsuario, ["Acao"] = acao,
+                }, "HistoricoDeTransacao");
         }
     }
 }

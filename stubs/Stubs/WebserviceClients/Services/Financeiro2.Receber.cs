@@ -32,9 +32,7 @@ namespace WebserviceClients.Services
             conta.SimboloDaMoeda = moeda?.Simbolo;
             conta.CalculaValores();
             conta.TimeStamp = DateTime.Now.Ticks.ToString();
-            var inclusao = conta.Id == 0;
             var id = ErpServer.Salva(conta);
-            registraTransacao(id, inclusao ? "Inclusão" : "Alteração");
             return new RetornoDeGravacaoDTO { Id = id, TimeStamp = conta.TimeStamp };
         }
 
@@ -46,16 +44,7 @@ namespace WebserviceClients.Services
             var conta = ConsultaContaAReceber(sessionId, id);
             if (conta.ValorRecebido > 0) throw new Exception("Conta a receber com recebimentos não pode ser excluída!");
             ErpServer.Exclui<ContaAReceber>(id);
-            registraTransacao(id, "Exclusão");
         }
-
-        /// <summary>Logs an operation on a receivable (table "HistoricoDeTransacao").</summary>
-        private static void registraTransacao(int id, string acao) =>
-            ErpServer.Salva(new Newtonsoft.Json.Linq.JObject
-            {
-                ["Id"] = 0, ["Tabela"] = "CONTAS A RECEBER", ["IdObjeto"] = id, ["Data"] = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss"),
-                ["Usuario"] = Facilities.classes.Login.NomeDoUsuario, ["Acao"] = acao,
-            }, "HistoricoDeTransacao");
 
         public static void AlteraDataDoFluxoDeCaixaDeContasAReceber(string sessionId, int[] ids, DateTime data)
         {

@@ -24,9 +24,11 @@ namespace WebserviceClients.Services
             folha.NomeDoFuncionario = folha.IdFuncionario == null ? folha.NomeDoFuncionario : ErpServer.Consulta<ClienteFornecedorDTO>(folha.IdFuncionario.Value)?.Nome;
             folha.NomeDoCentroDeCusto = ErpServer.Consulta<CentroDeCustoDTO>(folha.IdCentroDeCusto)?.Nome;
             folha.TimeStamp = DateTime.Now.Ticks.ToString();
-            var id = ErpServer.Salva(folha);
+            // stored once, with its payables, so that the log has one entry a save
+            if (folha.Id == 0)
+                folha.Id = ErpServer.Lista<FolhaDePagamentoDTO>().Select(f => f.Id).DefaultIfEmpty(0).Max() + 1;
             geraContasAPagar(folha);
-            ErpServer.Salva(folha);
+            var id = ErpServer.Salva(folha);
             lancaContabilidade(folha);
             return new RetornoDeGravacaoDTO { Id = id, TimeStamp = folha.TimeStamp };
         }
