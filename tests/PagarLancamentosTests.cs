@@ -473,7 +473,14 @@ namespace PelvoVo.Tests
                 var texto = string.Empty;
                 clica(tela, "mnEmitirRecibo",
                     ok(f => escolhePrimeiro((IxsaVan.selecao.Views.SelecaoView)f)),
-                    f => { Ui.Pump(); texto = controle<RichTextBox>(f, "tbTexto").Text; f.Close(); });
+                    f =>
+                    {
+                        Ui.Pump();
+                        texto = controle<RichTextBox>(f, "tbTexto").Text;
+                        Ui.Answering(() => controle<Button>(f, "btImprimir").PerformClick(), Ui.Close(DialogResult.OK));
+                        f.Close();
+                    });
+                Assert.StartsWith("%PDF", System.Text.Encoding.ASCII.GetString(Spire.Pdf.PdfDocument.Impressos.Single().Value, 0, 4));
                 Assert.Contains("Insumos Rurais Ltda", texto);
                 Assert.Contains("2.500,00", texto.Replace("2,500.00", "2.500,00"));
                 Assert.Single(ErpServer.Lista<ReciboDTO>());

@@ -31,7 +31,13 @@ namespace Spire.Pdf
 
             public Impressao(PdfDocument documento) { this.documento = documento; }
 
-            public new void Print() => Impressos.Add(new KeyValuePair<string, byte[]>(documento.PrinterName, documento.Conteudo));
+            // PrintDocument.Print() is not virtual: the job is taken where printing begins, and
+            // goes no further (no printer is driven).
+            protected override void OnBeginPrint(PrintEventArgs e)
+            {
+                Impressos.Add(new KeyValuePair<string, byte[]>(documento.PrinterName, documento.Conteudo));
+                e.Cancel = true;
+            }
         }
     }
 }
