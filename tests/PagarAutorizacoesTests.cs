@@ -77,7 +77,10 @@ namespace PelvoVo.Tests
                 Assert.StartsWith("Exportação", vistos.Single());
                 var pdf = Ui.LastExport(".pdf");
                 Assert.True(pdf.LastWriteTimeUtc >= antes);
-                Assert.StartsWith("%PDF", System.IO.File.ReadAllText(pdf.FullName).Substring(0, 4));
+                // the rows are written, each cell's text as it stands in the page
+                var pagina = System.Text.Encoding.GetEncoding(1252).GetString(new iTextSharp.text.pdf.PdfReader(pdf.FullName).GetPageContent(1));
+                Assert.Contains("(15/02/2027)", pagina);
+                Assert.Contains("(7.300,00)", pagina);
             });
         }
 

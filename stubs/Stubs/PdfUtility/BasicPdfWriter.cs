@@ -77,8 +77,22 @@ namespace PdfUtility
         /// <summary>One cell holding the lines given, one under the other.</summary>
         public void AddCell(System.Collections.Generic.IEnumerable<string> linhas) =>
             AddCell(string.Join("\n", linhas), HORIZONTAL_ALIGN_LEFT);
-        /// <summary>A cell with the table's default cell settings (alignment, borders, colours).</summary>
-        public void AddCell(string texto) => table.AddCell(new Phrase(texto ?? string.Empty, currentFont));
+        /// <summary>
+        /// A cell with the table's default cell settings (alignment, borders, colours). Where these
+        /// fix the row's height, the line is placed by its ascender and descender within 1 pt of
+        /// padding, so that 6 pt text fits the builders' 8 pt rows (iTextSharp leaves a cell whose
+        /// first line does not fit empty, and a 6 pt phrase leads 9 pt).
+        /// </summary>
+        public void AddCell(string texto)
+        {
+            var celula = new PdfPCell(table.DefaultCell) { Phrase = new Phrase(texto ?? string.Empty, currentFont) };
+            if (celula.FixedHeight > 0)
+            {
+                celula.UseAscender = celula.UseDescender = true;
+                celula.PaddingTop = celula.PaddingBottom = 1;
+            }
+            table.AddCell(celula);
+        }
 
         /// <summary>0 A4, 1 Carta (letter), 2 Ofício (legal).</summary>
         public Rectangle getPageSize(int opcao) => opcao == 1 ? PageSize.Letter : opcao == 2 ? PageSize.Legal : PageSize.A4;
