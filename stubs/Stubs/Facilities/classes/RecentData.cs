@@ -1,3 +1,5 @@
+// Stand-in for the framework's record of what the user last saved in this run (a payable, a
+// compensation, a movement, a receipt, a receivable), from which forms propose their defaults.
 using DataTransfer.DTO;
 using Domain.dto;
 using Domain.entity;

@@ -1,9 +1,8 @@
-// Stand-in for the framework's service-invoice helpers: the validation URL pattern of each
-// platform, and the loader of an invoice's image from its URL (an HTTP fetch; with no network
-// it gives an empty image).
-using System;
+// Stand-in for the framework's service-invoice helpers: the validation link of each platform and
+// the loader of an invoice's image from that link. The invoice platforms' servers are not
+// rebuilt: the link names the platform and the invoice's data (as each caller passes it) and no
+// host, and the image is a blank placeholder (no network call).
 using System.Drawing;
-using System.Net;
 using Constants.VO;
 
 namespace GRBase.facilities
@@ -12,26 +11,14 @@ namespace GRBase.facilities
     {
         public string MontaUrlDeValidacao(PlataformaNFSeVO plataforma)
         {
-            if (plataforma == PlataformaNFSeVO.Nacional) return "https://www.nfse.gov.br/consultapublica";
-            if (plataforma == PlataformaNFSeVO.Elotech) return "https://nfse.elotech/{0}/{1}/{2}/{3}";
-            return "https://nfse." + plataforma?.Nome.ToLower().Replace(" ", "") + "/{0}/{1}/{2}";
+            if (plataforma == PlataformaNFSeVO.Nacional) return "NFS-e Nacional";
+            if (plataforma == PlataformaNFSeVO.Elotech) return "NFS-e Elotech {0}/{1}/{2}/{3}";
+            return "NFS-e " + plataforma?.Nome + " {0}";
         }
     }
 
     public class NotaFiscalDeServicosLoader
     {
-        public Image LoadImage(string url)
-        {
-            try
-            {
-                using (var cliente = new WebClient())
-                using (var fluxo = new System.IO.MemoryStream(cliente.DownloadData(url)))
-                    return Image.FromStream(fluxo);
-            }
-            catch (Exception)
-            {
-                return new Bitmap(1, 1);
-            }
-        }
+        public Image LoadImage(string url) => new Bitmap(1, 1);
     }
 }
