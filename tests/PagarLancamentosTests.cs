@@ -48,6 +48,15 @@ namespace PelvoVo.Tests
         private static int linhaDoDocumento(Form tela, string documento) =>
             grid(tela).Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["NumeroDocumento"].Value == documento).Index;
 
+        /// <summary>The actions that Consultar log lists for the selected row.</summary>
+        internal static List<string> log(Form tela)
+        {
+            var acoes = new List<string>();
+            Ui.Answering(() => campo<ToolStripItem>(tela, "mnConsultarLog").PerformClick(),
+                f => { acoes.AddRange(Ui.Find<DataGridView>(f, "grid").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Acao"].Value)); f.Close(); });
+            return acoes;
+        }
+
         private static object valor(Form tela, int linha, string coluna) => grid(tela).Rows[linha].Cells[coluna].Value;
 
         /// <summary>Fills the dialog and confirms it; a dialog left open (refused) is then cancelled.</summary>
@@ -274,6 +283,8 @@ namespace PelvoVo.Tests
                 }));
                 Assert.Equal(new DateTime(2027, 1, 15), ErpServer.Consulta<ContaAPagar>(3).DataVencimento);
                 Assert.Equal(new DateTime(2027, 1, 15), valor(tela, linhaDoDocumento(tela, "NF 77"), "DataVencimento"));
+                seleciona(tela, linhaDoDocumento(tela, "NF 77"));
+                Assert.Equal(new[] { "Alteração" }, log(tela));
             });
         }
 
@@ -485,7 +496,14 @@ namespace PelvoVo.Tests
                 var texto = string.Empty;
                 clica(tela, "mnEmitirRecibo",
                     ok(f => escolhePrimeiro((IxsaVan.selecao.Views.SelecaoView)f)),
-                    f => { Ui.Pump(); texto = controle<RichTextBox>(f, "tbTexto").Text; f.Close(); });
+                    f =>
+                    {
+                        Ui.Pump();
+                        texto = controle<RichTextBox>(f, "tbTexto").Text;
+                        Ui.Answering(() => controle<Button>(f, "btImprimir").PerformClick(), Ui.Close(DialogResult.OK));
+                        f.Close();
+                    });
+                Assert.StartsWith("%PDF", System.Text.Encoding.ASCII.GetString(Spire.Pdf.PdfDocument.Impressos.Single().Value, 0, 4));
                 Assert.Contains("Insumos Rurais Ltda", texto);
                 Assert.Contains("2.500,00", texto.Replace("2,500.00", "2.500,00"));
                 Assert.Single(ErpServer.Lista<ReciboDTO>());
@@ -539,6 +557,24 @@ namespace PelvoVo.Tests
                 Ui.Answering(() => campo<ToolStripItem>(tela, "mnFixarCambio").PerformClick(), responde(DialogResult.OK));
                 Ui.Answering(() => campo<ToolStripItem>(tela, "mnCancelarFixacao").PerformClick(), responde(DialogResult.OK));
                 Assert.Equal(2, mensagens.Count(d => d.Contains("não está mais disponível")));
+            });
+        }
+
+        [Fact]
+        public void HiddenColumnsStayHiddenWhenTheScreenIsOpenedAgain()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                clica(tela, "mnSelecionarColunas", ok(f =>
+                {
+                    var colunas = ((Facilities.classes.FSelecionaColunas)f).Colunas;
+                    colunas.SetItemChecked(colunas.Items.IndexOf("Observações"), false);
+                    ((Button)f.AcceptButton).PerformClick();
+                }));
+                Assert.False(grid(tela).Columns["Observacoes"].Visible);
+                tela.Close();
+                Assert.False(grid(abre()).Columns["Observacoes"].Visible);
             });
         }
 
