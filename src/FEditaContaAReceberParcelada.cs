@@ -587,6 +587,10 @@ namespace PelvoVo
             // The accounting entry always carries the local principal, whatever currency the
             // instalments are in.
             ContaAReceber.LancamentoContabil.Valor = ContaAReceber.ValorPrincipal;
+            // The customer's debit line is hidden from the user, so it follows the principal.
+            var debitos = ContaAReceber.LancamentoContabil.Debitos;
+            if (debitos.Count == 1)
+                debitos[0].ValorDebito = ContaAReceber.ValorPrincipal;
         }
 
         /// <summary>

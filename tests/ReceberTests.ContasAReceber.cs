@@ -177,6 +177,15 @@ namespace PelvoVo.Tests
             else Menu(tela, nome).PerformClick();
         }
 
+        /// <summary>Types the text in the grid's cell as a user does (the cell's edit box).</summary>
+        private static void EditaCelula(DataGridView grid, int linha, string coluna, string texto)
+        {
+            grid.CurrentCell = grid.Rows[linha].Cells[coluna];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = texto;
+            grid.EndEdit();
+        }
+
         private static DataGridViewRow Linha(DataGridView grid, int id) =>
             grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["Id"].Value == id);
 
@@ -189,6 +198,12 @@ namespace PelvoVo.Tests
                 Ui.Answering(() => Clica(tela, "btLancarRecebimento"), Responde(f =>
                 {
                     Assert.IsType<FRecebimentoDeTitulo>(f);
+                    // more than the balance is refused, and the dialog stays open
+                    EditaCelula(Ui.Find<DataGridView>(f, "grid"), 0, "ValorPrincipal", "5000");
+                    Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
+                    Assert.Contains("superior ao saldo a receber", mensagens.Single());
+                    mensagens.Clear();
+                    EditaCelula(Ui.Find<DataGridView>(f, "grid"), 0, "ValorPrincipal", "1500");
                     Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
                 }));
                 SemFalhas();
@@ -680,16 +695,10 @@ namespace PelvoVo.Tests
                     Digita(f, "tbParcelas", "2");
                     var parcelas = Ui.Find<DataGridView>(f, "gridParcelas");
                     foreach (var linha in new[] { 0, 1 })
-                    {
-                        parcelas.CurrentCell = parcelas.Rows[linha].Cells["ValorPrincipalDaParcela"];
-                        parcelas.BeginEdit(true);
-                        parcelas.EditingControl.Text = "500";
-                        parcelas.EndEdit();
-                    }
+                        EditaCelula(parcelas, linha, "ValorPrincipalDaParcela", "500");
                     EscolheAContaDeReceita(f);
-                    var linhas = Ui.Find<DataGridView>(f, "gridPartidas");
-                    linhas.Rows[0].Cells["ValorCredito"].Value = 1000m;
-                    linhas.Rows[1].Cells["ValorDebito"].Value = 1000m;
+                    // the customer's debit line is hidden: it follows the instalments
+                    EditaCelula(Ui.Find<DataGridView>(f, "gridPartidas"), 0, "ValorCredito", "1000");
                     Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
                 }));
                 SemFalhas();

@@ -158,6 +158,9 @@ namespace PelvoVo.ViewModels
             if (Recebimentos.Any(r => r.ValorParaRecebimento <= 0)) erros.AppendLine("Há títulos sem valor para recebimento!");
             if (Recebimentos.Any(r => r.ValorPrincipal < 0 || r.ValorDosDescontos < 0 || r.ValorDaMulta < 0 || r.ValorDosJuros < 0 || r.ValorDeOutrosAcrescimos < 0))
                 erros.AppendLine("Há valores negativos!");
+            // As for payments: the principal received cannot exceed what the title still has to receive.
+            if (Recebimentos.Any(r => r.ValorPrincipal > formulario.TitulosRecebidos.Single(t => t.Id == r.IdContaAReceber).ValorPrincipalAReceber))
+                erros.AppendLine("Valor principal superior ao saldo a receber!");
             if (IsClassificacaoDescontoVisivel && ClassificacaoDesconto.IdConta == null) erros.AppendLine("Conta de desconto não informada!");
             if (IsClassificacaoMultaVisivel && ClassificacaoMulta.IdConta == null) erros.AppendLine("Conta de multa não informada!");
             if (IsClassificacaoJurosVisivel && ClassificacaoJuros.IdConta == null) erros.AppendLine("Conta de juros não informada!");
