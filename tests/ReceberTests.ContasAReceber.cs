@@ -302,6 +302,8 @@ namespace PelvoVo.Tests
         {
             Ui.Run(() => NaListaDeContas((tela, grid) =>
             {
+                // each title shows the balance of its company's and customer's advances
+                Assert.Equal(new[] { 5000m, 0m }, new[] { 1, 5 }.Select(id => (decimal)Linha(grid, id).Cells["SaldoDeAdiantamentos"].Value));
                 Seleciona(grid, 1);
                 Ui.Answering(() => Clica(tela, "btCompensar"), Responde(f =>
                 {
@@ -319,33 +321,28 @@ namespace PelvoVo.Tests
                 Assert.Equal(0m, Linha(grid, 1).Cells["SaldoAReceber"].Value);
                 var adiantamentos = ErpServer.Lista<DataTransfer.DTO.AdiantamentosDeClienteDTO.Item>("AdiantamentoDeCliente").Where(a => a.IdCliente == 1 && a.IdEmpresa == 1);
                 Assert.Equal(3500m, adiantamentos.Sum(a => (a.ValorCredito ?? 0) - (a.ValorDebito ?? 0)));
+                Clica(tela, "btAtualizaListagem");
+                Assert.Equal(0m, Linha(grid, 5).Cells["SaldoDeAdiantamentos"].Value);
             }));
         }
 
         [Fact]
         public void FixaOCambioECancelaAFixacao()
         {
-            Ui.Run(() =>
+            // the seed operates in foreign currencies and holds a receivable in US$ (id 3) with the exchange open
+            Ui.Run(() => NaListaDeContas((tela, grid) =>
             {
-                ErpServer.Salva(new Newtonsoft.Json.Linq.JObject { ["Id"] = 0, ["Nome"] = "OPERA_EM_MOEDAS_ESTRANGEIRAS", ["Valor"] = "true" }, "ParametroDeSistema");
-                var conta = ErpServer.Consulta<ContaAReceber>(5);
-                conta.IdMoeda = 2;
-                conta.ValorTotalEmMoedaEstrangeira = 200m;
-                conta.NomeDaSituacaoDoCambio = "Em aberto";
-                ErpServer.Salva(conta);
-                NaListaDeContas((tela, grid) =>
-                {
-                    Seleciona(grid, 5);
-                    Ui.Answering(() => Clica(tela, "mnFixarCambio"), Responde(f => Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota())));
-                    SemFalhas();
-                    Assert.Empty(mensagens);
-                    Assert.Equal("Fixado", ErpServer.Consulta<ContaAReceber>(5).NomeDaSituacaoDoCambio);
-                    Assert.Equal("Fixado", Linha(grid, 5).Cells["NomeDaSituacaoDoCambio"].Value);
-                    Seleciona(grid, 5);
-                    Ui.Answering(() => Clica(tela, "mnCancelarFixacao"), Anota(DialogResult.Yes));
-                    Assert.Equal("Em aberto", ErpServer.Consulta<ContaAReceber>(5).NomeDaSituacaoDoCambio);
-                });
-            });
+                Assert.True(Menu(tela, "mnFixarCambio").Available);
+                Seleciona(grid, 3);
+                Ui.Answering(() => Clica(tela, "mnFixarCambio"), Responde(f => Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota())));
+                SemFalhas();
+                Assert.Empty(mensagens);
+                Assert.Equal("Fixado", ErpServer.Consulta<ContaAReceber>(3).NomeDaSituacaoDoCambio);
+                Assert.Equal("Fixado", Linha(grid, 3).Cells["NomeDaSituacaoDoCambio"].Value);
+                Seleciona(grid, 3);
+                Ui.Answering(() => Clica(tela, "mnCancelarFixacao"), Anota(DialogResult.Yes));
+                Assert.Equal("Em aberto", ErpServer.Consulta<ContaAReceber>(3).NomeDaSituacaoDoCambio);
+            }));
         }
 
         [Fact]
@@ -440,15 +437,21 @@ namespace PelvoVo.Tests
                 }));
                 Seleciona(grid, 1);
                 string texto = null;
-                Ui.Answering(() => Clica(tela, "mnEmitirRecibo"), Responde(f =>
+                Ui.Answering(() => Clica(tela, "mnEmitirRecibo"), Responde(s =>
+                {
+                    var selecao = (SelecaoView)s;
+                    selecao.Localiza("de cliente");
+                    selecao.Marca(0);
+                    selecao.Confirma();
+                }), Responde(f =>
                 {
                     texto = Ui.Find<RichTextBox>(f, "tbTexto").Text;
                     f.DialogResult = DialogResult.Cancel;
                 }));
                 SemFalhas();
                 Assert.Empty(mensagens);
-                Assert.Contains("Cooperativa Grãos do Sul", texto);
-                Assert.Contains("NF 1001", texto);
+                Assert.Contains("Recebemos de Cooperativa Grãos do Sul", texto);
+                Assert.Contains("R$ 1.500,00 referente ao documento NF 1001", texto);
                 Seleciona(grid, 1);
                 Ui.Answering(() => Clica(tela, "btConsultarRecebimentos"), Responde(f =>
                 {

@@ -641,16 +641,15 @@ namespace PelvoVo.ViewModels
                     return;
                 }
                 var empresa = Cache.EmpresaCache.Consulta(item.IdEmpresa);
-                var texto = $"Recebemos de {item.NomeDoCliente} a importância de {item.ValorRecebido:#,##0.00}, referente ao documento {item.NumeroDocumento} {item.NumeroParcela}.";
-                var recibo = new ReciboDTO
+                // As for a payable: the receivable's receipt, or one generated from the template chosen.
+                var recibo = Financeiro3.ConsultaRecibo(Login.SessionId, "Conta a Receber", item.Id);
+                if (recibo == null)
                 {
-                    IdEmpresa = item.IdEmpresa,
-                    NomeDaEmpresa = empresa?.Nome,
-                    Valor = item.ValorRecebido,
-                    // The receipt view edits RTF: letters beyond ASCII go as \u escapes.
-                    Texto = "{\\rtf1\\ansi " + string.Concat(texto.Select(c => c > 127 ? $"\\u{(int)c}?" : c == '\\' || c == '{' || c == '}' ? "\\" + c : c.ToString())) + "}",
-                };
-                view.EditaRecibo(recibo, null);
+                    var modelo = view.SelecionaItem("Selecione o modelo", new ExtendedSelectableListFactory().Create(Cache.ModeloDeDocumentoCache.Lista("RECIBO")));
+                    if (modelo == null) return;
+                    recibo = Financeiro3.GeraReciboDeContaAReceber(Login.SessionId, item.Id, modelo.Id);
+                }
+                view.EditaRecibo(recibo, empresa?.Logotipo);
             }
             catch (Exception ex)
             {

@@ -103,11 +103,6 @@ namespace WebserviceClients.Rest
                 IdEmpresa = compensacao.Adiantamento.IdEmpresa, IdCliente = compensacao.Adiantamento.IdCliente, Data = compensacao.DataDaBaixa,
                 Descricao = "COMPENSAÇÃO DE CONTAS A RECEBER", ValorDebito = total,
             }, "AdiantamentoDeCliente");
-            foreach (var conta in ErpServer.Lista<ContaAReceber>(c => c.IdCliente == compensacao.Adiantamento.IdCliente))
-            {
-                conta.SaldoDeAdiantamentos = saldo - total;
-                ErpServer.Salva(conta);
-            }
         }
 
         /// <summary>

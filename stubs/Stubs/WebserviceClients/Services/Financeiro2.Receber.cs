@@ -11,10 +11,18 @@ namespace WebserviceClients.Services
     public static partial class Financeiro2
     {
         public static ContaAReceber ConsultaContaAReceber(string sessionId, int id) =>
-            ErpServer.Consulta<ContaAReceber>(id) ?? throw new Exception("Conta a receber não encontrada!");
+            comSaldoDeAdiantamentos(ErpServer.Consulta<ContaAReceber>(id) ?? throw new Exception("Conta a receber não encontrada!"));
 
         public static List<ContaAReceber> ListaContasAReceberIdentificadas(string sessionId, int[] ids) =>
-            ErpServer.Lista<ContaAReceber>(c => ids.Contains(c.Id));
+            ErpServer.Lista<ContaAReceber>(c => ids.Contains(c.Id)).Select(comSaldoDeAdiantamentos).ToList();
+
+        /// <summary>The receivable with the balance of its company's and customer's advances, as the advances' list derives it from their entries.</summary>
+        private static ContaAReceber comSaldoDeAdiantamentos(ContaAReceber conta)
+        {
+            conta.SaldoDeAdiantamentos = Rest.RestClient.Post<AdiantamentosDeClientesDTO>("FinanceiroAPI/ListaAdiantamentosDeClientes", new FiltroDeAdiantamentosDeClientesDTO { DataDeReferencia = DateTime.MaxValue })
+                .Itens.Where(i => i.IdEmpresa == conta.IdEmpresa && i.IdCliente == conta.IdCliente).Sum(i => i.Saldo);
+            return conta;
+        }
 
         /// <summary>Stores the receivable with the names of what it points to and its totals worked out.</summary>
         public static RetornoDeGravacaoDTO SalvaContaAReceber(string sessionId, ContaAReceber conta)
@@ -69,7 +77,7 @@ namespace WebserviceClients.Services
         /// <summary>The receivables that pass the filter, in due-date order.</summary>
         public static ContasAReceberDTO ListaContasAReceber(string sessionId, FiltroContasAReceberDTO filtro)
         {
-            IEnumerable<ContaAReceber> contas = ErpServer.Lista<ContaAReceber>();
+            IEnumerable<ContaAReceber> contas = ErpServer.Lista<ContaAReceber>().Select(comSaldoDeAdiantamentos);
             if (filtro.IsFiltrarTipos)
                 contas = contas.Where(c => (filtro.IsConsiderarPrevisoes && c.IsPrevisao) || (filtro.IsConsiderarTitulos && c.IsTitulo));
             if (filtro.IsFiltrarSituacoes)

@@ -21,6 +21,7 @@ namespace WebserviceClients.Services
                 documento.TipoDeDocumento = tipoDeDocumento;
                 documento.IdDocumento = c.Id;
                 documento.SituacaoDoCambio = SituacaoDeCambioVO.Situacao(c.NomeDaSituacaoDoCambio) ?? SituacaoDeCambioVO.EmAberto;
+                documento.Calcula();
                 return documento;
             }).ToList();
 
@@ -42,6 +43,27 @@ namespace WebserviceClients.Services
                 if (conta.DocumentoEmMoedaEstrangeira != null) conta.DocumentoEmMoedaEstrangeira.SituacaoDoCambio = SituacaoDeCambioVO.EmAberto;
                 ErpServer.Salva(conta);
             }
+        }
+
+        /// <summary>
+        /// Generates (and stores) the receivable's receipt from the template, as for a payable: the
+        /// customer stands for [FORNECEDOR], the amount received for [VALOR].
+        /// </summary>
+        public static ReciboDTO GeraReciboDeContaAReceber(string sessionId, int idContaAReceber, int idModelo)
+        {
+            var conta = ErpServer.Consulta<ContaAReceber>(idContaAReceber) ?? throw new Exception("Conta a receber não encontrada!");
+            var modelo = ErpServer.Consulta<ModeloDeDocumentoDTO>(idModelo) ?? throw new Exception("Modelo não encontrado!");
+            var texto = (modelo.Texto ?? string.Empty)
+                .Replace("[FORNECEDOR]", conta.NomeDoCliente ?? string.Empty)
+                .Replace("[CNPJ_CPF]", ErpServer.Consulta<ClienteFornecedorDTO>(conta.IdCliente)?.CpfCnpjFormatado ?? string.Empty)
+                .Replace("[EMPRESA]", conta.NomeDaEmpresa ?? string.Empty)
+                .Replace("[VALOR]", conta.ValorRecebido.ToString("#,##0.00"))
+                .Replace("[DOCUMENTO]", conta.NumeroDocumento ?? string.Empty)
+                .Replace("[VENCIMENTO]", conta.DataVencimento.ToString("dd/MM/yyyy"))
+                .Replace("[DATA]", DateTime.Today.ToString("dd/MM/yyyy"));
+            var recibo = new ReciboDTO { Origem = "Conta a Receber", IdOrigem = idContaAReceber, IdEmpresa = conta.IdEmpresa, NomeDaEmpresa = conta.NomeDaEmpresa, IdModelo = idModelo, Valor = conta.ValorRecebido, Texto = texto.StartsWith("{\\rtf") ? texto : paraRtf(texto) };
+            recibo.Id = ErpServer.Salva(ErpServer.Copia<ReciboDTO>(recibo));
+            return recibo;
         }
 
         /// <summary>Logs that the slips of the receivables were sent (table "HistoricoDeTransacao").</summary>
