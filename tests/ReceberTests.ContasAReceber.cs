@@ -368,12 +368,25 @@ namespace PelvoVo.Tests
                 SemFalhas();
                 Assert.Contains(boleto.NossoNumeroCompleto, GRBoletoConector.BoletoConector.Impressos);
                 Seleciona(grid, 5);
+                ErpServer.Salva(new DataTransfer.DTO.ModeloDeEmailDTO { Tipo = "Boleto bancário", IdEmpresa = 2, IdConta = 1, Assunto = "Boleto [NumeroDoDocumento]", Texto = "Prezado [NomeDoCliente]" });
+                GRBoletoConector.BoletoConector.Impressos.Clear();
                 Ui.Answering(() => Clica(tela, "mnListarBoletos"), Responde(f =>
                 {
                     Assert.Equal(1, Ui.Find<DataGridView>(f, "grid").RowCount);
+                    // the slip's screen: its PDF, printing it and sending it by e-mail
+                    Ui.Answering(() => Ui.Item(f, "btConsultar").PerformClick(), Responde(b =>
+                    {
+                        Assert.True(System.IO.File.Exists(Ui.Find<Label>(b, "lbBoleto").Text.Split(new[] { "PDF: " }, StringSplitOptions.None)[1]));
+                        Ui.Item(b, "btImprimir").PerformClick();
+                        Ui.Answering(() => Ui.Item(b, "btEnviarPorEmail").PerformClick(), Responde(e => Ui.Find<Button>(e, "btEnviar").PerformClick()));
+                        b.DialogResult = DialogResult.Cancel;
+                    }));
                     f.DialogResult = DialogResult.Cancel;
                 }));
                 SemFalhas();
+                Assert.Equal(new[] { boleto.NossoNumeroCompleto }, GRBoletoConector.BoletoConector.Impressos);
+                var email = ErpServer.Lista<Newtonsoft.Json.Linq.JObject>("EmailEnviado").Single();
+                Assert.Equal(("financeiro@coopsul.com.br", "Boleto NFS 77", "Boleto 5.pdf"), ((string)email["Destinatarios"], (string)email["Assunto"], (string)email["Anexos"]));
             }));
         }
 

@@ -33,8 +33,10 @@ namespace PelvoVo.Views
 
         private int indice() => grid.CurrentRow?.Index ?? -1;
 
-        public void ApresentaBoleto(BoletoBancarioDTO boleto, ContaAReceber contaAReceber) =>
-            showInfo($"Boleto {boleto.NossoNumeroCompleto}\nSacado: {boleto.NomeDoSacado}\nDocumento: {boleto.NumeroDocumento} {boleto.NumeroParcela}\n" +
-                     $"Vencimento: {boleto.DataDeVencimento:dd/MM/yyyy}\nValor: {boleto.ValorFinal:#,##0.00}\nSituação: {boleto.Situacao}");
+        public void ApresentaBoleto(BoletoBancarioDTO boleto, ContaAReceber contaAReceber)
+        {
+            using (var view = new BoletoBancarioView(boleto, contaAReceber))
+                view.ShowDialog(this);
+        }
     }
 }

@@ -20,5 +20,7 @@ namespace DataTransfer.DTO
         public decimal Valor { get; set; }
         public decimal ValorFinal { get; set; }
         public string Situacao { get; set; }
+        /// <summary>The bank's registration status of the slip (empty when not registered).</summary>
+        public string SituacaoDeRegistro { get; set; }
     }
 }
