@@ -177,6 +177,15 @@ namespace PelvoVo.Tests
             else Menu(tela, nome).PerformClick();
         }
 
+        /// <summary>Types the text in the grid's cell as a user does (the cell's edit box).</summary>
+        private static void EditaCelula(DataGridView grid, int linha, string coluna, string texto)
+        {
+            grid.CurrentCell = grid.Rows[linha].Cells[coluna];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = texto;
+            grid.EndEdit();
+        }
+
         private static DataGridViewRow Linha(DataGridView grid, int id) =>
             grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["Id"].Value == id);
 
@@ -189,6 +198,12 @@ namespace PelvoVo.Tests
                 Ui.Answering(() => Clica(tela, "btLancarRecebimento"), Responde(f =>
                 {
                     Assert.IsType<FRecebimentoDeTitulo>(f);
+                    // more than the balance is refused, and the dialog stays open
+                    EditaCelula(Ui.Find<DataGridView>(f, "grid"), 0, "ValorPrincipal", "5000");
+                    Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
+                    Assert.Contains("superior ao saldo a receber", mensagens.Single());
+                    mensagens.Clear();
+                    EditaCelula(Ui.Find<DataGridView>(f, "grid"), 0, "ValorPrincipal", "1500");
                     Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
                 }));
                 SemFalhas();
@@ -287,6 +302,8 @@ namespace PelvoVo.Tests
         {
             Ui.Run(() => NaListaDeContas((tela, grid) =>
             {
+                // each title shows the balance of its company's and customer's advances
+                Assert.Equal(new[] { 5000m, 0m }, new[] { 1, 5 }.Select(id => (decimal)Linha(grid, id).Cells["SaldoDeAdiantamentos"].Value));
                 Seleciona(grid, 1);
                 Ui.Answering(() => Clica(tela, "btCompensar"), Responde(f =>
                 {
@@ -304,33 +321,28 @@ namespace PelvoVo.Tests
                 Assert.Equal(0m, Linha(grid, 1).Cells["SaldoAReceber"].Value);
                 var adiantamentos = ErpServer.Lista<DataTransfer.DTO.AdiantamentosDeClienteDTO.Item>("AdiantamentoDeCliente").Where(a => a.IdCliente == 1 && a.IdEmpresa == 1);
                 Assert.Equal(3500m, adiantamentos.Sum(a => (a.ValorCredito ?? 0) - (a.ValorDebito ?? 0)));
+                Clica(tela, "btAtualizaListagem");
+                Assert.Equal(0m, Linha(grid, 5).Cells["SaldoDeAdiantamentos"].Value);
             }));
         }
 
         [Fact]
         public void FixaOCambioECancelaAFixacao()
         {
-            Ui.Run(() =>
+            // the seed operates in foreign currencies and holds a receivable in US$ (id 3) with the exchange open
+            Ui.Run(() => NaListaDeContas((tela, grid) =>
             {
-                ErpServer.Salva(new Newtonsoft.Json.Linq.JObject { ["Id"] = 0, ["Nome"] = "OPERA_EM_MOEDAS_ESTRANGEIRAS", ["Valor"] = "true" }, "ParametroDeSistema");
-                var conta = ErpServer.Consulta<ContaAReceber>(5);
-                conta.IdMoeda = 2;
-                conta.ValorTotalEmMoedaEstrangeira = 200m;
-                conta.NomeDaSituacaoDoCambio = "Em aberto";
-                ErpServer.Salva(conta);
-                NaListaDeContas((tela, grid) =>
-                {
-                    Seleciona(grid, 5);
-                    Ui.Answering(() => Clica(tela, "mnFixarCambio"), Responde(f => Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota())));
-                    SemFalhas();
-                    Assert.Empty(mensagens);
-                    Assert.Equal("Fixado", ErpServer.Consulta<ContaAReceber>(5).NomeDaSituacaoDoCambio);
-                    Assert.Equal("Fixado", Linha(grid, 5).Cells["NomeDaSituacaoDoCambio"].Value);
-                    Seleciona(grid, 5);
-                    Ui.Answering(() => Clica(tela, "mnCancelarFixacao"), Anota(DialogResult.Yes));
-                    Assert.Equal("Em aberto", ErpServer.Consulta<ContaAReceber>(5).NomeDaSituacaoDoCambio);
-                });
-            });
+                Assert.True(Menu(tela, "mnFixarCambio").Available);
+                Seleciona(grid, 3);
+                Ui.Answering(() => Clica(tela, "mnFixarCambio"), Responde(f => Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota())));
+                SemFalhas();
+                Assert.Empty(mensagens);
+                Assert.Equal("Fixado", ErpServer.Consulta<ContaAReceber>(3).NomeDaSituacaoDoCambio);
+                Assert.Equal("Fixado", Linha(grid, 3).Cells["NomeDaSituacaoDoCambio"].Value);
+                Seleciona(grid, 3);
+                Ui.Answering(() => Clica(tela, "mnCancelarFixacao"), Anota(DialogResult.Yes));
+                Assert.Equal("Em aberto", ErpServer.Consulta<ContaAReceber>(3).NomeDaSituacaoDoCambio);
+            }));
         }
 
         [Fact]
@@ -356,12 +368,25 @@ namespace PelvoVo.Tests
                 SemFalhas();
                 Assert.Contains(boleto.NossoNumeroCompleto, GRBoletoConector.BoletoConector.Impressos);
                 Seleciona(grid, 5);
+                ErpServer.Salva(new DataTransfer.DTO.ModeloDeEmailDTO { Tipo = "Boleto bancário", IdEmpresa = 2, IdConta = 1, Assunto = "Boleto [NumeroDoDocumento]", Texto = "Prezado [NomeDoCliente]" });
+                GRBoletoConector.BoletoConector.Impressos.Clear();
                 Ui.Answering(() => Clica(tela, "mnListarBoletos"), Responde(f =>
                 {
                     Assert.Equal(1, Ui.Find<DataGridView>(f, "grid").RowCount);
+                    // the slip's screen: its PDF, printing it and sending it by e-mail
+                    Ui.Answering(() => Ui.Item(f, "btConsultar").PerformClick(), Responde(b =>
+                    {
+                        Assert.True(System.IO.File.Exists(Ui.Find<Label>(b, "lbBoleto").Text.Split(new[] { "PDF: " }, StringSplitOptions.None)[1]));
+                        Ui.Item(b, "btImprimir").PerformClick();
+                        Ui.Answering(() => Ui.Item(b, "btEnviarPorEmail").PerformClick(), Responde(e => Ui.Find<Button>(e, "btEnviar").PerformClick()));
+                        b.DialogResult = DialogResult.Cancel;
+                    }));
                     f.DialogResult = DialogResult.Cancel;
                 }));
                 SemFalhas();
+                Assert.Equal(new[] { boleto.NossoNumeroCompleto }, GRBoletoConector.BoletoConector.Impressos);
+                var email = ErpServer.Lista<Newtonsoft.Json.Linq.JObject>("EmailEnviado").Single();
+                Assert.Equal(("financeiro@coopsul.com.br", "Boleto NFS 77", "Boleto 5.pdf"), ((string)email["Destinatarios"], (string)email["Assunto"], (string)email["Anexos"]));
             }));
         }
 
@@ -425,15 +450,21 @@ namespace PelvoVo.Tests
                 }));
                 Seleciona(grid, 1);
                 string texto = null;
-                Ui.Answering(() => Clica(tela, "mnEmitirRecibo"), Responde(f =>
+                Ui.Answering(() => Clica(tela, "mnEmitirRecibo"), Responde(s =>
+                {
+                    var selecao = (SelecaoView)s;
+                    selecao.Localiza("de cliente");
+                    selecao.Marca(0);
+                    selecao.Confirma();
+                }), Responde(f =>
                 {
                     texto = Ui.Find<RichTextBox>(f, "tbTexto").Text;
                     f.DialogResult = DialogResult.Cancel;
                 }));
                 SemFalhas();
                 Assert.Empty(mensagens);
-                Assert.Contains("Cooperativa Grãos do Sul", texto);
-                Assert.Contains("NF 1001", texto);
+                Assert.Contains("Recebemos de Cooperativa Grãos do Sul", texto);
+                Assert.Contains("R$ 1.500,00 referente ao documento NF 1001", texto);
                 Seleciona(grid, 1);
                 Ui.Answering(() => Clica(tela, "btConsultarRecebimentos"), Responde(f =>
                 {
@@ -680,16 +711,10 @@ namespace PelvoVo.Tests
                     Digita(f, "tbParcelas", "2");
                     var parcelas = Ui.Find<DataGridView>(f, "gridParcelas");
                     foreach (var linha in new[] { 0, 1 })
-                    {
-                        parcelas.CurrentCell = parcelas.Rows[linha].Cells["ValorPrincipalDaParcela"];
-                        parcelas.BeginEdit(true);
-                        parcelas.EditingControl.Text = "500";
-                        parcelas.EndEdit();
-                    }
+                        EditaCelula(parcelas, linha, "ValorPrincipalDaParcela", "500");
                     EscolheAContaDeReceita(f);
-                    var linhas = Ui.Find<DataGridView>(f, "gridPartidas");
-                    linhas.Rows[0].Cells["ValorCredito"].Value = 1000m;
-                    linhas.Rows[1].Cells["ValorDebito"].Value = 1000m;
+                    // the customer's debit line is hidden: it follows the instalments
+                    EditaCelula(Ui.Find<DataGridView>(f, "gridPartidas"), 0, "ValorCredito", "1000");
                     Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
                 }));
                 SemFalhas();
