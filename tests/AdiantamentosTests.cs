@@ -125,13 +125,21 @@ namespace PelvoVo.Tests
                 var tela = AbreDoMenu("Contratos de mútuo");
                 var grid = Ui.Find<DataGridView>(tela, "grid");
                 Assert.Equal("Matriz Agro", grid.Rows[0].Cells["NomeDoCedente"].Value);
-                Ui.Answering(() => Clica(tela, "btAlterar"), f =>
+                var dialogos = Ui.Answering(() => Clica(tela, "btAlterar"), f =>
                 {
                     Ui.Find<CheckBox>(f, "ckAtivo").Checked = false;
+                    Ui.Find<ComboBox>(f, "cbCedente").SelectedValue = 2;
+                    Ui.Find<ComboBox>(f, "cbFavorecido").SelectedValue = 1;
+                    Ui.Find<CheckBox>(f, "ckPermitePagamentos").Checked = true;
+                    Ui.Find<ComboBox>(f, "cbContaCorrentePagamentos").SelectedIndex = 0;
                     f.BeginInvoke((Action)(() => Ui.Find<Button>(f, "btSalvar").PerformClick()));
                 });
-                Assert.False(ErpServer.Consulta<ContratoDeMutuoDTO>(1).Ativo);
+                Assert.True(dialogos.Count == 1, string.Join(" | ", dialogos));
+                var salvo = ErpServer.Consulta<ContratoDeMutuoDTO>(1);
+                Assert.Equal(new[] { 2, 1, 2 }, new[] { salvo.IdCedente, salvo.IdFavorecido, salvo.IdContaCorrentePagamentos.Value });
+                Assert.False(salvo.Ativo);
                 Assert.Equal("Inativo", grid.Rows[0].Cells["Situacao"].Value);
+                Assert.Equal("Matriz Agro", grid.Rows[0].Cells["NomeDoFavorecido"].Value);
 
                 var somenteLeitura = false;
                 Ui.Answering(() => Clica(tela, "btConsultar"), f =>
@@ -140,6 +148,31 @@ namespace PelvoVo.Tests
                     f.Close();
                 });
                 Assert.True(somenteLeitura);
+            });
+        }
+
+        [Fact]
+        public void ContratoDeMutuoIsIncluded()
+        {
+            Ui.Run(() =>
+            {
+                var tela = AbreDoMenu("Contratos de mútuo");
+                var dialogos = Ui.Answering(() => Clica(tela, "btIncluir"), f =>
+                {
+                    Ui.Find<IxsaVan.components.DateTextBox>(f, "tbData").TextBox.Text = "15/10/2026";
+                    Ui.Find<ComboBox>(f, "cbCedente").SelectedValue = 1;
+                    Ui.Find<ComboBox>(f, "cbFavorecido").SelectedValue = 2;
+                    Ui.Answering(() => Ui.Find<Button>(f, "btSelecionarContaContabilCedente").PerformClick(),
+                        s => { var selecao = (IxsaVan.selecao.Views.SelecaoView)s; selecao.Localiza("Clientes"); selecao.Marca(0); selecao.Confirma(); });
+                    Ui.Answering(() => Ui.Find<Button>(f, "btSelecionarContaContabilFavorecido").PerformClick(),
+                        s => { var selecao = (IxsaVan.selecao.Views.SelecaoView)s; selecao.Localiza("Empréstimos"); selecao.Marca(0); selecao.Confirma(); });
+                    f.BeginInvoke((Action)(() => Ui.Find<Button>(f, "btSalvar").PerformClick()));
+                });
+                Assert.True(dialogos.Count == 1, string.Join(" | ", dialogos));
+                var novo = ErpServer.Lista<ContratoDeMutuoDTO>().Last();
+                Assert.Equal(new[] { 2, 1, 2, 6, 9 }, new[] { novo.Id, novo.IdCedente, novo.IdFavorecido, novo.IdContaContabilCedente, novo.IdContaContabilFavorecido });
+                Assert.Equal(new DateTime(2026, 10, 15), novo.Data);
+                Assert.Equal(2, Ui.Find<DataGridView>(tela, "grid").RowCount);
             });
         }
 

@@ -10,6 +10,7 @@ using System.Runtime.CompilerServices;
 
 namespace IxsaVan.viewModel
 {
+    [TypeDescriptionProvider(typeof(DescricaoSemDBNull))]
     public abstract class VmBase : INotifyPropertyChanged, INotifyDataErrorInfo
     {
         protected readonly Dictionary<string, List<string>> errors = new Dictionary<string, List<string>>();
@@ -99,5 +100,43 @@ namespace IxsaVan.viewModel
 
         protected void RaiseErrorsChanged(string propertyName) =>
             ErrorsChanged?.Invoke(this, new DataErrorsChangedEventArgs(propertyName));
+    }
+
+    /// <summary>
+    /// When a bound control's value turns null (a combo box whose list holds no item with the
+    /// view model's id), Mono's bindings write DBNull into a value-type property, which throws;
+    /// .NET's leave the property as it is. So do the view models' property descriptors.
+    /// </summary>
+    internal sealed class DescricaoSemDBNull : TypeDescriptionProvider
+    {
+        public DescricaoSemDBNull() : base(TypeDescriptor.GetProvider(typeof(object))) { }
+
+        public override ICustomTypeDescriptor GetTypeDescriptor(Type tipo, object instancia) => new Descritor(base.GetTypeDescriptor(tipo, instancia));
+
+        private sealed class Descritor : CustomTypeDescriptor
+        {
+            public Descritor(ICustomTypeDescriptor pai) : base(pai) { }
+            public override PropertyDescriptorCollection GetProperties() => envolve(base.GetProperties());
+            public override PropertyDescriptorCollection GetProperties(Attribute[] atributos) => envolve(base.GetProperties(atributos));
+            private static PropertyDescriptorCollection envolve(PropertyDescriptorCollection propriedades) =>
+                new PropertyDescriptorCollection(propriedades.Cast<PropertyDescriptor>().Select(p =>
+                    p.PropertyType.IsValueType && Nullable.GetUnderlyingType(p.PropertyType) == null ? new Propriedade(p) : p).ToArray());
+        }
+
+        private sealed class Propriedade : PropertyDescriptor
+        {
+            private readonly PropertyDescriptor p;
+            public Propriedade(PropertyDescriptor p) : base(p) { this.p = p; }
+            public override Type ComponentType => p.ComponentType;
+            public override bool IsReadOnly => p.IsReadOnly;
+            public override Type PropertyType => p.PropertyType;
+            public override bool CanResetValue(object componente) => p.CanResetValue(componente);
+            public override object GetValue(object componente) => p.GetValue(componente);
+            public override void ResetValue(object componente) => p.ResetValue(componente);
+            public override void SetValue(object componente, object valor) { if (!(valor is DBNull)) p.SetValue(componente, valor); }
+            public override bool ShouldSerializeValue(object componente) => p.ShouldSerializeValue(componente);
+            public override void AddValueChanged(object componente, EventHandler h) => p.AddValueChanged(componente, h);
+            public override void RemoveValueChanged(object componente, EventHandler h) => p.RemoveValueChanged(componente, h);
+        }
     }
 }
