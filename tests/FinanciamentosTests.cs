@@ -121,6 +121,22 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void NovoContratoOnThePricePlanPaysEqualInstalments()
+        {
+            Ui.Run(() =>
+            {
+                var vm = NovoContrato("CCB 2026-005");
+                vm.SistemaDeAmortizacao = Constants.VO.SistemaDeAmortizacaoVO.Price.Codigo;
+                var parcelas = vm.Parcelas.Where(p => p.Parcela != null).ToList();
+                Assert.Equal(new[] { 57619.05m, 57619.05m }, parcelas.Select(p => p.ValorDaPrestacao));
+                Assert.Equal(new[] { 10000m, 5238.10m }, parcelas.Select(p => p.ValorDosJuros));
+                Assert.Equal(new[] { 47619.05m, 52380.95m }, parcelas.Select(p => p.ValorDaAmortizacao));
+                Assert.True(vm.Salva());
+                Assert.Equal("PRICE", ErpServer.Lista<ContratoDeFinanciamentoDTO>().Last().SistemaDeAmortizacao);
+            });
+        }
+
+        [Fact]
         public void ContratoRulesRefuseAUsedNumberAndMissingAccounts()
         {
             Ui.Run(() =>
