@@ -61,6 +61,11 @@ namespace PelvoVo.Tests
                 var mensagens = Ui.Answering(() => Ui.Find<Button>(tela, "btExportarContratoParaPdf").PerformClick(), Ui.Close(DialogResult.OK));
                 var caminho = mensagens.Single().Split(new[] { "Arquivo gravado em " }, StringSplitOptions.None).Last();
                 Assert.StartsWith("%PDF", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(caminho).Take(4).ToArray()));
+                // The picture of the card shows its contents (dark texts, the blue header), not a white page.
+                var leitor = new iTextSharp.text.pdf.PdfReader(caminho);
+                var imagem = Enumerable.Range(1, leitor.XrefSize - 1).Select(leitor.GetPdfObject).OfType<iTextSharp.text.pdf.PrStream>()
+                    .First(o => o.Contains(iTextSharp.text.pdf.PdfName.Smask));
+                Assert.True(iTextSharp.text.pdf.PdfReader.GetStreamBytes(imagem).Count(b => b < 128) > 1000);
             });
         }
 

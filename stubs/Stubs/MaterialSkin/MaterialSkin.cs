@@ -32,6 +32,29 @@ namespace MaterialSkin.Controls
     {
         public int Depth { get; set; }
         public MouseState MouseState { get; set; }
+
+        /// <summary>
+        /// Draws the card with the controls on it, as .NET's DrawToBitmap does: Mono's draws a
+        /// control alone, so a picture of the card came out blank.
+        /// </summary>
+        public new void DrawToBitmap(Bitmap bitmap, Rectangle destino)
+        {
+            base.DrawToBitmap(bitmap, destino);
+            desenhaFilhos(this, bitmap, destino.Location);
+        }
+
+        private static void desenhaFilhos(Control pai, Bitmap bitmap, Point origem)
+        {
+            // The first control is the topmost one, so it is drawn last.
+            for (var i = pai.Controls.Count - 1; i >= 0; i--)
+            {
+                var filho = pai.Controls[i];
+                if (!filho.Visible) continue;
+                var posicao = new Point(origem.X + filho.Left, origem.Y + filho.Top);
+                filho.DrawToBitmap(bitmap, new Rectangle(posicao, filho.Size));
+                desenhaFilhos(filho, bitmap, posicao);
+            }
+        }
     }
 
     /// <summary>A flat button that shows its icon.</summary>
