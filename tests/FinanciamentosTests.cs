@@ -8,7 +8,6 @@ using DataTransfer.DTO;
 using Domain.entity;
 using Domain.selectable;
 using Facilities.Caches;
-using Newtonsoft.Json.Linq;
 using PelvoVo.Interfaces;
 using PelvoVo.ViewModels;
 using PelvoVo.Views;
@@ -310,17 +309,8 @@ namespace PelvoVo.Tests
         {
             Ui.Run(() =>
             {
-                ErpServer.Salva(new JObject { ["Id"] = 0, ["Nome"] = "CONTA_CONTABIL_ADIANTAMENTOS_A_FUNCIONARIOS", ["Valor"] = "5" }, "ParametroDeSistema");
-                void lanca(int dias, int idFuncionario, decimal? debito, decimal? credito) => ErpServer.Salva(new LancamentoContabilDTO
-                {
-                    IdEmpresa = 1, DataReferencia = DateTime.Today.AddDays(dias), Valor = debito ?? credito.Value,
-                    Partidas = new System.ComponentModel.BindingList<LancamentoContabilDTO.Partida> { new LancamentoContabilDTO.Partida { IdContaContabil = 5, IdClienteFornecedor = idFuncionario, ValorDebito = debito, ValorCredito = credito } }
-                });
-                lanca(-30, 4, 1000m, null);
-                lanca(-2, 4, null, 400m);
-                lanca(-1, 6, 300m, null);
-                var vm = new BalancoDeAdiantamentosAFuncionariosViewModel(new GRBase.ViewServices());
-                vm.Atualiza();
+                var vm = new BalancoDeAdiantamentosAFuncionariosViewModel(new GRBase.ViewServices()) { DataInicial = "01/11/2026", DataFinal = "31/12/2026" };
+                vm.AplicaFiltro();
                 Assert.Equal(new[] { "João da Silva", "Maria Souza", null }, vm.Itens.Select(i => i.NomeDoFuncionario));
                 Assert.Equal(new[] { 1000m, 0m, 1000m }, vm.Itens.Select(i => i.SaldoInicial));
                 Assert.Equal(new[] { 600m, 300m, 900m }, vm.Itens.Select(i => i.SaldoFinal));
