@@ -456,7 +456,7 @@ namespace PelvoVo.Tests
                 Assert.False(vm.Notifica());
                 Assert.Equal(("E-mail inválido", "Informação obrigatória"), (vm.GetErrors("Email").Cast<string>().Single(), vm.GetErrors("IdModeloDoRecibo").Cast<string>().Single()));
                 vm.Email = "compras@insumos.example";
-                vm.IdModeloDoRecibo = vm.ModelosDeRecibos.Single().Id;
+                vm.IdModeloDoRecibo = vm.ModelosDeRecibos.First(m => m.Nome == "Recibo simples").Id;
                 var sucesso = false;
                 Assert.Single(Ui.Answering(() => sucesso = vm.Notifica()));
                 Assert.True(sucesso);
