@@ -505,7 +505,7 @@ namespace PelvoVo.Tests
                     });
                 Assert.StartsWith("%PDF", System.Text.Encoding.ASCII.GetString(Spire.Pdf.PdfDocument.Impressos.Single().Value, 0, 4));
                 Assert.Contains("Insumos Rurais Ltda", texto);
-                Assert.Contains("2.500,00", texto.Replace("2,500.00", "2.500,00"));
+                Assert.Contains("Recebi de Matriz Agro a importância de R$ 2.500,00", texto);
                 Assert.Single(ErpServer.Lista<ReciboDTO>());
             });
         }

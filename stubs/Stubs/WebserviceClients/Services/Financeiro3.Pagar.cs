@@ -37,7 +37,7 @@ namespace WebserviceClients.Services
             var texto = (modelo.Texto ?? string.Empty)
                 .Replace("[FORNECEDOR]", conta.NomeDoFornecedor ?? string.Empty)
                 .Replace("[CNPJ_CPF]", fornecedor?.CpfCnpjFormatado ?? string.Empty)
-                .Replace("[EMPRESA]", conta.NomeDaEmpresa ?? string.Empty)
+                .Replace("[EMPRESA]", ErpServer.Consulta<EmpresaDTO>(conta.IdEmpresa)?.Nome ?? string.Empty)
                 .Replace("[VALOR]", conta.Valor.ToString("#,##0.00"))
                 .Replace("[DOCUMENTO]", conta.NumeroDocumento ?? string.Empty)
                 .Replace("[VENCIMENTO]", conta.DataVencimento.ToString("dd/MM/yyyy"))
