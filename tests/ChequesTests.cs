@@ -29,13 +29,20 @@ namespace PelvoVo.Tests
 
         private static void clica(Form f, string nome) => f.Controls.Find(nome, true).OfType<Button>().First().PerformClick();
 
-        /// <summary>Registers cheques 1 to 3 on BB Movimento and lists them.</summary>
+        /// <summary>Chooses BB Movimento, applies the filter from the keyboard, registers cheques 1 to 3 and lists them.</summary>
         private static ControleDeChequesViewModel registraSequencia(MainWindow main)
         {
-            var modelo = vm(abreControle(main));
-            modelo.IdContaCorrente = 1;
-            modelo.AplicaFiltro();
-            var dialogos = Ui.Answering(modelo.CriaSequencia, f =>
+            var view = abreControle(main);
+            var modelo = vm(view);
+            Assert.Single(Ui.Answering(() => clica(view, "bt"), f => { var s = (IxsaVan.selecao.Views.SelecaoView)f; s.Marca(0); s.Confirma(); }));
+            var aplicar = Ui.Find<Button>(view, "btAplicar");
+            aplicar.Focus();
+            aplicar.PerformClick();
+            Ui.Find<DataGridView>(view, "grid").Focus();
+            Ui.Pump();
+            // the filter's buttons go away and stay away once the focus leaves them
+            Assert.Equal((false, true), (aplicar.Visible, Ui.Find<FlowLayoutPanel>(view, "botoes").Enabled));
+            var dialogos = Ui.Answering(() => clica(view, "btNovasequência"), f =>
             {
                 digita(f, "tbNumeroInicial", "1");
                 digita(f, "tbNumeroFinal", "3");

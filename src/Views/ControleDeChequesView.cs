@@ -39,8 +39,8 @@ namespace PelvoVo.Views
             filtro.Controls.Add(campo("até:", nameof(viewModel.DataDeEmissaoFinal)));
             var aplicar = botao("Aplicar", () => { ValidateChildren(); viewModel.AplicaFiltro(); });
             var cancelar = botao("Cancelar", viewModel.CancelaFiltro);
-            aplicar.DataBindings.Add("Visible", viewModel, nameof(viewModel.IsBotoesDoFiltroVisiveis));
-            cancelar.DataBindings.Add("Visible", viewModel, nameof(viewModel.IsBotoesDoFiltroVisiveis));
+            aplicar.DataBindings.Add("Visible", viewModel, nameof(viewModel.IsBotoesDoFiltroVisiveis), false, DataSourceUpdateMode.Never);
+            cancelar.DataBindings.Add("Visible", viewModel, nameof(viewModel.IsBotoesDoFiltroVisiveis), false, DataSourceUpdateMode.Never);
             filtro.Controls.Add(aplicar);
             filtro.Controls.Add(cancelar);
             grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Numero", HeaderText = "Número", DefaultCellStyle = { Format = "000,000" } });
@@ -56,7 +56,7 @@ namespace PelvoVo.Views
             botoes.Controls.Add(botao("Alterar situação", () => viewModel.AlteraSituacaoDeCheque(indices())));
             botoes.Controls.Add(botao("Reimprimir", () => viewModel.ReimprimeCheque(indices())));
             botoes.Controls.Add(botao("Atualizar", viewModel.AtualizaView));
-            botoes.DataBindings.Add("Enabled", viewModel, nameof(viewModel.IsControlesHabilitados));
+            botoes.DataBindings.Add("Enabled", viewModel, nameof(viewModel.IsControlesHabilitados), false, DataSourceUpdateMode.Never);
             Controls.Add(grid);
             Controls.Add(filtro);
             Controls.Add(botoes);
