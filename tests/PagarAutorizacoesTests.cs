@@ -165,7 +165,7 @@ namespace PelvoVo.Tests
                 Assert.Equal(1020m, titulo.ValorPago);
                 Assert.Equal(0m, titulo.Valor - titulo.ValorPago);
                 Assert.Equal(new DateTime(2026, 12, 15), titulo.DataDoUltimoPagamento);
-                var saida = ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.Origem == "PAGAMENTO").Single();
+                var saida = ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.Origem == "CONTA A PAGAR").Single();
                 Assert.Equal((1, 1020m, "000321"), (saida.IdContaCorrente, saida.Valor, saida.NumeroDoDocumento));
                 var linha = gridDe(tela).Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["NumeroDocumento"].Value == "NF 1001");
                 Assert.Equal(0m, ((ContasAPagarDTO.Item)((dynamic)linha.DataBoundItem).Item).SaldoAPagar);
@@ -199,7 +199,7 @@ namespace PelvoVo.Tests
                 Assert.Contains("Confirma cancelamento?", confirmacoes.Single());
                 var titulo = ErpServer.Consulta<ContaAPagar>(1);
                 Assert.Equal((0m, 1000m), (titulo.ValorPago, titulo.Valor));
-                Assert.Empty(ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.Origem == "PAGAMENTO"));
+                Assert.Empty(ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.Origem == "CONTA A PAGAR"));
             });
         }
 
@@ -413,7 +413,7 @@ namespace PelvoVo.Tests
                 });
                 // a liability account pays by credit card, in three monthly instalments from the card's next due date
                 Assert.Equal("Cartão de crédito", forma);
-                var parcelas = ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.Origem == "PAGAMENTO" && m.IdContaCorrente == 6).OrderBy(m => m.DataVencimento).ToList();
+                var parcelas = ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.Origem == "CONTA A PAGAR" && m.IdContaCorrente == 6).OrderBy(m => m.DataVencimento).ToList();
                 Assert.Equal(new[] { 833.33m, 833.33m, 833.34m }, parcelas.Select(m => m.Valor));
                 Assert.Equal(new DateTime(2027, 1, 15), parcelas[0].DataVencimento);
                 Assert.Equal(0m, ErpServer.Consulta<ContaAPagar>(2).SaldoAPagar);

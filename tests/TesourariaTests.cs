@@ -165,20 +165,41 @@ namespace PelvoVo.Tests
             });
         }
 
+        /// <summary>Pays NF 1001 (1.000,00) today from BB Movimento, by Contas a pagar → Lançar Pgto.</summary>
+        private static void pagaNf1001(MainWindow main)
+        {
+            main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "Contas a pagar").DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Contas a pagar").PerformClick();
+            Ui.Pump();
+            var tela = main.MdiChildren.OfType<ContasAPagarView>().Single();
+            var grid = campo<DataGridView>(tela, "grid");
+            var linha = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["NumeroDocumento"].Value == "NF 1001");
+            grid.CurrentCell = linha.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            Ui.Answering(campo<ToolStripItem>(tela, "btLancarPagamento").PerformClick, f =>
+            {
+                Ui.Pump();
+                Ui.Find<ComboBox>(f, "cbContaSacada").SelectedValue = 1;
+                Ui.Find<IxsaVan.components.DateTextBox>(f, "tbDataDePagamento").TextBox.Text = System.DateTime.Today.ToString("dd/MM/yyyy");
+                f.ValidateChildren();
+                Assert.Empty(Ui.Answering(Ui.Find<Button>(f, "btSalvar").PerformClick));
+            });
+            tela.Close();
+        }
+
         [Fact]
-        public void ConsultaOrigemAbreAContaAPagarEmConsulta()
+        public void ConsultaOrigemDoPagamentoAbreAContaAPagarEmConsulta()
         {
             Ui.Run(() =>
             {
-                var conta = ErpServer.Lista<Domain.entity.ContaAPagar>().First();
-                ErpServer.Salva(new MovimentacaoFinanceiraDTO { IdContaCorrente = 1, IdEmpresa = 1, Natureza = "SAIDA", Data = System.DateTime.Today, DataVencimento = System.DateTime.Today, Valor = 10m, Descricao = "PAGAMENTO", Origem = "CONTA A PAGAR", IdOrigem = conta.Id });
                 var main = new MainWindow();
                 main.Show();
-                var modelo = vm(abreMovimentacoes(main));
+                pagaNf1001(main);
+                var view = abreMovimentacoes(main);
+                var grid = Ui.Find<DataGridView>(view, "grid");
+                grid.CurrentCell = grid.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
                 Form aberto = null;
-                var dialogos = Ui.Answering(() => modelo.ConsultaOrigem(new System.Collections.Generic.List<int> { 1 }), f => { aberto = f; f.Close(); });
+                var dialogos = Ui.Answering(Ui.Item(view, "mnConsultarOrigem").PerformClick, f => { aberto = f; f.Close(); });
                 Assert.Single(dialogos);
-                Assert.IsType<FEditaContaAPagar>(aberto);
+                Assert.Equal("NF 1001", Assert.IsType<FEditaContaAPagar>(aberto).ContaAPagar.NumeroDocumento);
             });
         }
 

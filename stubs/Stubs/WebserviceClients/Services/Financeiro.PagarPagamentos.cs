@@ -1,7 +1,8 @@
 // Stand-in for the ERP server's finance services of payments of contas a pagar (part "pagar,
 // autorizações e pagamentos"), answered by ErpServer. Payments are the table "PagamentoDeTitulo"
 // (PagamentoDeTituloDTO records); a payment through an account is one financial movement
-// (MovimentacaoFinanceiraDTO, Origem "PAGAMENTO") that may pay several titles (consolidated).
+// (MovimentacaoFinanceiraDTO, Origem "CONTA A PAGAR", IdOrigem its first title) that may pay
+// several titles (consolidated).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -53,12 +54,15 @@ namespace WebserviceClients.Services
         public static void EstornaPagamento(PagamentoDeTituloDTO pagamento)
         {
             ErpServer.Exclui<PagamentoDeTituloDTO>(pagamento.Id, "PagamentoDeTitulo");
-            // A payment in instalments left one movement per instalment (Origem PAGAMENTO, IdOrigem: the batch's first payment).
+            // A payment in instalments left one movement per instalment (Origem CONTA A PAGAR, same title, date and
+            // account); its payments point at the first, no payment at the others.
             if (pagamento.MovimentacaoFinanceira != null)
             {
                 var movimento = ErpServer.Consulta<MovimentacaoFinanceiraDTO>(pagamento.MovimentacaoFinanceira.Id);
-                if (movimento?.Origem == "PAGAMENTO" && movimento.IdOrigem != null && !ErpServer.Lista<PagamentoDeTituloDTO>(p => p.MovimentacaoFinanceira?.Id == movimento.Id, "PagamentoDeTitulo").Any())
-                    foreach (var m in ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.Origem == "PAGAMENTO" && m.IdOrigem == movimento.IdOrigem))
+                bool semPagamentos(int id) => !ErpServer.Lista<PagamentoDeTituloDTO>(p => p.MovimentacaoFinanceira?.Id == id, "PagamentoDeTitulo").Any();
+                if (movimento?.Origem == "CONTA A PAGAR" && movimento.IdOrigem != null && semPagamentos(movimento.Id))
+                    foreach (var m in ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.Origem == movimento.Origem && m.IdOrigem == movimento.IdOrigem
+                        && m.Data == movimento.Data && m.IdContaCorrente == movimento.IdContaCorrente && semPagamentos(m.Id)))
                         ErpServer.Exclui<MovimentacaoFinanceiraDTO>(m.Id);
             }
             var titulo = ErpServer.Consulta<ContaAPagar>(pagamento.IdContaAPagar);
@@ -156,8 +160,8 @@ namespace WebserviceClients.Services
                     Descricao = "Pagamento " + string.Join(", ", grupo.Select(p => p.NumeroDocumento + (string.IsNullOrEmpty(p.NumeroParcela) ? "" : " " + p.NumeroParcela))),
                     NumeroDoDocumento = lote.FormaDePagamento == "Cheque" ? lote.NumeroDoCheque : lote.NumeroDoComprovante,
                     Valor = registros.Sum(r => r.ValorPago),
-                    Origem = "PAGAMENTO",
-                    IdOrigem = registros.First().Id,
+                    Origem = "CONTA A PAGAR",
+                    IdOrigem = primeiro.IdContaAPagar,
                     Parcelamento = lote.Parcelamento,
                 };
                 var idMovimentacao = Financeiro3.SalvaMovimentacaoFinanceira(null, movimentacao).Id;
