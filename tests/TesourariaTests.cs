@@ -135,33 +135,48 @@ namespace PelvoVo.Tests
             });
         }
 
+        private static void tecla(Control controle, string evento, System.EventArgs e) =>
+            typeof(Control).GetMethod(evento, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(controle, new object[] { e });
+
         [Fact]
-        public void SubstituicaoDeBaixasAplicaPagamentoNaContaESalva()
+        public void SubstituicaoDeBaixasPassaOPagamentoDeUmaContaAOutra()
         {
             Ui.Run(() =>
             {
-                ErpServer.Salva(new Newtonsoft.Json.Linq.JObject { ["Id"] = 0, ["IdFornecedor"] = 3, ["NumeroDocumento"] = "NF 10", ["DataVencimento"] = new System.DateTime(2026, 12, 1), ["NumeroParcela"] = "1/1", ["Valor"] = 400m }, "ContaAPagar");
-                ErpServer.Salva(new MovimentacaoFinanceiraDTO { IdContaCorrente = 1, IdEmpresa = 1, Natureza = "SAIDA", IdClienteFornecedor = 3, NomeFavorecido = "Insumos Rurais Ltda", Data = new System.DateTime(2026, 12, 2), Valor = 300m, NumeroDoDocumento = "TED 7" });
                 var main = new MainWindow();
                 main.Show();
+                pagaNf1001(main);
                 var item = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>()
                     .SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).First(i => i.Text == "Substituição de baixas");
-                decimal saldoDaConta = -1, saldoDoPagamento = -1;
+                decimal[] antes = null;
                 var dialogos = Ui.Answering(item.PerformClick, f =>
                 {
-                    var modelo = (SubstituicaoDeBaixasViewModel)f.GetType().GetField("viewModel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
-                    modelo.IdFornecedor = 3;
-                    modelo.AdicionaBaixa(0, 0);
-                    saldoDaConta = modelo.DetalhesContasAPagar[0].SaldoAPagar;
-                    saldoDoPagamento = modelo.DetalhesPagamentos[0].SaldoDisponivel;
-                    modelo.Salva();
+                    var lookup = Ui.Find<IxsaVan.components.LookupTextBox>(f, "lookupFornecedor");
+                    lookup.TextBox.Text = "Insumos";
+                    lookup.Localiza(lookup.TextBox.Text);
+                    var contas = Ui.Find<DataGridView>(f, "gridContasAPagar");
+                    var pagamentos = Ui.Find<DataGridView>(f, "gridPagamentos");
+                    var baixas = Ui.Find<DataGridView>(f, "gridBaixasDaContaAPagar");
+                    decimal valor(DataGridView g, int linha, string coluna) => (decimal)g.Rows[linha].Cells.Cast<DataGridViewCell>().First(c => c.OwningColumn.DataPropertyName == coluna).Value;
+                    contas.CurrentCell = contas.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    contas.CurrentCell = contas.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    // the payment made by Lançar Pgto is listed and settles NF 1001
+                    antes = new[] { valor(contas, 0, "ValorPago"), valor(pagamentos, 0, "SaldoDisponivel"), baixas.RowCount };
+                    baixas.CurrentCell = baixas.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    tecla(baixas, "OnKeyDown", new KeyEventArgs(Keys.Delete));
+                    // the payment is dragged onto NF 1002
+                    contas.CurrentCell = contas.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    var linha = contas.GetRowDisplayRectangle(1, false);
+                    var ponto = contas.PointToScreen(new System.Drawing.Point(linha.X + 5, linha.Y + linha.Height / 2));
+                    tecla(contas, "OnDragDrop", new DragEventArgs(null, 0, ponto.X, ponto.Y, DragDropEffects.Move, DragDropEffects.Move));
+                    Assert.Contains("Baixas substituídas", Ui.Answering(Ui.Find<Button>(f, "btSalvar").PerformClick).Single());
                     f.Close();
                 });
-                Assert.Equal(100m, saldoDaConta);
-                Assert.Equal(0m, saldoDoPagamento);
-                Assert.Contains(dialogos, t => t.Contains("Baixas substituídas"));
-                var baixa = ErpServer.Lista<PosicaoDeBaixasDoFornecedorDTO.Baixa>("BaixaDeContaAPagar").Single();
-                Assert.Equal(300m, baixa.ValorPago);
+                Assert.Single(dialogos);
+                Assert.Equal(new[] { 1000m, 0m, 1m }, antes);
+                Assert.Equal((0m, 1000m), (ErpServer.Consulta<Domain.entity.ContaAPagar>(1).ValorPago, ErpServer.Consulta<Domain.entity.ContaAPagar>(2).ValorPago));
+                var saida = ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.Origem == "CONTA A PAGAR").Single();
+                Assert.Equal(saida.Id, ErpServer.Lista<PagamentoDeTituloDTO>("PagamentoDeTitulo").Single(p => p.IdContaAPagar == 2).MovimentacaoFinanceira.Id);
             });
         }
 
