@@ -348,6 +348,38 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void ConciliacaoIncluiMovimentacaoComAContrapartidaEscolhidaQueAClassificadaLista()
+        {
+            Ui.Run(() =>
+            {
+                var dia = System.DateTime.Today.AddDays(-2);
+                var main = new MainWindow();
+                main.Show();
+                var view = abreMovimentacoes(main);
+                var dialogos = new System.Collections.Generic.List<string>();
+                abreConciliacao(view, dia, f =>
+                {
+                    campo<DataGridView>(f, "gridLancamentosBancarios").CurrentCell = campo<DataGridView>(f, "gridLancamentosBancarios").Rows[0].Cells[1];
+                    dialogos = Ui.Answering(() => campo<ToolStripMenuItem>(f, "miIncluirMovimentacao").PerformClick(), m =>
+                    {
+                        Ui.Find<TextBox>(m, "NomeFavorecido").Text = "Posto Central";
+                        Ui.Find<TextBox>(m, "Descricao").Text = "COMBUSTÍVEL";
+                        // the counterpart line "<INFORME A CONTA>" is given its account with a double click
+                        var partidas = Ui.Find<DataGridView>(m, "gridPartidas");
+                        Assert.Equal("<INFORME A CONTA>", partidas.Rows[1].Cells[0].Value);
+                        Assert.Single(Ui.Answering(() => typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(partidas, new object[] { new DataGridViewCellEventArgs(0, 1) }), c => { var s = (IxsaVan.selecao.Views.SelecaoView)c; s.Localiza("Juros pagos"); s.Marca(0); s.Confirma(); }));
+                        clica(m, "btSalvar");
+                    });
+                });
+                Assert.Single(dialogos);
+                var modelo = classificada(dia, dia);
+                modelo.AplicaFiltro();
+                Assert.Equal(("4.2.01.001", 250m), (modelo.Pagamentos[0].ClassificacaoContabil, modelo.Pagamentos[0].ValorSaida.Value));
+            });
+        }
+
+        [Fact]
         public void ConciliacaoDeSaldoSoSalvaComOSaldoCalculadoEVinculaOsConciliados()
         {
             Ui.Run(() =>

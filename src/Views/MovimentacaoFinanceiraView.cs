@@ -19,7 +19,8 @@ namespace PelvoVo.Views
     public class MovimentacaoFinanceiraView : GenericFormModal, IMovimentacaoFinanceiraView
     {
         private readonly MovimentacaoFinanceiraViewModel viewModel;
-        private readonly DataGridView gridPartidas = new DataGridView { AllowUserToAddRows = false, ReadOnly = true, Height = 90, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, RowHeadersVisible = false };
+        // A double click on a line chooses its account (the counterpart of a new movement is "<INFORME A CONTA>").
+        private readonly GRBase.components.PartidasContabeisControl partidas = new GRBase.components.PartidasContabeisControl { Name = "partidas", Height = 90 };
         private LancamentoContabilDTO lancamentoContabil;
 
         public MovimentacaoFinanceiraView(MovimentacaoFinanceiraDTO movimentacao, bool isNaturezaEditavel, bool isValorEditavel, bool isModoConsulta)
@@ -51,8 +52,9 @@ namespace PelvoVo.Views
             valor.Enabled = isValorEditavel && !isModoConsulta;
             if (viewModel.IsAnoAgricolaVisivel)
                 f.Lista("Ano agrícola:", viewModel.AnosAgricolas, "Text", "Id", viewModel, nameof(viewModel.IdAnoAgricola));
-            f.Campo("Lançamento contábil:", gridPartidas);
-            gridPartidas.DataSource = lancamentoContabil.Partidas.ToList();
+            f.Campo("Lançamento contábil:", partidas);
+            partidas.IsModoConsulta = isModoConsulta;
+            partidas.Lancamento = lancamentoContabil;
             f.SalvarECancelar(viewModel.Salva, isModoConsulta);
             if (viewModel.IsParcelamentoPermitido && !isModoConsulta)
                 f.Botao("Parcelar...", viewModel.ExecutaParcelamento);
@@ -61,7 +63,7 @@ namespace PelvoVo.Views
                     c.Enabled = false;
         }
 
-        public void AtualizaPartidas() => gridPartidas.DataSource = lancamentoContabil.Partidas.ToList();
+        public void AtualizaPartidas() => partidas.Lancamento = lancamentoContabil;
 
         public void AtribuiLancamentoContabil(LancamentoContabilDTO lancamento) => lancamentoContabil = lancamento;
 
