@@ -124,7 +124,7 @@ namespace PelvoVo.Tests
             (ImageList)view.GetType().GetField(campo, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).GetValue(view);
 
         [Fact]
-        public void ValoresDeMoedasAbreComArvoreDeMoedas()
+        public void ValoresDeMoedasIncluiCotacaoListadaNoMes()
         {
             Ui.Run(() =>
             {
@@ -133,7 +133,19 @@ namespace PelvoVo.Tests
                 var view = abre(main, "Valores de moedas");
                 Assert.IsType<ValoresDeMoedasView>(view);
                 Assert.Equal(2, imagens(view, "imageList").Images.Count);
-                Assert.NotEmpty(Ui.Find<TreeView>(view, "treeView").Nodes[0].Nodes);
+                var arvore = Ui.Find<TreeView>(view, "treeView");
+                arvore.SelectedNode = arvore.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "Dólar americano");
+                // a quote typed as the user types it is saved and listed under its month
+                Assert.Single(Ui.Answering(Ui.Item(view, "btIncluirCotacao").PerformClick, f =>
+                {
+                    Ui.Find<TextBox>(f, "Data").Text = "13/12/2026";
+                    Ui.Find<TextBox>(f, "ValorCompra").Text = "5,4511";
+                    Ui.Find<TextBox>(f, "ValorVenda").Text = "5,452";
+                    clica(f, "btSalvar");
+                }));
+                Assert.Equal(@"Moedas\Dólar americano\2026\Dezembro", arvore.SelectedNode.FullPath);
+                var cotacao = (DataTransfer.DTO.ValorDeMoedaDTO)Ui.Find<DataGridView>(view, "grid").Rows.Cast<DataGridViewRow>().Last().DataBoundItem;
+                Assert.Equal((new System.DateTime(2026, 12, 13), 5.4511m, 5.452m), (cotacao.Data, cotacao.ValorCompra, cotacao.ValorVenda));
             });
         }
 
