@@ -51,6 +51,8 @@ namespace PelvoVo.Tests
                 var modelo = vm(view);
                 Assert.Equal("BB Movimento", modelo.NomeDaConta);
                 Assert.StartsWith("0 lançamento(s)", view.Controls.Find("statusStrip", true).OfType<StatusStrip>().SelectMany(b => b.Items.Cast<ToolStripItem>()).Single(i => i.Name == "lbInfoRodape").Text);
+                // the seeded opening balance of 14/10/2026 (movement 1)
+                Assert.Equal(10000m, modelo.Itens[0].ValorSaldo);
                 var d1 = Ui.Answering(() => modelo.ImplantaSaldo(), f =>
                 {
                     digita(f, "Valor", "1000");
@@ -67,9 +69,9 @@ namespace PelvoVo.Tests
                 Assert.Equal(new string[0], d2.Skip(1));
                 var itens = modelo.Itens.ToList();
                 Assert.Equal(new[] { "SALDO ANTERIOR", "IMPLANTAÇÃO DE SALDO", "COMBUSTÍVEL" }, itens.Select(i => i.Descricao));
-                Assert.Equal(1000m, itens[1].ValorEntrada);
+                Assert.Equal((2, 1000m), (itens[1].Id, itens[1].ValorEntrada));
                 Assert.Equal(250m, itens[2].ValorSaida);
-                Assert.Equal(750m, itens[2].ValorSaldo);
+                Assert.Equal(10750m, itens[2].ValorSaldo);
                 Assert.Equal(3, Ui.Find<DataGridView>(view, "grid").RowCount);
             });
         }
@@ -92,7 +94,7 @@ namespace PelvoVo.Tests
                 Assert.Single(d);
                 var saida = modelo.Itens.Single(i => i.Descricao == "SUPRIMENTO DE CAIXA");
                 Assert.Equal(300m, saida.ValorSaida);
-                Assert.Equal(-300m, saida.ValorSaldo);
+                Assert.Equal(9700m, saida.ValorSaldo);
                 var entrada = ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.IdContaCorrente == 2).Single();
                 Assert.Equal("ENTRADA", entrada.Natureza);
                 Assert.Equal(300m, entrada.Valor);
@@ -315,7 +317,7 @@ namespace PelvoVo.Tests
                         recebimento => clica(recebimento, "btSalvar"));
                 });
                 Assert.Equal(2, dialogos.Count);
-                var movimentacao = ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.IdContaCorrente == 1).Single();
+                var movimentacao = ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.IdContaCorrente == 1 && m.Id != 1).Single();
                 Assert.Equal(("ENTRADA", 1500m, "C", "77"), (movimentacao.Natureza, movimentacao.Valor, movimentacao.Situacao, movimentacao.NumeroDoDocumentoBancario));
                 Assert.Equal(1500m, Financeiro2Titulo(1).ValorPrincipalRecebido);
             });
@@ -341,7 +343,7 @@ namespace PelvoVo.Tests
                     });
                 });
                 Assert.Single(dialogos);
-                var saida = ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.IdContaCorrente == 1).Single();
+                var saida = ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.IdContaCorrente == 1 && m.Id != 1).Single();
                 Assert.Equal(("SAIDA", 250m, "C", "000123"), (saida.Natureza, saida.Valor, saida.Situacao, saida.NumeroDoDocumentoBancario));
                 Assert.Equal("N", ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.IdContaCorrente == 3).Single().Situacao);
             });
