@@ -171,7 +171,10 @@ namespace PelvoVo.Tests
                     var linha = contas.GetRowDisplayRectangle(1, false);
                     var ponto = contas.PointToScreen(new System.Drawing.Point(linha.X + 5, linha.Y + linha.Height / 2));
                     tecla(contas, "OnDragDrop", new DragEventArgs(null, 0, ponto.X, ponto.Y, DragDropEffects.Move, DragDropEffects.Move));
-                    Assert.Contains("Baixas substituídas", Ui.Answering(Ui.Find<Button>(f, "btSalvar").PerformClick).Single());
+                    var salvar = Ui.Find<Button>(f, "btSalvar");
+                    salvar.Focus();
+                    Assert.Contains("Baixas substituídas", Ui.Answering(salvar.PerformClick).Single());
+                    Assert.False(salvar.Enabled);
                     f.Close();
                 });
                 Assert.Single(dialogos);

@@ -48,14 +48,16 @@ namespace IxsaVan.generico
                     {
                         // Not again while reading (a control that writes back would loop), and not
                         // into a control that the user is typing in (as .NET leaves the binding
-                        // that is writing; one that never writes is read); only the bindings of the
-                        // property that changed (all, for an empty name), as .NET does.
+                        // that is writing; one that never writes, and a control's Enabled or Visible,
+                        // are read); only the bindings of the property that changed (all, for an
+                        // empty name), as .NET does.
                         if (IsDisposed || lendo) return;
                         lendo = true;
                         try
                         {
                             foreach (var ligado in bindings.ToArray())
-                                if (ligado.Control != null && !ligado.Control.IsDisposed && !(ligado.Control.Focused && ligado.DataSourceUpdateMode != DataSourceUpdateMode.Never)
+                                if (ligado.Control != null && !ligado.Control.IsDisposed && !(ligado.Control.Focused && ligado.DataSourceUpdateMode != DataSourceUpdateMode.Never
+                                    && ligado.PropertyName != "Enabled" && ligado.PropertyName != "Visible")
                                     && (string.IsNullOrEmpty(a.PropertyName) || string.Equals(ligado.BindingMemberInfo.BindingField, a.PropertyName, StringComparison.OrdinalIgnoreCase)))
                                     ligado.ReadValue();
                         }
