@@ -8,7 +8,6 @@ using DataTransfer.DTO;
 using Domain.entity;
 using Domain.selectable;
 using Facilities.Caches;
-using Newtonsoft.Json.Linq;
 using PelvoVo.Interfaces;
 using PelvoVo.ViewModels;
 using PelvoVo.Views;
@@ -61,6 +60,11 @@ namespace PelvoVo.Tests
                 var mensagens = Ui.Answering(() => Ui.Find<Button>(tela, "btExportarContratoParaPdf").PerformClick(), Ui.Close(DialogResult.OK));
                 var caminho = mensagens.Single().Split(new[] { "Arquivo gravado em " }, StringSplitOptions.None).Last();
                 Assert.StartsWith("%PDF", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(caminho).Take(4).ToArray()));
+                // The picture of the card shows its contents (dark texts, the blue header), not a white page.
+                var leitor = new iTextSharp.text.pdf.PdfReader(caminho);
+                var imagem = Enumerable.Range(1, leitor.XrefSize - 1).Select(leitor.GetPdfObject).OfType<iTextSharp.text.pdf.PrStream>()
+                    .First(o => o.Contains(iTextSharp.text.pdf.PdfName.Smask));
+                Assert.True(iTextSharp.text.pdf.PdfReader.GetStreamBytes(imagem).Count(b => b < 128) > 1000);
             });
         }
 
@@ -117,6 +121,22 @@ namespace PelvoVo.Tests
                 SelecionaContrato(tela, "2026 - CCB 2026-002");
                 Assert.Equal(100000m, decimal.Parse(Ui.Find<Label>(tela, "lbValorTomado").Text));
                 Assert.Equal("Agropecuária Horizonte", Ui.Find<Label>(tela, "lbNomeDoFornecedor").Text);
+            });
+        }
+
+        [Fact]
+        public void NovoContratoOnThePricePlanPaysEqualInstalments()
+        {
+            Ui.Run(() =>
+            {
+                var vm = NovoContrato("CCB 2026-005");
+                vm.SistemaDeAmortizacao = Constants.VO.SistemaDeAmortizacaoVO.Price.Codigo;
+                var parcelas = vm.Parcelas.Where(p => p.Parcela != null).ToList();
+                Assert.Equal(new[] { 57619.05m, 57619.05m }, parcelas.Select(p => p.ValorDaPrestacao));
+                Assert.Equal(new[] { 10000m, 5238.10m }, parcelas.Select(p => p.ValorDosJuros));
+                Assert.Equal(new[] { 47619.05m, 52380.95m }, parcelas.Select(p => p.ValorDaAmortizacao));
+                Assert.True(vm.Salva());
+                Assert.Equal("PRICE", ErpServer.Lista<ContratoDeFinanciamentoDTO>().Last().SistemaDeAmortizacao);
             });
         }
 
@@ -289,17 +309,8 @@ namespace PelvoVo.Tests
         {
             Ui.Run(() =>
             {
-                ErpServer.Salva(new JObject { ["Id"] = 0, ["Nome"] = "CONTA_CONTABIL_ADIANTAMENTOS_A_FUNCIONARIOS", ["Valor"] = "5" }, "ParametroDeSistema");
-                void lanca(int dias, int idFuncionario, decimal? debito, decimal? credito) => ErpServer.Salva(new LancamentoContabilDTO
-                {
-                    IdEmpresa = 1, DataReferencia = DateTime.Today.AddDays(dias), Valor = debito ?? credito.Value,
-                    Partidas = new System.ComponentModel.BindingList<LancamentoContabilDTO.Partida> { new LancamentoContabilDTO.Partida { IdContaContabil = 5, IdClienteFornecedor = idFuncionario, ValorDebito = debito, ValorCredito = credito } }
-                });
-                lanca(-30, 4, 1000m, null);
-                lanca(-2, 4, null, 400m);
-                lanca(-1, 6, 300m, null);
-                var vm = new BalancoDeAdiantamentosAFuncionariosViewModel(new GRBase.ViewServices());
-                vm.Atualiza();
+                var vm = new BalancoDeAdiantamentosAFuncionariosViewModel(new GRBase.ViewServices()) { DataInicial = "01/11/2026", DataFinal = "31/12/2026" };
+                vm.AplicaFiltro();
                 Assert.Equal(new[] { "João da Silva", "Maria Souza", null }, vm.Itens.Select(i => i.NomeDoFuncionario));
                 Assert.Equal(new[] { 1000m, 0m, 1000m }, vm.Itens.Select(i => i.SaldoInicial));
                 Assert.Equal(new[] { 600m, 300m, 900m }, vm.Itens.Select(i => i.SaldoFinal));

@@ -48,6 +48,15 @@ namespace PelvoVo.Tests
         private static int linhaDoDocumento(Form tela, string documento) =>
             grid(tela).Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["NumeroDocumento"].Value == documento).Index;
 
+        /// <summary>The actions that Consultar log lists for the selected row.</summary>
+        internal static List<string> log(Form tela)
+        {
+            var acoes = new List<string>();
+            Ui.Answering(() => campo<ToolStripItem>(tela, "mnConsultarLog").PerformClick(),
+                f => { acoes.AddRange(Ui.Find<DataGridView>(f, "grid").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Acao"].Value)); f.Close(); });
+            return acoes;
+        }
+
         private static object valor(Form tela, int linha, string coluna) => grid(tela).Rows[linha].Cells[coluna].Value;
 
         /// <summary>Fills the dialog and confirms it; a dialog left open (refused) is then cancelled.</summary>
@@ -149,6 +158,23 @@ namespace PelvoVo.Tests
                 campo<ToolStripItem>(tela, "btAtualizar").PerformClick();
                 Ui.Pump();
                 Assert.Equal(7400m, valor(tela, grid(tela).RowCount - 1, "Valor"));
+                // the supplier's advances (5000 + 2500 - 1500, shown as a credit); Horizonte has none
+                Assert.Equal((-6000m, 0m), (valor(tela, linhaDoDocumento(tela, "NF 1001"), "SaldoDeAdiantamentos"), valor(tela, linhaDoDocumento(tela, "NF 77"), "SaldoDeAdiantamentos")));
+            });
+        }
+
+        [Fact]
+        public void OpensAtItsDesignedSizeAndAShortcutActsOnce()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                Assert.Equal("Tahoma", tela.Font.OriginalFontName);
+                Assert.True(tela.ClientSize.Width >= 1035, tela.ClientSize.ToString());
+                seleciona(tela, linhaDoDocumento(tela, "NF 1001"));
+                // F2: one edit form (each dialog left open is cancelled)
+                var abertos = Ui.Answering(() => typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tela, new object[] { new KeyEventArgs(Keys.F2) }));
+                Assert.Single(abertos);
             });
         }
 
@@ -180,6 +206,10 @@ namespace PelvoVo.Tests
                 Assert.Equal(150m, nova.Valor);
                 Assert.Equal(6, grid(tela).RowCount);
                 Assert.Equal(7450m, valor(tela, 5, "Valor"));
+                // no seeded payment points at the new title (id 5) in the payments of titles
+                var pagamentos = new PelvoVo.ViewModels.PagamentosDeTitulosViewModel(new GRBase.ViewServices()) { DataInicial = "01/01/2026", DataFinal = "31/12/2026" };
+                pagamentos.AplicaFiltro();
+                Assert.DoesNotContain(pagamentos.Pagamentos, p => p.IdContaAPagar == nova.Id);
             });
         }
 
@@ -253,6 +283,8 @@ namespace PelvoVo.Tests
                 }));
                 Assert.Equal(new DateTime(2027, 1, 15), ErpServer.Consulta<ContaAPagar>(3).DataVencimento);
                 Assert.Equal(new DateTime(2027, 1, 15), valor(tela, linhaDoDocumento(tela, "NF 77"), "DataVencimento"));
+                seleciona(tela, linhaDoDocumento(tela, "NF 77"));
+                Assert.Equal(new[] { "Alteração" }, log(tela));
             });
         }
 
@@ -435,6 +467,8 @@ namespace PelvoVo.Tests
                 var baixa = ErpServer.Lista<BaixaDeAdiantamentoAFornecedorDTO>().Last();
                 Assert.Equal(new[] { 1m, 2500m }, new[] { baixa.IdContaDeAdiantamento, baixa.Valor });
                 Assert.Equal(0m, valor(tela, linhaDoDocumento(tela, "NF 1002"), "SaldoAPagar"));
+                // the supplier's rows show the advances left: 6000 - 2500
+                Assert.Equal((-3500m, -3500m), (valor(tela, linhaDoDocumento(tela, "NF 1002"), "SaldoDeAdiantamentos"), valor(tela, linhaDoDocumento(tela, "NF 1001"), "SaldoDeAdiantamentos")));
             });
         }
 
@@ -462,9 +496,16 @@ namespace PelvoVo.Tests
                 var texto = string.Empty;
                 clica(tela, "mnEmitirRecibo",
                     ok(f => escolhePrimeiro((IxsaVan.selecao.Views.SelecaoView)f)),
-                    f => { Ui.Pump(); texto = controle<RichTextBox>(f, "tbTexto").Text; f.Close(); });
+                    f =>
+                    {
+                        Ui.Pump();
+                        texto = controle<RichTextBox>(f, "tbTexto").Text;
+                        Ui.Answering(() => controle<Button>(f, "btImprimir").PerformClick(), Ui.Close(DialogResult.OK));
+                        f.Close();
+                    });
+                Assert.StartsWith("%PDF", System.Text.Encoding.ASCII.GetString(Spire.Pdf.PdfDocument.Impressos.Single().Value, 0, 4));
                 Assert.Contains("Insumos Rurais Ltda", texto);
-                Assert.Contains("2.500,00", texto.Replace("2,500.00", "2.500,00"));
+                Assert.Contains("Recebi de Matriz Agro a importância de R$ 2.500,00", texto);
                 Assert.Single(ErpServer.Lista<ReciboDTO>());
             });
         }
@@ -516,6 +557,24 @@ namespace PelvoVo.Tests
                 Ui.Answering(() => campo<ToolStripItem>(tela, "mnFixarCambio").PerformClick(), responde(DialogResult.OK));
                 Ui.Answering(() => campo<ToolStripItem>(tela, "mnCancelarFixacao").PerformClick(), responde(DialogResult.OK));
                 Assert.Equal(2, mensagens.Count(d => d.Contains("não está mais disponível")));
+            });
+        }
+
+        [Fact]
+        public void HiddenColumnsStayHiddenWhenTheScreenIsOpenedAgain()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                clica(tela, "mnSelecionarColunas", ok(f =>
+                {
+                    var colunas = ((Facilities.classes.FSelecionaColunas)f).Colunas;
+                    colunas.SetItemChecked(colunas.Items.IndexOf("Observações"), false);
+                    ((Button)f.AcceptButton).PerformClick();
+                }));
+                Assert.False(grid(tela).Columns["Observacoes"].Visible);
+                tela.Close();
+                Assert.False(grid(abre()).Columns["Observacoes"].Visible);
             });
         }
 
