@@ -24,13 +24,20 @@ namespace PelvoVo.Tests
 
         private static void clica(Form f, string nome) => f.Controls.Find(nome, true).OfType<Button>().First().PerformClick();
 
-        /// <summary>Registers cheques 1 to 3 on BB Movimento and lists them.</summary>
+        /// <summary>Chooses BB Movimento, applies the filter from the keyboard, registers cheques 1 to 3 and lists them.</summary>
         private static ControleDeChequesViewModel registraSequencia(MainWindow main)
         {
-            var modelo = vm(abreControle(main));
-            modelo.IdContaCorrente = 1;
-            modelo.AplicaFiltro();
-            var dialogos = Ui.Answering(modelo.CriaSequencia, f =>
+            var view = abreControle(main);
+            var modelo = vm(view);
+            Assert.Single(Ui.Answering(() => clica(view, "bt"), f => { var s = (IxsaVan.selecao.Views.SelecaoView)f; s.Marca(0); s.Confirma(); }));
+            var aplicar = Ui.Find<Button>(view, "btAplicar");
+            aplicar.Focus();
+            aplicar.PerformClick();
+            Ui.Find<DataGridView>(view, "grid").Focus();
+            Ui.Pump();
+            // the filter's buttons go away and stay away once the focus leaves them
+            Assert.Equal((false, true), (aplicar.Visible, Ui.Find<FlowLayoutPanel>(view, "botoes").Enabled));
+            var dialogos = Ui.Answering(() => clica(view, "btNovasequência"), f =>
             {
                 digita(f, "tbNumeroInicial", "1");
                 digita(f, "tbNumeroFinal", "3");
@@ -110,7 +117,7 @@ namespace PelvoVo.Tests
             (ImageList)view.GetType().GetField(campo, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).GetValue(view);
 
         [Fact]
-        public void ValoresDeMoedasAbreComArvoreDeMoedas()
+        public void ValoresDeMoedasIncluiCotacaoListadaNoMes()
         {
             Ui.Run(() =>
             {
@@ -119,7 +126,19 @@ namespace PelvoVo.Tests
                 var view = abre(main, "Valores de moedas");
                 Assert.IsType<ValoresDeMoedasView>(view);
                 Assert.Equal(2, imagens(view, "imageList").Images.Count);
-                Assert.NotEmpty(Ui.Find<TreeView>(view, "treeView").Nodes[0].Nodes);
+                var arvore = Ui.Find<TreeView>(view, "treeView");
+                arvore.SelectedNode = arvore.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "Dólar americano");
+                // a quote typed as the user types it is saved and listed under its month
+                Assert.Single(Ui.Answering(Ui.Item(view, "btIncluirCotacao").PerformClick, f =>
+                {
+                    Ui.Find<TextBox>(f, "Data").Text = "13/12/2026";
+                    Ui.Find<TextBox>(f, "ValorCompra").Text = "5,4511";
+                    Ui.Find<TextBox>(f, "ValorVenda").Text = "5,452";
+                    clica(f, "btSalvar");
+                }));
+                Assert.Equal(@"Moedas\Dólar americano\2026\Dezembro", arvore.SelectedNode.FullPath);
+                var cotacao = (DataTransfer.DTO.ValorDeMoedaDTO)Ui.Find<DataGridView>(view, "grid").Rows.Cast<DataGridViewRow>().Last().DataBoundItem;
+                Assert.Equal((new System.DateTime(2026, 12, 13), 5.4511m, 5.452m), (cotacao.Data, cotacao.ValorCompra, cotacao.ValorVenda));
             });
         }
 

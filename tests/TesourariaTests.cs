@@ -51,6 +51,8 @@ namespace PelvoVo.Tests
                 var modelo = vm(view);
                 Assert.Equal("BB Movimento", modelo.NomeDaConta);
                 Assert.StartsWith("0 lançamento(s)", view.Controls.Find("statusStrip", true).OfType<StatusStrip>().SelectMany(b => b.Items.Cast<ToolStripItem>()).Single(i => i.Name == "lbInfoRodape").Text);
+                // the seeded opening balance of 14/10/2026 (movement 1)
+                Assert.Equal(10000m, modelo.Itens[0].ValorSaldo);
                 var d1 = Ui.Answering(() => modelo.ImplantaSaldo(), f =>
                 {
                     digita(f, "Valor", "1000");
@@ -67,9 +69,9 @@ namespace PelvoVo.Tests
                 Assert.Equal(new string[0], d2.Skip(1));
                 var itens = modelo.Itens.ToList();
                 Assert.Equal(new[] { "SALDO ANTERIOR", "IMPLANTAÇÃO DE SALDO", "COMBUSTÍVEL" }, itens.Select(i => i.Descricao));
-                Assert.Equal(1000m, itens[1].ValorEntrada);
+                Assert.Equal((2, 1000m), (itens[1].Id, itens[1].ValorEntrada));
                 Assert.Equal(250m, itens[2].ValorSaida);
-                Assert.Equal(750m, itens[2].ValorSaldo);
+                Assert.Equal(10750m, itens[2].ValorSaldo);
                 Assert.Equal(3, Ui.Find<DataGridView>(view, "grid").RowCount);
             });
         }
@@ -114,7 +116,7 @@ namespace PelvoVo.Tests
                 Assert.Single(d);
                 var saida = modelo.Itens.Single(i => i.Descricao == "SUPRIMENTO DE CAIXA");
                 Assert.Equal(300m, saida.ValorSaida);
-                Assert.Equal(-300m, saida.ValorSaldo);
+                Assert.Equal(9700m, saida.ValorSaldo);
                 var entrada = ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.IdContaCorrente == 2).Single();
                 Assert.Equal("ENTRADA", entrada.Natureza);
                 Assert.Equal(300m, entrada.Valor);
@@ -157,60 +159,89 @@ namespace PelvoVo.Tests
             });
         }
 
+        private static void tecla(Control controle, string evento, System.EventArgs e) =>
+            typeof(Control).GetMethod(evento, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(controle, new object[] { e });
+
         [Fact]
-        public void SubstituicaoDeBaixasAplicaPagamentoNaContaESalva()
+        public void SubstituicaoDeBaixasPassaOPagamentoDeUmaContaAOutra()
         {
             Ui.Run(() =>
             {
-                ErpServer.Salva(new Newtonsoft.Json.Linq.JObject { ["Id"] = 0, ["IdFornecedor"] = 3, ["NumeroDocumento"] = "NF 9", ["DataVencimento"] = new System.DateTime(2026, 11, 1), ["NumeroParcela"] = "1/1", ["Valor"] = 90m }, "ContaAPagar");
-                ErpServer.Salva(new Newtonsoft.Json.Linq.JObject { ["Id"] = 0, ["IdFornecedor"] = 3, ["NumeroDocumento"] = "NF 10", ["DataVencimento"] = new System.DateTime(2026, 12, 1), ["NumeroParcela"] = "1/1", ["Valor"] = 400m }, "ContaAPagar");
-                ErpServer.Salva(new MovimentacaoFinanceiraDTO { IdContaCorrente = 1, IdEmpresa = 1, Natureza = "SAIDA", IdClienteFornecedor = 3, NomeFavorecido = "Insumos Rurais Ltda", Data = new System.DateTime(2026, 12, 2), Valor = 300m, NumeroDoDocumento = "TED 7" });
                 var main = new MainWindow();
                 main.Show();
+                pagaNf1001(main);
                 var item = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>()
                     .SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).First(i => i.Text == "Substituição de baixas");
-                decimal saldoDaConta = -1, saldoDoPagamento = -1;
+                decimal[] antes = null;
                 var dialogos = Ui.Answering(item.PerformClick, f =>
                 {
-                    var modelo = (SubstituicaoDeBaixasViewModel)f.GetType().GetField("viewModel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
-                    Ui.Find<IxsaVan.components.LookupTextBox>(f, "lookupFornecedor").Localiza("Insumos");
-                    Ui.Pump();
-                    // The payment is dragged onto the second bill (NF 10), while the first stays current.
+                    var lookup = Ui.Find<IxsaVan.components.LookupTextBox>(f, "lookupFornecedor");
+                    lookup.TextBox.Text = "Insumos";
+                    lookup.Localiza(lookup.TextBox.Text);
                     var contas = Ui.Find<DataGridView>(f, "gridContasAPagar");
-                    var alvo = contas.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["NumeroDocumento"].Value == "NF 10").Index;
-                    Assert.NotEqual(contas.CurrentRow.Index, alvo);
                     var pagamentos = Ui.Find<DataGridView>(f, "gridPagamentos");
-                    pagamentos.Rows[0].Selected = true;
-                    var ponto = contas.PointToScreen(contas.GetCellDisplayRectangle(1, alvo, false).Location + new System.Drawing.Size(3, 3));
-                    typeof(Control).GetMethod("OnDragDrop", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(contas, new object[] {
-                        new DragEventArgs(new DataObject(modelo.DetalhesPagamentos[0]), 1, ponto.X, ponto.Y, DragDropEffects.Move, DragDropEffects.Move) });
-                    saldoDaConta = modelo.DetalhesContasAPagar[alvo].SaldoAPagar;
-                    saldoDoPagamento = modelo.DetalhesPagamentos[0].SaldoDisponivel;
-                    Ui.Find<Button>(f, "btSalvar").PerformClick();
+                    var baixas = Ui.Find<DataGridView>(f, "gridBaixasDaContaAPagar");
+                    decimal valor(DataGridView g, int linha, string coluna) => (decimal)g.Rows[linha].Cells.Cast<DataGridViewCell>().First(c => c.OwningColumn.DataPropertyName == coluna).Value;
+                    contas.CurrentCell = contas.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    contas.CurrentCell = contas.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    // the payment made by Lançar Pgto is listed and settles NF 1001
+                    antes = new[] { valor(contas, 0, "ValorPago"), valor(pagamentos, 0, "SaldoDisponivel"), baixas.RowCount };
+                    baixas.CurrentCell = baixas.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    tecla(baixas, "OnKeyDown", new KeyEventArgs(Keys.Delete));
+                    // the payment is dragged onto NF 1002, while NF 1001 stays the current row
+                    Assert.Equal(0, contas.CurrentRow.Index);
+                    var linha = contas.GetRowDisplayRectangle(1, false);
+                    var ponto = contas.PointToScreen(new System.Drawing.Point(linha.X + 5, linha.Y + linha.Height / 2));
+                    tecla(contas, "OnDragDrop", new DragEventArgs(null, 0, ponto.X, ponto.Y, DragDropEffects.Move, DragDropEffects.Move));
+                    var salvar = Ui.Find<Button>(f, "btSalvar");
+                    salvar.Focus();
+                    Assert.Contains("Baixas substituídas", Ui.Answering(salvar.PerformClick).Single());
+                    Assert.False(salvar.Enabled);
                     f.Close();
                 });
-                Assert.Equal(100m, saldoDaConta);
-                Assert.Equal(0m, saldoDoPagamento);
-                Assert.Contains(dialogos, t => t.Contains("Baixas substituídas"));
-                var baixa = ErpServer.Lista<PosicaoDeBaixasDoFornecedorDTO.Baixa>("BaixaDeContaAPagar").Single();
-                Assert.Equal(300m, baixa.ValorPago);
+                Assert.Single(dialogos);
+                Assert.Equal(new[] { 1000m, 0m, 1m }, antes);
+                Assert.Equal((0m, 1000m), (ErpServer.Consulta<Domain.entity.ContaAPagar>(1).ValorPago, ErpServer.Consulta<Domain.entity.ContaAPagar>(2).ValorPago));
+                var saida = ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.Origem == "CONTA A PAGAR").Single();
+                Assert.Equal(saida.Id, ErpServer.Lista<PagamentoDeTituloDTO>("PagamentoDeTitulo").Single(p => p.IdContaAPagar == 2).MovimentacaoFinanceira.Id);
             });
         }
 
+        /// <summary>Pays NF 1001 (1.000,00) today from BB Movimento, by Contas a pagar → Lançar Pgto.</summary>
+        private static void pagaNf1001(MainWindow main)
+        {
+            main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "Contas a pagar").DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Contas a pagar").PerformClick();
+            Ui.Pump();
+            var tela = main.MdiChildren.OfType<ContasAPagarView>().Single();
+            var grid = campo<DataGridView>(tela, "grid");
+            var linha = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["NumeroDocumento"].Value == "NF 1001");
+            grid.CurrentCell = linha.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            Ui.Answering(campo<ToolStripItem>(tela, "btLancarPagamento").PerformClick, f =>
+            {
+                Ui.Pump();
+                Ui.Find<ComboBox>(f, "cbContaSacada").SelectedValue = 1;
+                Ui.Find<IxsaVan.components.DateTextBox>(f, "tbDataDePagamento").TextBox.Text = System.DateTime.Today.ToString("dd/MM/yyyy");
+                f.ValidateChildren();
+                Assert.Empty(Ui.Answering(Ui.Find<Button>(f, "btSalvar").PerformClick));
+            });
+            tela.Close();
+        }
+
         [Fact]
-        public void ConsultaOrigemAbreAContaAPagarEmConsulta()
+        public void ConsultaOrigemDoPagamentoAbreAContaAPagarEmConsulta()
         {
             Ui.Run(() =>
             {
-                var conta = ErpServer.Lista<Domain.entity.ContaAPagar>().First();
-                ErpServer.Salva(new MovimentacaoFinanceiraDTO { IdContaCorrente = 1, IdEmpresa = 1, Natureza = "SAIDA", Data = System.DateTime.Today, DataVencimento = System.DateTime.Today, Valor = 10m, Descricao = "PAGAMENTO", Origem = "CONTA A PAGAR", IdOrigem = conta.Id });
                 var main = new MainWindow();
                 main.Show();
-                var modelo = vm(abreMovimentacoes(main));
+                pagaNf1001(main);
+                var view = abreMovimentacoes(main);
+                var grid = Ui.Find<DataGridView>(view, "grid");
+                grid.CurrentCell = grid.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
                 Form aberto = null;
-                var dialogos = Ui.Answering(() => modelo.ConsultaOrigem(new System.Collections.Generic.List<int> { 1 }), f => { aberto = f; f.Close(); });
+                var dialogos = Ui.Answering(Ui.Item(view, "mnConsultarOrigem").PerformClick, f => { aberto = f; f.Close(); });
                 Assert.Single(dialogos);
-                Assert.IsType<FEditaContaAPagar>(aberto);
+                Assert.Equal("NF 1001", Assert.IsType<FEditaContaAPagar>(aberto).ContaAPagar.NumeroDocumento);
             });
         }
 
@@ -311,7 +342,7 @@ namespace PelvoVo.Tests
                         recebimento => clica(recebimento, "btSalvar"));
                 });
                 Assert.Equal(2, dialogos.Count);
-                var movimentacao = ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.IdContaCorrente == 1).Single();
+                var movimentacao = ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.IdContaCorrente == 1 && m.Id != 1).Single();
                 Assert.Equal(("ENTRADA", 1500m, "C", "77"), (movimentacao.Natureza, movimentacao.Valor, movimentacao.Situacao, movimentacao.NumeroDoDocumentoBancario));
                 Assert.Equal(1500m, Financeiro2Titulo(1).ValorPrincipalRecebido);
             });
@@ -337,9 +368,41 @@ namespace PelvoVo.Tests
                     });
                 });
                 Assert.Single(dialogos);
-                var saida = ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.IdContaCorrente == 1).Single();
+                var saida = ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.IdContaCorrente == 1 && m.Id != 1).Single();
                 Assert.Equal(("SAIDA", 250m, "C", "000123"), (saida.Natureza, saida.Valor, saida.Situacao, saida.NumeroDoDocumentoBancario));
                 Assert.Equal("N", ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.IdContaCorrente == 3).Single().Situacao);
+            });
+        }
+
+        [Fact]
+        public void ConciliacaoIncluiMovimentacaoComAContrapartidaEscolhidaQueAClassificadaLista()
+        {
+            Ui.Run(() =>
+            {
+                var dia = System.DateTime.Today.AddDays(-2);
+                var main = new MainWindow();
+                main.Show();
+                var view = abreMovimentacoes(main);
+                var dialogos = new System.Collections.Generic.List<string>();
+                abreConciliacao(view, dia, f =>
+                {
+                    campo<DataGridView>(f, "gridLancamentosBancarios").CurrentCell = campo<DataGridView>(f, "gridLancamentosBancarios").Rows[0].Cells[1];
+                    dialogos = Ui.Answering(() => campo<ToolStripMenuItem>(f, "miIncluirMovimentacao").PerformClick(), m =>
+                    {
+                        Ui.Find<TextBox>(m, "NomeFavorecido").Text = "Posto Central";
+                        Ui.Find<TextBox>(m, "Descricao").Text = "COMBUSTÍVEL";
+                        // the counterpart line "<INFORME A CONTA>" is given its account with a double click
+                        var partidas = Ui.Find<DataGridView>(m, "gridPartidas");
+                        Assert.Equal("<INFORME A CONTA>", partidas.Rows[1].Cells[0].Value);
+                        Assert.Single(Ui.Answering(() => typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(partidas, new object[] { new DataGridViewCellEventArgs(0, 1) }), c => { var s = (IxsaVan.selecao.Views.SelecaoView)c; s.Localiza("Juros pagos"); s.Marca(0); s.Confirma(); }));
+                        clica(m, "btSalvar");
+                    });
+                });
+                Assert.Single(dialogos);
+                var modelo = classificada(dia, dia);
+                modelo.AplicaFiltro();
+                Assert.Equal(("4.2.01.001", 250m), (modelo.Pagamentos[0].ClassificacaoContabil, modelo.Pagamentos[0].ValorSaida.Value));
             });
         }
 
