@@ -618,6 +618,9 @@ namespace PelvoVo
                     this.ContaAReceber.LancamentoContabil.IsPrevisao = ContaAReceber.Tipo == "Previsao";
                     this.ContaAReceber.LancamentoContabil.Origem = "ContasAReceber";
                     this.ContaAReceber.LancamentoContabil.Valor = this.ContaAReceber.ValorPrincipal;
+                    // The customer's debit line is hidden from the user, so it follows the value.
+                    var debitos = this.ContaAReceber.LancamentoContabil.Debitos;
+                    if (debitos.Count == 1) { debitos[0].ValorDebito = this.ContaAReceber.ValorPrincipal; }
                     this.ContaAReceber.LancamentoContabil.Valida();
                 }
                 this.showWaitCursor();

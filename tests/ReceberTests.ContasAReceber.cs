@@ -23,15 +23,6 @@ namespace PelvoVo.Tests
             acao(tela, Ui.Find<DataGridView>(tela, "grid"));
         }
 
-        /// <summary>Types the text in the box and leaves it, so its binding takes the value.</summary>
-        private static void Digita(Control tela, string nome, string texto)
-        {
-            var caixa = Ui.Find<TextBox>(tela, nome);
-            caixa.Text = texto;
-            foreach (Binding binding in caixa.DataBindings)
-                binding.WriteValue();
-        }
-
         private static void Seleciona(DataGridView grid, params int[] ids)
         {
             grid.ClearSelection();
@@ -91,9 +82,9 @@ namespace PelvoVo.Tests
                             selecao.Marca(0);
                             selecao.Confirma();
                         }));
-                        Digita(f, "tbDataVencimento", "20/01/2027");
-                        Digita(f, "tbNumeroDocumento", "NF 2000");
-                        Digita(f, "tbValorPrincipal", "750");
+                        Ui.Digita(Ui.Find<TextBox>(f, "tbDataVencimento"), "20/01/2027");
+                        Ui.Digita(Ui.Find<TextBox>(f, "tbNumeroDocumento"), "NF 2000");
+                        Ui.Digita(Ui.Find<TextBox>(f, "tbValorPrincipal"), "750");
                         EscolheAContaDeReceita(f);
                         var linhas = Ui.Find<DataGridView>(f, "gridPartidas");
                         linhas.Rows[0].Cells["ValorCredito"].Value = 750m;
@@ -140,7 +131,7 @@ namespace PelvoVo.Tests
                 Seleciona(grid, 2);
                 Ui.Answering(() => Menu(tela, "btAlterar").PerformClick(), Responde(f =>
                 {
-                    Digita(f, "tbNumeroDocumento", "NF 1002-A");
+                    Ui.Digita(Ui.Find<TextBox>(f, "tbNumeroDocumento"), "NF 1002-A");
                     EscolheAContaDeReceita(f);
                     Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
                 }));
@@ -225,7 +216,7 @@ namespace PelvoVo.Tests
                 Seleciona(grid, 2);
                 Ui.Answering(() => Clica(tela, "mnAlterarVencimento"), Responde(f =>
                 {
-                    Digita(f, "tbDataVencimento", "15/02/2027");
+                    Ui.Digita(Ui.Find<TextBox>(f, "tbDataVencimento"), "15/02/2027");
                     Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
                 }));
                 SemFalhas();
@@ -360,9 +351,7 @@ namespace PelvoVo.Tests
                 Seleciona(grid, 5);
                 Ui.Answering(() => Clica(tela, "mnEmitirBoletos"), Responde(f =>
                 {
-                    var modo = Ui.Find<ComboBox>(f, "cbModoDeEnvio");
-                    modo.SelectedItem = "Impresso";
-                    modo.DataBindings[0].WriteValue();
+                    Ui.Escolhe(Ui.Find<ComboBox>(f, "cbModoDeEnvio"), "Impresso");
                     Ui.Answering(() => Ui.Find<Button>(f, "btEmitir").PerformClick(), Anota());
                 }));
                 SemFalhas();
@@ -398,7 +387,7 @@ namespace PelvoVo.Tests
                 Seleciona(grid, 2);
                 Ui.Answering(() => Clica(tela, "mnParcelar"), Responde(f =>
                 {
-                    Digita(f, "tbParcelas", "2");
+                    Ui.Digita(Ui.Find<TextBox>(f, "tbParcelas"), "2");
                     EscolheAContaDeReceita(f);
                     Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
                 }));
@@ -422,7 +411,7 @@ namespace PelvoVo.Tests
                 mensagens.Clear();
                 Ui.Answering(() => Clica(tela, "mnSalvarComoContaAReceber"), Responde(f =>
                 {
-                    Digita(f, "tbNumeroDocumento", "NF 1003");
+                    Ui.Digita(Ui.Find<TextBox>(f, "tbNumeroDocumento"), "NF 1003");
                     EscolheAContaDeReceita(f);
                     Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
                 }));
@@ -584,6 +573,37 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void IncluiUmaContaRecorrenteNova()
+        {
+            Ui.Run(() => NaListaDeContas((tela, grid) =>
+            {
+                Ui.Answering(() => Clica(tela, "mnIncluirContaAPagarRecorrente"), Responde(s =>
+                {
+                    var selecao = (SelecaoView)s;
+                    selecao.Localiza("Trimestral");
+                    selecao.Marca(0);
+                    selecao.Confirma();
+                }), Responde(f =>
+                {
+                    var empresa = Ui.Find<ComboBox>(f, "cbFavorecidos");
+                    Ui.Escolhe(empresa, empresa.Items.Cast<DataTransfer.DTO.EmpresaDTO>().Single(e => e.Nome == "Matriz Agro"));
+                    Ui.Digita(Ui.Find<TextBox>(f, "tbIdCliente"), "2");
+                    Ui.Digita(Ui.Find<TextBox>(f, "tbNumeroDocumento"), "NF 4000");
+                    Ui.Digita(Ui.Find<TextBox>(f, "tbValorPrincipal"), "850,40");
+                    EscolheAContaDeReceita(f);
+                    // the customer's debit line is hidden: it follows the value
+                    EditaCelula(Ui.Find<DataGridView>(f, "gridPartidas"), 0, "ValorCredito", "850,40");
+                    Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
+                }));
+                SemFalhas();
+                Assert.Empty(mensagens);
+                var criadas = ErpServer.Lista<ContaAReceber>().Where(c => c.NumeroDocumento == "NF 4000").OrderBy(c => c.DataVencimento).ToList();
+                Assert.Equal(new[] { (850.40m, 1, 2), (850.40m, 1, 2) }, criadas.Select(c => (c.ValorPrincipal, c.IdEmpresa, c.IdCliente)));
+                Assert.Equal(criadas[0].DataVencimento.AddMonths(3), criadas[1].DataVencimento);
+            }));
+        }
+
+        [Fact]
         public void AnotaConsultaAnexosEOLogDaConta()
         {
             Ui.Run(() => NaListaDeContas((tela, grid) =>
@@ -704,15 +724,14 @@ namespace PelvoVo.Tests
                 {
                     Assert.IsType<FEditaContaAReceberParcelada>(f);
                     var empresa = Ui.Find<ComboBox>(f, "cbFavorecidos");
-                    empresa.SelectedValue = 1;
-                    empresa.DataBindings[0].WriteValue();
-                    Ui.Find<TextBox>(f, "tbIdCliente").Text = "2";
-                    f.ValidateChildren();
-                    Digita(f, "tbNumeroDocumento", "NF 3000");
-                    Digita(f, "tbParcelas", "2");
+                    Ui.Escolhe(empresa, empresa.Items.Cast<DataTransfer.DTO.EmpresaDTO>().Single(e => e.Nome == "Filial Serviços"));
+                    Ui.Digita(Ui.Find<TextBox>(f, "tbIdCliente"), "2");
+                    Ui.Digita(Ui.Find<TextBox>(f, "tbNumeroDocumento"), "NF 3000");
+                    Ui.Digita(Ui.Find<TextBox>(f, "tbParcelas"), "2");
                     var parcelas = Ui.Find<DataGridView>(f, "gridParcelas");
                     foreach (var linha in new[] { 0, 1 })
                         EditaCelula(parcelas, linha, "ValorPrincipalDaParcela", "500");
+                    Assert.Equal(1000m, decimal.Parse(Ui.Find<Label>(f, "tbValorPrincipalMoedaCorrente").Text));
                     EscolheAContaDeReceita(f);
                     // the customer's debit line is hidden: it follows the instalments
                     EditaCelula(Ui.Find<DataGridView>(f, "gridPartidas"), 0, "ValorCredito", "1000");
@@ -722,7 +741,7 @@ namespace PelvoVo.Tests
                 Assert.Empty(mensagens);
                 var criadas = ErpServer.Lista<ContaAReceber>().Where(c => c.NumeroDocumento == "NF 3000").ToList();
                 Assert.Equal(new[] { 500m, 500m }, criadas.Select(c => c.ValorPrincipal));
-                Assert.All(criadas, c => Assert.Equal(2, c.IdCliente));
+                Assert.All(criadas, c => Assert.Equal((2, 2), (c.IdCliente, c.IdEmpresa)));
                 Assert.Equal(8, grid.RowCount);
             }));
         }

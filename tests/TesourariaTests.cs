@@ -23,18 +23,6 @@ namespace PelvoVo.Tests
         private static MovimentacoesFinanceirasViewModel vm(MovimentacoesFinanceirasView view) =>
             (MovimentacoesFinanceirasViewModel)typeof(MovimentacoesFinanceirasView).GetField("viewModel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(view);
 
-        private static void digita(Form f, string nome, string texto)
-        {
-            var caixa = f.Controls.Find(nome, true).OfType<TextBox>().FirstOrDefault();
-            if (caixa == null)
-            {
-                f.DialogResult = DialogResult.Cancel;
-                return;
-            }
-            caixa.Text = texto;
-            caixa.DataBindings[0].WriteValue();
-        }
-
         private static void clica(Form f, string nome)
         {
             f.Controls.Find(nome, true).OfType<Button>().FirstOrDefault()?.PerformClick();
@@ -55,15 +43,15 @@ namespace PelvoVo.Tests
                 Assert.Equal(10000m, modelo.Itens[0].ValorSaldo);
                 var d1 = Ui.Answering(() => modelo.ImplantaSaldo(), f =>
                 {
-                    digita(f, "Valor", "1000");
+                    Ui.Digita(Ui.Find<TextBox>(f, "Valor"), "1000");
                     clica(f, "btSalvar");
                 });
                 Assert.Single(d1);
                 var d2 = Ui.Answering(() => modelo.IncluiMovimentacao(), f =>
                 {
-                    digita(f, "NomeFavorecido", "Posto Central");
-                    digita(f, "Descricao", "COMBUSTÍVEL");
-                    digita(f, "Valor", "250");
+                    Ui.Digita(Ui.Find<TextBox>(f, "NomeFavorecido"), "Posto Central");
+                    Ui.Digita(Ui.Find<TextBox>(f, "Descricao"), "COMBUSTÍVEL");
+                    Ui.Digita(Ui.Find<TextBox>(f, "Valor"), "250");
                     clica(f, "btSalvar");
                 });
                 Assert.Equal(new string[0], d2.Skip(1));
@@ -109,8 +97,8 @@ namespace PelvoVo.Tests
                 var d = Ui.Answering(() => modelo.IncluiTransferencia(), f =>
                 {
                     Ui.Find<ComboBox>(f, "IdContaDeDestino").SelectedValue = 2;
-                    digita(f, "Descricao", "SUPRIMENTO DE CAIXA");
-                    digita(f, "Valor", "300");
+                    Ui.Digita(Ui.Find<TextBox>(f, "Descricao"), "SUPRIMENTO DE CAIXA");
+                    Ui.Digita(Ui.Find<TextBox>(f, "Valor"), "300");
                     clica(f, "btSalvar");
                 });
                 Assert.Single(d);
@@ -131,7 +119,7 @@ namespace PelvoVo.Tests
                 var main = new MainWindow();
                 main.Show();
                 var modelo = vm(abreMovimentacoes(main));
-                Ui.Answering(() => modelo.ImplantaSaldo(), f => { digita(f, "Valor", "500"); clica(f, "btSalvar"); });
+                Ui.Answering(() => modelo.ImplantaSaldo(), f => { Ui.Digita(Ui.Find<TextBox>(f, "Valor"), "500"); clica(f, "btSalvar"); });
                 modelo.MarcaComoConciliado(new System.Collections.Generic.List<int> { 1 });
                 Assert.Equal("C", modelo.Itens[1].TextoSituacao);
                 var d1 = Ui.Answering(() => modelo.ExcluiMovimentacao(new System.Collections.Generic.List<int> { 1 }));
@@ -152,7 +140,7 @@ namespace PelvoVo.Tests
                 var main = new MainWindow();
                 main.Show();
                 var modelo = vm(abreMovimentacoes(main));
-                Ui.Answering(() => modelo.ImplantaSaldo(), f => { digita(f, "Valor", "500"); clica(f, "btSalvar"); });
+                Ui.Answering(() => modelo.ImplantaSaldo(), f => { Ui.Digita(Ui.Find<TextBox>(f, "Valor"), "500"); clica(f, "btSalvar"); });
                 var arquivo = modelo.ExportaParaPdf(0, true);
                 Assert.True(new System.IO.FileInfo(arquivo).Length > 500);
                 Assert.StartsWith("%PDF", System.IO.File.ReadAllText(arquivo).Substring(0, 4));
@@ -363,7 +351,7 @@ namespace PelvoVo.Tests
                     dialogos = Ui.Answering(() => campo<ToolStripMenuItem>(f, "miIncluirTransferencia").PerformClick(), t =>
                     {
                         Ui.Find<ComboBox>(t, "IdContaDeDestino").SelectedValue = 3;
-                        digita(t, "Descricao", "APLICAÇÃO");
+                        Ui.Digita(Ui.Find<TextBox>(t, "Descricao"), "APLICAÇÃO");
                         clica(t, "btSalvar");
                     });
                 });

@@ -1,13 +1,15 @@
 // Stand-in for the ERP's receivable entity (Domain.entity.ContaAReceber): the fields that the
-// module reads and writes, and the computation of the totals from the parts of the value.
+// module reads and writes, and the computation of the totals from the parts of the value. As an
+// entity that bindings follow, it tells of a change of the principal that the edit forms show.
 using System;
 using System.Collections.Generic;
 using DataTransfer.DTO;
 
 namespace Domain.entity
 {
-    public class ContaAReceber
+    public class ContaAReceber : System.ComponentModel.INotifyPropertyChanged
     {
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         public int Id { get; set; }
         public string TimeStamp { get; set; }
         public string Tipo { get; set; } = "Titulo";
@@ -54,7 +56,12 @@ namespace Domain.entity
         public LancamentoContabilDTO LancamentoContabil { get; set; } = new LancamentoContabilDTO();
         public decimal SaldoDeAdiantamentos { get; set; }
 
-        public decimal ValorPrincipal { get; set; }
+        public decimal ValorPrincipal
+        {
+            get => valorPrincipal;
+            set { valorPrincipal = value; PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(nameof(ValorPrincipal))); }
+        }
+        private decimal valorPrincipal;
         public decimal ValorDosDescontos { get; set; }
         public decimal ValorDaMulta { get; set; }
         public decimal ValorDosJuros { get; set; }
