@@ -230,6 +230,40 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void IncludesAPayableInInstalmentsTypedInTheGrid()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                mensagens.Clear();
+                decimal total = 0;
+                clica(tela, "mnIncluirContaAPagarParcelada", ok(f =>
+                {
+                    Assert.IsType<FEditaContaAPagarParcelada>(f);
+                    Ui.Escolhe(controle<ComboBox>(f, "cbSacados"), controle<ComboBox>(f, "cbSacados").Items[0]);
+                    Ui.Digita(controle<TextBox>(f, "tbIdFornecedor"), "3");
+                    Ui.Digita(controle<TextBox>(f, "tbNumeroDocumento"), "NF 8800");
+                    Ui.Digita(controle<TextBox>(f, "tbParcelas"), "2");
+                    var parcelas = controle<DataGridView>(f, "gridParcelas");
+                    foreach (var (linha, valor) in new[] { (0, "1234,56"), (1, "765,44") })
+                    {
+                        parcelas.CurrentCell = parcelas.Rows[linha].Cells["ValorPrincipalDaParcela"];
+                        parcelas.BeginEdit(true);
+                        parcelas.EditingControl.Text = valor;
+                        parcelas.EndEdit();
+                    }
+                    // the totals follow the instalments typed
+                    total = decimal.Parse(controle<Label>(f, "tbValorTotalMoedaCorrente").Text);
+                    controle<Button>(f, "btSalvar").PerformClick();
+                }), responde(DialogResult.OK));
+                Assert.Equal(2000m, total);
+                var novas = ErpServer.Lista<ContaAPagar>().Where(c => c.NumeroDocumento == "NF 8800").ToList();
+                Assert.True(novas.Count == 2, string.Join(" | ", mensagens));
+                Assert.Equal(new[] { 1234.56m, 765.44m }, novas.Select(c => c.Valor));
+            });
+        }
+
+        [Fact]
         public void IncludesARecurringPayableAtTheChosenFrequency()
         {
             Ui.Run(() =>

@@ -1,12 +1,16 @@
 // Stand-in for the ERP's payable entity (conta a pagar): the fields that PelvoVo reads and writes.
+// As an entity that bindings follow, it tells of a change of the amounts that the edit forms show.
 using System;
 using System.Collections.Generic;
 using DataTransfer.DTO;
 
 namespace Domain.entity
 {
-    public class ContaAPagar
+    public class ContaAPagar : System.ComponentModel.INotifyPropertyChanged
     {
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        private void avisa(string propriedade) => PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propriedade));
         public static class Tipos
         {
             public const string Titulo = "Titulo";
@@ -63,14 +67,17 @@ namespace Domain.entity
         public string NumeroDoContratoDeFinanciamento { get; set; }
         public string CodigoDeBarras { get; set; }
         public int IdOrigem { get; set; }
-        public decimal ValorPrincipal { get; set; }
+        public decimal ValorPrincipal { get => valorPrincipal; set { valorPrincipal = value; avisa(nameof(ValorPrincipal)); } }
+        private decimal valorPrincipal;
         public decimal ValorDosDescontos { get; set; }
         public decimal ValorDaMulta { get; set; }
         public decimal ValorDosJurosPagos { get; set; }
-        public decimal ValorDosJurosProvisionados { get; set; }
+        public decimal ValorDosJurosProvisionados { get => valorDosJurosProvisionados; set { valorDosJurosProvisionados = value; avisa(nameof(ValorDosJurosProvisionados)); } }
+        private decimal valorDosJurosProvisionados;
         public decimal ValorDeOutrosAcrescimos { get; set; }
         public decimal ValorDaVariacaoCambial { get; set; }
-        public decimal Valor { get; set; }
+        public decimal Valor { get => valor; set { valor = value; avisa(nameof(Valor)); } }
+        private decimal valor;
         public decimal ValorPago { get; set; }
         public decimal ValorPrincipalPago { get; set; }
         public decimal ValorDaMultaPaga { get; set; }
