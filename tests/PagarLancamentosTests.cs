@@ -252,6 +252,10 @@ namespace PelvoVo.Tests
                         parcelas.EditingControl.Text = valor;
                         parcelas.EndEdit();
                     }
+                    // monthly due dates from the first one, as the grid's menu gives them in pt-BR
+                    typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(parcelas.ContextMenuStrip, new object[] { new ToolStripItemClickedEventArgs(parcelas.ContextMenuStrip.Items["miGerarVencimentosMensais"]) });
+                    Assert.Equal(System.DateTime.Today.AddMonths(1).ToString("dd/MM/yyyy"), parcelas.Rows[1].Cells["VencimentoDaParcela"].FormattedValue);
                     // the totals follow the instalments typed
                     total = decimal.Parse(controle<Label>(f, "tbValorTotalMoedaCorrente").Text);
                     controle<Button>(f, "btSalvar").PerformClick();
@@ -260,6 +264,7 @@ namespace PelvoVo.Tests
                 var novas = ErpServer.Lista<ContaAPagar>().Where(c => c.NumeroDocumento == "NF 8800").ToList();
                 Assert.True(novas.Count == 2, string.Join(" | ", mensagens));
                 Assert.Equal(new[] { 1234.56m, 765.44m }, novas.Select(c => c.Valor));
+                Assert.Equal(System.DateTime.Today.AddMonths(1), novas[1].DataVencimento);
             });
         }
 
