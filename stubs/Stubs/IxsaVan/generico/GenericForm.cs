@@ -54,6 +54,8 @@ namespace IxsaVan.generico
         {
             if (!ligados.Add(binding))
                 return;
+            if (binding.FormattingEnabled)
+                binding.Parse += leNumero;
             if (binding.Control is ComboBox combo && binding.DataSourceUpdateMode == DataSourceUpdateMode.OnPropertyChanged)
                 escreveDoCombo(combo, binding);
             if (!(binding.DataSource is System.ComponentModel.INotifyPropertyChanged fonte))
@@ -86,6 +88,19 @@ namespace IxsaVan.generico
                 };
             }
             bindings.Add(binding);
+        }
+
+        /// <summary>
+        /// As .NET's formatting bindings do, a number typed in the current culture is read with
+        /// NumberStyles.Any ("1.200,50"); Mono's binding refuses its thousands separators.
+        /// </summary>
+        private static void leNumero(object sender, ConvertEventArgs e)
+        {
+            var tipo = Nullable.GetUnderlyingType(e.DesiredType) ?? e.DesiredType;
+            var parse = tipo.GetMethod("Parse", new[] { typeof(string), typeof(System.Globalization.NumberStyles), typeof(IFormatProvider) });
+            if (e.Value is string texto && parse != null && (tipo.IsPrimitive || tipo == typeof(decimal)))
+                try { e.Value = parse.Invoke(null, new object[] { texto, System.Globalization.NumberStyles.Any, ((Binding)sender).FormatInfo ?? System.Globalization.CultureInfo.CurrentCulture }); }
+                catch (System.Reflection.TargetInvocationException) { }
         }
 
         /// <summary>
