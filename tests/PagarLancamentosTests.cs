@@ -216,6 +216,27 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void ChangesAPayableThroughItsForm()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                seleciona(tela, linhaDoDocumento(tela, "NF 1001"));
+                string ano = null;
+                clica(tela, "btAlterar", ok(f =>
+                {
+                    // the title's crop year shows; a value typed with thousands separators is taken
+                    ano = controle<IxsaVan.components.LookupTextBox>(f, "lookupAnoAgricola").TextBox.Text;
+                    Ui.Digita(controle<TextBox>(f, "tbValorPrincipal"), "1.200,50");
+                    controle<Button>(f, "btSalvar").PerformClick();
+                }), responde(DialogResult.OK));
+                Assert.Equal("2026", ano);
+                var titulo = ErpServer.Consulta<ContaAPagar>(1);
+                Assert.Equal((1200.50m, 1200.50m, 2), (titulo.ValorPrincipal, titulo.Valor, titulo.IdAnoAgricola));
+            });
+        }
+
+        [Fact]
         public void IncludingWithoutSupplierIsRefusedAndNothingIsSaved()
         {
             Ui.Run(() =>
