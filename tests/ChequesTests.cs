@@ -129,13 +129,19 @@ namespace PelvoVo.Tests
                 var arvore = Ui.Find<TreeView>(view, "treeView");
                 arvore.SelectedNode = arvore.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "Dólar americano");
                 // a quote typed as the user types it is saved and listed under its month
+                var rotuloAoLado = false;
                 Assert.Single(Ui.Answering(Ui.Item(view, "btIncluirCotacao").PerformClick, f =>
                 {
                     Ui.Find<TextBox>(f, "Data").Text = "13/12/2026";
                     Ui.Find<TextBox>(f, "ValorCompra").Text = "5,4511";
-                    Ui.Find<TextBox>(f, "ValorVenda").Text = "5,452";
+                    var venda = Ui.Find<TextBox>(f, "ValorVenda");
+                    venda.Text = "5,452";
+                    var rotulo = venda.Parent.Controls.OfType<Label>().Single(l => l.Text == "Valor de venda:");
+                    rotuloAoLado = rotulo.Top + rotulo.Height / 2 >= venda.Top && rotulo.Top + rotulo.Height / 2 <= venda.Bottom;
                     clica(f, "btSalvar");
                 }));
+                // the last label stands beside its box, as the others do
+                Assert.True(rotuloAoLado);
                 Assert.Equal(@"Moedas\Dólar americano\2026\Dezembro", arvore.SelectedNode.FullPath);
                 var cotacao = (DataTransfer.DTO.ValorDeMoedaDTO)Ui.Find<DataGridView>(view, "grid").Rows.Cast<DataGridViewRow>().Last().DataBoundItem;
                 Assert.Equal((new System.DateTime(2026, 12, 13), 5.4511m, 5.452m), (cotacao.Data, cotacao.ValorCompra, cotacao.ValorVenda));

@@ -30,7 +30,7 @@ namespace PelvoVo.Views
         public T Campo<T>(string rotulo, T controle) where T : Control
         {
             controle.Dock = DockStyle.Fill;
-            campos.Controls.Add(new Label { Text = rotulo, AutoSize = true, Anchor = AnchorStyles.Left, Padding = new Padding(0, 6, 0, 0) });
+            campos.Controls.Add(new Label { Text = rotulo, AutoSize = true, Anchor = AnchorStyles.Left | AnchorStyles.Top, Padding = new Padding(0, 6, 0, 0) });
             campos.Controls.Add(controle);
             return controle;
         }
