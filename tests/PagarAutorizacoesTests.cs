@@ -198,6 +198,7 @@ namespace PelvoVo.Tests
                 selecionaDocumento(tela, "NF 1001");
                 var linhas = 0;
                 var cabecalho = "";
+                object totais = null;
                 var confirmacoes = new System.Collections.Generic.List<string>();
                 Ui.Answering(itemDaTela(tela, "btConsultarPagamentos").PerformClick, f =>
                 {
@@ -206,12 +207,15 @@ namespace PelvoVo.Tests
                     pagamentos.CurrentCell = pagamentos.Rows[0].Cells[0];
                     confirmacoes.AddRange(Ui.Answering(Ui.Find<Button>(f, "btCancelarPagamento").PerformClick, Ui.Close(DialogResult.Yes)));
                     cabecalho = Ui.Find<Label>(f, "lbCabecalho").Text;
+                    totais = pagamentos.Rows[0].Cells["DescricaoDaContaCorrente"].FormattedValue;
                     f.DialogResult = DialogResult.OK;
                 });
                 // the payment and the totals line; the cancelling is confirmed
                 Assert.Equal(2, linhas);
                 Assert.Contains("Confirma cancelamento?", confirmacoes.Single());
                 Assert.EndsWith("Pago: R$ 0,00    Saldo a pagar: R$ 1.000,00", cabecalho);
+                // the totals line, now the grid's only row, still reads TOTAL
+                Assert.Equal("TOTAL", totais);
                 var titulo = ErpServer.Consulta<ContaAPagar>(1);
                 Assert.Equal((0m, 1000m), (titulo.ValorPago, titulo.Valor));
                 Assert.Empty(ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.Origem == "CONTA A PAGAR"));

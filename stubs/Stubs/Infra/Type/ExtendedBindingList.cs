@@ -6,8 +6,18 @@ using System.Linq;
 
 namespace Infra.Type
 {
-    public partial class ExtendedBindingList<T> : BindingList<T>
+    public partial class ExtendedBindingList<T> : BindingList<T>, ITypedList
     {
+        /// <summary>
+        /// The items' properties are those of T, as .NET reads them from the list's type: Mono
+        /// reads them from the first item's type, so a list whose first item is its totals row (of
+        /// a derived type) shows each bound column another property's value.
+        /// </summary>
+        public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors) =>
+            TypeDescriptor.GetProperties(typeof(T), new System.Attribute[] { BrowsableAttribute.Yes });
+
+        public string GetListName(PropertyDescriptor[] listAccessors) => typeof(T).Name;
+
         private List<T> dadosOriginais = new List<T>();
         private string ordem;
         private ListSortDirection direcao;
