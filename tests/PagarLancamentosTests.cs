@@ -221,7 +221,7 @@ namespace PelvoVo.Tests
             Ui.Run(() =>
             {
                 var tela = abre();
-                seleciona(tela, linhaDoDocumento(tela, "NF 1001"));
+                seleciona(tela, linhaDoDocumento(tela, "NF 77"));
                 string ano = null;
                 clica(tela, "btAlterar", ok(f =>
                 {
@@ -231,8 +231,10 @@ namespace PelvoVo.Tests
                     controle<Button>(f, "btSalvar").PerformClick();
                 }), responde(DialogResult.OK));
                 Assert.Equal("2026", ano);
-                var titulo = ErpServer.Consulta<ContaAPagar>(1);
+                var titulo = ErpServer.Consulta<ContaAPagar>(3);
                 Assert.Equal((1200.50m, 1200.50m, 2), (titulo.ValorPrincipal, titulo.Valor, titulo.IdAnoAgricola));
+                // the row keeps the supplier's fantasy name
+                Assert.Equal("Horizonte", grid(tela).Rows[linhaDoDocumento(tela, "NF 77")].Cells["NomeFantasiaDoFornecedor"].Value);
             });
         }
 
