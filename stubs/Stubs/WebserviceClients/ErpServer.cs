@@ -61,6 +61,13 @@ namespace WebserviceClients
             }
         }
 
+        /// <summary>The Id that the table's next new record gets.</summary>
+        public static int ProximoId(string nomeDaTabela)
+        {
+            lock (trava)
+                return tabela(nomeDaTabela).Select(l => (int?)l["Id"] ?? 0).DefaultIfEmpty(0).Max() + 1;
+        }
+
         /// <summary>Stores a copy of the record; a record whose Id is 0 gets the next Id.</summary>
         public static int Salva<T>(T registro, string nomeDaTabela = null)
         {
@@ -71,7 +78,7 @@ namespace WebserviceClients
                 var id = (int?)linha["Id"] ?? 0;
                 if (id == 0)
                 {
-                    id = linhas.Select(l => (int?)l["Id"] ?? 0).DefaultIfEmpty(0).Max() + 1;
+                    id = ProximoId(nomeDaTabela ?? typeof(T).Name);
                     linha["Id"] = id;
                     typeof(T).GetProperty("Id")?.SetValue(registro, id);
                 }

@@ -11,17 +11,22 @@ namespace WebserviceClients.Services
     public static partial class Financeiro2
     {
         public static ContaAReceber ConsultaContaAReceber(string sessionId, int id) =>
-            comSaldoDeAdiantamentos(ErpServer.Consulta<ContaAReceber>(id) ?? throw new Exception("Conta a receber não encontrada!"));
+            comSaldosDeAdiantamentos(new[] { ErpServer.Consulta<ContaAReceber>(id) ?? throw new Exception("Conta a receber não encontrada!") }).Single();
 
         public static List<ContaAReceber> ListaContasAReceberIdentificadas(string sessionId, int[] ids) =>
-            ErpServer.Lista<ContaAReceber>(c => ids.Contains(c.Id)).Select(comSaldoDeAdiantamentos).ToList();
+            comSaldosDeAdiantamentos(ErpServer.Lista<ContaAReceber>(c => ids.Contains(c.Id)));
 
-        /// <summary>The receivable with the balance of its company's and customer's advances, as the advances' list derives it from their entries.</summary>
-        private static ContaAReceber comSaldoDeAdiantamentos(ContaAReceber conta)
+        /// <summary>
+        /// The receivables, each with the balance of its company's and customer's advances, as the
+        /// advances' list derives it from their entries (listed once for all of them).
+        /// </summary>
+        private static List<ContaAReceber> comSaldosDeAdiantamentos(IEnumerable<ContaAReceber> contas)
         {
-            conta.SaldoDeAdiantamentos = Rest.RestClient.Post<AdiantamentosDeClientesDTO>("FinanceiroAPI/ListaAdiantamentosDeClientes", new FiltroDeAdiantamentosDeClientesDTO { DataDeReferencia = DateTime.MaxValue })
-                .Itens.Where(i => i.IdEmpresa == conta.IdEmpresa && i.IdCliente == conta.IdCliente).Sum(i => i.Saldo);
-            return conta;
+            var adiantamentos = Rest.RestClient.Post<AdiantamentosDeClientesDTO>("FinanceiroAPI/ListaAdiantamentosDeClientes", new FiltroDeAdiantamentosDeClientesDTO { DataDeReferencia = DateTime.MaxValue }).Itens;
+            var lista = contas.ToList();
+            foreach (var conta in lista)
+                conta.SaldoDeAdiantamentos = adiantamentos.Where(i => i.IdEmpresa == conta.IdEmpresa && i.IdCliente == conta.IdCliente).Sum(i => i.Saldo);
+            return lista;
         }
 
         /// <summary>Stores the receivable with the names of what it points to and its totals worked out.</summary>
@@ -66,7 +71,7 @@ namespace WebserviceClients.Services
         /// <summary>The receivables that pass the filter, in due-date order.</summary>
         public static ContasAReceberDTO ListaContasAReceber(string sessionId, FiltroContasAReceberDTO filtro)
         {
-            IEnumerable<ContaAReceber> contas = ErpServer.Lista<ContaAReceber>().Select(comSaldoDeAdiantamentos);
+            IEnumerable<ContaAReceber> contas = comSaldosDeAdiantamentos(ErpServer.Lista<ContaAReceber>());
             if (filtro.IsFiltrarTipos)
                 contas = contas.Where(c => (filtro.IsConsiderarPrevisoes && c.IsPrevisao) || (filtro.IsConsiderarTitulos && c.IsTitulo));
             if (filtro.IsFiltrarSituacoes)

@@ -31,7 +31,7 @@ namespace WebserviceClients.Services
             folha.TimeStamp = DateTime.Now.Ticks.ToString();
             // stored once, with its payables, so that the log has one entry a save
             if (folha.Id == 0)
-                folha.Id = ErpServer.Lista<FolhaDePagamentoDTO>().Select(f => f.Id).DefaultIfEmpty(0).Max() + 1;
+                folha.Id = ErpServer.ProximoId(nameof(FolhaDePagamentoDTO));
             geraContasAPagar(folha);
             var id = ErpServer.Salva(folha);
             lancaContabilidade(folha);
