@@ -75,6 +75,9 @@ namespace PelvoVo.Tests
                 var dialogos = Ui.Answering(() => modelo.IncluiMovimentacao(), f =>
                 {
                     Ui.Escolhe(Ui.Find<ComboBox>(f, "Natureza"), "ENTRADA");
+                    // the label of the payee's box follows the nature
+                    var campo = Ui.Find<TextBox>(f, "NomeFavorecido").Parent;
+                    Assert.Equal("Recebido de: *", campo.Parent.Controls[campo.Parent.Controls.GetChildIndex(campo) - 1].Text);
                     Ui.Digita(Ui.Find<TextBox>(f, "NomeFavorecido"), "Sucataria Oeste");
                     Ui.Digita(Ui.Find<TextBox>(f, "Descricao"), "VENDA DE SUCATA");
                     Ui.Digita(Ui.Find<TextBox>(f, "Valor"), "350,75");
@@ -83,6 +86,32 @@ namespace PelvoVo.Tests
                 Assert.Equal(new string[0], dialogos.Skip(1));
                 var salva = ErpServer.Lista<MovimentacaoFinanceiraDTO>().Single(m => m.Descricao == "VENDA DE SUCATA");
                 Assert.Equal(("ENTRADA", 350.75m), (salva.Natureza, salva.Valor));
+            });
+        }
+
+        [Fact]
+        public void SaidaIncluidaComContrapartidaChegaAClassificadaComSeuValor()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var modelo = vm(abreMovimentacoes(main));
+                var dialogos = Ui.Answering(() => modelo.IncluiMovimentacao(), f =>
+                {
+                    Ui.Digita(Ui.Find<TextBox>(f, "NomeFavorecido"), "Papelaria Central");
+                    Ui.Digita(Ui.Find<TextBox>(f, "Descricao"), "MATERIAL DE ESCRITÓRIO");
+                    Ui.Digita(Ui.Find<TextBox>(f, "Valor"), "1.234,56");
+                    // the counterpart (the debit of a SAIDA, "<INFORME A CONTA>") gets account 401 with a double click
+                    var partidas = Ui.Find<DataGridView>(f, "gridPartidas");
+                    Ui.Answering(() => typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(partidas, new object[] { new DataGridViewCellEventArgs(0, 0) }), c => { var s = (IxsaVan.selecao.Views.SelecaoView)c; s.Localiza("Despesas administrativas"); s.Marca(0); s.Confirma(); });
+                    clica(f, "btSalvar");
+                });
+                Assert.Equal(new string[0], dialogos.Skip(1));
+                var classificada = TesourariaTests.classificada(System.DateTime.Today, System.DateTime.Today);
+                classificada.AplicaFiltro();
+                Assert.Equal(("4.1.01.001", 1234.56m), (classificada.Pagamentos[0].ClassificacaoContabil, classificada.Pagamentos[0].ValorSaida.Value));
             });
         }
 

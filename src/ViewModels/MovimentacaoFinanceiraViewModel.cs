@@ -456,10 +456,18 @@ namespace PelvoVo.ViewModels
             {
                 if (decimal.Equals(Valor, value))
                     return;
+					 var anterior = movimentacao.Valor;
 					 movimentacao.Valor = value;
-					 // The accounting entry and any instalment plan must track the total, so the
-					 // instalment values are recalculated on every change.
+					 // The accounting entry and any instalment plan must track the total: the lines
+					 // that carried the whole former value carry the new one, and the instalment
+					 // values are recalculated on every change.
 					 movimentacao.LancamentoContabil.Valor = movimentacao.Valor;
+					 foreach (var partida in movimentacao.LancamentoContabil.Partidas)
+					 {
+						 partida.ValorDebito = partida.ValorDebito == anterior ? value : partida.ValorDebito;
+						 partida.ValorCredito = partida.ValorCredito == anterior ? value : partida.ValorCredito;
+					 }
+					 view.AtualizaPartidas();
 					 if(movimentacao.Parcelamento != null)
 					 {
 						 movimentacao.Parcelamento.ValorTotal = movimentacao.Valor;
@@ -691,6 +699,9 @@ namespace PelvoVo.ViewModels
             // whatever the DTO carried; saved entries keep theirs. This also requires
             // ContaCorrente to resolve.
             this.movimentacao.DataVencimento = this.movimentacao.Id > 0 ? this.movimentacao.DataVencimento : ContaCorrente.ProximoVencimentoComCarencia(this.movimentacao.Data, 10);
+            // A new entry without lines is offered the two lines of its nature.
+            if (this.movimentacao.Id == 0 && !this.movimentacao.LancamentoContabil.Partidas.Any())
+                geraLancamentoContabil();
             IsNaturezaHabilitada = isNaturezaEditavel;
             IsValorHabilitado = isValorEditavel;
             IsModoConsulta = isModoConsulta;

@@ -34,6 +34,7 @@ namespace PelvoVo.Views
             f.Texto("Vencimento:", viewModel, nameof(viewModel.DataVencimento));
             var operacao = f.Lista("Operação:", viewModel.Operacoes, "Nome", "Id", viewModel, nameof(viewModel.IdOperacao));
             var favorecido = f.Campo(viewModel.RotuloFavorecido, new Panel { Height = 24 });
+            favorecido.Parent.Controls[favorecido.Parent.Controls.GetChildIndex(favorecido) - 1].DataBindings.Add("Text", viewModel, nameof(viewModel.RotuloFavorecido));
             var tbFavorecido = new TextBox { Dock = DockStyle.Fill, Name = "NomeFavorecido" };
             var btFavorecido = new Button { Text = "...", Dock = DockStyle.Right, Width = 28 };
             btFavorecido.Click += (s, e) => viewModel.SelecionaClienteFornecedor();
