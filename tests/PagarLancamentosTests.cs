@@ -332,6 +332,28 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void ADeletedPayablesIdIsNotGivenAgainNorItsLog()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                seleciona(tela, grid(tela).Rows.Cast<DataGridViewRow>().Single(r => (int?)r.Cells["Id"].Value == 4).Index);
+                clica(tela, "mnExcluir", responde(DialogResult.Yes));
+                clica(tela, "mnIncluirContaAPagar", ok(f =>
+                {
+                    controle<ComboBox>(f, "cbSacados").SelectedIndex = 0;
+                    Ui.Digita(controle<TextBox>(f, "tbIdFornecedor"), "3");
+                    controle<TextBox>(f, "tbNumeroDocumento").Text = "NF 2001";
+                    Ui.Digita(controle<TextBox>(f, "tbValorPrincipal"), "90");
+                    controle<Button>(f, "btSalvar").PerformClick();
+                }), responde(DialogResult.OK));
+                Assert.Equal(5, ErpServer.Lista<ContaAPagar>().Single(c => c.NumeroDocumento == "NF 2001").Id);
+                seleciona(tela, linhaDoDocumento(tela, "NF 2001"));
+                Assert.Equal(new[] { "Inclusão" }, log(tela));
+            });
+        }
+
+        [Fact]
         public void ChangesTheDueDateOfTheSelectedPayables()
         {
             Ui.Run(() =>

@@ -14,6 +14,8 @@ namespace WebserviceClients
     {
         private static readonly object trava = new object();
         private static Dictionary<string, List<JObject>> tabelas;
+        // each table's highest Id given, noted when a record leaves it: as in the ERP's database, an Id is not given twice
+        private static Dictionary<string, int> maioresIds;
 
         private static Dictionary<string, List<JObject>> Tabelas
         {
@@ -31,6 +33,7 @@ namespace WebserviceClients
             var arquivo = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json");
             var semente = JObject.Parse(File.ReadAllText(arquivo));
             tabelas = semente.Properties().ToDictionary(p => p.Name, p => p.Value.Children<JObject>().ToList());
+            maioresIds = new Dictionary<string, int>();
         }
 
         public static T Copia<T>(object valor) =>
@@ -65,7 +68,8 @@ namespace WebserviceClients
         public static int ProximoId(string nomeDaTabela)
         {
             lock (trava)
-                return tabela(nomeDaTabela).Select(l => (int?)l["Id"] ?? 0).DefaultIfEmpty(0).Max() + 1;
+                return Math.Max(tabela(nomeDaTabela).Select(l => (int?)l["Id"] ?? 0).DefaultIfEmpty(0).Max(),
+                    maioresIds.TryGetValue(nomeDaTabela, out var maior) ? maior : 0) + 1;
         }
 
         /// <summary>Stores a copy of the record; a record whose Id is 0 gets the next Id.</summary>
@@ -96,6 +100,7 @@ namespace WebserviceClients
         {
             lock (trava)
             {
+                maioresIds[nomeDaTabela ?? typeof(T).Name] = ProximoId(nomeDaTabela ?? typeof(T).Name) - 1;
                 var excluido = tabela(nomeDaTabela ?? typeof(T).Name).RemoveAll(l => (int?)l["Id"] == id) > 0;
                 if (excluido)
                     registra(nomeDaTabela ?? typeof(T).Name, id, "Exclusão");
