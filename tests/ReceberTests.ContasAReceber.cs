@@ -318,6 +318,27 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void CancelarORecebimentoDaCompensacaoDevolveOAdiantamento()
+        {
+            Ui.Run(() => NaListaDeContas((tela, grid) =>
+            {
+                Seleciona(grid, 1);
+                Ui.Answering(() => Clica(tela, "btCompensar"), Responde(f => Ui.Answering(() => Ui.Find<Button>(f, "btBaixar").PerformClick(), Anota())));
+                Seleciona(grid, 1);
+                Ui.Answering(() => Clica(tela, "btConsultarRecebimentos"), Responde(f =>
+                {
+                    var recebimentos = Ui.Find<DataGridView>(f, "grid");
+                    recebimentos.CurrentCell = recebimentos.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Ui.Answering(() => Clica(f, "btCancelarRecebimento"), Anota(DialogResult.Yes));
+                    f.DialogResult = DialogResult.Cancel;
+                }));
+                SemFalhas();
+                Clica(tela, "btAtualizaListagem");
+                Assert.Equal((1500m, 5000m), ((decimal)Linha(grid, 1).Cells["SaldoAReceber"].Value, (decimal)Linha(grid, 1).Cells["SaldoDeAdiantamentos"].Value));
+            }));
+        }
+
+        [Fact]
         public void FixaOCambioECancelaAFixacao()
         {
             // the seed operates in foreign currencies and holds a receivable in US$ (id 3) with the exchange open

@@ -86,7 +86,7 @@ namespace WebserviceClients.Rest
             var saldo = AdiantamentosDeClientesParaBaixa(compensacao.Adiantamento.IdEmpresa, compensacao.Adiantamento.IdCliente).Saldos
                 .FirstOrDefault(s => s.Empresa.Id == compensacao.Adiantamento.IdEmpresa && s.Cliente.Id == compensacao.Adiantamento.IdCliente)?.Valor ?? 0;
             if (total > saldo) throw new Exception("Saldo de adiantamentos insuficiente!");
-            Financeiro2.SalvaRecebimentoDeTitulos(null, new RecebimentoDeTitulosDTO
+            var recebimento = new RecebimentoDeTitulosDTO
             {
                 DataDeRecebimento = compensacao.DataDaBaixa,
                 NumeroDoComprovante = "Compensação de adiantamento",
@@ -96,13 +96,16 @@ namespace WebserviceClients.Rest
                     ValorPrincipal = r.ValorPrincipal,
                     ValorDosDescontos = r.ValorDoDesconto,
                 }))
-            });
-            ErpServer.Salva(new AdiantamentosDeClienteDTO.Item
-            {
-                IdPartida = ErpServer.Lista<AdiantamentosDeClienteDTO.Item>("AdiantamentoDeCliente").Select(l => l.IdPartida).DefaultIfEmpty(0).Max() + 1,
-                IdEmpresa = compensacao.Adiantamento.IdEmpresa, IdCliente = compensacao.Adiantamento.IdCliente, Data = compensacao.DataDaBaixa,
-                Descricao = "COMPENSAÇÃO DE CONTAS A RECEBER", ValorDebito = total,
-            }, "AdiantamentoDeCliente");
+            };
+            Financeiro2.SalvaRecebimentoDeTitulos(null, recebimento);
+            // one debit a receipt, its document the receipt's ("REC" and its id), which cancelling the receipt takes off
+            foreach (var r in recebimento.Recebimentos)
+                ErpServer.Salva(new AdiantamentosDeClienteDTO.Item
+                {
+                    IdPartida = ErpServer.Lista<AdiantamentosDeClienteDTO.Item>("AdiantamentoDeCliente").Select(l => l.IdPartida).DefaultIfEmpty(0).Max() + 1,
+                    IdEmpresa = compensacao.Adiantamento.IdEmpresa, IdCliente = compensacao.Adiantamento.IdCliente, Data = compensacao.DataDaBaixa, Documento = "REC " + r.Id,
+                    Descricao = "COMPENSAÇÃO DE CONTAS A RECEBER", ValorDebito = recebimentos.Single(c => c.IdContaAReceber == r.IdContaAReceber).ValorParaRecebimento,
+                }, "AdiantamentoDeCliente");
         }
 
         /// <summary>

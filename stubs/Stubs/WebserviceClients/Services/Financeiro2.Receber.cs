@@ -161,7 +161,7 @@ namespace WebserviceClients.Services
                 registro.DataDeRecebimento = recebimento.DataDeRecebimento;
                 registro.IdContaFavorecida = recebimento.IdContaFavorecida;
                 registro.NumeroDoComprovante = recebimento.NumeroDoComprovante;
-                ErpServer.Salva(registro);
+                r.Id = ErpServer.Salva(registro);
                 titulos.Add(conta);
             }
             return titulos;
@@ -237,6 +237,9 @@ namespace WebserviceClients.Services
             conta.ValorDeOutrosAcrescimosAReceber += r.ValorDeOutrosAcrescimos;
             conta.ValorDaVariacaoCambialRecebida -= r.ValorDaVariacaoCambial;
             desfazLancamentoNaContaFavorecida(r);
+            // a compensation's receipt gives the advance back its debit
+            foreach (var debito in ErpServer.Lista<AdiantamentosDeClienteDTO.Item>(a => a.Descricao == "COMPENSAÇÃO DE CONTAS A RECEBER" && a.Documento == "REC " + r.Id, "AdiantamentoDeCliente"))
+                ErpServer.Exclui<AdiantamentosDeClienteDTO.Item>(debito.Id, "AdiantamentoDeCliente");
             ErpServer.Exclui<RecebimentoDeTitulo>(idRecebimento);
             conta.DataDoUltimoRecebimento = ListaRecebimentosDeTitulo(sessionId, conta.Id).Select(x => (DateTime?)x.DataDeRecebimento).LastOrDefault();
             conta.CalculaValores();
