@@ -13,7 +13,7 @@ namespace ExcelUtility
         {
             sheet = workbook.CreateSheet("Planilha");
             WriteTitle(titulo);
-            var colunas = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            var colunas = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && !(c is DataGridViewImageColumn)).OrderBy(c => c.DisplayIndex).ToList();
             var cabecalho = sheet.CreateRow(2);
             for (var i = 0; i < colunas.Count; i++)
                 cabecalho.CreateCell(i).SetCellValue(colunas[i].HeaderText);

@@ -21,7 +21,7 @@ namespace PdfUtility
             document.Open();
             if (!string.IsNullOrEmpty(filtros))
                 document.Add(new Paragraph(filtros, ARIAL_6_NORMAL));
-            var colunas = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            var colunas = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && !(c is DataGridViewImageColumn)).OrderBy(c => c.DisplayIndex).ToList();
             table = new PdfPTable(colunas.Count == 0 ? 1 : colunas.Count) { WidthPercentage = 100, HeaderRows = 1 };
             if (colunas.Count > 0)
                 table.SetWidths(colunas.Select(c => (float)c.Width).ToArray());
