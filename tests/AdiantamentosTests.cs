@@ -109,11 +109,12 @@ namespace PelvoVo.Tests
                         Ui.Find<TextBox>(f, "tbValor").Text = "3000";
                         f.BeginInvoke((Action)(() => Ui.Find<Button>(f, "btSalvar").PerformClick()));
                     });
-                    saldoFinal = entradas.Rows[entradas.RowCount - 1].Cells["Saldo"].Value;
+                    var ultima = entradas.Rows[entradas.RowCount - 1];
+                    saldoFinal = ultima.Cells["Valor"].FormattedValue + " " + ultima.Cells["Saldo"].FormattedValue;
                     lancamentos.Close();
                 });
                 Assert.Equal(3000m, ErpServer.Consulta<AdiantamentoAFornecedorDTO>(2).Valor);
-                Assert.Equal(6500m, saldoFinal);
+                Assert.Equal("-1.500,00 6.500,00", saldoFinal);
             });
         }
 

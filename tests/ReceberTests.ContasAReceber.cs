@@ -304,6 +304,10 @@ namespace PelvoVo.Tests
                         selecao.Marca(0);
                         selecao.Confirma();
                     }));
+                    // the amounts as the other grids show them, and only the columns a user works with
+                    var recebimentos = Ui.Find<DataGridView>(f, "grid");
+                    Assert.Equal("Vencimento|Documento|Parcela|Principal|Desconto|Valor do recebimento", string.Join("|", recebimentos.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText)));
+                    Assert.Equal("10/12/2026|NF 1001|1|1.500,00|0,00|1.500,00", string.Join("|", recebimentos.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue)));
                     Ui.Answering(() => Ui.Find<Button>(f, "btBaixar").PerformClick(), Anota());
                 }));
                 SemFalhas();

@@ -30,8 +30,8 @@ namespace PelvoVo.Views
             grid.Columns.Add("Data", "Data");
             grid.Columns.Add("Tipo", "Tipo");
             grid.Columns.Add("Historico", "Histórico");
-            grid.Columns.Add("Valor", "Valor");
-            grid.Columns.Add("Saldo", "Saldo");
+            grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "Valor", HeaderText = "Valor", DefaultCellStyle = { Format = "#,##0.00", Alignment = DataGridViewContentAlignment.MiddleRight } });
+            grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "Saldo", HeaderText = "Saldo", DefaultCellStyle = { Format = "#,##0.00", Alignment = DataGridViewContentAlignment.MiddleRight } });
             grid.Columns["Historico"].Width = 380;
             botao("btIncluir", "Novo adiantamento", Login.PodeAcessar(94) || Login.PodeAcessar(95) || Login.PodeAcessar(96), () => Edita(new AdiantamentoAFornecedorDTO { IdContaDeAdiantamento = idConta }, false));
             botao("btBaixar", "Baixa", true, () => Edita(new BaixaDeAdiantamentoAFornecedorDTO { IdContaDeAdiantamento = idConta }, false));

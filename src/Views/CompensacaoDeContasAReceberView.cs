@@ -35,7 +35,13 @@ namespace PelvoVo.Views
                 new Label { Text = "Data:", AutoSize = true, Anchor = AnchorStyles.Left }, tbData, btAdiantamento, lbAdiantamento,
             });
             topo.SetFlowBreak(topo.Controls[0], true);
-            var grid = new DataGridView { Name = "grid", Dock = DockStyle.Fill, AllowUserToAddRows = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+            var grid = new DataGridView { Name = "grid", Dock = DockStyle.Fill, AllowUserToAddRows = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, AutoGenerateColumns = false };
+            grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "DataVencimento", HeaderText = "Vencimento", ReadOnly = true, DefaultCellStyle = { Format = "dd/MM/yyyy" } });
+            grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "NumeroDocumento", HeaderText = "Documento", ReadOnly = true });
+            grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "NumeroParcela", HeaderText = "Parcela", ReadOnly = true });
+            grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "ValorPrincipal", HeaderText = "Principal", DefaultCellStyle = { Format = "#,##0.00", Alignment = DataGridViewContentAlignment.MiddleRight } });
+            grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "ValorDoDesconto", HeaderText = "Desconto", DefaultCellStyle = { Format = "#,##0.00", Alignment = DataGridViewContentAlignment.MiddleRight } });
+            grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "ValorParaRecebimento", HeaderText = "Valor do recebimento", DefaultCellStyle = { Format = "#,##0.00", Alignment = DataGridViewContentAlignment.MiddleRight } });
             var botoes = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 36 };
             var btCancelar = new Button { Text = "Cancelar", DialogResult = DialogResult.Cancel };
             var btBaixar = new Button { Name = "btBaixar", Text = "Baixar" };
