@@ -9,8 +9,8 @@ namespace PelvoVo.Tests
 {
     /// <summary>
     /// Stores (alone) a few contas a pagar and a receber (as the pagar and receber parts store them) and an
-    /// opening balance, dated from today: BB Movimento (account 1) starts with 10,000.00, received
-    /// 2,000.00 three days ago and paid 800.00 five days ago.
+    /// opening balance, with their movements, dated from today: BB Movimento (account 1) starts with
+    /// 10,000.00, received 2,000.00 three days ago and paid 800.00 five days ago.
     /// </summary>
     internal static class Titulos
     {
@@ -26,7 +26,7 @@ namespace PelvoVo.Tests
         public static void Grava()
         {
             // Only these titles and balances: whatever the seed data holds of them is dropped first.
-            foreach (var tabela in new[] { "ContaAPagar", "ContaAReceber", nameof(DataTransfer.DTO.ImplantacaoDeSaldoEmContaCorrenteDTO) })
+            foreach (var tabela in new[] { "ContaAPagar", "ContaAReceber", nameof(DataTransfer.DTO.ImplantacaoDeSaldoEmContaCorrenteDTO), nameof(DataTransfer.DTO.MovimentacaoFinanceiraDTO) })
                 foreach (var linha in ErpServer.Lista<JObject>(tabela))
                     ErpServer.Exclui<JObject>((int)linha["Id"], tabela);
             ErpServer.Salva(JObject.FromObject(new { Id = 1, Tipo = "Titulo", IdEmpresa = 1, IdFornecedor = 3, NomeDoFornecedor = "Insumos Rurais Ltda", IdUnidadeDeNegocio = 1, NumeroDocumento = "NF 100", DataEmissao = dia(-20), DataVencimento = dia(3), DataFluxoDeCaixa = dia(3), Valor = 1500m, ValorPago = 0m, LancamentoContabil = lancamento(501, 12, 8, 1500m) }), "ContaAPagar");
@@ -35,6 +35,8 @@ namespace PelvoVo.Tests
             ErpServer.Salva(JObject.FromObject(new { Id = 1, Tipo = "Titulo", IdEmpresa = 1, IdCliente = 1, NomeDoCliente = "Cooperativa Grãos do Sul", IdUnidadeDeNegocio = 2, NumeroDocumento = "DUP 10", DataEmissao = dia(-10), DataVencimento = dia(10), DataFluxoDeCaixa = dia(10), Valor = 5000m, ValorRecebido = 0m, LancamentoContabil = lancamento(601, 6, 11, 5000m) }), "ContaAReceber");
             ErpServer.Salva(JObject.FromObject(new { Id = 2, Tipo = "Titulo", IdEmpresa = 1, IdCliente = 2, NomeDoCliente = "Agropecuária Horizonte", IdUnidadeDeNegocio = 1, NumeroDocumento = "DUP 8", DataEmissao = dia(-30), DataVencimento = dia(-3), DataFluxoDeCaixa = dia(-3), Valor = 2000m, ValorRecebido = 2000m, DataDoUltimoRecebimento = dia(-3), IdContaCorrente = 1, LancamentoContabil = lancamento(602, 6, 11, 2000m) }), "ContaAReceber");
             ErpServer.Salva(new DataTransfer.DTO.ImplantacaoDeSaldoEmContaCorrenteDTO { IdMovimentacao = 1, IdContaCorrente = 1, Data = dia(-60), Natureza = "ENTRADA", Valor = 10000m });
+            foreach (var (d, natureza, valor, origem) in new[] { (-60, "ENTRADA", 10000m, "IMPLANTACAO DE SALDO"), (-5, "SAIDA", 800m, "CONTA A PAGAR"), (-3, "ENTRADA", 2000m, "CONTA A RECEBER") })
+                ErpServer.Salva(new DataTransfer.DTO.MovimentacaoFinanceiraDTO { IdEmpresa = 1, IdContaCorrente = 1, Data = dia(d), DataVencimento = dia(d), Natureza = natureza, Valor = valor, Origem = origem });
         }
     }
 
@@ -83,6 +85,30 @@ namespace PelvoVo.Tests
                 var tela = AbreDoMenu("Fluxo de caixa layout II");
                 var grid = Ui.Find<DataGridView>(tela, "grid");
                 Assert.Equal(11200m, Celula(grid, "SALDO INICIAL", 1));
+            });
+        }
+
+        [Fact]
+        public void FluxoDeCaixaLayout2AbreNoSaldoDoExtratoDaConta()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).First(i => i.Text == "Movimentações financeiras").PerformClick();
+                Ui.Pump(300);
+                Ui.Answering(Botao(main.MdiChildren.Single(), "btIncluir").PerformClick, f =>
+                {
+                    Ui.Escolhe(Ui.Find<ComboBox>(f, "Natureza"), "ENTRADA");
+                    Ui.Digita(Ui.Find<TextBox>(f, "Data"), DateTime.Today.AddDays(-1).ToString("dd/MM/yyyy"));
+                    Ui.Digita(Ui.Find<TextBox>(f, "NomeFavorecido"), "Cliente balcão");
+                    Ui.Digita(Ui.Find<TextBox>(f, "Descricao"), "VENDA AVULSA");
+                    Ui.Digita(Ui.Find<TextBox>(f, "Valor"), "2.345,67");
+                    Clica(f, "btSalvar");
+                });
+                // the seeded opening balance (10,000.00) and the entry, as the statement sums them
+                var grid = Ui.Find<DataGridView>(AbreDoMenu("Fluxo de caixa layout II"), "grid");
+                Assert.Equal(12345.67m, Celula(grid, "SALDO INICIAL", 1));
             });
         }
 

@@ -36,7 +36,7 @@ namespace WebserviceClients.Services
         private static void registraLog(int idMovimentacao, string texto) =>
             ErpServer.Salva(new LogDeMovimentacao { IdMovimentacao = idMovimentacao, Data = DateTime.Now, Texto = texto });
 
-        private static decimal comSinal(MovimentacaoFinanceiraDTO m) => m.Natureza == "ENTRADA" ? m.Valor : -m.Valor;
+        internal static decimal comSinal(MovimentacaoFinanceiraDTO m) => m.Natureza == "ENTRADA" ? m.Valor : -m.Valor;
 
         public static List<MovimentacaoFinanceiraDTO> MovimentacoesDaConta(int idContaCorrente) =>
             ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.IdContaCorrente == idContaCorrente);

@@ -1,6 +1,6 @@
 // Stand-in for the ERP server's reading of the stored titles for the cash flow reports: the
 // contas a pagar ("ContaAPagar") and contas a receber ("ContaAReceber") records as the other parts
-// store them, the opening balances of the bank accounts, and the accounting accounts that each
+// store them, the balances of the bank accounts (their movements), and the accounting accounts that each
 // title's value goes to. Read as JSON so that any fields the records carry are taken as they are.
 using System;
 using System.Collections.Generic;
@@ -133,17 +133,9 @@ namespace WebserviceClients.Services
 
         public static List<TituloFinanceiro> Todos() => ContasAPagar().Concat(ContasAReceber()).ToList();
 
-        /// <summary>The balance of a bank account at the end of a day: its opening balances and the titles paid through it.</summary>
-        public static decimal SaldoDaConta(int idContaCorrente, DateTime ate, List<TituloFinanceiro> titulos)
-        {
-            var implantado = ErpServer.Lista<ImplantacaoDeSaldoEmContaCorrenteDTO>()
-                .Where(i => i.IdContaCorrente == idContaCorrente && i.Data.Date <= ate.Date)
-                .Sum(i => (i.Natureza ?? "").StartsWith("S", StringComparison.OrdinalIgnoreCase) || (i.Natureza ?? "").StartsWith("D", StringComparison.OrdinalIgnoreCase) ? -i.Valor : i.Valor);
-            var movimentado = titulos
-                .Where(t => t.IdContaCorrente == idContaCorrente && t.ValorPago != 0 && t.DataPagamento != null && t.DataPagamento.Value.Date <= ate.Date)
-                .Sum(t => t.Sinal * t.ValorPago);
-            return implantado + movimentado;
-        }
+        /// <summary>The balance of a bank account at the end of a day: its movements, as its statement sums them.</summary>
+        public static decimal SaldoDaConta(int idContaCorrente, DateTime ate, List<TituloFinanceiro> titulos) =>
+            Financeiro3.MovimentacoesDaConta(idContaCorrente).Where(m => m.Data.Date <= ate.Date).Sum(Financeiro3.comSinal);
 
         /// <summary>The accounting account and its parents (by the classification's prefixes).</summary>
         public static List<ContaContabilDTO> ContaEAscendentes(ContaContabilDTO conta, List<ContaContabilDTO> plano) =>
