@@ -316,5 +316,31 @@ namespace PelvoVo.Tests
                 Assert.Equal(new[] { 600m, 300m, 900m }, vm.Itens.Select(i => i.SaldoFinal));
             });
         }
+
+        [Fact]
+        public void AdiantamentoAFuncionarioFeitoNaTesourariaEntraNoBalanco()
+        {
+            Ui.Run(() =>
+            {
+                var movimentacoes = AbreDoMenu("Movimentações financeiras");
+                Ui.Answering(Ui.Item(movimentacoes, "btIncluir").PerformClick, f =>
+                {
+                    Ui.Digita(Ui.Find<TextBox>(f, "Valor"), "450,25");
+                    Ui.Escolhe(Ui.Find<ComboBox>(f, "Natureza"), "ENTRADA");
+                    Ui.Escolhe(Ui.Find<ComboBox>(f, "Natureza"), "SAIDA");
+                    Ui.Answering(Ui.Find<TextBox>(f, "NomeFavorecido").Parent.Controls.OfType<Button>().Single().PerformClick,
+                        s => { var selecao = (IxsaVan.selecao.Views.SelecaoView)s; selecao.Localiza("Maria Souza"); selecao.Marca(0); selecao.Confirma(); });
+                    Ui.Digita(Ui.Find<TextBox>(f, "Descricao"), "ADIANTAMENTO SALARIAL");
+                    // the debit line "<INFORME A CONTA>" goes to Adiantamentos a funcionários
+                    var partidas = Ui.Find<DataGridView>(f, "gridPartidas");
+                    Ui.Answering(() => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(partidas, new object[] { new DataGridViewCellEventArgs(0, 0) }),
+                        c => { var selecao = (IxsaVan.selecao.Views.SelecaoView)c; selecao.Localiza("Adiantamentos a funcionários"); selecao.Marca(0); selecao.Confirma(); });
+                    Ui.Find<Button>(f, "btSalvar").PerformClick();
+                });
+                var vm = new BalancoDeAdiantamentosAFuncionariosViewModel(new GRBase.ViewServices()) { DataInicial = DateTime.Today.ToString("dd/MM/yyyy") };
+                vm.AplicaFiltro();
+                Assert.Equal(450.25m, vm.Itens.Single(i => i.NomeDoFuncionario == "Maria Souza").Debitos);
+            });
+        }
     }
 }

@@ -213,7 +213,7 @@ namespace WebserviceClients.Rest
         private static BalancoDeAdiantamentosAFuncionariosDTO BalancoDeAdiantamentosAFuncionarios(FiltroDoBalancoDeAdiantamentosAFuncionariosDTO filtro)
         {
             var idConta = Cache.ParametroDeSistemaCache.ValorDeParametroAsInt("CONTA_CONTABIL_ADIANTAMENTOS_A_FUNCIONARIOS");
-            var linhas = ErpServer.Lista<LancamentoContabilDTO>()
+            var linhas = Services.ContabilidadeGerencial.LancamentosContabeis()
                 .Where(l => filtro.IsIncluirQualquerEmpresa || filtro.IdsEmpresas.Contains(l.IdEmpresa))
                 .Where(l => l.DataReferencia.Date <= filtro.Periodo.DataFinal.Date)
                 .SelectMany(l => l.Partidas.Where(p => p.IdContaContabil == idConta && p.IdClienteFornecedor.HasValue).Select(p => new { l.DataReferencia, Partida = p }));

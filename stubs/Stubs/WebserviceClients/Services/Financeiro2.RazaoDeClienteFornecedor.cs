@@ -81,6 +81,11 @@ namespace WebserviceClients.Services
 
     public static partial class ContabilidadeGerencial
     {
+        /// <summary>The ledger's entries: those stored alone and those of the stored movements, on their movement's date and company.</summary>
+        internal static List<LancamentoContabilDTO> LancamentosContabeis() =>
+            ErpServer.Lista<LancamentoContabilDTO>().Concat(ErpServer.Lista<MovimentacaoFinanceiraDTO>().Where(m => m.LancamentoContabil != null)
+                .Select(m => { m.LancamentoContabil.DataReferencia = m.Data; m.LancamentoContabil.IdEmpresa = m.IdEmpresa; return m.LancamentoContabil; })).ToList();
+
         /// <summary>The stored accounting entry with that id (kept alone or inside a stored title), or null.</summary>
         public static LancamentoContabilDTO ConsultaLancamentoContabil(string sessionId, int id)
         {

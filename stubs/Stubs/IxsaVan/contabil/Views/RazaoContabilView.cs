@@ -21,7 +21,7 @@ namespace IxsaVan.contabil.Views
             grid.Columns.Add("Credito", "Crédito");
             grid.Columns.Add("Saldo", "Saldo");
             var saldo = 0m;
-            var lancamentos = ErpServer.Lista<LancamentoContabilDTO>()
+            var lancamentos = WebserviceClients.Services.ContabilidadeGerencial.LancamentosContabeis()
                 .Where(l => filtro.IdsEmpresas == null || !filtro.IdsEmpresas.Any() || filtro.IdsEmpresas.Contains(l.IdEmpresa))
                 .OrderBy(l => l.DataReferencia);
             foreach (var lancamento in lancamentos)
