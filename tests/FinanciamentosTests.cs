@@ -326,8 +326,6 @@ namespace PelvoVo.Tests
                 Ui.Answering(Ui.Item(movimentacoes, "btIncluir").PerformClick, f =>
                 {
                     Ui.Digita(Ui.Find<TextBox>(f, "Valor"), "450,25");
-                    Ui.Escolhe(Ui.Find<ComboBox>(f, "Natureza"), "ENTRADA");
-                    Ui.Escolhe(Ui.Find<ComboBox>(f, "Natureza"), "SAIDA");
                     Ui.Answering(Ui.Find<TextBox>(f, "NomeFavorecido").Parent.Controls.OfType<Button>().Single().PerformClick,
                         s => { var selecao = (IxsaVan.selecao.Views.SelecaoView)s; selecao.Localiza("Maria Souza"); selecao.Marca(0); selecao.Confirma(); });
                     Ui.Digita(Ui.Find<TextBox>(f, "Descricao"), "ADIANTAMENTO SALARIAL");
