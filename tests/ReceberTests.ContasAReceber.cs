@@ -332,6 +332,7 @@ namespace PelvoVo.Tests
                 Ui.Answering(() => Clica(tela, "btConsultarRecebimentos"), Responde(f =>
                 {
                     var recebimentos = Ui.Find<DataGridView>(f, "grid");
+                    Assert.Equal("Compensação de adiantamento|1.500,00", string.Join("|", recebimentos.Rows[0].Cells.Cast<DataGridViewCell>().Skip(1).Take(3).Select(c => c.FormattedValue).Where(v => v as string != "")));
                     recebimentos.CurrentCell = recebimentos.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
                     Ui.Answering(() => Clica(f, "btCancelarRecebimento"), Anota(DialogResult.Yes));
                     f.DialogResult = DialogResult.Cancel;

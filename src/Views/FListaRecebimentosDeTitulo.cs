@@ -25,6 +25,10 @@ namespace PelvoVo.Views
             Width = 760;
             Height = 360;
             StartPosition = FormStartPosition.CenterParent;
+            grid.AutoGenerateColumns = false;
+            foreach (var (propriedade, titulo, formato) in new[] { ("DataDeRecebimento", "Data", "dd/MM/yyyy"), ("NumeroDoComprovante", "Comprovante", null), ("NumeroDoCheque", "Cheque", null),
+                ("ValorPrincipal", "Principal", "#,##0.00"), ("ValorDosDescontos", "Descontos", "#,##0.00"), ("ValorDaMulta", "Multa", "#,##0.00"), ("ValorDosJuros", "Juros", "#,##0.00") })
+                grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = propriedade, HeaderText = titulo, DefaultCellStyle = { Format = formato } });
             var barra = new ToolStrip();
             barra.Items.Add(new ToolStripButton("Cancelar recebimento", null, (s, e) => cancelaRecebimento()) { Name = "btCancelarRecebimento" });
             Controls.Add(grid);
