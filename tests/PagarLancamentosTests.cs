@@ -268,7 +268,7 @@ namespace PelvoVo.Tests
                     Ui.Digita(controle<TextBox>(f, "tbNumeroDocumento"), "NF 8800");
                     Ui.Digita(controle<TextBox>(f, "tbParcelas"), "2");
                     var parcelas = controle<DataGridView>(f, "gridParcelas");
-                    foreach (var (linha, valor) in new[] { (0, "1234,56"), (1, "765,44") })
+                    foreach (var (linha, valor) in new[] { (0, "1.234,56"), (1, "765,44") })
                     {
                         parcelas.CurrentCell = parcelas.Rows[linha].Cells["ValorPrincipalDaParcela"];
                         parcelas.BeginEdit(true);

@@ -118,6 +118,36 @@ namespace IxsaVan.generico
                 combo.SelectedIndexChanged += escreve;
         }
 
+        /// <summary>
+        /// As .NET's grid does (it reads a typed number with NumberStyles.Any), a decimal typed in a
+        /// cell may carry thousands separators ("1.200,50"); Mono's grid reads it with the type's
+        /// converter, which refuses them, so that converter reads them too.
+        /// </summary>
+        static GenericForm() =>
+            System.ComponentModel.TypeDescriptor.AddProvider(new ProvedorDoDecimal(System.ComponentModel.TypeDescriptor.GetProvider(typeof(decimal))), typeof(decimal));
+
+        private class ProvedorDoDecimal : System.ComponentModel.TypeDescriptionProvider
+        {
+            public ProvedorDoDecimal(System.ComponentModel.TypeDescriptionProvider pai) : base(pai) { }
+
+            public override System.ComponentModel.ICustomTypeDescriptor GetTypeDescriptor(Type tipo, object instancia) =>
+                new Descritor(base.GetTypeDescriptor(tipo, instancia));
+
+            private class Descritor : System.ComponentModel.CustomTypeDescriptor
+            {
+                public Descritor(System.ComponentModel.ICustomTypeDescriptor pai) : base(pai) { }
+
+                public override System.ComponentModel.TypeConverter GetConverter() => new ConversorDoDecimal();
+            }
+
+            private class ConversorDoDecimal : System.ComponentModel.DecimalConverter
+            {
+                public override object ConvertFrom(System.ComponentModel.ITypeDescriptorContext contexto, System.Globalization.CultureInfo cultura, object valor) =>
+                    valor is string texto && decimal.TryParse(texto, System.Globalization.NumberStyles.Any, cultura ?? System.Globalization.CultureInfo.CurrentCulture, out var numero)
+                        ? numero : base.ConvertFrom(contexto, cultura, valor);
+            }
+        }
+
         /// <summary>Tells the bindings to the form's own properties that one of them changed.</summary>
         public void NotifyPropertyChanged(string propriedade) =>
             PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propriedade));
