@@ -90,6 +90,9 @@ namespace PelvoVo.Tests
                 Assert.Equal(2, salva.IdEmpresa);
                 Assert.Equal(4, salva.IdContaContabil);
                 Assert.Equal("341", salva.CodigoDoBanco);
+                Ui.Find<CheckBox>(view, "ckAtivas").Checked = false;
+                Ui.Find<CheckBox>(view, "ckAtivas").Checked = true;
+                Assert.Contains("Itaú Filial", Nomes(view));
                 Ui.Item(view, "btAtualizar").PerformClick();
                 Ui.Pump();
                 Assert.Contains("Itaú Filial", Nomes(view));
@@ -154,6 +157,10 @@ namespace PelvoVo.Tests
 
                 Ui.Answering(() => Ui.Item(view, "btExcluir").PerformClick(), Ui.Close(DialogResult.Yes));
                 Assert.DoesNotContain("Conta antiga Itaú", NomesNoServidor());
+                Assert.DoesNotContain("Conta antiga Itaú", Nomes(view));
+                // the filters show what the server holds
+                Ui.Find<CheckBox>(view, "ckInativas").Checked = false;
+                Ui.Find<CheckBox>(view, "ckInativas").Checked = true;
                 Assert.DoesNotContain("Conta antiga Itaú", Nomes(view));
             });
         }

@@ -112,6 +112,13 @@ namespace PelvoVo.Tests
                 var classificada = TesourariaTests.classificada(System.DateTime.Today, System.DateTime.Today);
                 classificada.AplicaFiltro();
                 Assert.Equal(("4.1.01.001", 1234.56m), (classificada.Pagamentos[0].ClassificacaoContabil, classificada.Pagamentos[0].ValorSaida.Value));
+                // moved to the cash account, its bank-side line follows that account's ledger account, so it is listed once still
+                var view = main.MdiChildren.OfType<MovimentacoesFinanceirasView>().Single();
+                var grid = Ui.Find<DataGridView>(view, "grid");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => "MATERIAL DE ESCRITÓRIO".Equals(c.Value))).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Ui.Answering(Ui.Item(view, "mnMoverParaOutraConta").PerformClick, c => { var s = (IxsaVan.selecao.Views.SelecaoView)c; s.Localiza("Caixa da fazenda"); s.Marca(0); s.Confirma(); });
+                classificada.AplicaFiltro();
+                Assert.Equal(new[] { "4.1.01.001" }, classificada.Pagamentos.Select(p => p.ClassificacaoContabil).Where(c => c != null).Distinct());
             });
         }
 

@@ -318,6 +318,8 @@ namespace PelvoVo.ViewModels
 
                 this.ContasCorrentes.AddItem(contaCorrenteVM);
 
+                this.contasCorrentes.Add(contaCorrente);
+
                 this.ContasCorrentes.ResetBindings();
 
                 Facilities.Caches.CacheLocal.ContasCorrentes =
@@ -414,6 +416,8 @@ namespace PelvoVo.ViewModels
                     .ExcluiContaCorrente(Login.SessionId, contaCorrenteVM.Id);
 
                 this.ContasCorrentes.RemoveItem(contaCorrenteVM);
+
+                this.contasCorrentes.Remove(contaCorrenteVM.ContaCorrente);
 
                 this.ContasCorrentes.ResetBindings();
 

@@ -178,6 +178,8 @@ namespace WebserviceClients.Services
             var movimentacao = ConsultaMovimentacaoFinanceira(sessionId, id);
             if (movimentacao.Situacao == "C")
                 throw new Exception("Lançamento conciliado não pode ser alterado!");
+            if (data != null && movimentacao.LancamentoContabil != null)
+                movimentacao.LancamentoContabil.DataReferencia = data.Value;
             if (data != null)
                 movimentacao.Data = data.Value;
             if (dataVencimento != null)
@@ -191,6 +193,12 @@ namespace WebserviceClients.Services
             var movimentacao = ConsultaMovimentacaoFinanceira(sessionId, id);
             var conta = ErpServer.Consulta<ContaCorrenteDTO>(idContaCorrente) ?? throw new Exception("Conta corrente não encontrada!");
             var anterior = movimentacao.NomeDaContaCorrente;
+            // the bank side of its accounting entry follows the account's ledger account
+            var contaContabilAnterior = ErpServer.Consulta<ContaCorrenteDTO>(movimentacao.IdContaCorrente)?.IdContaContabil;
+            var contaContabil = ErpServer.Consulta<ContaContabilDTO>(conta.IdContaContabil ?? 0);
+            if (contaContabil != null)
+                foreach (var partida in movimentacao.LancamentoContabil?.Partidas.Where(p => p.IdContaContabil == contaContabilAnterior) ?? Enumerable.Empty<LancamentoContabilDTO.Partida>())
+                    (partida.IdContaContabil, partida.NomeDaContaContabil, partida.CodigoReduzidoDaContaContabil) = (contaContabil.Id, contaContabil.Nome, contaContabil.CodigoReduzido);
             movimentacao.IdContaCorrente = conta.Id;
             movimentacao.NomeDaContaCorrente = conta.Nome;
             ErpServer.Salva(movimentacao);
