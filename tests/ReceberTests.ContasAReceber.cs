@@ -85,10 +85,8 @@ namespace PelvoVo.Tests
                         Ui.Digita(Ui.Find<TextBox>(f, "tbDataVencimento"), "20/01/2027");
                         Ui.Digita(Ui.Find<TextBox>(f, "tbNumeroDocumento"), "NF 2000");
                         Ui.Digita(Ui.Find<TextBox>(f, "tbValorPrincipal"), "750");
+                        // the entry's lines follow the value typed
                         EscolheAContaDeReceita(f);
-                        var linhas = Ui.Find<DataGridView>(f, "gridPartidas");
-                        linhas.Rows[0].Cells["ValorCredito"].Value = 750m;
-                        linhas.Rows[1].Cells["ValorDebito"].Value = 750m;
                         Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
                     }));
                 SemFalhas();

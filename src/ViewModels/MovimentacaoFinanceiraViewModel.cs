@@ -456,18 +456,10 @@ namespace PelvoVo.ViewModels
             {
                 if (decimal.Equals(Valor, value))
                     return;
-					 var anterior = movimentacao.Valor;
 					 movimentacao.Valor = value;
-					 // The accounting entry and any instalment plan must track the total: the lines
-					 // that carried the whole former value carry the new one, and the instalment
-					 // values are recalculated on every change.
+					 // The accounting entry and any instalment plan must track the total, so the
+					 // instalment values are recalculated on every change.
 					 movimentacao.LancamentoContabil.Valor = movimentacao.Valor;
-					 foreach (var partida in movimentacao.LancamentoContabil.Partidas)
-					 {
-						 partida.ValorDebito = partida.ValorDebito == anterior ? value : partida.ValorDebito;
-						 partida.ValorCredito = partida.ValorCredito == anterior ? value : partida.ValorCredito;
-					 }
-					 view.AtualizaPartidas();
 					 if(movimentacao.Parcelamento != null)
 					 {
 						 movimentacao.Parcelamento.ValorTotal = movimentacao.Valor;

@@ -18,7 +18,22 @@ namespace DataTransfer.DTO
         public bool IsPrevisao { get; set; }
         public string NumeroDocumento { get; set; }
         public string Historico { get; set; }
-        public decimal Valor { get; set; }
+        /// <summary>The entry's total; the lines that carried the whole former total carry the new one.</summary>
+        public decimal Valor
+        {
+            get => valor;
+            set
+            {
+                foreach (var partida in Partidas ?? new BindingList<Partida>())
+                {
+                    if (partida.ValorDebito == valor) partida.ValorDebito = value;
+                    if (partida.ValorCredito == valor) partida.ValorCredito = value;
+                }
+                valor = value;
+            }
+        }
+
+        private decimal valor;
         public BindingList<Partida> Partidas { get; set; } = new BindingList<Partida>();
         public List<Partida> Debitos => Partidas.Where(p => p.ValorDebito.HasValue).ToList();
         public List<Partida> Creditos => Partidas.Where(p => p.ValorCredito.HasValue).ToList();
@@ -35,7 +50,7 @@ namespace DataTransfer.DTO
                 throw new Exception("Débitos e créditos do lançamento não conferem com o valor!");
         }
 
-        public class Partida
+        public class Partida : INotifyPropertyChanged
         {
             public int Id { get; set; }
             public int IdContaContabil { get; set; }
@@ -44,8 +59,11 @@ namespace DataTransfer.DTO
             public int? IdClienteFornecedor { get; set; }
             public int? IdCentroDeCusto { get; set; }
             public int? IdUnidadeDeNegocio { get; set; }
-            public decimal? ValorDebito { get; set; }
-            public decimal? ValorCredito { get; set; }
+            // a line tells of its values' changes, so the grids that show it follow the entry's total
+            public decimal? ValorDebito { get => valorDebito; set { valorDebito = value; PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(ValorDebito))); } }
+            public decimal? ValorCredito { get => valorCredito; set { valorCredito = value; PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(ValorCredito))); } }
+            private decimal? valorDebito, valorCredito;
+            public event PropertyChangedEventHandler PropertyChanged;
             public string Historico { get; set; }
             public int IdLancamento { get; set; }
             public decimal Quantidade { get; set; }
