@@ -281,6 +281,15 @@ namespace PelvoVo.Tests
                     Assert.Equal(System.DateTime.Today.AddMonths(1).ToString("dd/MM/yyyy"), parcelas.Rows[1].Cells["VencimentoDaParcela"].FormattedValue);
                     // the totals follow the instalments typed
                     total = decimal.Parse(controle<Label>(f, "tbValorTotalMoedaCorrente").Text);
+                    // accounted: the debit goes to "Juros pagos"
+                    controle<Button>(f, "btContabilizar").PerformClick();
+                    Ui.Answering(() => controle<IxsaVan.components.PartidasContabeisControl>(f, "partidas").SelecionaConta(1), s =>
+                    {
+                        var selecao = (IxsaVan.selecao.Views.SelecaoView)s;
+                        selecao.Localiza("Juros pagos");
+                        selecao.Marca(0);
+                        selecao.Confirma();
+                    });
                     controle<Button>(f, "btSalvar").PerformClick();
                 }), responde(DialogResult.OK));
                 Assert.Equal(2000m, total);
@@ -288,6 +297,14 @@ namespace PelvoVo.Tests
                 Assert.True(novas.Count == 2, string.Join(" | ", mensagens));
                 Assert.Equal(new[] { 1234.56m, 765.44m }, novas.Select(c => c.Valor));
                 Assert.Equal(System.DateTime.Today.AddMonths(1), novas[1].DataVencimento);
+                // each instalment's entry is its share, and the entries add up to the invoice once
+                Assert.Equal(new[] { 1234.56m, 1234.56m, 765.44m, 765.44m }, novas.SelectMany(c => c.LancamentoContabil.Partidas.Select(p => p.ValorCredito ?? p.ValorDebito.Value)));
+                // both instalments reach the payables by due date: 7300 + 2000
+                tela.MdiParent.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
+                    .First(i => i.Text == "Contas a pagar por vencimento").PerformClick();
+                Ui.Pump();
+                var vencimentos = Ui.Find<DataGridView>(tela.MdiParent.MdiChildren.OfType<FContasAPagarPorVencimento>().Single(), "grid");
+                Assert.Equal(9300m, ((ContasAPagarPorVencimentoDTO.Item)vencimentos.Rows[vencimentos.RowCount - 1].DataBoundItem).Valor);
             });
         }
 

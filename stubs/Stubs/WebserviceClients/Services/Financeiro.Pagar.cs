@@ -60,6 +60,14 @@ namespace WebserviceClients.Services
                 nova.ValorDosJurosProvisionados = parcela.ValorDosJurosProvisionados;
                 nova.Valor = parcela.Valor != 0 ? parcela.Valor : parcela.ValorPrincipal + parcela.ValorDosJurosProvisionados;
                 nova.ValorPago = 0;
+                // each instalment's entry is its share of the invoice's entry: its principal
+                decimal? parte(decimal? v) => v.HasValue ? Math.Round(v.Value * parcela.ValorPrincipal / conta.LancamentoContabil.Valor, 2) : v;
+                if (nova.LancamentoContabil?.Valor > 0)
+                {
+                    foreach (var partida in nova.LancamentoContabil.Partidas)
+                        (partida.ValorDebito, partida.ValorCredito) = (parte(partida.ValorDebito), parte(partida.ValorCredito));
+                    nova.LancamentoContabil.Valor = parcela.ValorPrincipal;
+                }
                 ErpServer.Salva(completa(nova));
                 salvas.Add(nova);
             }
