@@ -71,6 +71,7 @@ namespace PelvoVo.Tests
                 var main = new MainWindow();
                 main.Show();
                 var tela = abreVencimentos(main);
+                ((ToolStripButton)Ui.Find<ToolStrip>(tela, "toolBar").Items["btExpandir"]).PerformClick();
                 var antes = DateTime.UtcNow.AddSeconds(-1);
                 var exportar = (ToolStripDropDownButton)Ui.Find<ToolStrip>(tela, "toolBar").Items["btExportar"];
                 var vistos = Ui.Answering(() => exportar.DropDownItems["mnExportarPdf"].PerformClick(), Ui.Close(DialogResult.OK));
@@ -81,6 +82,7 @@ namespace PelvoVo.Tests
                 var pagina = System.Text.Encoding.GetEncoding(1252).GetString(new iTextSharp.text.pdf.PdfReader(pdf.FullName).GetPageContent(1));
                 Assert.Contains("(15/02/2027)", pagina);
                 Assert.Contains("(7.300,00)", pagina);
+                Assert.Contains("(Matriz Agro)", pagina); // the titles' sacado
             });
         }
 
