@@ -138,8 +138,8 @@ namespace PelvoVo.Tests
         private static ToolStripItem itemDaTela(Form tela, string nome) =>
             (ToolStripItem)typeof(ContasAPagarView).GetField(nome, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tela);
 
-        /// <summary>Fills the payment of the selected titles: account, date, cheque, interest and its account, then saves.</summary>
-        private static Action<Form> paga(string data, decimal juros) => f =>
+        /// <summary>Fills the payment of the selected titles: account, date, cheque, interest, fine and their account, then saves.</summary>
+        private static Action<Form> paga(string data, decimal juros, decimal multa = 0) => f =>
         {
             Ui.Pump();
             Ui.Find<ComboBox>(f, "cbContaSacada").SelectedValue = 1;
@@ -152,9 +152,17 @@ namespace PelvoVo.Tests
             pagamentos.CurrentCell = pagamentos.Rows[0].Cells["ValorDosJuros"];
             pagamentos.BeginEdit(true); // the interest typed by hand
             pagamentos.EditingControl.Text = juros.ToString("#,##0.00");
+            if (multa != 0)
+            {
+                pagamentos.CurrentCell = pagamentos.Rows[0].Cells["ValorDaMulta"];
+                pagamentos.BeginEdit(true);
+                pagamentos.EditingControl.Text = multa.ToString("#,##0.00");
+            }
             Ui.Find<Button>(f, "btSalvar").Focus();
             Ui.Pump();
             Ui.Find<IxsaVan.components.NumericTextBox>(f, "tbCodigoContaJuros").Text = "410";
+            if (multa != 0)
+                Ui.Find<IxsaVan.components.NumericTextBox>(f, "tbCodigoContaMulta").Text = "410";
             f.ValidateChildren();
             Assert.Empty(Ui.Answering(Ui.Find<Button>(f, "btSalvar").PerformClick));
         };
@@ -168,21 +176,23 @@ namespace PelvoVo.Tests
                 main.Show();
                 var tela = abreContasAPagar(main);
                 selecionaDocumento(tela, "NF 1001");
-                var vistos = Ui.Answering(itemDaTela(tela, "btLancarPagamento").PerformClick, paga("15/12/2026", 20m));
+                var vistos = Ui.Answering(itemDaTela(tela, "btLancarPagamento").PerformClick, paga("15/12/2026", 20m, 5m));
                 Assert.Contains("Pagamento de títulos", vistos.Single());
 
                 var titulo = ErpServer.Consulta<ContaAPagar>(1);
-                Assert.Equal(1020m, titulo.ValorPago);
+                Assert.Equal(1025m, titulo.ValorPago);
                 Assert.Equal(0m, titulo.Valor - titulo.ValorPago);
                 Assert.Equal(new DateTime(2026, 12, 15), titulo.DataDoUltimoPagamento);
                 var saida = ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.Origem == "CONTA A PAGAR").Single();
-                Assert.Equal((1, 1020m, "000321"), (saida.IdContaCorrente, saida.Valor, saida.NumeroDoDocumento));
+                Assert.Equal((1, 1025m, "000321"), (saida.IdContaCorrente, saida.Valor, saida.NumeroDoDocumento));
                 var linha = gridDe(tela).Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["NumeroDocumento"].Value == "NF 1001");
                 Assert.Equal(0m, ((ContasAPagarDTO.Item)((dynamic)linha.DataBoundItem).Item).SaldoAPagar);
                 // the payments of titles (WPF screen) list it with its cheque and receipt numbers
                 var pagamentos = new PelvoVo.ViewModels.PagamentosDeTitulosViewModel(new GRBase.ViewServices()) { DataInicial = "15/12/2026", DataFinal = "15/12/2026" };
                 pagamentos.AplicaFiltro();
                 Assert.Equal(("000321", "C-55"), (pagamentos.Pagamentos[0].NumeroCheque, pagamentos.Pagamentos[0].NumeroComprovante));
+                // its total paid, and the totals row's, take the fine in
+                Assert.Equal((1025m, 1025m), (pagamentos.Pagamentos[0].ValorTotalPago, pagamentos.Pagamentos.Last().ValorTotalPago));
             });
         }
 

@@ -513,12 +513,13 @@ namespace PelvoVo.ViewModels
          public virtual decimal? ValorDaVariacaoCambialPaga => Item.ValorDaVariacaoCambialPaga != 0 ? Item.ValorDaVariacaoCambialPaga : (decimal?)null;
 
          /// <summary>
-         /// For principal 100, discount 10, interest 5, other additions 2 and exchange variation 0,
-         /// this gives 97.
+         /// For principal 100, discount 10, interest 5, fine 3, other additions 2 and exchange
+         /// variation 0, this gives 100.
          /// </summary>
          public virtual decimal? ValorTotalPago => Item.ValorPrincipalPago
                                                    - Item.ValorDosDescontosObtidos
                                                    + Item.ValorDosJurosPagos
+                                                   + Item.ValorDaMultaPaga
                                                    + Item.ValorDeOutrosAcrescimosPagos
                                                    + Item.ValorDaVariacaoCambialPaga;
 
@@ -681,11 +682,12 @@ namespace PelvoVo.ViewModels
             {
                try
                {
-                  // Per row this is principal minus discounts plus interest, other additions and
-                  // exchange variation, so it matches each row's own total.
+                  // Per row this is principal minus discounts plus interest, fine, other additions
+                  // and exchange variation, so it matches each row's own total.
                   return itens.Sum(i => i.ValorPrincipalPago
                                         - i.ValorDosDescontosObtidos
                                         + i.ValorDosJurosPagos
+                                        + i.ValorDaMultaPaga
                                         + i.ValorDeOutrosAcrescimosPagos
                                         + i.ValorDaVariacaoCambialPaga);
                }
