@@ -208,6 +208,8 @@ namespace PelvoVo.Tests
                 Assert.Equal((3, 150m, "Boleto", "Lavoura"), (nova.IdFornecedor, nova.Valor, nova.FormaDeCobranca, nova.Tag1));
                 Assert.Equal(6, grid(tela).RowCount);
                 Assert.Equal(7450m, valor(tela, 5, "Valor"));
+                // the new row shows the supplier's advances at once
+                Assert.Equal(-6000m, valor(tela, linhaDoDocumento(tela, "NF 2000"), "SaldoDeAdiantamentos"));
                 // no seeded payment points at the new title (id 5) in the payments of titles
                 var pagamentos = new PelvoVo.ViewModels.PagamentosDeTitulosViewModel(new GRBase.ViewServices()) { DataInicial = "01/01/2026", DataFinal = "31/12/2026" };
                 pagamentos.AplicaFiltro();

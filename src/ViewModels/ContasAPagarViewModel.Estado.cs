@@ -492,6 +492,8 @@ namespace PelvoVo.ViewModels
             {
                 var novoItem = new ItemVM(new ContasAPagarDTO.Item());
                 ContasAPagar.InsertNewItem(ContasAPagar.LastIndex, novoItem);
+                // the supplier's advances, negative as the list gives them
+                novoItem.Item.SaldoDeAdiantamentos = -Financeiro.ListaContasAPagarIdentificadas(Login.SessionId, new[] { conta.Id }).Single().SaldoDeAdiantamentos;
                 novoItem.Atualiza(conta);
             }
             ContasAPagar.Last().NotifyAll();
