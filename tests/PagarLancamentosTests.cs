@@ -208,6 +208,8 @@ namespace PelvoVo.Tests
                 Assert.Equal((3, 150m, "Boleto", "Lavoura"), (nova.IdFornecedor, nova.Valor, nova.FormaDeCobranca, nova.Tag1));
                 Assert.Equal(6, grid(tela).RowCount);
                 Assert.Equal(7450m, valor(tela, 5, "Valor"));
+                // the new row shows the supplier's advances at once
+                Assert.Equal(-6000m, valor(tela, linhaDoDocumento(tela, "NF 2000"), "SaldoDeAdiantamentos"));
                 // no seeded payment points at the new title (id 5) in the payments of titles
                 var pagamentos = new PelvoVo.ViewModels.PagamentosDeTitulosViewModel(new GRBase.ViewServices()) { DataInicial = "01/01/2026", DataFinal = "31/12/2026" };
                 pagamentos.AplicaFiltro();
@@ -281,6 +283,15 @@ namespace PelvoVo.Tests
                     Assert.Equal(System.DateTime.Today.AddMonths(1).ToString("dd/MM/yyyy"), parcelas.Rows[1].Cells["VencimentoDaParcela"].FormattedValue);
                     // the totals follow the instalments typed
                     total = decimal.Parse(controle<Label>(f, "tbValorTotalMoedaCorrente").Text);
+                    // accounted: the debit goes to "Juros pagos"
+                    controle<Button>(f, "btContabilizar").PerformClick();
+                    Ui.Answering(() => controle<IxsaVan.components.PartidasContabeisControl>(f, "partidas").SelecionaConta(1), s =>
+                    {
+                        var selecao = (IxsaVan.selecao.Views.SelecaoView)s;
+                        selecao.Localiza("Juros pagos");
+                        selecao.Marca(0);
+                        selecao.Confirma();
+                    });
                     controle<Button>(f, "btSalvar").PerformClick();
                 }), responde(DialogResult.OK));
                 Assert.Equal(2000m, total);
@@ -288,6 +299,14 @@ namespace PelvoVo.Tests
                 Assert.True(novas.Count == 2, string.Join(" | ", mensagens));
                 Assert.Equal(new[] { 1234.56m, 765.44m }, novas.Select(c => c.Valor));
                 Assert.Equal(System.DateTime.Today.AddMonths(1), novas[1].DataVencimento);
+                // each instalment's entry is its share, and the entries add up to the invoice once
+                Assert.Equal(new[] { 1234.56m, 1234.56m, 765.44m, 765.44m }, novas.SelectMany(c => c.LancamentoContabil.Partidas.Select(p => p.ValorCredito ?? p.ValorDebito.Value)));
+                // both instalments reach the payables by due date: 7300 + 2000
+                tela.MdiParent.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
+                    .First(i => i.Text == "Contas a pagar por vencimento").PerformClick();
+                Ui.Pump();
+                var vencimentos = Ui.Find<DataGridView>(tela.MdiParent.MdiChildren.OfType<FContasAPagarPorVencimento>().Single(), "grid");
+                Assert.Equal(9300m, ((ContasAPagarPorVencimentoDTO.Item)vencimentos.Rows[vencimentos.RowCount - 1].DataBoundItem).Valor);
             });
         }
 
