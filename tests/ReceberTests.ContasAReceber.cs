@@ -177,6 +177,15 @@ namespace PelvoVo.Tests
             grid.EndEdit();
         }
 
+        /// <summary>Gives the receipt a discount of 5 and interest of 12,34, with their accounts.</summary>
+        private static void DescontoDe5EJurosDe1234(Form f)
+        {
+            EditaCelula(Ui.Find<DataGridView>(f, "grid"), 0, "ValorDosDescontos", "5");
+            EditaCelula(Ui.Find<DataGridView>(f, "grid"), 0, "ValorDosJuros", "12,34");
+            Ui.Digita(Ui.Find<TextBox>(f, "tbCodigoContaDesconto"), "401");
+            Ui.Digita(Ui.Find<TextBox>(f, "tbCodigoContaJuros"), "310");
+        }
+
         private static DataGridViewRow Linha(DataGridView grid, int id) =>
             grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["Id"].Value == id);
 
@@ -195,6 +204,7 @@ namespace PelvoVo.Tests
                     Assert.Contains("superior ao saldo a receber", mensagens.Single());
                     mensagens.Clear();
                     EditaCelula(Ui.Find<DataGridView>(f, "grid"), 0, "ValorPrincipal", "1500");
+                    DescontoDe5EJurosDe1234(f);
                     Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
                 }));
                 SemFalhas();
@@ -202,7 +212,8 @@ namespace PelvoVo.Tests
                 var conta = ErpServer.Consulta<ContaAReceber>(1);
                 Assert.Equal(1500m, conta.ValorPrincipalRecebido);
                 Assert.Equal(0m, conta.SaldoAReceber);
-                Assert.Equal(0m, Linha(grid, 1).Cells["SaldoAReceber"].Value);
+                // the receipt's discount and interest become part of the title's value: Valor - Recebido = Saldo
+                Assert.Equal("1.507,34|1.507,34|0,00", string.Join("|", new[] { "Valor", "ValorRecebido", "SaldoAReceber" }.Select(c => Linha(grid, 1).Cells[c].FormattedValue)));
                 // the totals row follows the receipt
                 Assert.Equal(4300.50m, grid.Rows[grid.RowCount - 1].Cells["SaldoAReceber"].Value);
             }));
@@ -456,7 +467,11 @@ namespace PelvoVo.Tests
             Ui.Run(() => NaListaDeContas((tela, grid) =>
             {
                 Seleciona(grid, 1);
-                Ui.Answering(() => Clica(tela, "btLancarRecebimento"), Responde(f => Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota())));
+                Ui.Answering(() => Clica(tela, "btLancarRecebimento"), Responde(f =>
+                {
+                    DescontoDe5EJurosDe1234(f);
+                    Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
+                }));
                 Seleciona(grid, 1);
                 Ui.Answering(() => Clica(tela, "btConsultarRecebimentos"), Responde(f =>
                 {
@@ -479,7 +494,7 @@ namespace PelvoVo.Tests
                 SemFalhas();
                 Assert.Empty(mensagens);
                 Assert.Contains("Recebemos de Cooperativa Grãos do Sul", texto);
-                Assert.Contains("R$ 1.500,00 referente ao documento NF 1001", texto);
+                Assert.Contains("R$ 1.507,34 referente ao documento NF 1001", texto);
                 Seleciona(grid, 1);
                 Ui.Answering(() => Clica(tela, "btConsultarRecebimentos"), Responde(f =>
                 {

@@ -23,6 +23,11 @@ namespace Domain.entity
         public decimal ValorDosJuros { get; set; }
         public decimal ValorDeOutrosAcrescimos { get; set; }
         public decimal ValorDaVariacaoCambial { get; set; }
+        /// <summary>What the receipt's discount and charges added to its title's own (over what the title had open).</summary>
+        public decimal AjusteDosDescontos { get; set; }
+        public decimal AjusteDaMulta { get; set; }
+        public decimal AjusteDosJuros { get; set; }
+        public decimal AjusteDeOutrosAcrescimos { get; set; }
         /// <summary>The movement of the favoured account that the receipt gave.</summary>
         public int? IdMovimentacaoFinanceira { get; set; }
     }

@@ -143,6 +143,12 @@ namespace WebserviceClients.Services
             foreach (var r in recebimento.Recebimentos)
             {
                 var conta = ConsultaContaAReceber(sessionId, r.IdContaAReceber);
+                var registro = ErpServer.Copia<RecebimentoDeTitulo>(r);
+                // what the receipt takes over the title's open discount and charges becomes part of the title's value
+                conta.ValorDosDescontos += registro.AjusteDosDescontos = Math.Max(r.ValorDosDescontos - conta.ValorDosDescontosAAplicar, 0);
+                conta.ValorDaMulta += registro.AjusteDaMulta = Math.Max(r.ValorDaMulta - conta.ValorDaMultaAReceber, 0);
+                conta.ValorDosJuros += registro.AjusteDosJuros = Math.Max(r.ValorDosJuros - conta.ValorDosJurosAReceber, 0);
+                conta.ValorDeOutrosAcrescimos += registro.AjusteDeOutrosAcrescimos = Math.Max(r.ValorDeOutrosAcrescimos - conta.ValorDeOutrosAcrescimosAReceber, 0);
                 conta.ValorPrincipalRecebido += r.ValorPrincipal;
                 conta.ValorDosDescontosAplicados += r.ValorDosDescontos;
                 conta.ValorDosDescontosAAplicar = Math.Max(conta.ValorDosDescontosAAplicar - r.ValorDosDescontos, 0);
@@ -156,7 +162,6 @@ namespace WebserviceClients.Services
                 conta.DataDoUltimoRecebimento = recebimento.DataDeRecebimento;
                 conta.CalculaValores();
                 ErpServer.Salva(conta);
-                var registro = ErpServer.Copia<RecebimentoDeTitulo>(r);
                 registro.Id = 0;
                 registro.DataDeRecebimento = recebimento.DataDeRecebimento;
                 registro.IdContaFavorecida = recebimento.IdContaFavorecida;
@@ -221,20 +226,24 @@ namespace WebserviceClients.Services
         public static List<RecebimentoDeTitulo> ListaRecebimentosDeTitulo(string sessionId, int idContaAReceber) =>
             ErpServer.Lista<RecebimentoDeTitulo>(r => r.IdContaAReceber == idContaAReceber).OrderBy(r => r.DataDeRecebimento).ToList();
 
-        /// <summary>Cancels a receipt: its amounts leave what the title has received.</summary>
+        /// <summary>Cancels a receipt: its amounts leave what the title has received, and what it added to the title's value leaves it.</summary>
         public static ContaAReceber CancelaRecebimentoDeTitulo(string sessionId, int idRecebimento)
         {
             var r = ErpServer.Consulta<RecebimentoDeTitulo>(idRecebimento) ?? throw new Exception("Recebimento não encontrado!");
             var conta = ConsultaContaAReceber(sessionId, r.IdContaAReceber);
             conta.ValorPrincipalRecebido -= r.ValorPrincipal;
             conta.ValorDosDescontosAplicados -= r.ValorDosDescontos;
-            conta.ValorDosDescontosAAplicar += r.ValorDosDescontos;
+            conta.ValorDosDescontosAAplicar += r.ValorDosDescontos - r.AjusteDosDescontos;
+            conta.ValorDosDescontos -= r.AjusteDosDescontos;
             conta.ValorDaMultaRecebida -= r.ValorDaMulta;
-            conta.ValorDaMultaAReceber += r.ValorDaMulta;
+            conta.ValorDaMultaAReceber += r.ValorDaMulta - r.AjusteDaMulta;
+            conta.ValorDaMulta -= r.AjusteDaMulta;
             conta.ValorDosJurosRecebidos -= r.ValorDosJuros;
-            conta.ValorDosJurosAReceber += r.ValorDosJuros;
+            conta.ValorDosJurosAReceber += r.ValorDosJuros - r.AjusteDosJuros;
+            conta.ValorDosJuros -= r.AjusteDosJuros;
             conta.ValorDeOutrosAcrescimosRecebidos -= r.ValorDeOutrosAcrescimos;
-            conta.ValorDeOutrosAcrescimosAReceber += r.ValorDeOutrosAcrescimos;
+            conta.ValorDeOutrosAcrescimosAReceber += r.ValorDeOutrosAcrescimos - r.AjusteDeOutrosAcrescimos;
+            conta.ValorDeOutrosAcrescimos -= r.AjusteDeOutrosAcrescimos;
             conta.ValorDaVariacaoCambialRecebida -= r.ValorDaVariacaoCambial;
             desfazLancamentoNaContaFavorecida(r);
             // a compensation's receipt gives the advance back its debit
