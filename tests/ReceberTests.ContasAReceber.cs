@@ -319,14 +319,19 @@ namespace PelvoVo.Tests
                     var recebimentos = Ui.Find<DataGridView>(f, "grid");
                     Assert.Equal("Vencimento|Documento|Parcela|Principal|Desconto|Valor do recebimento", string.Join("|", recebimentos.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText)));
                     Assert.Equal("10/12/2026|NF 1001|1|1.500,00|0,00|1.500,00", string.Join("|", recebimentos.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue)));
+                    // the advance's balance follows its label, and what is received follows the principal and the discount
+                    Assert.Equal("5.000,00", Ui.Find<Label>(f, "lbValorDosAdiantamentos").Text);
+                    EditaCelula(recebimentos, 0, "ValorPrincipal", "600");
+                    EditaCelula(recebimentos, 0, "ValorDoDesconto", "10");
+                    Assert.Equal("600,00|10,00|590,00", string.Join("|", recebimentos.Rows[0].Cells.Cast<DataGridViewCell>().Skip(3).Select(c => c.FormattedValue)));
                     Ui.Answering(() => Ui.Find<Button>(f, "btBaixar").PerformClick(), Anota());
                 }));
                 SemFalhas();
                 Assert.Empty(mensagens);
-                Assert.Equal(0m, ErpServer.Consulta<ContaAReceber>(1).SaldoAReceber);
-                Assert.Equal(0m, Linha(grid, 1).Cells["SaldoAReceber"].Value);
+                Assert.Equal(900m, ErpServer.Consulta<ContaAReceber>(1).SaldoAReceber);
+                Assert.Equal(900m, Linha(grid, 1).Cells["SaldoAReceber"].Value);
                 var adiantamentos = ErpServer.Lista<DataTransfer.DTO.AdiantamentosDeClienteDTO.Item>("AdiantamentoDeCliente").Where(a => a.IdCliente == 1 && a.IdEmpresa == 1);
-                Assert.Equal(3500m, adiantamentos.Sum(a => (a.ValorCredito ?? 0) - (a.ValorDebito ?? 0)));
+                Assert.Equal(4410m, adiantamentos.Sum(a => (a.ValorCredito ?? 0) - (a.ValorDebito ?? 0)));
                 Clica(tela, "btAtualizaListagem");
                 Assert.Equal(0m, Linha(grid, 5).Cells["SaldoDeAdiantamentos"].Value);
             }));

@@ -27,21 +27,22 @@ namespace PelvoVo.Views
             viewModel = new CompensacaoDeContasAReceberViewModel(this, compensacao, titulos, adiantamentos);
             var tbData = new TextBox { Name = "tbDataDeRecebimento", Width = 100 };
             var lbAdiantamento = new Label { Name = "lbAdiantamento", AutoSize = true, Anchor = AnchorStyles.Left };
+            var lbValorDosAdiantamentos = new Label { Name = "lbValorDosAdiantamentos", AutoSize = true, Anchor = AnchorStyles.Left };
             var btAdiantamento = new Button { Name = "btAdiantamento", Text = "Adiantamento...", AutoSize = true };
             var topo = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 60 };
             topo.Controls.AddRange(new Control[]
             {
                 new Label { Text = "Empresa: " + viewModel.NomeDaEmpresa + "   Cliente: " + viewModel.NomeDoCliente, AutoSize = true },
-                new Label { Text = "Data:", AutoSize = true, Anchor = AnchorStyles.Left }, tbData, btAdiantamento, lbAdiantamento,
+                new Label { Text = "Data:", AutoSize = true, Anchor = AnchorStyles.Left }, tbData, btAdiantamento, lbAdiantamento, lbValorDosAdiantamentos,
             });
             topo.SetFlowBreak(topo.Controls[0], true);
             var grid = new DataGridView { Name = "grid", Dock = DockStyle.Fill, AllowUserToAddRows = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, AutoGenerateColumns = false };
             grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "DataVencimento", HeaderText = "Vencimento", ReadOnly = true, DefaultCellStyle = { Format = "dd/MM/yyyy" } });
             grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "NumeroDocumento", HeaderText = "Documento", ReadOnly = true });
             grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "NumeroParcela", HeaderText = "Parcela", ReadOnly = true });
-            grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "ValorPrincipal", HeaderText = "Principal", DefaultCellStyle = { Format = "#,##0.00", Alignment = DataGridViewContentAlignment.MiddleRight } });
-            grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "ValorDoDesconto", HeaderText = "Desconto", DefaultCellStyle = { Format = "#,##0.00", Alignment = DataGridViewContentAlignment.MiddleRight } });
-            grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "ValorParaRecebimento", HeaderText = "Valor do recebimento", DefaultCellStyle = { Format = "#,##0.00", Alignment = DataGridViewContentAlignment.MiddleRight } });
+            grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "ValorPrincipal", DataPropertyName = "ValorPrincipal", HeaderText = "Principal", DefaultCellStyle = { Format = "#,##0.00", Alignment = DataGridViewContentAlignment.MiddleRight } });
+            grid.Columns.Add(new DataGridViewTextBoxColumn { Name = "ValorDoDesconto", DataPropertyName = "ValorDoDesconto", HeaderText = "Desconto", DefaultCellStyle = { Format = "#,##0.00", Alignment = DataGridViewContentAlignment.MiddleRight } });
+            grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "ValorParaRecebimento", HeaderText = "Valor do recebimento", ReadOnly = true, DefaultCellStyle = { Format = "#,##0.00", Alignment = DataGridViewContentAlignment.MiddleRight } });
             var botoes = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 36 };
             var btCancelar = new Button { Text = "Cancelar", DialogResult = DialogResult.Cancel };
             var btBaixar = new Button { Name = "btBaixar", Text = "Baixar" };
@@ -52,12 +53,19 @@ namespace PelvoVo.Views
             Controls.Add(botoes);
             CancelButton = btCancelar;
             btAdiantamento.Click += (s, e) => viewModel.SelecionaAdiantamento();
+            // what is received is the principal less the discount, as the receipt is first built
+            grid.CellValueChanged += (s, e) =>
+            {
+                if (e.ColumnIndex is 3 or 4 && e.RowIndex >= 0 && grid.Rows[e.RowIndex].DataBoundItem is CompensacaoDeContasAReceberViewModel.RecebimentoVM { Recebimento: not null } r)
+                    r.ValorParaRecebimento = r.ValorPrincipal - r.ValorDoDesconto;
+            };
             btBaixar.Click += (s, e) => { Validate(); viewModel.ExecutaBaixa(); };
             Load += (s, e) =>
             {
                 grid.DataSource = viewModel.Recebimentos;
                 tbData.DataBindings.Add("Text", viewModel, "DataDeRecebimento", true, DataSourceUpdateMode.OnValidation);
                 lbAdiantamento.DataBindings.Add("Text", viewModel, "DescricaoDoAdiantamento");
+                lbValorDosAdiantamentos.DataBindings.Add("Text", viewModel, "ValorTotalDeAdiantamentos", true, DataSourceUpdateMode.Never, null, "#,##0.00");
             };
         }
 
