@@ -367,9 +367,21 @@ namespace PelvoVo.Tests
             {
                 Assert.True(Menu(tela, "mnFixarCambio").Available);
                 Seleciona(grid, 3);
-                Ui.Answering(() => Clica(tela, "mnFixarCambio"), Responde(f => Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota())));
+                Ui.Answering(() => Clica(tela, "mnFixarCambio"), Responde(f =>
+                {
+                    Ui.Answering(() => Ui.Find<Button>(f, "btAlterar").PerformClick(), Responde(d =>
+                    {
+                        Ui.Digita(Ui.Find<MaskedTextBox>(d, "tbDataDoCambioFinal"), "11/12/2026");
+                        Ui.Digita(Ui.Find<TextBox>(d, "tbTaxaDeCambioFinal"), "5,4321");
+                        Ui.Find<Button>(d, "btOk").PerformClick();
+                    }));
+                    Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
+                }));
                 SemFalhas();
                 Assert.Empty(mensagens);
+                // the receivable's own document takes the fixed rate, and its value the exchange variation (US$ 149,78 at 5,4321)
+                Assert.Equal((5.4321m, new DateTime(2026, 12, 11)), (ErpServer.Consulta<ContaAReceber>(3).DocumentoEmMoedaEstrangeira.TaxaDeCambioFinal, ErpServer.Consulta<ContaAReceber>(3).DocumentoEmMoedaEstrangeira.DataDoCambioFinal));
+                Assert.Equal("813,62", Linha(grid, 3).Cells["Valor"].FormattedValue);
                 Assert.Equal("Fixado", ErpServer.Consulta<ContaAReceber>(3).NomeDaSituacaoDoCambio);
                 Assert.Equal("Fixado", Linha(grid, 3).Cells["NomeDaSituacaoDoCambio"].Value);
                 Seleciona(grid, 3);

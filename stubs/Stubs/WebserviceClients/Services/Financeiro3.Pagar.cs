@@ -69,7 +69,7 @@ namespace WebserviceClients.Services
                 var copia = ErpServer.Copia<DocumentoEmMoedaEstrangeiraDTO>(documento);
                 copia.Calcula();
                 documento.Id = ErpServer.Salva(copia);
-                if (fixacao.TipoDeDocumento == "Conta a Receber") fixaCambioDeContaAReceber(documento.IdDocumento);
+                if (fixacao.TipoDeDocumento == "Conta a Receber") fixaCambioDeContaAReceber(copia);
             }
         }
 

@@ -25,12 +25,19 @@ namespace WebserviceClients.Services
                 return documento;
             }).ToList();
 
-        /// <summary>A receivable whose exchange was fixed (SalvaFixacaoDeCambio) is in the fixed situation.</summary>
-        private static void fixaCambioDeContaAReceber(int id)
+        /// <summary>
+        /// A receivable whose exchange was fixed (SalvaFixacaoDeCambio) is in the fixed situation, with
+        /// the fixed document as its own and that document's exchange variation.
+        /// </summary>
+        private static void fixaCambioDeContaAReceber(DocumentoEmMoedaEstrangeiraDTO documento)
         {
-            var conta = ErpServer.Consulta<ContaAReceber>(id);
+            var conta = ErpServer.Consulta<ContaAReceber>(documento.IdDocumento);
             if (conta == null) return;
             conta.NomeDaSituacaoDoCambio = SituacaoDeCambioVO.Fixado.Nome;
+            conta.DocumentoEmMoedaEstrangeira = documento;
+            documento.SituacaoDoCambio = SituacaoDeCambioVO.Fixado;
+            conta.ValorDaVariacaoCambial = documento.ValorDaVariacaoCambialTotal;
+            conta.CalculaValores();
             ErpServer.Salva(conta);
         }
 
