@@ -428,6 +428,7 @@ namespace PelvoVo.Tests
                     Ui.Answering(Ui.Find<Button>(f, "btParcelar").PerformClick, p =>
                     {
                         Ui.Find<NumericUpDown>(p, "nuParcelas").Value = 3;
+                        Assert.Equal("Parcela|Vencimento|Valor", string.Join("|", Ui.Find<DataGridView>(p, "grid").Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText)));
                         Ui.Find<Button>(p, "btOK").PerformClick();
                     });
                     Assert.Empty(Ui.Answering(Ui.Find<Button>(f, "btSalvar").PerformClick));

@@ -186,6 +186,10 @@ namespace PelvoVo.Tests
             Ui.Digita(Ui.Find<TextBox>(f, "tbCodigoContaJuros"), "310");
         }
 
+        private static string Cabecalhos(DataGridView grid) => string.Join("|", grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+
+        private static string Textos(DataGridViewRow linha) => string.Join("|", linha.Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue));
+
         private static DataGridViewRow Linha(DataGridView grid, int id) =>
             grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["Id"].Value == id);
 
@@ -228,6 +232,9 @@ namespace PelvoVo.Tests
                 Ui.Answering(() => Clica(tela, "mnAlterarVencimento"), Responde(f =>
                 {
                     Ui.Digita(Ui.Find<TextBox>(f, "tbDataVencimento"), "15/02/2027");
+                    // only the columns a user works with, amounts as the other grids show them
+                    Assert.Equal("Cliente|Documento|Parcela|Vencimento|Principal|Multa|Juros", Cabecalhos(Ui.Find<DataGridView>(f, "grid")));
+                    Assert.Equal("Agropecuária Horizonte|NF 1002|1|28/12/2026|2.300,50|0,00|0,00", Textos(Ui.Find<DataGridView>(f, "grid").Rows[0]));
                     Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
                 }));
                 SemFalhas();
@@ -406,6 +413,7 @@ namespace PelvoVo.Tests
                 Ui.Answering(() => Clica(tela, "mnEmitirBoletos"), Responde(f =>
                 {
                     Ui.Escolhe(Ui.Find<ComboBox>(f, "cbModoDeEnvio"), "Impresso");
+                    Assert.Equal("Nosso número|Cliente|Destinatários|Atualizar cadastro do cliente", Cabecalhos(Ui.Find<DataGridView>(f, "grid")));
                     Ui.Answering(() => Ui.Find<Button>(f, "btEmitir").PerformClick(), Anota());
                 }));
                 SemFalhas();
@@ -416,6 +424,7 @@ namespace PelvoVo.Tests
                 Ui.Answering(() => Clica(tela, "mnListarBoletos"), Responde(f =>
                 {
                     Assert.Equal(1, Ui.Find<DataGridView>(f, "grid").RowCount);
+                    Assert.Equal("Nosso número|Documento|Parcela|Emissão|Vencimento|Valor|Situação|Registro", Cabecalhos(Ui.Find<DataGridView>(f, "grid")));
                     // the slip's screen: its PDF, printing it and sending it by e-mail
                     Ui.Answering(() => Ui.Item(f, "btConsultar").PerformClick(), Responde(b =>
                     {

@@ -31,7 +31,10 @@ namespace PelvoVo.Views
                 new Label { Text = "Multa (%):", AutoSize = true, Anchor = AnchorStyles.Left }, tbPercMulta,
                 new Label { Text = "Juros ao mês (%):", AutoSize = true, Anchor = AnchorStyles.Left }, tbPercJuros,
             });
-            var grid = new DataGridView { Name = "grid", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+            var grid = new DataGridView { Name = "grid", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, AutoGenerateColumns = false };
+            foreach (var (campo, titulo, formato) in new[] { ("NomeDoCliente", "Cliente", ""), ("NumeroDocumento", "Documento", ""), ("NumeroParcela", "Parcela", ""), ("DataVencimento", "Vencimento", "dd/MM/yyyy"),
+                ("ValorPrincipal", "Principal", "#,##0.00"), ("ValorDaMulta", "Multa", "#,##0.00"), ("ValorDosJuros", "Juros", "#,##0.00") })
+                grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = campo, HeaderText = titulo, DefaultCellStyle = { Format = formato, Alignment = formato == "#,##0.00" ? DataGridViewContentAlignment.MiddleRight : DataGridViewContentAlignment.MiddleLeft } });
             var botoes = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 36 };
             var btCancelar = new Button { Text = "Cancelar", DialogResult = DialogResult.Cancel };
             var btSalvar = new Button { Name = "btSalvar", Text = "Salvar" };

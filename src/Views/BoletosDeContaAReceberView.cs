@@ -12,7 +12,7 @@ namespace PelvoVo.Views
     public class BoletosDeContaAReceberView : GenericFormModal, IBoletosDeContaAReceberView
     {
         private readonly BoletosDeContaAReceberViewModel viewModel;
-        private readonly DataGridView grid = new DataGridView { Name = "grid", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells };
+        private readonly DataGridView grid = new DataGridView { Name = "grid", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells, AutoGenerateColumns = false };
 
         public BoletosDeContaAReceberView(ContaAReceber contaAReceber)
         {
@@ -21,6 +21,9 @@ namespace PelvoVo.Views
             Height = 360;
             StartPosition = FormStartPosition.CenterParent;
             viewModel = new BoletosDeContaAReceberViewModel(this, contaAReceber);
+            foreach (var (campo, titulo, formato) in new[] { ("NossoNumeroCompleto", "Nosso número", ""), ("NumeroDocumento", "Documento", ""), ("NumeroParcela", "Parcela", ""), ("DataDeEmissao", "Emissão", "dd/MM/yyyy"),
+                ("DataDeVencimento", "Vencimento", "dd/MM/yyyy"), ("Valor", "Valor", "#,##0.00"), ("Situacao", "Situação", ""), ("SituacaoDeRegistro", "Registro", "") })
+                grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = campo, HeaderText = titulo, DefaultCellStyle = { Format = formato, Alignment = formato == "#,##0.00" ? DataGridViewContentAlignment.MiddleRight : DataGridViewContentAlignment.MiddleLeft } });
             var barra = new ToolStrip();
             barra.Items.Add(new ToolStripButton("Consultar", null, (s, e) => viewModel.ConsultaBoleto(indice())) { Name = "btConsultar" });
             barra.Items.Add(new ToolStripButton("Histórico", null, (s, e) => viewModel.ConsultaHistorico(indice())) { Name = "btHistorico" });

@@ -28,7 +28,11 @@ namespace PelvoVo.Views
             var btModelo = new Button { Name = "btModeloDeEmail", Text = "Modelo de e-mail...", AutoSize = true };
             var topo = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 34 };
             topo.Controls.AddRange(new Control[] { new Label { Text = "Enviar por:", AutoSize = true, Anchor = AnchorStyles.Left }, cbModoDeEnvio, ckAnexar, btModelo });
-            var grid = new DataGridView { Name = "grid", Dock = DockStyle.Fill, AllowUserToAddRows = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+            var grid = new DataGridView { Name = "grid", Dock = DockStyle.Fill, AllowUserToAddRows = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, AutoGenerateColumns = false };
+            grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "NossoNumero", HeaderText = "Nosso número", ReadOnly = true });
+            grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "NomeDoCliente", HeaderText = "Cliente", ReadOnly = true });
+            grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Destinatarios", HeaderText = "Destinatários" });
+            grid.Columns.Add(new DataGridViewCheckBoxColumn { DataPropertyName = "AtualizarCadastroDoCliente", HeaderText = "Atualizar cadastro do cliente" });
             var botoes = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 36 };
             var btCancelar = new Button { Text = "Cancelar", DialogResult = DialogResult.Cancel };
             var btEmitir = new Button { Name = "btEmitir", Text = "Emitir" };

@@ -15,11 +15,13 @@ namespace PelvoVo.Views
         private readonly ParcelamentoDTO parcelamento;
         private readonly NumericUpDown nuParcelas;
         private readonly DateTimePicker dtVencimentoInicial;
-        private readonly DataGridView grid = new DataGridView { Name = "grid", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+        private readonly DataGridView grid = new DataGridView { Name = "grid", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, AutoGenerateColumns = false };
 
         public ParcelamentoView(ParcelamentoDTO parcelamento)
         {
             this.parcelamento = parcelamento;
+            foreach (var (campo, titulo, formato) in new[] { ("Numero", "Parcela", ""), ("Vencimento", "Vencimento", "dd/MM/yyyy"), ("Valor", "Valor", "#,##0.00") })
+                grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = campo, HeaderText = titulo, DefaultCellStyle = { Format = formato, Alignment = formato == "#,##0.00" ? DataGridViewContentAlignment.MiddleRight : DataGridViewContentAlignment.MiddleLeft } });
             var f = new FormularioSimples(this, "Parcelamento", 380, 360);
             f.Campo("Valor total:", new TextBox { Name = "tbValorTotal", ReadOnly = true, TextAlign = HorizontalAlignment.Right, Text = parcelamento.ValorTotal.ToString("#,##0.00") });
             nuParcelas = f.Campo("Número de parcelas:", new NumericUpDown { Name = "nuParcelas", Minimum = 1, Maximum = 120, Value = Math.Max(1, parcelamento.NumeroDeParcelas) });
