@@ -175,6 +175,19 @@ namespace PelvoVo.Tests
             grid.EndEdit();
         }
 
+        /// <summary>Gives the receipt a discount of 5 and interest of 12,34, with their accounts.</summary>
+        private static void DescontoDe5EJurosDe1234(Form f)
+        {
+            EditaCelula(Ui.Find<DataGridView>(f, "grid"), 0, "ValorDosDescontos", "5");
+            EditaCelula(Ui.Find<DataGridView>(f, "grid"), 0, "ValorDosJuros", "12,34");
+            Ui.Digita(Ui.Find<TextBox>(f, "tbCodigoContaDesconto"), "401");
+            Ui.Digita(Ui.Find<TextBox>(f, "tbCodigoContaJuros"), "310");
+        }
+
+        private static string Cabecalhos(DataGridView grid) => string.Join("|", grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+
+        private static string Textos(DataGridViewRow linha) => string.Join("|", linha.Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue));
+
         private static DataGridViewRow Linha(DataGridView grid, int id) =>
             grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["Id"].Value == id);
 
@@ -193,6 +206,7 @@ namespace PelvoVo.Tests
                     Assert.Contains("superior ao saldo a receber", mensagens.Single());
                     mensagens.Clear();
                     EditaCelula(Ui.Find<DataGridView>(f, "grid"), 0, "ValorPrincipal", "1500");
+                    DescontoDe5EJurosDe1234(f);
                     Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
                 }));
                 SemFalhas();
@@ -200,7 +214,8 @@ namespace PelvoVo.Tests
                 var conta = ErpServer.Consulta<ContaAReceber>(1);
                 Assert.Equal(1500m, conta.ValorPrincipalRecebido);
                 Assert.Equal(0m, conta.SaldoAReceber);
-                Assert.Equal(0m, Linha(grid, 1).Cells["SaldoAReceber"].Value);
+                // the receipt's discount and interest become part of the title's value: Valor - Recebido = Saldo
+                Assert.Equal("1.507,34|1.507,34|0,00", string.Join("|", new[] { "Valor", "ValorRecebido", "SaldoAReceber" }.Select(c => Linha(grid, 1).Cells[c].FormattedValue)));
                 // the totals row follows the receipt
                 Assert.Equal(4300.50m, grid.Rows[grid.RowCount - 1].Cells["SaldoAReceber"].Value);
             }));
@@ -215,6 +230,9 @@ namespace PelvoVo.Tests
                 Ui.Answering(() => Clica(tela, "mnAlterarVencimento"), Responde(f =>
                 {
                     Ui.Digita(Ui.Find<TextBox>(f, "tbDataVencimento"), "15/02/2027");
+                    // only the columns a user works with, amounts as the other grids show them
+                    Assert.Equal("Cliente|Documento|Parcela|Vencimento|Principal|Multa|Juros", Cabecalhos(Ui.Find<DataGridView>(f, "grid")));
+                    Assert.Equal("Agropecuária Horizonte|NF 1002|1|28/12/2026|2.300,50|0,00|0,00", Textos(Ui.Find<DataGridView>(f, "grid").Rows[0]));
                     Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
                 }));
                 SemFalhas();
@@ -306,14 +324,19 @@ namespace PelvoVo.Tests
                     var recebimentos = Ui.Find<DataGridView>(f, "grid");
                     Assert.Equal("Vencimento|Documento|Parcela|Principal|Desconto|Valor do recebimento", string.Join("|", recebimentos.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText)));
                     Assert.Equal("10/12/2026|NF 1001|1|1.500,00|0,00|1.500,00", string.Join("|", recebimentos.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue)));
+                    // the advance's balance follows its label, and what is received follows the principal and the discount
+                    Assert.Equal("5.000,00", Ui.Find<Label>(f, "lbValorDosAdiantamentos").Text);
+                    EditaCelula(recebimentos, 0, "ValorPrincipal", "600");
+                    EditaCelula(recebimentos, 0, "ValorDoDesconto", "10");
+                    Assert.Equal("600,00|10,00|590,00", string.Join("|", recebimentos.Rows[0].Cells.Cast<DataGridViewCell>().Skip(3).Select(c => c.FormattedValue)));
                     Ui.Answering(() => Ui.Find<Button>(f, "btBaixar").PerformClick(), Anota());
                 }));
                 SemFalhas();
                 Assert.Empty(mensagens);
-                Assert.Equal(0m, ErpServer.Consulta<ContaAReceber>(1).SaldoAReceber);
-                Assert.Equal(0m, Linha(grid, 1).Cells["SaldoAReceber"].Value);
+                Assert.Equal(900m, ErpServer.Consulta<ContaAReceber>(1).SaldoAReceber);
+                Assert.Equal(900m, Linha(grid, 1).Cells["SaldoAReceber"].Value);
                 var adiantamentos = ErpServer.Lista<DataTransfer.DTO.AdiantamentosDeClienteDTO.Item>("AdiantamentoDeCliente").Where(a => a.IdCliente == 1 && a.IdEmpresa == 1);
-                Assert.Equal(3500m, adiantamentos.Sum(a => (a.ValorCredito ?? 0) - (a.ValorDebito ?? 0)));
+                Assert.Equal(4410m, adiantamentos.Sum(a => (a.ValorCredito ?? 0) - (a.ValorDebito ?? 0)));
                 Clica(tela, "btAtualizaListagem");
                 Assert.Equal(0m, Linha(grid, 5).Cells["SaldoDeAdiantamentos"].Value);
             }));
@@ -349,9 +372,21 @@ namespace PelvoVo.Tests
             {
                 Assert.True(Menu(tela, "mnFixarCambio").Available);
                 Seleciona(grid, 3);
-                Ui.Answering(() => Clica(tela, "mnFixarCambio"), Responde(f => Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota())));
+                Ui.Answering(() => Clica(tela, "mnFixarCambio"), Responde(f =>
+                {
+                    Ui.Answering(() => Ui.Find<Button>(f, "btAlterar").PerformClick(), Responde(d =>
+                    {
+                        Ui.Digita(Ui.Find<MaskedTextBox>(d, "tbDataDoCambioFinal"), "11/12/2026");
+                        Ui.Digita(Ui.Find<TextBox>(d, "tbTaxaDeCambioFinal"), "5,4321");
+                        Ui.Find<Button>(d, "btOk").PerformClick();
+                    }));
+                    Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
+                }));
                 SemFalhas();
                 Assert.Empty(mensagens);
+                // the receivable's own document takes the fixed rate, and its value the exchange variation (US$ 149,78 at 5,4321)
+                Assert.Equal((5.4321m, new DateTime(2026, 12, 11)), (ErpServer.Consulta<ContaAReceber>(3).DocumentoEmMoedaEstrangeira.TaxaDeCambioFinal, ErpServer.Consulta<ContaAReceber>(3).DocumentoEmMoedaEstrangeira.DataDoCambioFinal));
+                Assert.Equal("813,62", Linha(grid, 3).Cells["Valor"].FormattedValue);
                 Assert.Equal("Fixado", ErpServer.Consulta<ContaAReceber>(3).NomeDaSituacaoDoCambio);
                 Assert.Equal("Fixado", Linha(grid, 3).Cells["NomeDaSituacaoDoCambio"].Value);
                 Seleciona(grid, 3);
@@ -376,6 +411,7 @@ namespace PelvoVo.Tests
                 Ui.Answering(() => Clica(tela, "mnEmitirBoletos"), Responde(f =>
                 {
                     Ui.Escolhe(Ui.Find<ComboBox>(f, "cbModoDeEnvio"), "Impresso");
+                    Assert.Equal("Nosso número|Cliente|Destinatários|Atualizar cadastro do cliente", Cabecalhos(Ui.Find<DataGridView>(f, "grid")));
                     Ui.Answering(() => Ui.Find<Button>(f, "btEmitir").PerformClick(), Anota());
                 }));
                 SemFalhas();
@@ -386,6 +422,7 @@ namespace PelvoVo.Tests
                 Ui.Answering(() => Clica(tela, "mnListarBoletos"), Responde(f =>
                 {
                     Assert.Equal(1, Ui.Find<DataGridView>(f, "grid").RowCount);
+                    Assert.Equal("Nosso número|Documento|Parcela|Emissão|Vencimento|Valor|Situação|Registro", Cabecalhos(Ui.Find<DataGridView>(f, "grid")));
                     // the slip's screen: its PDF, printing it and sending it by e-mail
                     Ui.Answering(() => Ui.Item(f, "btConsultar").PerformClick(), Responde(b =>
                     {
@@ -454,7 +491,11 @@ namespace PelvoVo.Tests
             Ui.Run(() => NaListaDeContas((tela, grid) =>
             {
                 Seleciona(grid, 1);
-                Ui.Answering(() => Clica(tela, "btLancarRecebimento"), Responde(f => Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota())));
+                Ui.Answering(() => Clica(tela, "btLancarRecebimento"), Responde(f =>
+                {
+                    DescontoDe5EJurosDe1234(f);
+                    Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
+                }));
                 Seleciona(grid, 1);
                 Ui.Answering(() => Clica(tela, "btConsultarRecebimentos"), Responde(f =>
                 {
@@ -477,7 +518,7 @@ namespace PelvoVo.Tests
                 SemFalhas();
                 Assert.Empty(mensagens);
                 Assert.Contains("Recebemos de Cooperativa Grãos do Sul", texto);
-                Assert.Contains("R$ 1.500,00 referente ao documento NF 1001", texto);
+                Assert.Contains("R$ 1.507,34 referente ao documento NF 1001", texto);
                 Seleciona(grid, 1);
                 Ui.Answering(() => Clica(tela, "btConsultarRecebimentos"), Responde(f =>
                 {
