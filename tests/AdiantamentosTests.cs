@@ -88,6 +88,7 @@ namespace PelvoVo.Tests
                 Assert.Equal(2, novo.IdAnoAgricola);
                 Assert.Equal("ADIANTAMENTO A Insumos Rurais Ltda", novo.Historico);
                 Assert.Equal(4, linhas);
+                Assert.Contains(ErpServer.Lista<MovimentacaoFinanceiraDTO>(), m => m.IdContaCorrente == 1 && m.Natureza == "SAIDA" && m.Valor == 1000m && m.IdOrigem == 3);
             });
         }
 

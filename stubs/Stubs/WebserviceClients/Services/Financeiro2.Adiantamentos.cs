@@ -39,14 +39,39 @@ namespace WebserviceClients.Services
                 throw new Exception("Conta não encontrada!");
         }
 
+        /// <summary>Stores the advance; one paid from an account (IdContaCorrente) leaves it by its own SAIDA
+        /// movement (Origem "ADIANTAMENTO A FORNECEDOR", IdOrigem the advance), which follows the advance.</summary>
         public static RetornoDeGravacaoDTO SalvaAdiantamentoAFornecedor(string sessionId, AdiantamentoAFornecedorDTO adiantamento)
         {
-            if (ErpServer.Consulta<ContaDeAdiantamentoDTO>(adiantamento.IdContaDeAdiantamento) == null)
+            var contaDeAdiantamento = ErpServer.Consulta<ContaDeAdiantamentoDTO>(adiantamento.IdContaDeAdiantamento);
+            if (contaDeAdiantamento == null)
                 throw new Exception("Conta de adiantamento não encontrada!");
             var copia = ErpServer.Copia<AdiantamentoAFornecedorDTO>(adiantamento);
             copia.NomeDoUsuario = ErpServer.Consulta<Domain.entity.Usuario>(copia.IdUsuario)?.Nome;
             copia.TimeStamp = DateTime.Now.Ticks.ToString();
-            return new RetornoDeGravacaoDTO { Id = ErpServer.Salva(copia), TimeStamp = copia.TimeStamp };
+            var id = ErpServer.Salva(copia);
+            var movimento = ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.Origem == "ADIANTAMENTO A FORNECEDOR" && m.IdOrigem == id).FirstOrDefault();
+            if (copia.IdContaCorrente == null && movimento != null)
+                ErpServer.Exclui<MovimentacaoFinanceiraDTO>(movimento.Id);
+            else if (copia.IdContaCorrente != null)
+                Financeiro3.SalvaMovimentacaoFinanceira(null, new MovimentacaoFinanceiraDTO
+                {
+                    Id = movimento?.Id ?? 0,
+                    IdEmpresa = contaDeAdiantamento.IdEmpresa,
+                    IdContaCorrente = copia.IdContaCorrente.Value,
+                    Data = copia.Data.Date,
+                    DataVencimento = copia.Data.Date,
+                    Natureza = "SAIDA",
+                    IdClienteFornecedor = contaDeAdiantamento.IdTitular.GetValueOrDefault(),
+                    NomeFavorecido = contaDeAdiantamento.NomeFantasiaDoFornecedor,
+                    IdAnoAgricola = copia.IdAnoAgricola,
+                    Descricao = copia.Historico,
+                    NumeroDoDocumento = copia.NumeroDocumento,
+                    Valor = copia.Valor,
+                    Origem = "ADIANTAMENTO A FORNECEDOR",
+                    IdOrigem = id,
+                });
+            return new RetornoDeGravacaoDTO { Id = id, TimeStamp = copia.TimeStamp };
         }
 
         public static RetornoDeGravacaoDTO BaixaAdiantamentoAFornecedor(string sessionId, BaixaDeAdiantamentoAFornecedorDTO baixa)
