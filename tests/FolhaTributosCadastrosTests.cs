@@ -60,16 +60,22 @@ namespace PelvoVo.Tests
                 SelecionaLinha(grid, 0);
                 FolhaDePagamentoView aberta = null;
                 var proventos = 0;
+                var mostrado = "";
                 Ui.Answering(() => Clica(view, "mnConsultar"), f =>
                 {
                     aberta = (FolhaDePagamentoView)f;
                     Ui.Pump();
                     proventos = Ui.Find<DataGridView>(f, "gridProventos").RowCount;
+                    var itens = Ui.Find<DataGridView>(f, "gridItens");
+                    mostrado = string.Join(" ", itens.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText)) + ": " + string.Join(" ", itens.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].FormattedValue + "/" + r.Cells[3].FormattedValue));
+                    var favorecidos = Ui.Find<DataGridView>(f, "gridFavorecidos");
+                    mostrado += " | " + string.Join(" ", favorecidos.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText)) + ": " + favorecidos.Rows[0].Cells[2].FormattedValue;
                     Assert.False(Ui.Find<Button>(f, "btSalvar").Visible);
                     f.Close();
                 });
                 Assert.NotNull(aberta);
                 Assert.Equal(1, proventos);
+                Assert.Equal("Conta Nome da conta Débito Crédito: 3.000,00/ /330,00 /2.670,00 | Favorecido Vencimento Valor: 2.670,00", mostrado);
             });
         }
 

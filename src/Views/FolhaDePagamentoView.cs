@@ -29,11 +29,11 @@ namespace PelvoVo.Views
         private readonly Label lbImovel = new Label { Name = "lbImovel", AutoSize = true };
         private readonly TextBox tbImovelRural = new TextBox { Name = "tbImovelRural", Width = 200, ReadOnly = true };
         private readonly TextBox tbHistorico = new TextBox { Name = "tbHistorico", Width = 500 };
-        private readonly DataGridView gridProventos = grid("gridProventos");
-        private readonly DataGridView gridDescontos = grid("gridDescontos");
-        private readonly DataGridView gridTributos = grid("gridTributos");
-        private readonly DataGridView gridItens = grid("gridItens");
-        private readonly DataGridView gridFavorecidos = grid("gridFavorecidos");
+        private readonly DataGridView gridProventos = grid("gridProventos", coluna("Codigo", "Código"), coluna("Nome", "Evento"), coluna("CodigoReduzidoDaContaContabil", "Conta"), coluna("NomeDaContaContabil", "Nome da conta"), coluna("Valor", "Valor", "#,##0.00"));
+        private readonly DataGridView gridDescontos = grid("gridDescontos", coluna("Codigo", "Código"), coluna("Nome", "Evento"), coluna("CodigoReduzidoDaContaContabil", "Conta"), coluna("NomeDaContaContabil", "Nome da conta"), coluna("Valor", "Valor", "#,##0.00"));
+        private readonly DataGridView gridTributos = grid("gridTributos", coluna("Codigo", "Código"), coluna("Nome", "Tributo"), coluna("NomeDaContaDebito", "Conta débito"), coluna("NomeDaContaCredito", "Conta crédito"), coluna("Valor", "Valor", "#,##0.00"));
+        private readonly DataGridView gridItens = grid("gridItens", coluna("CodigoReduzido", "Conta"), coluna("NomeDaContaContabil", "Nome da conta"), coluna("ValorDebito", "Débito", "#,##0.00"), coluna("ValorCredito", "Crédito", "#,##0.00"));
+        private readonly DataGridView gridFavorecidos = grid("gridFavorecidos", coluna("NomeDoFornecedor", "Favorecido"), coluna("VencimentoFormatado", "Vencimento"), coluna("Valor", "Valor", "#,##0.00"));
         private readonly Label lbTotais = new Label { Name = "lbTotais", AutoSize = true };
         private readonly Button btSalvar = new Button { Name = "btSalvar", Text = "Salvar" };
 
@@ -76,8 +76,6 @@ namespace PelvoVo.Views
                 c.ReadOnly = c.DataPropertyName != nameof(FolhaDePagamentoDTO.Tributo.Valor);
             foreach (DataGridViewColumn c in gridFavorecidos.Columns)
                 c.ReadOnly = c.DataPropertyName != nameof(FolhaDePagamentoViewModel.Favorecido.VencimentoFormatado);
-            if (gridFavorecidos.Columns.Contains(nameof(FolhaDePagamentoViewModel.Favorecido.Vencimento)))
-                gridFavorecidos.Columns[nameof(FolhaDePagamentoViewModel.Favorecido.Vencimento)].Visible = false;
         }
 
         public override void AtribuiDataBindings()
@@ -135,8 +133,16 @@ namespace PelvoVo.Views
             lbTotais.Text = $"Proventos: {viewModel.Folha.Proventos.Sum(p => p.Valor):N2}   Descontos: {viewModel.Folha.Descontos.Sum(d => d.Valor):N2}   " +
                             $"Líquido: {viewModel.Folha.ValorTotalLiquido:N2}   Débitos: {viewModel.Folha.ValorTotalDosDebitos:N2}   Créditos: {viewModel.Folha.ValorTotalDosCreditos:N2}";
 
-        private static DataGridView grid(string nome) =>
-            new DataGridView { Name = nome, Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect };
+        /// <summary>A grid of only the columns a user works with (amounts as the other grids show them).</summary>
+        private static DataGridView grid(string nome, params DataGridViewColumn[] colunas)
+        {
+            var grid = new DataGridView { Name = nome, Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoGenerateColumns = false };
+            grid.Columns.AddRange(colunas);
+            return grid;
+        }
+
+        private static DataGridViewColumn coluna(string propriedade, string titulo, string formato = null) =>
+            new DataGridViewTextBoxColumn { Name = propriedade, DataPropertyName = propriedade, HeaderText = titulo, DefaultCellStyle = { Format = formato, Alignment = formato == null ? DataGridViewContentAlignment.NotSet : DataGridViewContentAlignment.MiddleRight } };
 
         private static int indice(DataGridView grid) => grid.CurrentRow?.Index ?? -1;
 
