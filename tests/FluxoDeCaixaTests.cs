@@ -232,11 +232,11 @@ namespace PelvoVo.Tests
                     Ui.Pump();
                     var razao = Ui.Find<DataGridView>(r, "grid");
                     linhas = razao.RowCount;
-                    valor = razao.Rows[0].Cells["Valor"].Value;
+                    valor = razao.Rows[0].Cells["Valor"].FormattedValue;
                     r.Close();
                 });
                 Assert.Equal(1, linhas);
-                Assert.Equal(-800m, valor);
+                Assert.Equal("-800,00", valor);
             });
         }
 

@@ -47,6 +47,7 @@ namespace ValbeRex.Views
                         Saldo = saldo
                     };
                 }).ToList();
+            grid.DataBindingComplete += (s, e) => { foreach (var c in new[] { "Valor", "Saldo" }) grid.Columns[c].DefaultCellStyle = new DataGridViewCellStyle { Format = "#,##0.00", Alignment = DataGridViewContentAlignment.MiddleRight }; };
             Controls.Add(grid);
         }
 

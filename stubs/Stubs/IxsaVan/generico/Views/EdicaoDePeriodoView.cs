@@ -69,6 +69,7 @@ namespace IxsaVan.generico.Views
             };
             var grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AutoGenerateColumns = true };
             grid.DataSource = lancamento.Partidas.Select(p => new { Conta = p.NomeDaContaContabil, Debito = p.ValorDebito, Credito = p.ValorCredito, p.Historico }).ToList();
+            grid.DataBindingComplete += (s, e) => { foreach (var c in new[] { "Debito", "Credito" }) grid.Columns[c].DefaultCellStyle = new DataGridViewCellStyle { Format = "#,##0.00", Alignment = DataGridViewContentAlignment.MiddleRight }; };
             var btOk = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
             Controls.Add(grid);
             Controls.Add(cabecalho);
