@@ -237,6 +237,17 @@ namespace PelvoVo.Tests
                         Ui.Find<TextBox>(f, "tbHistorico").Text = "BAIXA POR DEVOLUÇÃO";
                         Ui.Answering(() => Ui.Find<Button>(f, "btSelecionarContaContabil").PerformClick(),
                             s => { var selecao = (IxsaVan.selecao.Views.SelecaoView)s; selecao.Localiza("Juros pagos"); selecao.Marca(0); selecao.Confirma(); });
+                        Ui.Answering(() => Ui.Find<Button>(f, "btDividir").PerformClick(), d =>
+                        {
+                            var linhas = Ui.Find<DataGridView>(d, "grid");
+                            linhas.CurrentCell = linhas.Rows[0].Cells["Valor"];
+                            linhas.BeginEdit(true);
+                            linhas.EditingControl.Text = "300,00";
+                            linhas.EndEdit();
+                            Ui.Answering(() => Ui.Find<Button>(d, "btIncluir").PerformClick(),
+                                s => { var selecao = (IxsaVan.selecao.Views.SelecaoView)s; selecao.Localiza("Juros recebidos"); selecao.Marca(0); selecao.Confirma(); });
+                            Ui.Find<Button>(d, "btOk").PerformClick();
+                        });
                         f.BeginInvoke((Action)(() => Ui.Find<Button>(f, "btSalvar").PerformClick()));
                     });
                     var entradas = Ui.Find<DataGridView>(lancamentos, "grid");
@@ -245,6 +256,7 @@ namespace PelvoVo.Tests
                 });
                 var baixa = ErpServer.Lista<BaixaDeAdiantamentoAFornecedorDTO>().Last();
                 Assert.Equal(new[] { 1m, 500m }, new[] { baixa.IdContaDeAdiantamento, baixa.Valor });
+                Assert.Equal(new[] { (13, 300m), (14, 200m) }, baixa.ClassificacaoContabil.Itens.Select(i => (i.IdContaContabil.Value, i.Valor)));
                 Assert.Equal(5500m, saldoFinal);
             });
         }

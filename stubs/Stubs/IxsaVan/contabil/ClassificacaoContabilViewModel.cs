@@ -95,8 +95,15 @@ namespace IxsaVan.contabil.ViewModels
             Notifica();
         }
 
-        /// <summary>The whole value goes to the one classification line.</summary>
-        public void Distribui() => classificacao.RedistribuiValores(Valor);
+        /// <summary>Splits the value over several accounts in the framework's dialog; its lines become the classification's items.</summary>
+        public void Distribui()
+        {
+            if (IsModoConsulta) return;
+            classificacao.RedistribuiValores(Valor);
+            using (var dialogo = new IxsaVan.contabil.Views.DistribuicaoContabilView(classificacao))
+                if (dialogo.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
+            Notifica();
+        }
 
         public void Valida()
         {
