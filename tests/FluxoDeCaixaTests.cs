@@ -156,6 +156,8 @@ namespace PelvoVo.Tests
                     });
                 Assert.True(marcado);
                 Assert.Equal(300m, Celula(grid, "SAÍDAS", 1));
+                // reopened, the screen keeps the filter last accepted
+                Assert.Equal(300m, Celula(Ui.Find<DataGridView>(AbreDoMenu("Fluxo de caixa layout II"), "grid"), "SAÍDAS", 1));
             });
         }
 

@@ -19,8 +19,9 @@ namespace WebserviceClients.Services
         // ---- projected cash flow (layout II) ----
 
         /// <summary>
-        /// A new filter: the active companies and the permitted active bank accounts, all marked;
-        /// the business units unmarked with "any business unit" on; daily columns.
+        /// The filter the user last accepted (the FluxoDeCaixaProjetado* preferences its filter
+        /// screen stores); without them, the active companies and the permitted active bank accounts,
+        /// all marked, the business units unmarked with "any business unit" on; daily columns.
         /// </summary>
         public static FiltroFluxoDeCaixaDTO MontaFiltroFluxoDeCaixa(string sessionId)
         {
@@ -28,12 +29,18 @@ namespace WebserviceClients.Services
             var empresas = ErpServer.Lista<EmpresaDTO>().Where(e => e.Ativa).OrderBy(e => e.Nome).ToList();
             var contas = Facilities.Caches.CacheLocal.ContasCorrentesPermitidas.Where(c => c.IsAtiva).OrderBy(c => c.Nome).ToList();
             var unidades = ErpServer.Lista<UnidadeDeNegocioDTO>().Where(u => u.IdUnidadeMae == null).OrderBy(u => u.Nome).ToList();
+            var idsUnidades = Login.GetPreferenciaAsIntList("FluxoDeCaixaProjetadoIdsUnidadesDeNegocio", new List<int>());
             var filtro = new FiltroFluxoDeCaixaDTO
             {
-                Empresas = fabrica.Create(empresas, empresas.Select(e => e.Id).ToList()),
-                Contas = fabrica.Create(contas, contas.Select(c => c.Id).ToList()),
-                UnidadesDeNegocio = fabrica.Create(unidades, new List<int>()),
-                QualquerUnidadeDeNegocio = true,
+                Empresas = fabrica.Create(empresas, Login.GetPreferenciaAsIntList("FluxoDeCaixaProjetadoIdsEmpresas", empresas.Select(e => e.Id).ToList())),
+                Contas = fabrica.Create(contas, Login.GetPreferenciaAsIntList("FluxoDeCaixaProjetadoIdsContasCorrentes", contas.Select(c => c.Id).ToList())),
+                UnidadesDeNegocio = fabrica.Create(unidades, idsUnidades),
+                QualquerUnidadeDeNegocio = idsUnidades.Count == 0,
+                ConsiderarContasAPagarVencidas = Login.GetPreferenciaAsBool("FluxoDeCaixaProjetadoConsiderarContasAPagarVencidas", false),
+                ConsiderarContasAReceberVencidas = Login.GetPreferenciaAsBool("FluxoDeCaixaProjetadoConsiderarContasAReceberVencidas", false),
+                ConsiderarOrdensDeCompra = Login.GetPreferenciaAsBool("FluxoDeCaixaProjetadoConsiderarOrdensDeCompra", false),
+                ConsiderarServicosAFaturar = Login.GetPreferenciaAsBool("FluxoDeCaixaProjetadoConsiderarServicosAFaturar", false),
+                CriterioVencimento = Login.GetPreferenciaAsInt("FluxoDeCaixaProjetadoCriterioVencimento"),
                 Intervalo = "DIARIO",
             };
             foreach (var lista in new[] { filtro.Empresas, filtro.Contas, filtro.UnidadesDeNegocio })
