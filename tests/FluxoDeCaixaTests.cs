@@ -156,6 +156,8 @@ namespace PelvoVo.Tests
                     });
                 Assert.True(marcado);
                 Assert.Equal(300m, Celula(grid, "SAÍDAS", 1));
+                // reopened, the screen keeps the filter last accepted
+                Assert.Equal(300m, Celula(Ui.Find<DataGridView>(AbreDoMenu("Fluxo de caixa layout II"), "grid"), "SAÍDAS", 1));
             });
         }
 
@@ -232,11 +234,11 @@ namespace PelvoVo.Tests
                     Ui.Pump();
                     var razao = Ui.Find<DataGridView>(r, "grid");
                     linhas = razao.RowCount;
-                    valor = razao.Rows[0].Cells["Valor"].Value;
+                    valor = razao.Rows[0].Cells["Valor"].FormattedValue;
                     r.Close();
                 });
                 Assert.Equal(1, linhas);
-                Assert.Equal(-800m, valor);
+                Assert.Equal("-800,00", valor);
             });
         }
 
