@@ -53,7 +53,8 @@ namespace WebserviceClients.Services
             var movimento = ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.Origem == "ADIANTAMENTO A FORNECEDOR" && m.IdOrigem == id).FirstOrDefault();
             if (copia.IdContaCorrente == null && movimento != null)
                 ErpServer.Exclui<MovimentacaoFinanceiraDTO>(movimento.Id);
-            else if (copia.IdContaCorrente != null)
+            // (an advance stored without one, as the seed's history, left its account before the opening balance)
+            else if (copia.IdContaCorrente != null && (adiantamento.Id == 0 || movimento != null))
                 Financeiro3.SalvaMovimentacaoFinanceira(null, new MovimentacaoFinanceiraDTO
                 {
                     Id = movimento?.Id ?? 0,
