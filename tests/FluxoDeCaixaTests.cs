@@ -100,13 +100,12 @@ namespace PelvoVo.Tests
                 Ui.Answering(Botao(main.MdiChildren.Single(), "btIncluir").PerformClick, f =>
                 {
                     Ui.Escolhe(Ui.Find<ComboBox>(f, "Natureza"), "ENTRADA");
-                    Ui.Digita(Ui.Find<TextBox>(f, "Data"), DateTime.Today.AddDays(-1).ToString("dd/MM/yyyy"));
                     Ui.Digita(Ui.Find<TextBox>(f, "NomeFavorecido"), "Cliente balcão");
                     Ui.Digita(Ui.Find<TextBox>(f, "Descricao"), "VENDA AVULSA");
                     Ui.Digita(Ui.Find<TextBox>(f, "Valor"), "2.345,67");
                     Clica(f, "btSalvar");
                 });
-                // the seeded opening balance (10,000.00) and the entry, as the statement sums them
+                // the seeded opening balance (10,000.00) and today's entry, as the statement sums them
                 var grid = Ui.Find<DataGridView>(AbreDoMenu("Fluxo de caixa layout II"), "grid");
                 Assert.Equal(12345.67m, Celula(grid, "SALDO INICIAL", 1));
             });

@@ -123,7 +123,8 @@ namespace WebserviceClients.Services
             FluxoDeCaixaLayout2DTO.Item linha(string descricao, int nivel, decimal?[] valores) =>
                 new FluxoDeCaixaLayout2DTO.Item { Descricao = descricao, Nivel = nivel, Valores = valores.ToList() };
 
-            var saldoInicial = idsContas.Sum(id => TitulosFinanceiros.SaldoDaConta(id, inicio.AddDays(-1), titulos));
+            // the balance now (what has moved up to today: a title paid today has left the open ones), or before a later start
+            var saldoInicial = idsContas.Sum(id => TitulosFinanceiros.SaldoDaConta(id, inicio.AddDays(-1) < DateTime.Today ? DateTime.Today : inicio.AddDays(-1), titulos));
             var entradas = vazio();
             var saidas = vazio();
             var detalhesDeEntradas = new List<FluxoDeCaixaLayout2DTO.Item>();
