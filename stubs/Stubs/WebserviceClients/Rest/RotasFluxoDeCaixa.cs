@@ -85,7 +85,7 @@ namespace WebserviceClients.Rest
                 && (!filtro.IdsEmpresas.Any() || filtro.IdsEmpresas.Contains(t.IdEmpresa))
                 && (!filtro.IdsContasCorrentes.Any() || (t.IdContaCorrente != null && filtro.IdsContasCorrentes.Contains(t.IdContaCorrente.Value)))).ToList();
             var plano = ErpServer.Lista<ContaContabilDTO>();
-            var inicial = contas.Sum(id => TitulosFinanceiros.SaldoDaConta(id, filtro.Periodo.DataInicial.AddDays(-1), todos));
+            var inicial = contas.Sum(id => TitulosFinanceiros.SaldoDaConta(id, filtro.Periodo.DataInicial.AddDays(-1)));
             var demonstracao = new DemonstracaoDeFluxoDeCaixaDTO();
             demonstracao.Grupos.Add(new DemonstracaoDeFluxoDeCaixaDTO.Grupo { Descricao = "SALDO INICIAL", Valor = inicial });
             var variacao = 0m;
@@ -124,10 +124,10 @@ namespace WebserviceClients.Rest
                 balanco.ContasCorrentes.Movimentos.Add(new BalancoFinanceiroDTO.ItemDeBalanco
                 {
                     Nome = conta.Nome,
-                    SaldoInicial = TitulosFinanceiros.SaldoDaConta(conta.Id, inicio.AddDays(-1), todos),
+                    SaldoInicial = TitulosFinanceiros.SaldoDaConta(conta.Id, inicio.AddDays(-1)),
                     Entradas = doPeriodo.Where(t => !t.IsPagar).Sum(t => t.ValorPago),
                     Saidas = doPeriodo.Where(t => t.IsPagar).Sum(t => t.ValorPago),
-                    SaldoFinal = TitulosFinanceiros.SaldoDaConta(conta.Id, fim, todos),
+                    SaldoFinal = TitulosFinanceiros.SaldoDaConta(conta.Id, fim),
                 });
             }
             balanco.ContasCorrentes.Sumario = soma(balanco.ContasCorrentes.Movimentos);

@@ -124,7 +124,8 @@ namespace WebserviceClients.Services
                 new FluxoDeCaixaLayout2DTO.Item { Descricao = descricao, Nivel = nivel, Valores = valores.ToList() };
 
             // the balance now (what has moved up to today: a title paid today has left the open ones), or before a later start
-            var saldoInicial = idsContas.Sum(id => TitulosFinanceiros.SaldoDaConta(id, inicio.AddDays(-1) < DateTime.Today ? DateTime.Today : inicio.AddDays(-1), titulos));
+            var saldoAte = inicio.AddDays(-1) < DateTime.Today ? DateTime.Today : inicio.AddDays(-1);
+            var saldoInicial = idsContas.Sum(id => TitulosFinanceiros.SaldoDaConta(id, saldoAte));
             var entradas = vazio();
             var saidas = vazio();
             var detalhesDeEntradas = new List<FluxoDeCaixaLayout2DTO.Item>();
@@ -341,7 +342,7 @@ namespace WebserviceClients.Services
             fluxo.Detalhes = linhasPorConta(valores, fluxo.Intervalos.Count, filtro.Grau, filtro.Ordem,
                 (c, v) => new FluxoDeCaixaRealizadoDTO.Detalhe { IdConta = c.Id, Grau = c.Grau, NomeConta = c.Nome, Valores = v.Concat(new decimal?[Math.Max(0, 60 - v.Length)]).ToList(), ValorTotal = v.Sum() });
             fluxo.ComponentesDoSaldoFinal = ErpServer.Lista<ContaCorrenteDTO>().Where(c => filtro.IdsContasCorrentes.Contains(c.Id)).OrderBy(c => c.Nome)
-                .Select(c => new FluxoDeCaixaRealizadoDTO.ComponenteDeSaldo { IdContaCorrente = c.Id, NomeDaContaCorrente = c.Nome, Valor = TitulosFinanceiros.SaldoDaConta(c.Id, filtro.DataFinal, todos) })
+                .Select(c => new FluxoDeCaixaRealizadoDTO.ComponenteDeSaldo { IdContaCorrente = c.Id, NomeDaContaCorrente = c.Nome, Valor = TitulosFinanceiros.SaldoDaConta(c.Id, filtro.DataFinal) })
                 .ToList();
             return fluxo;
         }

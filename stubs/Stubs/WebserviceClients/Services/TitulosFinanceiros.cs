@@ -134,7 +134,7 @@ namespace WebserviceClients.Services
         public static List<TituloFinanceiro> Todos() => ContasAPagar().Concat(ContasAReceber()).ToList();
 
         /// <summary>The balance of a bank account at the end of a day: its movements, as its statement sums them.</summary>
-        public static decimal SaldoDaConta(int idContaCorrente, DateTime ate, List<TituloFinanceiro> titulos) =>
+        public static decimal SaldoDaConta(int idContaCorrente, DateTime ate) =>
             Financeiro3.MovimentacoesDaConta(idContaCorrente).Where(m => m.Data.Date <= ate.Date).Sum(Financeiro3.comSinal);
 
         /// <summary>The accounting account and its parents (by the classification's prefixes).</summary>
