@@ -3,6 +3,7 @@ using DataTransfer.DTO;
 using GRBase.generico;
 using PelvoVo.Interfaces;
 using PelvoVo.ViewModels;
+using static PelvoVo.Views.FormularioSimples;
 
 namespace PelvoVo.Views
 {
@@ -32,9 +33,9 @@ namespace PelvoVo.Views
                 new Label { Text = "Juros ao mês (%):", AutoSize = true, Anchor = AnchorStyles.Left }, tbPercJuros,
             });
             var grid = new DataGridView { Name = "grid", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, AutoGenerateColumns = false };
-            foreach (var (campo, titulo, formato) in new[] { ("NomeDoCliente", "Cliente", ""), ("NumeroDocumento", "Documento", ""), ("NumeroParcela", "Parcela", ""), ("DataVencimento", "Vencimento", "dd/MM/yyyy"),
-                ("ValorPrincipal", "Principal", "#,##0.00"), ("ValorDaMulta", "Multa", "#,##0.00"), ("ValorDosJuros", "Juros", "#,##0.00") })
-                grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = campo, HeaderText = titulo, DefaultCellStyle = { Format = formato, Alignment = formato == "#,##0.00" ? DataGridViewContentAlignment.MiddleRight : DataGridViewContentAlignment.MiddleLeft } });
+            grid.Columns.AddRange(Coluna("NomeDoCliente", "Cliente"), Coluna("NumeroDocumento", "Documento"), Coluna("NumeroParcela", "Parcela"),
+                Coluna("DataVencimento", "Vencimento", "dd/MM/yyyy"), Coluna("ValorPrincipal", "Principal", "#,##0.00"),
+                Coluna("ValorDaMulta", "Multa", "#,##0.00"), Coluna("ValorDosJuros", "Juros", "#,##0.00"));
             var botoes = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 36 };
             var btCancelar = new Button { Text = "Cancelar", DialogResult = DialogResult.Cancel };
             var btSalvar = new Button { Name = "btSalvar", Text = "Salvar" };

@@ -5,6 +5,7 @@ using Domain.entity;
 using GRBase.generico;
 using PelvoVo.Interfaces;
 using PelvoVo.ViewModels;
+using static PelvoVo.Views.FormularioSimples;
 
 namespace PelvoVo.Views
 {
@@ -21,9 +22,9 @@ namespace PelvoVo.Views
             Height = 360;
             StartPosition = FormStartPosition.CenterParent;
             viewModel = new BoletosDeContaAReceberViewModel(this, contaAReceber);
-            foreach (var (campo, titulo, formato) in new[] { ("NossoNumeroCompleto", "Nosso número", ""), ("NumeroDocumento", "Documento", ""), ("NumeroParcela", "Parcela", ""), ("DataDeEmissao", "Emissão", "dd/MM/yyyy"),
-                ("DataDeVencimento", "Vencimento", "dd/MM/yyyy"), ("Valor", "Valor", "#,##0.00"), ("Situacao", "Situação", ""), ("SituacaoDeRegistro", "Registro", "") })
-                grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = campo, HeaderText = titulo, DefaultCellStyle = { Format = formato, Alignment = formato == "#,##0.00" ? DataGridViewContentAlignment.MiddleRight : DataGridViewContentAlignment.MiddleLeft } });
+            grid.Columns.AddRange(Coluna("NossoNumeroCompleto", "Nosso número"), Coluna("NumeroDocumento", "Documento"), Coluna("NumeroParcela", "Parcela"),
+                Coluna("DataDeEmissao", "Emissão", "dd/MM/yyyy"), Coluna("DataDeVencimento", "Vencimento", "dd/MM/yyyy"), Coluna("Valor", "Valor", "#,##0.00"),
+                Coluna("Situacao", "Situação"), Coluna("SituacaoDeRegistro", "Registro"));
             var barra = new ToolStrip();
             barra.Items.Add(new ToolStripButton("Consultar", null, (s, e) => viewModel.ConsultaBoleto(indice())) { Name = "btConsultar" });
             barra.Items.Add(new ToolStripButton("Histórico", null, (s, e) => viewModel.ConsultaHistorico(indice())) { Name = "btHistorico" });

@@ -5,6 +5,7 @@ using DataTransfer.DTO;
 using static Facilities.Caches.Cache;
 using GRBase.generico;
 using PelvoVo.ViewModels;
+using static PelvoVo.Views.FormularioSimples;
 
 namespace PelvoVo.Views
 {
@@ -29,11 +30,11 @@ namespace PelvoVo.Views
         private readonly Label lbImovel = new Label { Name = "lbImovel", AutoSize = true };
         private readonly TextBox tbImovelRural = new TextBox { Name = "tbImovelRural", Width = 200, ReadOnly = true };
         private readonly TextBox tbHistorico = new TextBox { Name = "tbHistorico", Width = 500 };
-        private readonly DataGridView gridProventos = grid("gridProventos", coluna("Codigo", "Código"), coluna("Nome", "Evento"), coluna("CodigoReduzidoDaContaContabil", "Conta"), coluna("NomeDaContaContabil", "Nome da conta"), coluna("Valor", "Valor", "#,##0.00"));
-        private readonly DataGridView gridDescontos = grid("gridDescontos", coluna("Codigo", "Código"), coluna("Nome", "Evento"), coluna("CodigoReduzidoDaContaContabil", "Conta"), coluna("NomeDaContaContabil", "Nome da conta"), coluna("Valor", "Valor", "#,##0.00"));
-        private readonly DataGridView gridTributos = grid("gridTributos", coluna("Codigo", "Código"), coluna("Nome", "Tributo"), coluna("NomeDaContaDebito", "Conta débito"), coluna("NomeDaContaCredito", "Conta crédito"), coluna("Valor", "Valor", "#,##0.00"));
-        private readonly DataGridView gridItens = grid("gridItens", coluna("CodigoReduzido", "Conta"), coluna("NomeDaContaContabil", "Nome da conta"), coluna("ValorDebito", "Débito", "#,##0.00"), coluna("ValorCredito", "Crédito", "#,##0.00"));
-        private readonly DataGridView gridFavorecidos = grid("gridFavorecidos", coluna("NomeDoFornecedor", "Favorecido"), coluna("VencimentoFormatado", "Vencimento"), coluna("Valor", "Valor", "#,##0.00"));
+        private readonly DataGridView gridProventos = grid("gridProventos", Coluna("Codigo", "Código"), Coluna("Nome", "Evento"), Coluna("CodigoReduzidoDaContaContabil", "Conta"), Coluna("NomeDaContaContabil", "Nome da conta"), Coluna("Valor", "Valor", "#,##0.00"));
+        private readonly DataGridView gridDescontos = grid("gridDescontos", Coluna("Codigo", "Código"), Coluna("Nome", "Evento"), Coluna("CodigoReduzidoDaContaContabil", "Conta"), Coluna("NomeDaContaContabil", "Nome da conta"), Coluna("Valor", "Valor", "#,##0.00"));
+        private readonly DataGridView gridTributos = grid("gridTributos", Coluna("Codigo", "Código"), Coluna("Nome", "Tributo"), Coluna("NomeDaContaDebito", "Conta débito"), Coluna("NomeDaContaCredito", "Conta crédito"), Coluna("Valor", "Valor", "#,##0.00"));
+        private readonly DataGridView gridItens = grid("gridItens", Coluna("CodigoReduzido", "Conta"), Coluna("NomeDaContaContabil", "Nome da conta"), Coluna("ValorDebito", "Débito", "#,##0.00"), Coluna("ValorCredito", "Crédito", "#,##0.00"));
+        private readonly DataGridView gridFavorecidos = grid("gridFavorecidos", Coluna("NomeDoFornecedor", "Favorecido"), Coluna("VencimentoFormatado", "Vencimento"), Coluna("Valor", "Valor", "#,##0.00"));
         private readonly Label lbTotais = new Label { Name = "lbTotais", AutoSize = true };
         private readonly Button btSalvar = new Button { Name = "btSalvar", Text = "Salvar" };
 
@@ -140,9 +141,6 @@ namespace PelvoVo.Views
             grid.Columns.AddRange(colunas);
             return grid;
         }
-
-        private static DataGridViewColumn coluna(string propriedade, string titulo, string formato = null) =>
-            new DataGridViewTextBoxColumn { Name = propriedade, DataPropertyName = propriedade, HeaderText = titulo, DefaultCellStyle = { Format = formato, Alignment = formato == null ? DataGridViewContentAlignment.NotSet : DataGridViewContentAlignment.MiddleRight } };
 
         private static int indice(DataGridView grid) => grid.CurrentRow?.Index ?? -1;
 

@@ -27,6 +27,11 @@ namespace PelvoVo.Views
             form.Controls.Add(botoes);
         }
 
+        /// <summary>A grid column of the property; amounts (#,##0.00) right-aligned, as the other grids show them.</summary>
+        public static DataGridViewTextBoxColumn Coluna(string propriedade, string titulo, string formato = null) =>
+            new DataGridViewTextBoxColumn { Name = propriedade, DataPropertyName = propriedade, HeaderText = titulo,
+                DefaultCellStyle = { Format = formato, Alignment = formato == "#,##0.00" ? DataGridViewContentAlignment.MiddleRight : DataGridViewContentAlignment.NotSet } };
+
         public T Campo<T>(string rotulo, T controle) where T : Control
         {
             controle.Dock = DockStyle.Fill;

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using DataTransfer.DTO;
+using static PelvoVo.Views.FormularioSimples;
 
 namespace PelvoVo.Views
 {
@@ -20,8 +21,7 @@ namespace PelvoVo.Views
         public ParcelamentoView(ParcelamentoDTO parcelamento)
         {
             this.parcelamento = parcelamento;
-            foreach (var (campo, titulo, formato) in new[] { ("Numero", "Parcela", ""), ("Vencimento", "Vencimento", "dd/MM/yyyy"), ("Valor", "Valor", "#,##0.00") })
-                grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = campo, HeaderText = titulo, DefaultCellStyle = { Format = formato, Alignment = formato == "#,##0.00" ? DataGridViewContentAlignment.MiddleRight : DataGridViewContentAlignment.MiddleLeft } });
+            grid.Columns.AddRange(Coluna("Numero", "Parcela"), Coluna("Vencimento", "Vencimento", "dd/MM/yyyy"), Coluna("Valor", "Valor", "#,##0.00"));
             var f = new FormularioSimples(this, "Parcelamento", 380, 360);
             f.Campo("Valor total:", new TextBox { Name = "tbValorTotal", ReadOnly = true, TextAlign = HorizontalAlignment.Right, Text = parcelamento.ValorTotal.ToString("#,##0.00") });
             nuParcelas = f.Campo("Número de parcelas:", new NumericUpDown { Name = "nuParcelas", Minimum = 1, Maximum = 120, Value = Math.Max(1, parcelamento.NumeroDeParcelas) });
