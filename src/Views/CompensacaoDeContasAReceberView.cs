@@ -56,7 +56,7 @@ namespace PelvoVo.Views
             // what is received is the principal less the discount, as the receipt is first built
             grid.CellValueChanged += (s, e) =>
             {
-                if (e.ColumnIndex is 3 or 4 && e.RowIndex >= 0 && grid.Rows[e.RowIndex].DataBoundItem is CompensacaoDeContasAReceberViewModel.RecebimentoVM { Recebimento: not null } r)
+                if (e.RowIndex >= 0 && grid.Columns[e.ColumnIndex].Name is "ValorPrincipal" or "ValorDoDesconto" && grid.Rows[e.RowIndex].DataBoundItem is CompensacaoDeContasAReceberViewModel.RecebimentoVM { Recebimento: not null } r)
                     r.ValorParaRecebimento = r.ValorPrincipal - r.ValorDoDesconto;
             };
             btBaixar.Click += (s, e) => { Validate(); viewModel.ExecutaBaixa(); };
