@@ -88,26 +88,49 @@ namespace PelvoVo.Tests
             });
         }
 
+        /// <summary>Includes an entry of that date and value on the movements screen, opened from the main window's menu.</summary>
+        private static void IncluiEntrada(DateTime data, string valor)
+        {
+            var main = new MainWindow();
+            main.Show();
+            main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).First(i => i.Text == "Movimentações financeiras").PerformClick();
+            Ui.Pump(300);
+            Ui.Answering(Botao(main.MdiChildren.Single(), "btIncluir").PerformClick, f =>
+            {
+                Ui.Escolhe(Ui.Find<ComboBox>(f, "Natureza"), "ENTRADA");
+                Ui.Digita(Ui.Find<TextBox>(f, "Data"), $"{data:dd/MM/yyyy}");
+                Ui.Digita(Ui.Find<TextBox>(f, "NomeFavorecido"), "Cliente balcão");
+                Ui.Digita(Ui.Find<TextBox>(f, "Descricao"), "VENDA AVULSA");
+                Ui.Digita(Ui.Find<TextBox>(f, "Valor"), valor);
+                Clica(f, "btSalvar");
+            });
+        }
+
         [Fact]
         public void FluxoDeCaixaLayout2AbreNoSaldoDoExtratoDaConta()
         {
             Ui.Run(() =>
             {
-                var main = new MainWindow();
-                main.Show();
-                main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).First(i => i.Text == "Movimentações financeiras").PerformClick();
-                Ui.Pump(300);
-                Ui.Answering(Botao(main.MdiChildren.Single(), "btIncluir").PerformClick, f =>
-                {
-                    Ui.Escolhe(Ui.Find<ComboBox>(f, "Natureza"), "ENTRADA");
-                    Ui.Digita(Ui.Find<TextBox>(f, "NomeFavorecido"), "Cliente balcão");
-                    Ui.Digita(Ui.Find<TextBox>(f, "Descricao"), "VENDA AVULSA");
-                    Ui.Digita(Ui.Find<TextBox>(f, "Valor"), "2.345,67");
-                    Clica(f, "btSalvar");
-                });
+                IncluiEntrada(DateTime.Today, "2.345,67");
                 // the seeded opening balance (10,000.00) and today's entry, as the statement sums them
                 var grid = Ui.Find<DataGridView>(AbreDoMenu("Fluxo de caixa layout II"), "grid");
                 Assert.Equal(12345.67m, Celula(grid, "SALDO INICIAL", 1));
+            });
+        }
+
+        [Fact]
+        public void FluxoDeCaixaLayout2PoeAMovimentacaoFuturaNaColunaDoSeuDia()
+        {
+            Ui.Run(() =>
+            {
+                Titulos.Grava();
+                IncluiEntrada(DateTime.Today.AddDays(6), "333,33");
+                var grid = Ui.Find<DataGridView>(AbreDoMenu("Fluxo de caixa layout II"), "grid");
+                // not in today's balance (11,200.00), but in its day's column, after NF 100's 1,500.00 left on day 3
+                Assert.Equal(11200m, Celula(grid, "SALDO INICIAL", 1));
+                Assert.Equal(333.33m, Celula(grid, "ENTRADAS", 7));
+                Assert.Equal(10033.33m, Celula(grid, "SALDO FINAL", 7));
+                Assert.Equal(333.33m, Celula(grid, "Movimentações financeiras", 7));
             });
         }
 

@@ -90,8 +90,9 @@ namespace WebserviceClients.Services
         /// <summary>
         /// The projected cash flow: the balance of the marked bank accounts, then per column the open
         /// receivables and payables (by cash-flow date, or by due date when the criterion says so) of
-        /// the marked companies and business units, and the resulting balance. Overdue titles count
-        /// in the first column when the filter says so, and are left out otherwise.
+        /// the marked companies and business units and the movements of those accounts dated after the
+        /// balance's date, and the resulting balance. Overdue titles count in the first column when the
+        /// filter says so, and are left out otherwise.
         /// </summary>
         public static FluxoDeCaixaLayout2DTO MontaFluxoDeCaixaLayout2(string sessionId, FiltroFluxoDeCaixaDTO filtro)
         {
@@ -141,6 +142,19 @@ namespace WebserviceClients.Services
                 (grupo.Key.Natureza == TituloFinanceiro.PAGAR ? detalhesDeSaidas : detalhesDeEntradas)
                     .Add(linha(grupo.Key.NomeDoClienteFornecedor ?? "(sem nome)", 3, valores));
             }
+            // the titles' rows, taken before the movements join the totals
+            var contasAReceber = linha("Contas a receber", 2, entradas);
+            var contasAPagar = linha("Contas a pagar", 2, saidas);
+
+            // the marked accounts' movements dated after the balance's, in their date's column and in the totals
+            var entradasMovimentadas = vazio();
+            var saidasMovimentadas = vazio();
+            foreach (var m in idsContas.SelectMany(MovimentacoesDaConta).Where(m => m.Data.Date > saldoAte && m.Data.Date <= fim))
+            {
+                var i = fluxo.Colunas.FindIndex(c => m.Data.Date >= c.DataInicial && m.Data.Date <= c.DataFinal);
+                foreach (var valores in m.Natureza == "ENTRADA" ? new[] { entradas, entradasMovimentadas } : new[] { saidas, saidasMovimentadas })
+                    valores[i] = (valores[i] ?? 0) + m.Valor;
+            }
 
             var iniciais = vazio();
             var finais = vazio();
@@ -154,11 +168,13 @@ namespace WebserviceClients.Services
 
             fluxo.Itens.Add(linha("SALDO INICIAL", 1, iniciais));
             fluxo.Itens.Add(linha("ENTRADAS", 1, entradas));
-            fluxo.Itens.Add(linha("Contas a receber", 2, entradas));
+            fluxo.Itens.Add(contasAReceber);
             fluxo.Itens.AddRange(detalhesDeEntradas);
+            fluxo.Itens.Add(linha("Movimentações financeiras", 2, entradasMovimentadas));
             fluxo.Itens.Add(linha("SAÍDAS", 1, saidas));
-            fluxo.Itens.Add(linha("Contas a pagar", 2, saidas));
+            fluxo.Itens.Add(contasAPagar);
             fluxo.Itens.AddRange(detalhesDeSaidas);
+            fluxo.Itens.Add(linha("Movimentações financeiras", 2, saidasMovimentadas));
             fluxo.Itens.Add(linha("SALDO FINAL", 1, finais));
             return fluxo;
         }
