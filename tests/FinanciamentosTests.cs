@@ -318,6 +318,24 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void BalancoDeAdiantamentosAFuncionariosConsultaOsLancamentosDoFuncionario()
+        {
+            Ui.Run(() =>
+            {
+                var vm = new BalancoDeAdiantamentosAFuncionariosViewModel(new GRBase.ViewServices()) { DataInicial = "01/10/2026", DataFinal = "14/12/2026" };
+                vm.AplicaFiltro();
+                vm.ItensSelecionados = vm.Itens.Where(i => i.NomeDoFuncionario == "João da Silva").ToList();
+                // "Consultar lançamentos" opens the razão as the screen's ApresentaRazao does
+                DataGridView grid = null;
+                Ui.Answering(() => vm.ConsultaLancamentos(f => new RazaoDeClienteFornecedorView(f).ShowDialog() == DialogResult.OK),
+                    razao => { grid = Ui.Find<DataGridView>(razao, "grid"); razao.Close(); });
+                Assert.Equal(new object[] { null, 1000m, null, 1000m }, FluxoDeCaixaTests.Coluna(grid, "ValorDebito"));
+                Assert.Equal(new object[] { null, null, 400m, 400m }, FluxoDeCaixaTests.Coluna(grid, "ValorCredito"));
+                Assert.Equal(new object[] { 0m, 1000m, 600m, 600m }, FluxoDeCaixaTests.Coluna(grid, "ValorSaldo"));
+            });
+        }
+
+        [Fact]
         public void AdiantamentoAFuncionarioFeitoNaTesourariaEntraNoBalanco()
         {
             Ui.Run(() =>

@@ -250,7 +250,7 @@ namespace PelvoVo.Tests
             return tela;
         }
 
-        private static object[] Coluna(DataGridView grid, string coluna) =>
+        internal static object[] Coluna(DataGridView grid, string coluna) =>
             grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[coluna].Value).ToArray();
 
         [Fact]

@@ -201,12 +201,15 @@ namespace WebserviceClients.Rest
             return new BalancoDeOrdensDeServicosFrotasDTO { Itens = itens };
         }
 
-        /// <summary>The accounts (customer/supplier accounts) that the ledger's titles are kept in.</summary>
+        /// <summary>The accounts (customer/supplier accounts) that the ledger's titles are kept in, and those of the ledger's lines tied to them.</summary>
         [Rota("ContabilidadeGerencialAPI/ContasContabeisDoRazaoDeClientesFornecedores")]
         public static List<ContaContabilDTO> ContasContabeisDoRazaoDeClientesFornecedores(FiltroDoRazaoDeClienteFornecedorDTO filtro)
         {
             var ids = TitulosFinanceiros.Todos().Where(t => filtro.IdsClientesFornecedores.Contains(t.IdClienteFornecedor) && t.IdContaContabilClienteFornecedor != null)
-                .Select(t => t.IdContaContabilClienteFornecedor.Value).Distinct().ToList();
+                .Select(t => t.IdContaContabilClienteFornecedor.Value)
+                .Concat(Services.ContabilidadeGerencial.LancamentosContabeis().SelectMany(l => l.Partidas)
+                    .Where(p => p.IdClienteFornecedor != null && filtro.IdsClientesFornecedores.Contains(p.IdClienteFornecedor.Value)).Select(p => p.IdContaContabil))
+                .Distinct().ToList();
             return ErpServer.Lista<ContaContabilDTO>().Where(c => ids.Contains(c.Id)).OrderBy(c => c.Classificacao).ToList();
         }
     }

@@ -1,5 +1,6 @@
 // Stand-in for the ERP server's customer/supplier ledger and the accounting entries it points to,
-// computed by ErpServer from the stored contas a pagar and a receber.
+// computed by ErpServer from the stored contas a pagar and a receber and the ledger's lines tied to a
+// customer/supplier.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,7 +13,8 @@ namespace WebserviceClients.Services
     {
         /// <summary>
         /// The ledger of the chosen customers/suppliers: a receivable is a debit when issued and a
-        /// credit when received; a payable a credit when issued and a debit when paid. The opening
+        /// credit when received; a payable a credit when issued and a debit when paid; the ledger's
+        /// other lines tied to them count as they were entered. The opening
         /// balance adds up what came before the period; each entry carries the running balance.
         /// Forecasts count only when the filter includes them.
         /// </summary>
@@ -54,6 +56,23 @@ namespace WebserviceClients.Services
                         ValorCredito = t.IsPagar ? (decimal?)null : t.ValorPago,
                     });
             }
+            // The ledger's lines tied to them (an employee's advances, say), but for the titles' own entries listed above.
+            var dosTitulos = TitulosFinanceiros.Todos().Select(t => t.IdLancamentoContabil).Where(id => id > 0).ToList();
+            foreach (var l in ContabilidadeGerencial.LancamentosContabeis().Where(l => !dosTitulos.Contains(l.Id)
+                && (!filtro.IsFiltrarEmpresas || !filtro.IdsEmpresas.Any() || filtro.IdsEmpresas.Contains(l.IdEmpresa))))
+                foreach (var p in l.Partidas.Where(p => p.IdClienteFornecedor != null && filtro.IdsClientesFornecedores.Contains(p.IdClienteFornecedor.Value)
+                    && (!filtro.IsFiltrarContasContabeis || !filtro.IdsContasContabeis.Any() || filtro.IdsContasContabeis.Contains(p.IdContaContabil))))
+                    lancamentos.Add(new RazaoDeClienteFornecedorDTO.Item
+                    {
+                        Data = l.DataReferencia,
+                        IdMovimentacao = l.Id > 0 ? l.Id.ToString() : null,
+                        CodigoReduzido = plano.FirstOrDefault(c => c.Id == p.IdContaContabil)?.CodigoReduzido,
+                        Documento = l.NumeroDocumento,
+                        FavorecidoSacado = ErpServer.Consulta<ClienteFornecedorDTO>(p.IdClienteFornecedor.Value)?.Nome,
+                        Descricao = l.Historico,
+                        ValorDebito = p.ValorDebito,
+                        ValorCredito = p.ValorCredito,
+                    });
 
             var periodo = filtro.IsFiltrarPeriodo && filtro.Periodo != null ? filtro.Periodo : new BasicPeriodoDTO { ConsiderarDataInicial = false, ConsiderarDataFinal = false };
             decimal valor(RazaoDeClienteFornecedorDTO.Item i) => (i.ValorDebito ?? 0) - (i.ValorCredito ?? 0);
