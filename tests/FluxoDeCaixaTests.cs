@@ -10,7 +10,7 @@ namespace PelvoVo.Tests
     /// <summary>
     /// Stores (alone) a few contas a pagar and a receber (as the pagar and receber parts store them) and an
     /// opening balance, with their movements, dated from today: BB Movimento (account 1) starts with
-    /// 10,000.00, received 2,000.00 three days ago and paid 800.00 five days ago.
+    /// 10,000.00, received 2,000.00 (DUP 8) three days ago and paid 800.00 (NF 90) five days ago.
     /// </summary>
     internal static class Titulos
     {
@@ -35,8 +35,10 @@ namespace PelvoVo.Tests
             ErpServer.Salva(JObject.FromObject(new { Id = 1, Tipo = "Titulo", IdEmpresa = 1, IdCliente = 1, NomeDoCliente = "Cooperativa Grãos do Sul", IdUnidadeDeNegocio = 2, NumeroDocumento = "DUP 10", DataEmissao = dia(-10), DataVencimento = dia(10), DataFluxoDeCaixa = dia(10), Valor = 5000m, ValorRecebido = 0m, LancamentoContabil = lancamento(601, 6, 11, 5000m) }), "ContaAReceber");
             ErpServer.Salva(JObject.FromObject(new { Id = 2, Tipo = "Titulo", IdEmpresa = 1, IdCliente = 2, NomeDoCliente = "Agropecuária Horizonte", IdUnidadeDeNegocio = 1, NumeroDocumento = "DUP 8", DataEmissao = dia(-30), DataVencimento = dia(-3), DataFluxoDeCaixa = dia(-3), Valor = 2000m, ValorRecebido = 2000m, DataDoUltimoRecebimento = dia(-3), IdContaCorrente = 1, LancamentoContabil = lancamento(602, 6, 11, 2000m) }), "ContaAReceber");
             ErpServer.Salva(new DataTransfer.DTO.ImplantacaoDeSaldoEmContaCorrenteDTO { IdMovimentacao = 1, IdContaCorrente = 1, Data = dia(-60), Natureza = "ENTRADA", Valor = 10000m });
-            foreach (var (d, natureza, valor, origem) in new[] { (-60, "ENTRADA", 10000m, "IMPLANTACAO DE SALDO"), (-5, "SAIDA", 800m, "CONTA A PAGAR"), (-3, "ENTRADA", 2000m, "CONTA A RECEBER") })
-                ErpServer.Salva(new DataTransfer.DTO.MovimentacaoFinanceiraDTO { IdEmpresa = 1, IdContaCorrente = 1, Data = dia(d), DataVencimento = dia(d), Natureza = natureza, Valor = valor, Origem = origem });
+            var ids = new[] { (-60, "ENTRADA", 10000m, "IMPLANTACAO DE SALDO"), (-5, "SAIDA", 800m, "CONTA A PAGAR"), (-3, "ENTRADA", 2000m, "CONTA A RECEBER") }.Select(m =>
+                ErpServer.Salva(new DataTransfer.DTO.MovimentacaoFinanceiraDTO { IdEmpresa = 1, IdContaCorrente = 1, Data = dia(m.Item1), DataVencimento = dia(m.Item1), Natureza = m.Item2, Valor = m.Item3, Origem = m.Item4 })).ToList();
+            ErpServer.Salva(new DataTransfer.DTO.PagamentoDeTituloDTO { IdContaAPagar = 2, DataPagamento = dia(-5), ValorPrincipal = 800m, ValorPago = 800m, MovimentacaoFinanceira = new DataTransfer.DTO.PagamentoDeTituloDTO.Movimentacao { Id = ids[1] } }, "PagamentoDeTitulo");
+            ErpServer.Salva(new Domain.entity.RecebimentoDeTitulo { IdContaAReceber = 2, DataDeRecebimento = dia(-3), ValorPrincipal = 2000m, IdMovimentacaoFinanceira = ids[2] });
         }
     }
 
@@ -88,23 +90,33 @@ namespace PelvoVo.Tests
             });
         }
 
+        /// <summary>Includes today's ENTRADA of BB Movimento in "Movimentações financeiras", its counterpart line on the account given (if any).</summary>
+        internal static void IncluiEntrada(string valor, string contrapartida = null)
+        {
+            var main = new MainWindow();
+            main.Show();
+            main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).First(i => i.Text == "Movimentações financeiras").PerformClick();
+            Ui.Pump(300);
+            Ui.Answering(Botao(main.MdiChildren.Single(), "btIncluir").PerformClick, f =>
+            {
+                Ui.Escolhe(Ui.Find<ComboBox>(f, "Natureza"), "ENTRADA");
+                Ui.Digita(Ui.Find<TextBox>(f, "NomeFavorecido"), "Cliente balcão");
+                Ui.Digita(Ui.Find<TextBox>(f, "Descricao"), "VENDA AVULSA");
+                Ui.Digita(Ui.Find<TextBox>(f, "Valor"), valor);
+                // the counterpart (the credit of an ENTRADA, "<INFORME A CONTA>") gets its account with a double click
+                if (contrapartida != null)
+                    Ui.Answering(() => typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(Ui.Find<DataGridView>(f, "gridPartidas"), new object[] { new DataGridViewCellEventArgs(0, 1) }), c => { var s = (IxsaVan.selecao.Views.SelecaoView)c; s.Localiza(contrapartida); s.Marca(0); s.Confirma(); });
+                Clica(f, "btSalvar");
+            });
+        }
+
         [Fact]
         public void FluxoDeCaixaLayout2AbreNoSaldoDoExtratoDaConta()
         {
             Ui.Run(() =>
             {
-                var main = new MainWindow();
-                main.Show();
-                main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).First(i => i.Text == "Movimentações financeiras").PerformClick();
-                Ui.Pump(300);
-                Ui.Answering(Botao(main.MdiChildren.Single(), "btIncluir").PerformClick, f =>
-                {
-                    Ui.Escolhe(Ui.Find<ComboBox>(f, "Natureza"), "ENTRADA");
-                    Ui.Digita(Ui.Find<TextBox>(f, "NomeFavorecido"), "Cliente balcão");
-                    Ui.Digita(Ui.Find<TextBox>(f, "Descricao"), "VENDA AVULSA");
-                    Ui.Digita(Ui.Find<TextBox>(f, "Valor"), "2.345,67");
-                    Clica(f, "btSalvar");
-                });
+                IncluiEntrada("2.345,67");
                 // the seeded opening balance (10,000.00) and today's entry, as the statement sums them
                 var grid = Ui.Find<DataGridView>(AbreDoMenu("Fluxo de caixa layout II"), "grid");
                 Assert.Equal(12345.67m, Celula(grid, "SALDO INICIAL", 1));
@@ -203,6 +215,18 @@ namespace PelvoVo.Tests
                 Assert.Equal("Filial Serviços", Ui.Find<IxsaVan.components.FilterButton>(tela, "filtroDeEmpresas").Text.Text);
                 Clica(tela, "btAplicarFiltro");
                 Assert.Empty(Contas(grid));
+            });
+        }
+
+        [Fact]
+        public void GeracaoDeCaixaContaAMovimentacaoPelaContaDaContrapartida()
+        {
+            Ui.Run(() =>
+            {
+                IncluiEntrada("1.111,11", "Receita de vendas");
+                var grid = Ui.Find<DataGridView>(AbreDoMenu("Geração de caixa"), "grid");
+                Assert.Equal(new[] { "Receita de vendas" }, Contas(grid));
+                Assert.Equal(1111.11m, Linha(grid, "Receita de vendas").Cells["ValorTotal"].Value);
             });
         }
 

@@ -95,5 +95,22 @@ namespace PelvoVo.Tests
                 Assert.Equal(data(0), vm.DataFinal);
             });
         }
+
+        [Fact]
+        public void DemonstracaoDeFluxoDeCaixaContaAMovimentacaoPelaContaDaContrapartida()
+        {
+            Ui.Run(() =>
+            {
+                FluxoDeCaixaTests.IncluiEntrada("1.111,11", "Receita de vendas");
+                var vm = new DemonstracaoDeFluxoDeCaixaViewModel(null);
+                vm.DataInicial = data(-10);
+                vm.DataFinal = data(0);
+                vm.AplicaFiltro();
+                // the seed's opening balance of BB Movimento and today's entry: the accounts' balance
+                Assert.Equal(new[] { "SALDO INICIAL", "RECEBIMENTOS", "    Receita de vendas", "PAGAMENTOS", "VARIAÇÃO DO PERÍODO", "SALDO FINAL" },
+                    vm.Grupos.Select(g => g.Descricao).ToArray());
+                Assert.Equal(new[] { 10000m, 1111.11m, 1111.11m, 0m, 1111.11m, 11111.11m }, vm.Grupos.Select(g => g.Valor).ToArray());
+            });
+        }
     }
 }

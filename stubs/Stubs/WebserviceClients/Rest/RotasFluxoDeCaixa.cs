@@ -71,33 +71,30 @@ namespace WebserviceClients.Rest
 
         /// <summary>
         /// The cash flow statement of the period: the opening balance of the chosen bank accounts
-        /// (any when none), the receipts and the payments by accounting account, the period's
-        /// variation and the closing balance.
+        /// (any when none), what entered them (receipts) and left them (payments) by accounting account
+        /// (TitulosFinanceiros.MovimentacoesPorConta), the period's variation and the closing balance.
         /// </summary>
         [Rota("FinanceiroAPI/DemonstracaoDeFluxoDeCaixa/Lista")]
         public static DemonstracaoDeFluxoDeCaixaDTO ListaDemonstracaoDeFluxoDeCaixa(FiltroDaDemonstracaoDeFluxoDeCaixaDTO filtro)
         {
-            var todos = TitulosFinanceiros.Todos();
             var contas = ErpServer.Lista<ContaCorrenteDTO>()
                 .Where(c => (!filtro.IdsEmpresas.Any() || filtro.IdsEmpresas.Contains(c.IdEmpresa)) && (!filtro.IdsContasCorrentes.Any() || filtro.IdsContasCorrentes.Contains(c.Id)))
                 .Select(c => c.Id).ToList();
-            var titulos = todos.Where(t => t.ValorPago != 0 && filtro.Periodo.Contem(t.DataPagamento)
-                && (!filtro.IdsEmpresas.Any() || filtro.IdsEmpresas.Contains(t.IdEmpresa))
-                && (!filtro.IdsContasCorrentes.Any() || (t.IdContaCorrente != null && filtro.IdsContasCorrentes.Contains(t.IdContaCorrente.Value)))).ToList();
+            var movimentos = TitulosFinanceiros.MovimentacoesPorConta(contas, filtro.Periodo);
             var plano = ErpServer.Lista<ContaContabilDTO>();
             var inicial = contas.Sum(id => TitulosFinanceiros.SaldoDaConta(id, filtro.Periodo.DataInicial.AddDays(-1)));
             var demonstracao = new DemonstracaoDeFluxoDeCaixaDTO();
             demonstracao.Grupos.Add(new DemonstracaoDeFluxoDeCaixaDTO.Grupo { Descricao = "SALDO INICIAL", Valor = inicial });
             var variacao = 0m;
-            foreach (var natureza in new[] { TituloFinanceiro.RECEBER, TituloFinanceiro.PAGAR })
+            foreach (var entrada in new[] { true, false })
             {
-                var porConta = titulos.Where(t => t.Natureza == natureza)
-                    .SelectMany(t => t.Contas.Select(c => new { Conta = c.Key, Valor = Math.Round(t.Sinal * t.ValorPago * c.Value, 2) }))
-                    .GroupBy(c => c.Conta).Select(g => new { Nome = plano.FirstOrDefault(c => c.Id == g.Key)?.Nome ?? "(sem conta)", Valor = g.Sum(c => c.Valor) })
+                var daNatureza = movimentos.Where(i => i.Movimentacao.IsEntrada == entrada).ToList();
+                var porConta = daNatureza.GroupBy(i => i.Conta)
+                    .Select(g => new { Nome = plano.FirstOrDefault(c => c.Id == g.Key)?.Nome ?? "(sem conta)", Valor = Math.Round(g.Sum(i => i.Valor), 2) })
                     .OrderBy(c => c.Nome).ToList();
-                var total = porConta.Sum(c => c.Valor);
+                var total = Math.Round(daNatureza.Sum(i => i.Valor), 2);
                 variacao += total;
-                demonstracao.Grupos.Add(new DemonstracaoDeFluxoDeCaixaDTO.Grupo { Descricao = natureza == TituloFinanceiro.RECEBER ? "RECEBIMENTOS" : "PAGAMENTOS", Valor = total });
+                demonstracao.Grupos.Add(new DemonstracaoDeFluxoDeCaixaDTO.Grupo { Descricao = entrada ? "RECEBIMENTOS" : "PAGAMENTOS", Valor = total });
                 demonstracao.Grupos.AddRange(porConta.Select(c => new DemonstracaoDeFluxoDeCaixaDTO.Grupo { Descricao = c.Nome, Nivel = 1, Valor = c.Valor }));
             }
             demonstracao.Grupos.Add(new DemonstracaoDeFluxoDeCaixaDTO.Grupo { Descricao = "VARIAÇÃO DO PERÍODO", Valor = variacao });

@@ -1,6 +1,6 @@
 // Stand-in for the ERP server's cash flow services (fluxo de caixa projetado e realizado, filtros
-// salvos, geração de caixa, faixas de prazos), answered by ErpServer from the stored titles and
-// balances (see TitulosFinanceiros).
+// salvos, geração de caixa, faixas de prazos), answered by ErpServer from the stored titles,
+// balances and movements (see TitulosFinanceiros).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -216,10 +216,10 @@ namespace WebserviceClients.Services
 
         // ---- cash generation and realized cash flow ----
 
-        /// <summary>The mother business unit of a title (0 when it has none).</summary>
-        private static int unidadeMae(TituloFinanceiro t)
+        /// <summary>The mother business unit of a unit (0 when there is none).</summary>
+        private static int unidadeMae(int? idUnidade)
         {
-            var unidade = t.IdUnidadeDeNegocio == null ? null : ErpServer.Consulta<UnidadeDeNegocioDTO>(t.IdUnidadeDeNegocio.Value);
+            var unidade = idUnidade == null ? null : ErpServer.Consulta<UnidadeDeNegocioDTO>(idUnidade.Value);
             return unidade?.IdUnidadeMae ?? unidade?.Id ?? 0;
         }
 
@@ -259,18 +259,18 @@ namespace WebserviceClients.Services
         }
 
         /// <summary>
-        /// Cash generation (rows' values padded to the 60 columns that the screen can show): what was received (positive) and paid (negative) in the period by
-        /// accounting account, one column per mother business unit (and "NÃO ESPECIFICADA" for titles
-        /// without one), with the row totals; filtered by companies, bank accounts and units when
+        /// Cash generation (rows' values padded to the 60 columns that the screen can show): what entered (positive) and left (negative) the bank accounts in the period by
+        /// accounting account (TitulosFinanceiros.MovimentacoesPorConta), one column per mother business unit (of the title, else of
+        /// the entry's line; "NÃO ESPECIFICADA" without one), with the row totals; filtered by companies, bank accounts and units when
         /// those filters are on.
         /// </summary>
         public static GeracaoDeCaixaDTO ConsultaGeracaoDeCaixa(string sessionId, FiltroDaGeracaoDeCaixaDTO filtro, PreferenciasDaGeracaoDeCaixaDTO preferencias)
         {
-            var titulos = TitulosFinanceiros.Todos().Where(t => t.ValorPago != 0 && filtro.Periodo.Contem(t.DataPagamento)
-                && (!filtro.IsFiltrarEmpresas || filtro.IdsEmpresas.Contains(t.IdEmpresa))
-                && (!filtro.IsFiltrarContasCorrentes || (t.IdContaCorrente != null && filtro.IdsContasCorrentes.Contains(t.IdContaCorrente.Value)))
-                && (!filtro.IsFiltrarUnidadesDeNegocio || filtro.IdsUnidadesDeNegocio.Contains(unidadeMae(t)))).ToList();
-            var idsUnidades = titulos.Select(unidadeMae).Distinct().OrderBy(id => id).ToList();
+            var contas = ErpServer.Lista<ContaCorrenteDTO>().Where(c => (!filtro.IsFiltrarEmpresas || filtro.IdsEmpresas.Contains(c.IdEmpresa))
+                && (!filtro.IsFiltrarContasCorrentes || filtro.IdsContasCorrentes.Contains(c.Id))).Select(c => c.Id);
+            var movimentos = TitulosFinanceiros.MovimentacoesPorConta(contas, filtro.Periodo)
+                .Where(i => !filtro.IsFiltrarUnidadesDeNegocio || filtro.IdsUnidadesDeNegocio.Contains(unidadeMae(i.Unidade))).ToList();
+            var idsUnidades = movimentos.Select(i => unidadeMae(i.Unidade)).Distinct().OrderBy(id => id).ToList();
             var relatorio = new GeracaoDeCaixaDTO
             {
                 UnidadesDeNegocios = idsUnidades.Select(id => new GeracaoDeCaixaDTO.UnidadeDeNegocio
@@ -280,13 +280,12 @@ namespace WebserviceClients.Services
                 }).ToList()
             };
             var valores = new Dictionary<int, decimal[]>();
-            foreach (var t in titulos)
-                foreach (var conta in t.Contas)
-                {
-                    if (!valores.TryGetValue(conta.Key, out var linha))
-                        valores[conta.Key] = linha = new decimal[idsUnidades.Count];
-                    linha[idsUnidades.IndexOf(unidadeMae(t))] += Math.Round(t.Sinal * t.ValorPago * conta.Value, 2);
-                }
+            foreach (var i in movimentos)
+            {
+                if (!valores.TryGetValue(i.Conta, out var linha))
+                    valores[i.Conta] = linha = new decimal[idsUnidades.Count];
+                linha[idsUnidades.IndexOf(unidadeMae(i.Unidade))] += Math.Round(i.Valor, 2);
+            }
             relatorio.Itens = linhasPorConta(valores, idsUnidades.Count, preferencias?.Grau, preferencias?.Ordem,
                 (c, v) => new GeracaoDeCaixaDTO.Item { IdConta = c.Id, Grau = c.Grau, Classificacao = c.Classificacao, NomeConta = c.Nome, Valores = v.Concat(new decimal?[Math.Max(0, 60 - v.Length)]).ToList(), ValorTotal = v.Sum() });
             return relatorio;

@@ -1,11 +1,13 @@
 // Stand-in for the ERP server's reading of the stored titles for the cash flow reports: the
 // contas a pagar ("ContaAPagar") and contas a receber ("ContaAReceber") records as the other parts
-// store them, the balances of the bank accounts (their movements), and the accounting accounts that each
-// title's value goes to. Read as JSON so that any fields the records carry are taken as they are.
+// store them, the balances of the bank accounts (their movements), the accounting accounts that each
+// title's value goes to, and the period's movements by those accounts. Read as JSON so that any fields
+// the records carry are taken as they are.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using DataTransfer.DTO;
+using Domain.entity;
 using Newtonsoft.Json.Linq;
 
 namespace WebserviceClients.Services
@@ -136,6 +138,36 @@ namespace WebserviceClients.Services
         /// <summary>The balance of a bank account at the end of a day: its movements, as its statement sums them.</summary>
         public static decimal SaldoDaConta(int idContaCorrente, DateTime ate) =>
             Financeiro3.MovimentacoesDaConta(idContaCorrente).Where(m => m.Data.Date <= ate.Date).Sum(Financeiro3.comSinal);
+
+        /// <summary>
+        /// The movements of the bank accounts in the period by accounting account, signed as the balance counts
+        /// them: one that paid or received titles goes by those titles' accounts, its amount shared as it settled
+        /// each; any other by its accounting entry's lines off the bank account's ledger account, with their
+        /// business units (account 0 when it has none).
+        /// </summary>
+        public static List<(MovimentacaoFinanceiraDTO Movimentacao, int Conta, int? Unidade, decimal Valor)> MovimentacoesPorConta(IEnumerable<int> idsContasCorrentes, BasicPeriodoDTO periodo)
+        {
+            var titulos = Todos();
+            var baixas = ErpServer.Lista<PagamentoDeTituloDTO>("PagamentoDeTitulo").Where(p => p.MovimentacaoFinanceira != null)
+                .Select(p => (Movimentacao: p.MovimentacaoFinanceira.Id, Titulo: titulos.FirstOrDefault(t => t.IsPagar && t.Id == p.IdContaAPagar), Valor: p.ValorPago))
+                .Concat(ErpServer.Lista<RecebimentoDeTitulo>().Where(r => r.IdMovimentacaoFinanceira != null).Select(r => (Movimentacao: r.IdMovimentacaoFinanceira.Value,
+                    Titulo: titulos.FirstOrDefault(t => !t.IsPagar && t.Id == r.IdContaAReceber), Valor: r.ValorPrincipal - r.ValorDosDescontos + r.ValorDaMulta + r.ValorDosJuros + r.ValorDeOutrosAcrescimos + r.ValorDaVariacaoCambial)))
+                .Where(b => b.Titulo != null).ToLookup(b => b.Movimentacao);
+            var itens = new List<(MovimentacaoFinanceiraDTO, int, int?, decimal)>();
+            foreach (var m in idsContasCorrentes.SelectMany(Financeiro3.MovimentacoesDaConta).Where(m => periodo.Contem(m.Data)))
+            {
+                var contaDoBanco = ErpServer.Consulta<ContaCorrenteDTO>(m.IdContaCorrente)?.IdContaContabil;
+                var partes = baixas[m.Id].SelectMany(b => b.Titulo.Contas.Select(c => (Conta: c.Key, Unidade: b.Titulo.IdUnidadeDeNegocio, Peso: b.Valor * c.Value))).ToList();
+                if (!partes.Any())
+                    partes = (m.LancamentoContabil?.Partidas ?? Enumerable.Empty<LancamentoContabilDTO.Partida>()).Where(p => p.IdContaContabil != contaDoBanco)
+                        .Select(p => (p.IdContaContabil, p.IdUnidadeDeNegocio, (p.ValorCredito ?? 0) - (p.ValorDebito ?? 0))).ToList();
+                var total = partes.Sum(p => p.Peso);
+                if (total == 0)
+                    (partes, total) = (new List<(int, int?, decimal)> { (0, null, 1m) }, 1m);
+                itens.AddRange(partes.Select(p => (m, p.Conta, p.Unidade, Financeiro3.comSinal(m) * p.Peso / total)));
+            }
+            return itens;
+        }
 
         /// <summary>The accounting account and its parents (by the classification's prefixes).</summary>
         public static List<ContaContabilDTO> ContaEAscendentes(ContaContabilDTO conta, List<ContaContabilDTO> plano) =>
