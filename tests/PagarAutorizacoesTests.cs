@@ -193,6 +193,10 @@ namespace PelvoVo.Tests
                 Assert.Equal(("000321", "C-55"), (pagamentos.Pagamentos[0].NumeroCheque, pagamentos.Pagamentos[0].NumeroComprovante));
                 // its total paid, and the totals row's, take the fine in
                 Assert.Equal((1025m, 1025m), (pagamentos.Pagamentos[0].ValorTotalPago, pagamentos.Pagamentos.Last().ValorTotalPago));
+                // the cash flow's payments of titles (WPF screen) name the account it was paid from
+                var fluxo = new PelvoVo.ViewModels.ContasAPagarEReceberViewModel(new IxsaVan.ViewServices()) { DataInicial = "15/12/2026", DataFinal = "15/12/2026" };
+                fluxo.AplicaFiltro();
+                Assert.Equal("BB Movimento", fluxo.Pagamentos[0].NomeDaContaCorrente);
             });
         }
 
