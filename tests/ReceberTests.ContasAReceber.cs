@@ -359,7 +359,7 @@ namespace PelvoVo.Tests
                     f.DialogResult = DialogResult.Cancel;
                 }));
                 SemFalhas();
-                Clica(tela, "btAtualizaListagem");
+                // the list shows the title and the advance as they stand after the cancel, before any Atualizar
                 Assert.Equal((1500m, 5000m), ((decimal)Linha(grid, 1).Cells["SaldoAReceber"].Value, (decimal)Linha(grid, 1).Cells["SaldoDeAdiantamentos"].Value));
             }));
         }

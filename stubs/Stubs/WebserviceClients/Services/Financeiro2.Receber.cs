@@ -230,6 +230,9 @@ namespace WebserviceClients.Services
         public static ContaAReceber CancelaRecebimentoDeTitulo(string sessionId, int idRecebimento)
         {
             var r = ErpServer.Consulta<RecebimentoDeTitulo>(idRecebimento) ?? throw new Exception("Recebimento não encontrado!");
+            // a compensation's receipt gives the advance back its debit (before the title is read with its advances' balance)
+            foreach (var debito in ErpServer.Lista<AdiantamentosDeClienteDTO.Item>(a => a.Descricao == "COMPENSAÇÃO DE CONTAS A RECEBER" && a.Documento == "REC " + r.Id, "AdiantamentoDeCliente"))
+                ErpServer.Exclui<AdiantamentosDeClienteDTO.Item>(debito.Id, "AdiantamentoDeCliente");
             var conta = ConsultaContaAReceber(sessionId, r.IdContaAReceber);
             conta.ValorPrincipalRecebido -= r.ValorPrincipal;
             conta.ValorDosDescontosAplicados -= r.ValorDosDescontos;
@@ -246,9 +249,6 @@ namespace WebserviceClients.Services
             conta.ValorDeOutrosAcrescimos -= r.AjusteDeOutrosAcrescimos;
             conta.ValorDaVariacaoCambialRecebida -= r.ValorDaVariacaoCambial;
             desfazLancamentoNaContaFavorecida(r);
-            // a compensation's receipt gives the advance back its debit
-            foreach (var debito in ErpServer.Lista<AdiantamentosDeClienteDTO.Item>(a => a.Descricao == "COMPENSAÇÃO DE CONTAS A RECEBER" && a.Documento == "REC " + r.Id, "AdiantamentoDeCliente"))
-                ErpServer.Exclui<AdiantamentosDeClienteDTO.Item>(debito.Id, "AdiantamentoDeCliente");
             ErpServer.Exclui<RecebimentoDeTitulo>(idRecebimento);
             conta.DataDoUltimoRecebimento = ListaRecebimentosDeTitulo(sessionId, conta.Id).Select(x => (DateTime?)x.DataDeRecebimento).LastOrDefault();
             conta.CalculaValores();
