@@ -365,6 +365,24 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void OsDialogosDaCompensacaoDosRecebimentosEDoCambioSaoDescartadosAoFechar()
+        {
+            Ui.Run(() => NaListaDeContas((tela, grid) =>
+            {
+                var descartados = new System.Collections.Generic.List<string>();
+                foreach (var (id, botao) in new[] { (1, "btCompensar"), (4, "btConsultarRecebimentos"), (3, "mnFixarCambio") })
+                {
+                    Seleciona(grid, id);
+                    Ui.Answering(() => Clica(tela, botao), f => { f.Disposed += (s, e) => descartados.Add(botao); f.DialogResult = DialogResult.Cancel; });
+                }
+                // a dialog left undisposed would be finalized here, and lay itself out off the UI thread
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                Assert.Equal(new[] { "btCompensar", "btConsultarRecebimentos", "mnFixarCambio" }, descartados);
+            }));
+        }
+
+        [Fact]
         public void FixaOCambioECancelaAFixacao()
         {
             // the seed operates in foreign currencies and holds a receivable in US$ (id 3) with the exchange open

@@ -189,10 +189,11 @@ namespace PelvoVo.Views
 
                 //exibir janela para seleção do câmbio a ser fixado / valor q será recebido > mandar objeto DTO para janela
                 Form frm = new FixacaoDeCambioView(dto);
-                frm.ShowDialog();
+                var resultado = frm.ShowDialog();
+                frm.Dispose();
 
                 //verifica se foi retornado dialog ok, caso contrário retorna
-                if (frm.DialogResult != DialogResult.OK) { return; }
+                if (resultado != DialogResult.OK) { return; }
 
 
                 //recarrega as contas alteradas

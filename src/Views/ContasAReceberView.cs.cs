@@ -255,6 +255,7 @@ namespace PelvoVo.Views
                 }
                 var dgf = new FListaRecebimentosDeTitulo(conta);
                 dgf.ShowDialog();
+                dgf.Dispose();
                 // When nothing was cancelled, the grid is left untouched.
                 if (!dgf.TitulosComRecebimentoCancelado.Any()) return;
                 foreach (var titulo in dgf.TitulosComRecebimentoCancelado)
@@ -380,9 +381,8 @@ namespace PelvoVo.Views
                 // values.
                 dto.ValorTotalDosTitulos = titulos.Select(titulo => titulo.SaldoAReceber).Sum();
 
-                var dgt = new CompensacaoDeContasAReceberView(dto, titulos, retorno);
-                dgt.ShowDialog();
-                if (dgt.DialogResult != DialogResult.OK) return;
+                using (var dgt = new CompensacaoDeContasAReceberView(dto, titulos, retorno))
+                    if (dgt.ShowDialog() != DialogResult.OK) return;
 
                 foreach (var titulo in titulos)
                 {
