@@ -42,6 +42,8 @@ namespace PelvoVo.Tests
                 typeof(FContasAPagarPorVencimento).GetMethod("grid_CellContentClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                     .Invoke(tela, new object[] { grid, new DataGridViewCellEventArgs(0, 1) });
                 Assert.Equal(new[] { "10/12/2026", "28/12/2026", "Insumos Rurais Ltda", "05/01/2027", "15/02/2027", "Total" }, legendas(grid));
+                // Nr. is the bill's number, and empty on the dates' rows and the total
+                Assert.Equal(new[] { "", "", "2", "", "", "" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["idDataGridViewTextBoxColumn"].FormattedValue));
             });
         }
 
@@ -83,6 +85,7 @@ namespace PelvoVo.Tests
                 Assert.Contains("(15/02/2027)", pagina);
                 Assert.Contains("(7.300,00)", pagina);
                 Assert.Contains("(Matriz Agro)", pagina); // the titles' sacado
+                Assert.DoesNotContain("(0)", pagina); // the dates' rows and the total have no Nr.
             });
         }
 

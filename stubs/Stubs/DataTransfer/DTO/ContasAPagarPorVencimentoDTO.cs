@@ -15,7 +15,7 @@ namespace DataTransfer.DTO
 
         public class Item
         {
-            public int Id { get; set; }
+            public int? Id { get; set; }
             public string Caption { get; set; }
             public string Tipo { get; set; }
             public int IdEmpresa { get; set; }
