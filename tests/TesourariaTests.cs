@@ -119,6 +119,7 @@ namespace PelvoVo.Tests
                 Ui.Answering(Ui.Item(view, "mnMoverParaOutraConta").PerformClick, c => { var s = (IxsaVan.selecao.Views.SelecaoView)c; s.Localiza("Caixa da fazenda"); s.Marca(0); s.Confirma(); });
                 classificada.AplicaFiltro();
                 Assert.Equal(new[] { "4.1.01.001" }, classificada.Pagamentos.Select(p => p.ClassificacaoContabil).Where(c => c != null).Distinct());
+                Assert.Contains("101 - Caixa geral", ErpServer.Lista<MovimentacaoFinanceiraDTO>().Single(m => m.Descricao == "MATERIAL DE ESCRITÓRIO").LancamentoContabil.Partidas.Select(p => p.NomeDaContaContabil));
             });
         }
 

@@ -198,7 +198,7 @@ namespace WebserviceClients.Services
             var contaContabil = ErpServer.Consulta<ContaContabilDTO>(conta.IdContaContabil ?? 0);
             if (contaContabil != null)
                 foreach (var partida in movimentacao.LancamentoContabil?.Partidas.Where(p => p.IdContaContabil == contaContabilAnterior) ?? Enumerable.Empty<LancamentoContabilDTO.Partida>())
-                    (partida.IdContaContabil, partida.NomeDaContaContabil, partida.CodigoReduzidoDaContaContabil) = (contaContabil.Id, contaContabil.Nome, contaContabil.CodigoReduzido);
+                    (partida.IdContaContabil, partida.NomeDaContaContabil, partida.CodigoReduzidoDaContaContabil) = (contaContabil.Id, $"{contaContabil.CodigoReduzido} - {contaContabil.Nome}", contaContabil.CodigoReduzido);
             movimentacao.IdContaCorrente = conta.Id;
             movimentacao.NomeDaContaCorrente = conta.Nome;
             ErpServer.Salva(movimentacao);
