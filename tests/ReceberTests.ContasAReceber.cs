@@ -359,8 +359,26 @@ namespace PelvoVo.Tests
                     f.DialogResult = DialogResult.Cancel;
                 }));
                 SemFalhas();
-                Clica(tela, "btAtualizaListagem");
+                // the list shows the title and the advance as they stand after the cancel, before any Atualizar
                 Assert.Equal((1500m, 5000m), ((decimal)Linha(grid, 1).Cells["SaldoAReceber"].Value, (decimal)Linha(grid, 1).Cells["SaldoDeAdiantamentos"].Value));
+            }));
+        }
+
+        [Fact]
+        public void OsDialogosDaCompensacaoDosRecebimentosEDoCambioSaoDescartadosAoFechar()
+        {
+            Ui.Run(() => NaListaDeContas((tela, grid) =>
+            {
+                var descartados = new System.Collections.Generic.List<string>();
+                foreach (var (id, botao) in new[] { (1, "btCompensar"), (4, "btConsultarRecebimentos"), (3, "mnFixarCambio") })
+                {
+                    Seleciona(grid, id);
+                    Ui.Answering(() => Clica(tela, botao), f => { f.Disposed += (s, e) => descartados.Add(botao); f.DialogResult = DialogResult.Cancel; });
+                }
+                // a dialog left undisposed would be finalized here, and lay itself out off the UI thread
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                Assert.Equal(new[] { "btCompensar", "btConsultarRecebimentos", "mnFixarCambio" }, descartados);
             }));
         }
 
