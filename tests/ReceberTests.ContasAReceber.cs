@@ -370,7 +370,7 @@ namespace PelvoVo.Tests
             Ui.Run(() => NaListaDeContas((tela, grid) =>
             {
                 var descartados = new System.Collections.Generic.List<string>();
-                foreach (var (id, botao) in new[] { (1, "btCompensar"), (4, "btConsultarRecebimentos"), (3, "mnFixarCambio") })
+                foreach (var (id, botao) in new[] { (1, "btCompensar"), (1, "btLancarRecebimento"), (4, "btConsultarRecebimentos"), (3, "mnFixarCambio") })
                 {
                     Seleciona(grid, id);
                     Ui.Answering(() => Clica(tela, botao), f => { f.Disposed += (s, e) => descartados.Add(botao); f.DialogResult = DialogResult.Cancel; });
@@ -378,7 +378,7 @@ namespace PelvoVo.Tests
                 // a dialog left undisposed would be finalized here, and lay itself out off the UI thread
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
-                Assert.Equal(new[] { "btCompensar", "btConsultarRecebimentos", "mnFixarCambio" }, descartados);
+                Assert.Equal(new[] { "btCompensar", "btLancarRecebimento", "btConsultarRecebimentos", "mnFixarCambio" }, descartados);
             }));
         }
 

@@ -108,6 +108,7 @@ namespace PelvoVo.Views
 
                 var dgf = new FRecebimentoDeTitulo(recebimentoDeTitulo, contasCorrentes);
                 dgf.ShowDialog();
+                dgf.Dispose();
                 // Only OK applies changes. Any other result leaves the grid as it was.
                 if (dgf.DialogResult != DialogResult.OK) return;
 
