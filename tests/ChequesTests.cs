@@ -132,10 +132,10 @@ namespace PelvoVo.Tests
                 var rotuloAoLado = false;
                 Assert.Single(Ui.Answering(Ui.Item(view, "btIncluirCotacao").PerformClick, f =>
                 {
-                    Ui.Find<TextBox>(f, "Data").Text = "13/12/2026";
-                    Ui.Find<TextBox>(f, "ValorCompra").Text = "5,4511";
+                    Ui.Digita(Ui.Find<TextBox>(f, "Data"), "13/12/2026");
+                    Ui.Digita(Ui.Find<TextBox>(f, "ValorCompra"), "5,4511");
                     var venda = Ui.Find<TextBox>(f, "ValorVenda");
-                    venda.Text = "5,452";
+                    Ui.Digita(venda, "5,452");
                     var rotulo = venda.Parent.Controls.OfType<Label>().Single(l => l.Text == "Valor de venda:");
                     rotuloAoLado = rotulo.Top + rotulo.Height / 2 >= venda.Top && rotulo.Top + rotulo.Height / 2 <= venda.Bottom;
                     clica(f, "btSalvar");

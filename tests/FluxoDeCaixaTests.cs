@@ -230,6 +230,7 @@ namespace PelvoVo.Tests
                 Ui.Answering(() => ClicaNoMenu(filtros, "miEmpresas"),
                     selecao => { ((IxsaVan.selecao.Views.SelecaoView)selecao).Marca(1); ((IxsaVan.selecao.Views.SelecaoView)selecao).Confirma(); });
                 Assert.Equal("Filial Serviços", Ui.Find<IxsaVan.components.FilterButton>(tela, "filtroDeEmpresas").Text.Text);
+                Assert.True(Ui.Find<IxsaVan.components.FilterButton>(tela, "filtroDeEmpresas").Visible);
                 Clica(tela, "btAplicarFiltro");
                 Assert.Empty(Contas(grid));
             });
@@ -244,6 +245,29 @@ namespace PelvoVo.Tests
                 var grid = Ui.Find<DataGridView>(AbreDoMenu("Geração de caixa"), "grid");
                 Assert.Equal(new[] { "Receita de vendas" }, Contas(grid));
                 Assert.Equal(1111.11m, Linha(grid, "Receita de vendas").Cells["ValorTotal"].Value);
+                Assert.Equal(new object[] { "1.111,11" }, Razao(grid.FindForm(), "Receita de vendas"));
+            });
+        }
+
+        [Fact]
+        public void GeracaoDeCaixaContaATransferenciaPelaContaContabilDaOutraConta()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).First(i => i.Text == "Movimentações financeiras").PerformClick();
+                Ui.Pump(300);
+                Ui.Answering(Botao(main.MdiChildren.Single(), "btTransferir").PerformClick, f =>
+                {
+                    var destino = Ui.Find<ComboBox>(f, "IdContaDeDestino");
+                    Ui.Escolhe(destino, destino.Items.Cast<object>().First(c => destino.GetItemText(c) == "Caixa da fazenda"));
+                    Ui.Digita(Ui.Find<TextBox>(f, "Valor"), "600");
+                    Clica(f, "btSalvar");
+                });
+                // BB Movimento's exit goes under Caixa da fazenda's ledger account, and the other way round
+                var grid = Ui.Find<DataGridView>(AbreDoMenu("Geração de caixa"), "grid");
+                Assert.Equal((-600m, 600m), (Linha(grid, "Caixa geral").Cells["ValorTotal"].Value, Linha(grid, "Bancos conta movimento").Cells["ValorTotal"].Value));
             });
         }
 
@@ -266,20 +290,23 @@ namespace PelvoVo.Tests
                 preferencias("Analítico", "Alfabética");
                 Assert.Equal(new[] { "Juros pagos", "Receita de vendas" }, Contas(grid));
 
-                object valor = null;
-                var linhas = 0;
-                grid.CurrentCell = Linha(grid, "Juros pagos").Cells["NomeConta"];
-                Ui.Answering(Botao(tela, "btRazao").PerformClick, r =>
-                {
-                    Ui.Pump();
-                    var razao = Ui.Find<DataGridView>(r, "grid");
-                    linhas = razao.RowCount;
-                    valor = razao.Rows[0].Cells["Valor"].FormattedValue;
-                    r.Close();
-                });
-                Assert.Equal(1, linhas);
-                Assert.Equal("-800,00", valor);
+                Assert.Equal(new object[] { "-800,00" }, Razao(tela, "Juros pagos"));
             });
+        }
+
+        /// <summary>The values of the cash-basis ledger that "Razão" opens for the account's row.</summary>
+        private static object[] Razao(Form tela, string conta)
+        {
+            var grid = Ui.Find<DataGridView>(tela, "grid");
+            object[] valores = null;
+            grid.CurrentCell = Linha(grid, conta).Cells["NomeConta"];
+            Ui.Answering(Botao(tela, "btRazao").PerformClick, r =>
+            {
+                Ui.Pump();
+                valores = Ui.Find<DataGridView>(r, "grid").Rows.Cast<DataGridViewRow>().Select(l => l.Cells["Valor"].FormattedValue).ToArray();
+                r.Close();
+            });
+            return valores;
         }
 
         /// <summary>Opens the customer/supplier ledger and chooses Agropecuária Horizonte (first by name).</summary>

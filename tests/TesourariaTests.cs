@@ -414,8 +414,8 @@ namespace PelvoVo.Tests
                     campo<DataGridView>(f, "gridLancamentosBancarios").CurrentCell = campo<DataGridView>(f, "gridLancamentosBancarios").Rows[0].Cells[1];
                     dialogos = Ui.Answering(() => campo<ToolStripMenuItem>(f, "miIncluirMovimentacao").PerformClick(), m =>
                     {
-                        Ui.Find<TextBox>(m, "NomeFavorecido").Text = "Posto Central";
-                        Ui.Find<TextBox>(m, "Descricao").Text = "COMBUSTÍVEL";
+                        Ui.Digita(Ui.Find<TextBox>(m, "NomeFavorecido"), "Posto Central");
+                        Ui.Digita(Ui.Find<TextBox>(m, "Descricao"), "COMBUSTÍVEL");
                         // the counterpart line "<INFORME A CONTA>" is given its account with a double click
                         var partidas = Ui.Find<DataGridView>(m, "gridPartidas");
                         Assert.Equal("<INFORME A CONTA>", partidas.Rows[1].Cells[0].Value);

@@ -1,6 +1,6 @@
 // Stand-in for the accounting module's cash-basis ledger of one accounting account
-// (ValbeRex.Views.RazaoRegimeDeCaixaView): the titles received or paid in the period whose value
-// went to that account, with the share of the account, in date order and with a running balance.
+// (ValbeRex.Views.RazaoRegimeDeCaixaView): the bank accounts' movements of the period that went to
+// that account, as the cash generation counts them, in date order and with a running balance.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -27,23 +27,20 @@ namespace ValbeRex.Views
                 ConsiderarDataInicial = filtro.ConsiderarDataInicial, ConsiderarDataFinal = filtro.ConsiderarDataFinal
             };
             var saldo = 0m;
-            grid.DataSource = TitulosFinanceiros.Todos()
-                .Where(t => t.ValorPago != 0 && periodo.Contem(t.DataPagamento)
-                    && (filtro.IdsEmpresas == null || filtro.IdsEmpresas.Contains(t.IdEmpresa))
-                    && t.Contas.Any(c => c.Key == filtro.IdContaContabil)
-                    && unidadeAceita(t.IdUnidadeDeNegocio, filtro))
-                .OrderBy(t => t.DataPagamento).ThenBy(t => t.NumeroDocumento)
-                .Select(t =>
+            var contasCorrentes = ErpServer.Lista<ContaCorrenteDTO>().Where(c => filtro.IdsEmpresas == null || filtro.IdsEmpresas.Contains(c.IdEmpresa)).Select(c => c.Id);
+            grid.DataSource = TitulosFinanceiros.MovimentacoesPorConta(contasCorrentes, periodo)
+                .Where(i => i.Conta == filtro.IdContaContabil && unidadeAceita(i.Unidade, filtro))
+                .OrderBy(i => i.Movimentacao.Data).ThenBy(i => i.Movimentacao.NumeroDoDocumento)
+                .Select(i =>
                 {
-                    var valor = Math.Round(t.Sinal * t.ValorPago * t.Contas.First(c => c.Key == filtro.IdContaContabil).Value, 2);
-                    saldo += valor;
+                    saldo += i.Valor;
                     return new
                     {
-                        Data = t.DataPagamento,
-                        Documento = t.NumeroDocumento,
-                        Favorecido = t.NomeDoClienteFornecedor,
-                        Historico = (t.IsPagar ? "Pagamento de conta a pagar " : "Recebimento de conta a receber ") + t.Id,
-                        Valor = valor,
+                        Data = i.Movimentacao.Data,
+                        Documento = i.Movimentacao.NumeroDoDocumento,
+                        Favorecido = i.Movimentacao.NomeFavorecido,
+                        Historico = i.Movimentacao.Descricao,
+                        Valor = i.Valor,
                         Saldo = saldo
                     };
                 }).ToList();

@@ -20,8 +20,8 @@ namespace IxsaVan.generico
 
         /// <summary>
         /// From Load on (the screens add their bindings in Load), each binding is joined as it is
-        /// added: whenever its source tells of a change (INotifyPropertyChanged), the bindings to
-        /// that property (to all, for an empty name) read it again, as .NET does: Mono's bindings
+        /// added: whenever its source tells of a change (INotifyPropertyChanged), all the bindings to
+        /// that source read it again, as .NET's binding manager of the source does: Mono's bindings
         /// only push the controls' values to the source. What the controls push back while they
         /// are read is not read again.
         /// </summary>
@@ -69,16 +69,14 @@ namespace IxsaVan.generico
                     // Not again while reading (a control that writes back would loop), and not
                     // into a control that the user is typing in (as .NET leaves the binding
                     // that is writing; one that never writes, and a control's Enabled or Visible,
-                    // are read); only the bindings of the property that changed (all, for an
-                    // empty name), as .NET does.
+                    // are read).
                     if (IsDisposed || lendo) return;
                     lendo = true;
                     try
                     {
                         foreach (var ligado in bindings.ToArray())
                             if (ligado.Control != null && !ligado.Control.IsDisposed && !(ligado.Control.Focused && ligado.DataSourceUpdateMode != DataSourceUpdateMode.Never
-                                && ligado.PropertyName != "Enabled" && ligado.PropertyName != "Visible")
-                                && (string.IsNullOrEmpty(a.PropertyName) || string.Equals(ligado.BindingMemberInfo.BindingField, a.PropertyName, StringComparison.OrdinalIgnoreCase)))
+                                && ligado.PropertyName != "Enabled" && ligado.PropertyName != "Visible"))
                                 ligado.ReadValue();
                     }
                     finally

@@ -90,9 +90,9 @@ namespace WebserviceClients.Rest
             {
                 var daNatureza = movimentos.Where(i => i.Movimentacao.IsEntrada == entrada).ToList();
                 var porConta = daNatureza.GroupBy(i => i.Conta)
-                    .Select(g => new { Nome = plano.FirstOrDefault(c => c.Id == g.Key)?.Nome ?? "(sem conta)", Valor = Math.Round(g.Sum(i => i.Valor), 2) })
+                    .Select(g => new { Nome = plano.FirstOrDefault(c => c.Id == g.Key)?.Nome ?? "(sem conta)", Valor = g.Sum(i => i.Valor) })
                     .OrderBy(c => c.Nome).ToList();
-                var total = Math.Round(daNatureza.Sum(i => i.Valor), 2);
+                var total = daNatureza.Sum(i => i.Valor);
                 variacao += total;
                 demonstracao.Grupos.Add(new DemonstracaoDeFluxoDeCaixaDTO.Grupo { Descricao = entrada ? "RECEBIMENTOS" : "PAGAMENTOS", Valor = total });
                 demonstracao.Grupos.AddRange(porConta.Select(c => new DemonstracaoDeFluxoDeCaixaDTO.Grupo { Descricao = c.Nome, Nivel = 1, Valor = c.Valor }));

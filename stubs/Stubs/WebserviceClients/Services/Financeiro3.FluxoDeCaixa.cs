@@ -300,7 +300,7 @@ namespace WebserviceClients.Services
             {
                 if (!valores.TryGetValue(i.Conta, out var linha))
                     valores[i.Conta] = linha = new decimal[idsUnidades.Count];
-                linha[idsUnidades.IndexOf(unidadeMae(i.Unidade))] += Math.Round(i.Valor, 2);
+                linha[idsUnidades.IndexOf(unidadeMae(i.Unidade))] += i.Valor;
             }
             relatorio.Itens = linhasPorConta(valores, idsUnidades.Count, preferencias?.Grau, preferencias?.Ordem,
                 (c, v) => new GeracaoDeCaixaDTO.Item { IdConta = c.Id, Grau = c.Grau, Classificacao = c.Classificacao, NomeConta = c.Nome, Valores = v.Concat(new decimal?[Math.Max(0, 60 - v.Length)]).ToList(), ValorTotal = v.Sum() });

@@ -143,7 +143,8 @@ namespace WebserviceClients.Services
         /// The movements of the bank accounts in the period by accounting account, signed as the balance counts
         /// them: one that paid or received titles goes by those titles' accounts, its amount shared as it settled
         /// each; any other by its accounting entry's lines off the bank account's ledger account, with their
-        /// business units (account 0 when it has none).
+        /// business units, a transfer by the other account's ledger account (account 0 when it has none). The
+        /// parts are in cents and add up to the movement.
         /// </summary>
         public static List<(MovimentacaoFinanceiraDTO Movimentacao, int Conta, int? Unidade, decimal Valor)> MovimentacoesPorConta(IEnumerable<int> idsContasCorrentes, BasicPeriodoDTO periodo)
         {
@@ -163,8 +164,14 @@ namespace WebserviceClients.Services
                         .Select(p => (p.IdContaContabil, p.IdUnidadeDeNegocio, (p.ValorCredito ?? 0) - (p.ValorDebito ?? 0))).ToList();
                 var total = partes.Sum(p => p.Peso);
                 if (total == 0)
-                    (partes, total) = (new List<(int, int?, decimal)> { (0, null, 1m) }, 1m);
-                itens.AddRange(partes.Select(p => (m, p.Conta, p.Unidade, Financeiro3.comSinal(m) * p.Peso / total)));
+                {
+                    // a transfer carries no entry: it goes by the other account's ledger account
+                    var outra = m.IdTransferencia == null ? null : ErpServer.Lista<MovimentacaoFinanceiraDTO>(o => o.IdTransferencia == m.IdTransferencia && o.Id != m.Id).FirstOrDefault();
+                    (partes, total) = (new List<(int, int?, decimal)> { (ErpServer.Consulta<ContaCorrenteDTO>(outra?.IdContaCorrente ?? 0)?.IdContaContabil ?? 0, null, 1m) }, 1m);
+                }
+                var valores = partes.Select(p => Math.Round(Financeiro3.comSinal(m) * p.Peso / total, 2)).ToList();
+                valores[valores.Count - 1] += Financeiro3.comSinal(m) - valores.Sum();
+                itens.AddRange(partes.Select((p, i) => (m, p.Conta, p.Unidade, valores[i])));
             }
             return itens;
         }
