@@ -218,6 +218,32 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void IncludesAPayableInAForeignCurrencyAtItsLatestQuote()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                mensagens.Clear();
+                clica(tela, "mnIncluirContaAPagar", ok(f =>
+                {
+                    controle<ComboBox>(f, "cbSacados").SelectedIndex = 0;
+                    Ui.Digita(controle<TextBox>(f, "tbIdFornecedor"), "3");
+                    controle<RadioButton>(f, "rbTitulo").Checked = true;
+                    Ui.Digita(controle<TextBox>(f, "tbNumeroDocumento"), "INV 7");
+                    var moeda = controle<ComboBox>(f, "cbMoeda");
+                    Ui.Escolhe(moeda, moeda.Items.Cast<object>().First(m => moeda.GetItemText(m) == "Dólar americano"));
+                    Ui.Digita(controle<TextBox>(f, "tbValorPrincipalEmMoedaEstrangeira"), "1.000,00");
+                    controle<Button>(f, "btSalvar").PerformClick();
+                }), responde(DialogResult.OK));
+                Assert.True(ErpServer.Lista<ContaAPagar>().Any(c => c.NumeroDocumento == "INV 7"), string.Join(" | ", mensagens));
+                var nova = ErpServer.Lista<ContaAPagar>().Single(c => c.NumeroDocumento == "INV 7");
+                var cambio = nova.DocumentoEmMoedaEstrangeira;
+                Assert.True(cambio.TaxaDeCambioInicial > 0);
+                Assert.Equal((1000m, 1000m * cambio.TaxaDeCambioInicial), (cambio.ValorPrincipal, nova.ValorPrincipal));
+            });
+        }
+
+        [Fact]
         public void ChangesAPayableThroughItsForm()
         {
             Ui.Run(() =>

@@ -256,7 +256,10 @@ namespace PelvoVo.ViewModels
                 var moeda = MoedaCache.Consulta(value);
                 ContaAPagar.NomeDaMoeda = moeda?.Nome;
                 ContaAPagar.SimboloDaMoeda = moeda?.Simbolo;
-                ContaAPagar.DocumentoEmMoedaEstrangeira = value > 1 ? new DocumentoEmMoedaEstrangeiraDTO { IdMoeda = value } : null;
+                // a foreign currency's document starts open at its latest quote, and the local amounts follow it
+                ContaAPagar.DocumentoEmMoedaEstrangeira = value > 1 ? new Factories.DocumentoEmMoedaEstrangeiraFactory().Cria(ContaAPagar, moeda) : null;
+                if (ContaAPagar.DocumentoEmMoedaEstrangeira != null)
+                    ContaAPagar.DocumentoEmMoedaEstrangeira.PropertyChanged += DocumentoEmMoedaEstrangeira_PropertyChanged;
                 notify(nameof(IsValoresSegundaMoedaVisiveis));
                 notify(nameof(IsValoresHabilitados));
                 notify(nameof(RotuloMoeda));

@@ -40,7 +40,7 @@ namespace DataTransfer.DTO
         public decimal ValorDaVariacaoCambialDosJuros { get; private set; }
         public decimal ValorDaVariacaoCambialTotal { get; private set; }
 
-        /// <summary>Converts the values at both rates; the exchange variation is the difference.</summary>
+        /// <summary>Converts the values at both rates; the exchange variation is the difference. Tells of the change.</summary>
         public void Calcula()
         {
             ValorTotal = ValorPrincipal + ValorDosJuros;
@@ -53,6 +53,7 @@ namespace DataTransfer.DTO
             ValorDaVariacaoCambialDoPrincipal = ValorPrincipalAoCambioFinal - ValorPrincipalAoCambioInicial;
             ValorDaVariacaoCambialDosJuros = ValorDosJurosAoCambioFinal - ValorDosJurosAoCambioInicial;
             ValorDaVariacaoCambialTotal = ValorDaVariacaoCambialDoPrincipal + ValorDaVariacaoCambialDosJuros;
+            avisa(nameof(ValorTotalAoCambioInicial));
         }
 
         public DocumentoEmMoedaEstrangeiraDTO Clona()
