@@ -53,7 +53,7 @@ namespace PelvoVo.Tests
         {
             var acoes = new List<string>();
             Ui.Answering(() => campo<ToolStripItem>(tela, "mnConsultarLog").PerformClick(),
-                f => { acoes.AddRange(Ui.Find<DataGridView>(f, "grid").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Acao"].Value)); f.Close(); });
+                f => { acoes.AddRange(Ui.Find<DataGridView>(f, "grid").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Ação"].Value)); f.Close(); });
             return acoes;
         }
 

@@ -18,7 +18,7 @@ namespace IxsaVan.generico.Views
             var grid = new DataGridView { Name = "grid", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
             grid.DataSource = ErpServer.Lista<JObject>("HistoricoDeTransacao")
                 .Where(h => (string)h["Tabela"] == tabela && (int?)h["IdObjeto"] == idObjeto)
-                .Select(h => new { Data = (string)h["Data"], Usuario = (string)h["Usuario"], Acao = (string)h["Acao"] }).ToList();
+                .Select(h => new { Data = (string)h["Data"], Usuário = (string)h["Usuario"], Ação = (string)h["Acao"] }).ToList();
             Controls.Add(grid);
         }
     }
