@@ -142,7 +142,7 @@ namespace PelvoVo.Tests
             (ToolStripItem)typeof(ContasAPagarView).GetField(nome, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tela);
 
         /// <summary>Fills the payment of the selected titles: account, date, cheque, interest, fine and their account, then saves.</summary>
-        private static Action<Form> paga(string data, decimal juros, decimal multa = 0) => f =>
+        private static Action<Form> paga(string data, decimal juros, decimal multa = 0, decimal principal = 0) => f =>
         {
             Ui.Pump();
             Ui.Find<ComboBox>(f, "cbContaSacada").SelectedValue = 1;
@@ -152,6 +152,12 @@ namespace PelvoVo.Tests
             Ui.Find<TextBox>(f, "tbNumeroDoComprovante").Text = "C-55";
             var pagamentos = Ui.Find<DataGridView>(f, "gridPagamentos");
             pagamentos.Focus();
+            if (principal != 0)
+            {
+                pagamentos.CurrentCell = pagamentos.Rows[0].Cells["ValorPrincipal"];
+                pagamentos.BeginEdit(true);
+                pagamentos.EditingControl.Text = principal.ToString("#,##0.00");
+            }
             pagamentos.CurrentCell = pagamentos.Rows[0].Cells["ValorDosJuros"];
             pagamentos.BeginEdit(true); // the interest typed by hand
             pagamentos.EditingControl.Text = juros.ToString("#,##0.00");
@@ -212,31 +218,41 @@ namespace PelvoVo.Tests
                 main.Show();
                 var tela = abreContasAPagar(main);
                 selecionaDocumento(tela, "NF 1001");
-                Ui.Answering(itemDaTela(tela, "btLancarPagamento").PerformClick, paga("15/12/2026", 20m));
+                Ui.Answering(itemDaTela(tela, "btLancarPagamento").PerformClick, paga("15/12/2026", 20m, 5m, 600m));
+                // the rest as proposed: the principal left, the fine paid being now the title's own
+                selecionaDocumento(tela, "NF 1001");
+                Ui.Answering(itemDaTela(tela, "btLancarPagamento").PerformClick, paga("15/12/2026", 0m));
 
                 selecionaDocumento(tela, "NF 1001");
                 var linhas = 0;
                 var cabecalho = "";
+                var pago = "";
                 object totais = null;
                 var confirmacoes = new System.Collections.Generic.List<string>();
                 Ui.Answering(itemDaTela(tela, "btConsultarPagamentos").PerformClick, f =>
                 {
                     var pagamentos = Ui.Find<DataGridView>(f, "grid");
                     linhas = pagamentos.RowCount;
-                    pagamentos.CurrentCell = pagamentos.Rows[0].Cells[0];
-                    confirmacoes.AddRange(Ui.Answering(Ui.Find<Button>(f, "btCancelarPagamento").PerformClick, Ui.Close(DialogResult.Yes)));
+                    pago = Ui.Find<Label>(f, "lbCabecalho").Text;
+                    for (var i = 0; i < 2; i++)
+                    {
+                        pagamentos.CurrentCell = pagamentos.Rows[0].Cells[0];
+                        confirmacoes.AddRange(Ui.Answering(Ui.Find<Button>(f, "btCancelarPagamento").PerformClick, Ui.Close(DialogResult.Yes)));
+                    }
                     cabecalho = Ui.Find<Label>(f, "lbCabecalho").Text;
                     totais = pagamentos.Rows[0].Cells["DescricaoDaContaCorrente"].FormattedValue;
                     f.DialogResult = DialogResult.OK;
                 });
-                // the payment and the totals line; the cancelling is confirmed
-                Assert.Equal(2, linhas);
-                Assert.Contains("Confirma cancelamento?", confirmacoes.Single());
-                Assert.EndsWith("Pago: R$ 0,00    Saldo a pagar: R$ 1.000,00", cabecalho);
+                // the two payments and the totals line, the title settled; each cancelling is confirmed
+                Assert.Equal(3, linhas);
+                Assert.EndsWith("Valor: R$ 1.025,00    Pago: R$ 1.025,00    Saldo a pagar: R$ 0,00", pago);
+                Assert.All(confirmacoes, c => Assert.Contains("Confirma cancelamento?", c));
+                Assert.Equal(2, confirmacoes.Count);
+                Assert.EndsWith("Valor: R$ 1.000,00    Pago: R$ 0,00    Saldo a pagar: R$ 1.000,00", cabecalho);
                 // the totals line, now the grid's only row, still reads TOTAL
                 Assert.Equal("TOTAL", totais);
                 var titulo = ErpServer.Consulta<ContaAPagar>(1);
-                Assert.Equal((0m, 1000m), (titulo.ValorPago, titulo.Valor));
+                Assert.Equal((0m, 1000m, 0m), (titulo.ValorPago, titulo.Valor, titulo.ValorDaMulta));
                 Assert.Empty(ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.Origem == "CONTA A PAGAR"));
             });
         }

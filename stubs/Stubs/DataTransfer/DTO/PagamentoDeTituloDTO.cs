@@ -25,6 +25,10 @@ namespace DataTransfer.DTO
         public int? IdContaDeAdiantamento { get; set; }
         /// <summary>What the payment added to the title's total (charges over its own, less discounts).</summary>
         public decimal AjusteDoValorDoTitulo { get; set; }
+        /// <summary>What of it went to the title's fine, other additions and exchange variation (over what it had open).</summary>
+        public decimal AjusteDaMulta { get; set; }
+        public decimal AjusteDeOutrosAcrescimos { get; set; }
+        public decimal AjusteDaVariacaoCambial { get; set; }
         public string Aprovacao { get; set; }
         public Movimentacao MovimentacaoFinanceira { get; set; }
 

@@ -68,6 +68,9 @@ namespace WebserviceClients.Services
             var titulo = ErpServer.Consulta<ContaAPagar>(pagamento.IdContaAPagar);
             if (titulo == null) return;
             titulo.Valor -= pagamento.AjusteDoValorDoTitulo;
+            titulo.ValorDaMulta -= pagamento.AjusteDaMulta;
+            titulo.ValorDeOutrosAcrescimos -= pagamento.AjusteDeOutrosAcrescimos;
+            titulo.ValorDaVariacaoCambial -= pagamento.AjusteDaVariacaoCambial;
             titulo.ValorDosDescontos -= pagamento.ValorDosDescontos;
             titulo.ValorPago -= pagamento.ValorPago;
             titulo.ValorPrincipalPago -= pagamento.ValorPrincipal;
@@ -103,12 +106,12 @@ namespace WebserviceClients.Services
                 {
                     var titulo = titulos.First(t => t.Id == p.IdContaAPagar);
                     // What the payment charges over the title's own open charges (and the interest
-                    // over its provision), less its discounts, becomes part of the title's total.
-                    var ajuste = Math.Max(0, p.ValorDosJuros - p.ValorBaixaProvisaoJuros)
-                        + Math.Max(0, p.ValorDaMulta - (titulo.ValorDaMulta - titulo.ValorDaMultaPaga))
-                        + Math.Max(0, p.ValorDeOutrosAcrescimos - (titulo.ValorDeOutrosAcrescimos - titulo.ValorDeOutrosAcrescimosPagos))
-                        + Math.Max(0, p.ValorDaVariacaoCambial - (titulo.ValorDaVariacaoCambial - titulo.ValorDaVariacaoCambialPaga))
-                        - p.ValorDosDescontos;
+                    // over its provision), less its discounts, becomes part of the title's total,
+                    // and each charge over the open one part of the title's charge, as for receipts.
+                    var multa = Math.Max(0, p.ValorDaMulta - (titulo.ValorDaMulta - titulo.ValorDaMultaPaga));
+                    var outros = Math.Max(0, p.ValorDeOutrosAcrescimos - (titulo.ValorDeOutrosAcrescimos - titulo.ValorDeOutrosAcrescimosPagos));
+                    var variacao = Math.Max(0, p.ValorDaVariacaoCambial - (titulo.ValorDaVariacaoCambial - titulo.ValorDaVariacaoCambialPaga));
+                    var ajuste = Math.Max(0, p.ValorDosJuros - p.ValorBaixaProvisaoJuros) + multa + outros + variacao - p.ValorDosDescontos;
                     var registro = new PagamentoDeTituloDTO
                     {
                         IdContaAPagar = p.IdContaAPagar,
@@ -127,12 +130,18 @@ namespace WebserviceClients.Services
                         ValorDosJurosEmMoedaEstrangeira = p.ValorDosJurosEmMoedaEstrangeira,
                         TaxaDeCambio = p.TaxaDeCambio ?? 0,
                         AjusteDoValorDoTitulo = ajuste,
+                        AjusteDaMulta = multa,
+                        AjusteDeOutrosAcrescimos = outros,
+                        AjusteDaVariacaoCambial = variacao,
                         Aprovacao = lote.Aprovacao,
                     };
                     registro.Id = ErpServer.Salva(registro, "PagamentoDeTitulo");
                     registros.Add(registro);
 
                     titulo.Valor += ajuste;
+                    titulo.ValorDaMulta += multa;
+                    titulo.ValorDeOutrosAcrescimos += outros;
+                    titulo.ValorDaVariacaoCambial += variacao;
                     titulo.ValorDosDescontos += p.ValorDosDescontos;
                     titulo.ValorPago += registro.ValorPago;
                     titulo.ValorPrincipalPago += p.ValorPrincipal;
