@@ -267,6 +267,17 @@ namespace PelvoVo.Tests
                 var dialogos = Ui.Answering(Ui.Item(view, "mnConsultarOrigem").PerformClick, f => { aberto = f; f.Close(); });
                 Assert.Single(dialogos);
                 Assert.Equal("NF 1001", Assert.IsType<FEditaContaAPagar>(aberto).ContaAPagar.NumeroDocumento);
+                // its date and account changed, the payment follows them (with yesterday in the period)
+                var ontem = System.DateTime.Today.AddDays(-1);
+                Ui.Answering(() => tecla(Ui.Find<Label>(view, "lbDescricaoDoPeriodo"), "OnClick", System.EventArgs.Empty), f => { ((IxsaVan.generico.Views.EdicaoDePeriodoView)f).dtInicial.Value = ontem; f.AcceptButton.PerformClick(); });
+                void seleciona() => grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => c.Value is string t && t.StartsWith("Pagamento NF 1001"))).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                seleciona();
+                Ui.Answering(Ui.Item(view, "mnAlterarDataDoMovimento").PerformClick, f => { Ui.Digita(f.Controls.OfType<TextBox>().Single(), ontem.ToString("dd/MM/yyyy")); f.AcceptButton.PerformClick(); });
+                seleciona();
+                Ui.Answering(Ui.Item(view, "mnMoverParaOutraConta").PerformClick, c => { var s = (IxsaVan.selecao.Views.SelecaoView)c; s.Localiza("Caixa da fazenda"); s.Marca(0); s.Confirma(); });
+                var pagamento = ErpServer.Lista<PagamentoDeTituloDTO>("PagamentoDeTitulo").Single();
+                Assert.Equal((ontem, "Caixa da fazenda"), (pagamento.DataPagamento, pagamento.MovimentacaoFinanceira.ContaCorrente.Nome));
+                Assert.Equal(ontem, ErpServer.Consulta<Domain.entity.ContaAPagar>(1).DataDoUltimoPagamento);
             });
         }
 

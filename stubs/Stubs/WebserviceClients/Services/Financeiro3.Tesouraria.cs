@@ -185,6 +185,7 @@ namespace WebserviceClients.Services
             if (dataVencimento != null)
                 movimentacao.DataVencimento = dataVencimento.Value;
             ErpServer.Salva(movimentacao);
+            baixasSeguem(movimentacao);
             registraLog(id, data != null ? $"Data alterada para {data:dd/MM/yyyy}" : $"Vencimento alterado para {dataVencimento:dd/MM/yyyy}");
         }
 
@@ -202,7 +203,31 @@ namespace WebserviceClients.Services
             movimentacao.IdContaCorrente = conta.Id;
             movimentacao.NomeDaContaCorrente = conta.Nome;
             ErpServer.Salva(movimentacao);
+            baixasSeguem(movimentacao);
             registraLog(id, $"Movido da conta {anterior} para a conta {conta.Nome}");
+        }
+
+        /// <summary>The payments and receipts of titles that the movement made take its date and account, and their titles their last date.</summary>
+        private static void baixasSeguem(MovimentacaoFinanceiraDTO movimentacao)
+        {
+            foreach (var p in ErpServer.Lista<PagamentoDeTituloDTO>(p => p.MovimentacaoFinanceira?.Id == movimentacao.Id, "PagamentoDeTitulo"))
+            {
+                p.DataPagamento = movimentacao.Data;
+                p.MovimentacaoFinanceira.ContaCorrente = ErpServer.Consulta<ContaCorrenteDTO>(movimentacao.IdContaCorrente);
+                ErpServer.Salva(p, "PagamentoDeTitulo");
+                var titulo = ErpServer.Consulta<ContaAPagar>(p.IdContaAPagar);
+                titulo.DataDoUltimoPagamento = Financeiro.PagamentosDoTitulo(titulo.Id).Select(x => (DateTime?)x.DataPagamento).LastOrDefault();
+                ErpServer.Salva(titulo);
+            }
+            foreach (var r in ErpServer.Lista<RecebimentoDeTitulo>(r => r.IdMovimentacaoFinanceira == movimentacao.Id))
+            {
+                r.DataDeRecebimento = movimentacao.Data;
+                r.IdContaFavorecida = movimentacao.IdContaCorrente;
+                ErpServer.Salva(r);
+                var conta = ErpServer.Consulta<ContaAReceber>(r.IdContaAReceber);
+                conta.DataDoUltimoRecebimento = Financeiro2.ListaRecebimentosDeTitulo(null, conta.Id).Select(x => (DateTime?)x.DataDeRecebimento).LastOrDefault();
+                ErpServer.Salva(conta);
+            }
         }
 
         public static List<string> ListaLogDeMovimentacaoFinanceira(string sessionId, int id) =>
