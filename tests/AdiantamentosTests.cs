@@ -89,6 +89,11 @@ namespace PelvoVo.Tests
                 Assert.Equal("ADIANTAMENTO A Insumos Rurais Ltda", novo.Historico);
                 Assert.Equal(4, linhas);
                 Assert.Contains(ErpServer.Lista<MovimentacaoFinanceiraDTO>(), m => m.IdContaCorrente == 1 && m.Natureza == "SAIDA" && m.Valor == 1000m && m.IdOrigem == 3);
+                // its entry debits the advances account for the supplier: the supplier's razão lists it
+                var razao = AbreDoMenu("Razão de cliente/fornecedor");
+                Ui.Answering(Ui.Find<IxsaVan.components.FilterButton>(razao, "lbClientesFornecedores").PerformTextClick,
+                    s => { var selecao = (IxsaVan.selecao.Views.SelecaoView)s; selecao.Localiza("Insumos"); selecao.Marca(0); selecao.Confirma(); });
+                Assert.Contains(Ui.Find<DataGridView>(razao, "grid").Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["Descricao"].Value == novo.Historico && (decimal?)r.Cells["ValorDebito"].Value == 1000m);
             });
         }
 

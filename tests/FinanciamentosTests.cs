@@ -341,6 +341,9 @@ namespace PelvoVo.Tests
             Ui.Run(() =>
             {
                 var movimentacoes = AbreDoMenu("Movimentações financeiras");
+                // on the liability account, split in 3 instalments
+                Ui.Answering(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ui.Find<Label>(movimentacoes, "lbNomeDaConta"), new object[] { EventArgs.Empty }),
+                    c => { var selecao = (IxsaVan.selecao.Views.SelecaoView)c; selecao.Localiza("Financiamento custeio"); selecao.Marca(0); selecao.Confirma(); });
                 Ui.Answering(Ui.Item(movimentacoes, "btIncluir").PerformClick, f =>
                 {
                     Ui.Digita(Ui.Find<TextBox>(f, "Valor"), "450,25");
@@ -351,10 +354,12 @@ namespace PelvoVo.Tests
                     var partidas = Ui.Find<DataGridView>(f, "gridPartidas");
                     Ui.Answering(() => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(partidas, new object[] { new DataGridViewCellEventArgs(0, 0) }),
                         c => { var selecao = (IxsaVan.selecao.Views.SelecaoView)c; selecao.Localiza("Adiantamentos a funcionários"); selecao.Marca(0); selecao.Confirma(); });
+                    Ui.Answering(Ui.Find<Button>(f, "btParcelar").PerformClick, p => { Ui.Find<NumericUpDown>(p, "nuParcelas").Value = 3; Ui.Find<Button>(p, "btOK").PerformClick(); });
                     Ui.Find<Button>(f, "btSalvar").PerformClick();
                 });
                 var vm = new BalancoDeAdiantamentosAFuncionariosViewModel(new GRBase.ViewServices()) { DataInicial = DateTime.Today.ToString("dd/MM/yyyy") };
                 vm.AplicaFiltro();
+                Assert.Equal(3, ErpServer.Lista<MovimentacaoFinanceiraDTO>(m => m.IdContaCorrente == 6).Count);
                 Assert.Equal(450.25m, vm.Itens.Single(i => i.NomeDoFuncionario == "Maria Souza").Debitos);
             });
         }

@@ -141,8 +141,8 @@ namespace PelvoVo.Tests
         private static ToolStripItem itemDaTela(Form tela, string nome) =>
             (ToolStripItem)typeof(ContasAPagarView).GetField(nome, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tela);
 
-        /// <summary>Fills the payment of the selected titles: account, date, cheque, interest, fine and their account, then saves.</summary>
-        private static Action<Form> paga(string data, decimal juros, decimal multa = 0) => f =>
+        /// <summary>Fills the payment of the selected titles: account, date, cheque, principal (if given), interest, fine and their account, then saves.</summary>
+        private static Action<Form> paga(string data, decimal juros, decimal multa = 0, string principal = null) => f =>
         {
             Ui.Pump();
             Ui.Find<ComboBox>(f, "cbContaSacada").SelectedValue = 1;
@@ -152,6 +152,12 @@ namespace PelvoVo.Tests
             Ui.Find<TextBox>(f, "tbNumeroDoComprovante").Text = "C-55";
             var pagamentos = Ui.Find<DataGridView>(f, "gridPagamentos");
             pagamentos.Focus();
+            if (principal != null)
+            {
+                pagamentos.CurrentCell = pagamentos.Rows[0].Cells["ValorPrincipal"];
+                pagamentos.BeginEdit(true);
+                pagamentos.EditingControl.Text = principal;
+            }
             pagamentos.CurrentCell = pagamentos.Rows[0].Cells["ValorDosJuros"];
             pagamentos.BeginEdit(true); // the interest typed by hand
             pagamentos.EditingControl.Text = juros.ToString("#,##0.00");
@@ -200,6 +206,29 @@ namespace PelvoVo.Tests
                 var fluxo = new PelvoVo.ViewModels.ContasAPagarEReceberViewModel(new IxsaVan.ViewServices()) { DataInicial = "15/12/2026", DataFinal = "15/12/2026" };
                 fluxo.AplicaFiltro();
                 Assert.Equal("BB Movimento", fluxo.Pagamentos[0].NomeDaContaCorrente);
+            });
+        }
+
+        [Fact]
+        public void PartialPaymentsAreEachALineOfTheSuppliersLedger()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var tela = abreContasAPagar(main);
+                foreach (var (data, valor) in new[] { ("11/12/2026", "600,00"), ("13/12/2026", "150,00") })
+                {
+                    selecionaDocumento(tela, "NF 1001");
+                    Ui.Answering(itemDaTela(tela, "btLancarPagamento").PerformClick, paga(data, 0m, principal: valor));
+                }
+                main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "Fluxo de caixa").DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Razão de cliente/fornecedor").PerformClick();
+                Ui.Pump(300);
+                var razao = main.MdiChildren.Last();
+                Ui.Answering(Ui.Find<IxsaVan.components.FilterButton>(razao, "lbClientesFornecedores").PerformTextClick,
+                    s => { var selecao = (IxsaVan.selecao.Views.SelecaoView)s; selecao.Localiza("Insumos"); selecao.Marca(0); selecao.Confirma(); });
+                var pagamentos = Ui.Find<DataGridView>(razao, "grid").Rows.Cast<DataGridViewRow>().Where(r => (string)r.Cells["Descricao"].Value == "Pagamento de conta a pagar 1");
+                Assert.Equal(new object[] { "11/12/2026 600", "13/12/2026 150" }, pagamentos.Select(r => $"{r.Cells["Data"].Value:dd/MM/yyyy} {r.Cells["ValorDebito"].Value:0.##}"));
             });
         }
 

@@ -40,7 +40,8 @@ namespace WebserviceClients.Services
         }
 
         /// <summary>Stores the advance; one paid from an account (IdContaCorrente) leaves it by its own SAIDA
-        /// movement (Origem "ADIANTAMENTO A FORNECEDOR", IdOrigem the advance), which follows the advance.</summary>
+        /// movement (Origem "ADIANTAMENTO A FORNECEDOR", IdOrigem the advance), which follows the advance, its entry
+        /// debiting the advance account's ledger account for the supplier and crediting the bank account's.</summary>
         public static RetornoDeGravacaoDTO SalvaAdiantamentoAFornecedor(string sessionId, AdiantamentoAFornecedorDTO adiantamento)
         {
             var contaDeAdiantamento = ErpServer.Consulta<ContaDeAdiantamentoDTO>(adiantamento.IdContaDeAdiantamento);
@@ -71,6 +72,11 @@ namespace WebserviceClients.Services
                     Valor = copia.Valor,
                     Origem = "ADIANTAMENTO A FORNECEDOR",
                     IdOrigem = id,
+                    LancamentoContabil = new LancamentoContabilDTO { Valor = copia.Valor, Historico = copia.Historico, Partidas =
+                    {
+                        new LancamentoContabilDTO.Partida { IdContaContabil = contaDeAdiantamento.IdContaContabil, IdClienteFornecedor = contaDeAdiantamento.IdTitular, ValorDebito = copia.Valor },
+                        new LancamentoContabilDTO.Partida { IdContaContabil = ErpServer.Consulta<ContaCorrenteDTO>(copia.IdContaCorrente.Value)?.IdContaContabil ?? 0, ValorCredito = copia.Valor },
+                    } },
                 });
             return new RetornoDeGravacaoDTO { Id = id, TimeStamp = copia.TimeStamp };
         }

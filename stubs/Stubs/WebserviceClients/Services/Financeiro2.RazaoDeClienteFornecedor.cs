@@ -1,10 +1,11 @@
 // Stand-in for the ERP server's customer/supplier ledger and the accounting entries it points to,
-// computed by ErpServer from the stored contas a pagar and a receber and the ledger's lines tied to a
-// customer/supplier.
+// computed by ErpServer from the stored contas a pagar and a receber, their payments and receipts, and
+// the ledger's lines tied to a customer/supplier.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using DataTransfer.DTO;
+using Domain.entity;
 using Newtonsoft.Json.Linq;
 
 namespace WebserviceClients.Services
@@ -13,7 +14,7 @@ namespace WebserviceClients.Services
     {
         /// <summary>
         /// The ledger of the chosen customers/suppliers: a receivable is a debit when issued and a
-        /// credit when received; a payable a credit when issued and a debit when paid; the ledger's
+        /// credit at each receipt; a payable a credit when issued and a debit at each payment; the ledger's
         /// other lines tied to them count as they were entered. The opening
         /// balance adds up what came before the period; each entry carries the running balance.
         /// Forecasts count only when the filter includes them.
@@ -44,16 +45,22 @@ namespace WebserviceClients.Services
                     ValorDebito = t.IsPagar ? (decimal?)null : t.Valor,
                     ValorCredito = t.IsPagar ? t.Valor : (decimal?)null,
                 });
-                if (t.ValorPago != 0 && t.DataPagamento != null)
+                // one line per stored payment/receipt; a title paid without them, as the seed's, one for what it was paid
+                var baixas = ErpServer.Lista<PagamentoDeTituloDTO>("PagamentoDeTitulo").Where(p => t.IsPagar && p.IdContaAPagar == t.Id).Select(p => (Data: p.DataPagamento, Valor: p.ValorPago))
+                    .Concat(ErpServer.Lista<RecebimentoDeTitulo>().Where(r => !t.IsPagar && r.IdContaAReceber == t.Id)
+                        .Select(r => (Data: r.DataDeRecebimento, Valor: r.ValorPrincipal - r.ValorDosDescontos + r.ValorDaMulta + r.ValorDosJuros + r.ValorDeOutrosAcrescimos + r.ValorDaVariacaoCambial))).ToList();
+                if (!baixas.Any() && t.ValorPago != 0 && t.DataPagamento != null)
+                    baixas.Add((t.DataPagamento.Value, t.ValorPago));
+                foreach (var b in baixas)
                     lancamentos.Add(new RazaoDeClienteFornecedorDTO.Item
                     {
-                        Data = t.DataPagamento,
+                        Data = b.Data,
                         CodigoReduzido = codigo,
                         Documento = documento,
                         FavorecidoSacado = t.NomeDoClienteFornecedor,
                         Descricao = (t.IsPagar ? "Pagamento de conta a pagar " : "Recebimento de conta a receber ") + t.Id,
-                        ValorDebito = t.IsPagar ? t.ValorPago : (decimal?)null,
-                        ValorCredito = t.IsPagar ? (decimal?)null : t.ValorPago,
+                        ValorDebito = t.IsPagar ? b.Valor : (decimal?)null,
+                        ValorCredito = t.IsPagar ? (decimal?)null : b.Valor,
                     });
             }
             // The ledger's lines tied to them (an employee's advances, say), but for the titles' own entries listed above.

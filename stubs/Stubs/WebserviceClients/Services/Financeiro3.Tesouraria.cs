@@ -111,7 +111,7 @@ namespace WebserviceClients.Services
 
         /// <summary>
         /// Stores the movement; one with instalments is stored as one movement per instalment,
-        /// each due and valued as the instalment.
+        /// each due and valued as the instalment, its entry's lines carrying the instalment's share.
         /// </summary>
         public static RetornoDeGravacaoDTO SalvaMovimentacaoFinanceira(string sessionId, MovimentacaoFinanceiraDTO movimentacao)
         {
@@ -130,6 +130,8 @@ namespace WebserviceClients.Services
                     var copia = ErpServer.Copia<MovimentacaoFinanceiraDTO>(registro);
                     copia.DataVencimento = parcela.Vencimento;
                     copia.Valor = parcela.Valor;
+                    if (copia.LancamentoContabil != null)
+                        copia.LancamentoContabil.Valor = parcela.Valor;
                     copia.Descricao = $"{registro.Descricao} ({parcela.Numero}/{parcelas.Count})";
                     copia.TimeStamp = DateTime.Now.Ticks.ToString();
                     var id = ErpServer.Salva(copia);
