@@ -210,6 +210,29 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void PartialPaymentsAreEachALineOfTheSuppliersLedger()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var tela = abreContasAPagar(main);
+                foreach (var (data, valor) in new[] { ("11/12/2026", 600m), ("13/12/2026", 150m) })
+                {
+                    selecionaDocumento(tela, "NF 1001");
+                    Ui.Answering(itemDaTela(tela, "btLancarPagamento").PerformClick, paga(data, 0m, principal: valor));
+                }
+                main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().First(m => m.Text == "Fluxo de caixa").DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Razão de cliente/fornecedor").PerformClick();
+                Ui.Pump(300);
+                var razao = main.MdiChildren.Last();
+                Ui.Answering(Ui.Find<IxsaVan.components.FilterButton>(razao, "lbClientesFornecedores").PerformTextClick,
+                    s => { var selecao = (IxsaVan.selecao.Views.SelecaoView)s; selecao.Localiza("Insumos"); selecao.Marca(0); selecao.Confirma(); });
+                var pagamentos = Ui.Find<DataGridView>(razao, "grid").Rows.Cast<DataGridViewRow>().Where(r => (string)r.Cells["Descricao"].Value == "Pagamento de conta a pagar 1");
+                Assert.Equal(new object[] { "11/12/2026 600", "13/12/2026 150" }, pagamentos.Select(r => $"{r.Cells["Data"].Value:dd/MM/yyyy} {r.Cells["ValorDebito"].Value:0.##}"));
+            });
+        }
+
+        [Fact]
         public void ConsultarPagamentosCancelsAPaymentAndReopensTheTitle()
         {
             Ui.Run(() =>
