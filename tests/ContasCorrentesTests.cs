@@ -171,6 +171,8 @@ namespace PelvoVo.Tests
             Ui.Run(() =>
             {
                 var view = Abre();
+                // a header breaks where its "_" stands
+                Assert.Equal("Código" + System.Environment.NewLine + "Agência", Ui.Find<DataGridView>(view, "grid").Columns["CodigoAgencia"].HeaderText);
                 Ui.Answering(() => Ui.Item(view, "mnExportarParaPdf").PerformClick(), Ui.Close(DialogResult.OK));
                 var pdf = Ui.LastExport(".pdf");
                 Assert.StartsWith("%PDF", System.Text.Encoding.ASCII.GetString(System.IO.File.ReadAllBytes(pdf.FullName), 0, 4));
@@ -182,6 +184,7 @@ namespace PelvoVo.Tests
                     var textos = Enumerable.Range(0, planilha.LastRowNum + 1).Select(planilha.GetRow).Where(r => r != null)
                         .SelectMany(r => r.Cells).Select(c => c.ToString()).ToList();
                     Assert.Contains("Bradesco Filial", textos);
+                    Assert.Contains("Código Agência", textos);
                     Assert.Contains(view.Text, textos);
                 }
             });

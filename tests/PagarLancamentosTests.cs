@@ -697,7 +697,10 @@ namespace PelvoVo.Tests
                 Assert.StartsWith("%PDF", File.ReadAllText(pdf.FullName).Substring(0, 4));
                 // the alert column holds images: not written as text, the rows start at Nr
                 var pagina = System.Text.Encoding.GetEncoding(1252).GetString(new iTextSharp.text.pdf.PdfReader(pdf.FullName).GetPageContent(1));
-                Assert.DoesNotContain("Bitmap", string.Concat(System.Text.RegularExpressions.Regex.Matches(pagina, @"\((.*?)\)\s*Tj").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value)));
+                var textos = string.Concat(System.Text.RegularExpressions.Regex.Matches(pagina, @"\((.*?)\)\s*Tj").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value));
+                // the headers read as on screen, without their "_" line-break marks
+                Assert.DoesNotContain("Bitmap", textos);
+                Assert.DoesNotContain("_", textos);
                 var planilha = new NPOI.XSSF.UserModel.XSSFWorkbook(xlsx.FullName).GetSheetAt(0);
                 Assert.Equal(("Nr", "1"), (planilha.GetRow(2).GetCell(0).StringCellValue, planilha.GetRow(3).GetCell(0).ToString()));
             });

@@ -16,7 +16,7 @@ namespace ExcelUtility
             var colunas = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && !(c is DataGridViewImageColumn)).OrderBy(c => c.DisplayIndex).ToList();
             var cabecalho = sheet.CreateRow(2);
             for (var i = 0; i < colunas.Count; i++)
-                cabecalho.CreateCell(i).SetCellValue(colunas[i].HeaderText);
+                cabecalho.CreateCell(i).SetCellValue(colunas[i].HeaderText.Replace(Environment.NewLine, " "));
             var numeroDaLinha = 3;
             foreach (DataGridViewRow linha in grid.Rows)
             {

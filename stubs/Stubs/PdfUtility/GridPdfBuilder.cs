@@ -27,7 +27,7 @@ namespace PdfUtility
                 table.SetWidths(colunas.Select(c => (float)c.Width).ToArray());
             currentFont = ARIAL_6_BOLD;
             foreach (var coluna in colunas)
-                AddCell(coluna.HeaderText, HORIZONTAL_ALIGN_CENTER);
+                AddCell(coluna.HeaderText.Replace(System.Environment.NewLine, " "), HORIZONTAL_ALIGN_CENTER);
             currentFont = ARIAL_6_NORMAL;
             foreach (DataGridViewRow linha in grid.Rows)
                 foreach (var coluna in colunas)

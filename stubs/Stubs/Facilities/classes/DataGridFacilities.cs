@@ -72,8 +72,13 @@ namespace Facilities.classes
             }
         }
 
-        public static void WrapColumnHeaders(DataGridView grid) =>
+        /// <summary>Wraps the headers, each "_" of a header's text being where it breaks.</summary>
+        public static void WrapColumnHeaders(DataGridView grid)
+        {
             grid.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.True;
+            foreach (DataGridViewColumn coluna in grid.Columns)
+                coluna.HeaderText = coluna.HeaderText.Replace("_", Environment.NewLine);
+        }
     }
 
     /// <summary>Grid indices: a list that also passes where an int[] is taken.</summary>

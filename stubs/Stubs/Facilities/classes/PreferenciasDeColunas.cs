@@ -56,7 +56,7 @@ namespace Facilities.classes
             StartPosition = FormStartPosition.CenterParent;
             var todas = colunas.Cast<DataGridViewColumn>().Where(c => !string.IsNullOrEmpty(c.HeaderText)).ToList();
             foreach (var coluna in todas)
-                lista.Items.Add(coluna.HeaderText, coluna.Visible);
+                lista.Items.Add(coluna.HeaderText.Replace(System.Environment.NewLine, " "), coluna.Visible);
             var btOk = new Button { Text = "OK", Dock = DockStyle.Bottom };
             btOk.Click += (s, e) =>
             {
