@@ -196,6 +196,11 @@ namespace PelvoVo.Tests
                 Assert.Equal(("000321", "C-55"), (pagamentos.Pagamentos[0].NumeroCheque, pagamentos.Pagamentos[0].NumeroComprovante));
                 // its total paid, and the totals row's, take the fine in
                 Assert.Equal((1025m, 1025m), (pagamentos.Pagamentos[0].ValorTotalPago, pagamentos.Pagamentos.Last().ValorTotalPago));
+                // sorted or searched, the totals row stays last and sums the rows shown
+                pagamentos.Ordena("NumeroCheque");
+                Assert.Equal(("000321", 1025m), (pagamentos.Pagamentos[0].NumeroCheque, pagamentos.Pagamentos.Last().ValorTotalPago));
+                pagamentos.TextToSearch = "000321";
+                Assert.Equal((2, 1025m), (pagamentos.Pagamentos.Count, pagamentos.Pagamentos.Last().ValorTotalPago));
                 // the cash flow's payments of titles (WPF screen) name the account it was paid from
                 var fluxo = new PelvoVo.ViewModels.ContasAPagarEReceberViewModel(new IxsaVan.ViewServices()) { DataInicial = "15/12/2026", DataFinal = "15/12/2026" };
                 fluxo.AplicaFiltro();

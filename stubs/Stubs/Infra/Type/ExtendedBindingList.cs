@@ -65,12 +65,12 @@ namespace Infra.Type
 
         /// <summary>
         /// The lists put their totals row last, as an item of a type derived from the list's own:
-        /// a search keeps it and a sort leaves it last.
+        /// a search keeps it and a sort leaves it last (here and in ExtendedObservableCollection).
         /// </summary>
-        private static List<T> totais(List<T> itens) =>
+        internal static List<T> totais(List<T> itens) =>
             itens.Skip(itens.Count - 1).Where(i => i != null && i.GetType() != typeof(T)).ToList();
 
-        private static IEnumerable<T> semTotais(List<T> itens) => itens.Take(itens.Count - totais(itens).Count);
+        internal static IEnumerable<T> semTotais(List<T> itens) => itens.Take(itens.Count - totais(itens).Count);
 
         /// <summary>As Search, but a text shorter than tamanhoMinimo shows all the items.</summary>
         public void Search(string texto, int tamanhoMinimo) =>

@@ -1,9 +1,11 @@
 // Stand-in for the framework's observable collection for WPF grids: items added one by one,
-// a search over the loaded items, and sorting by property name.
+// a search over the loaded items, and sorting by property name; a totals row kept last, as in
+// ExtendedBindingList.
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
+using Infra.Type;
 
 namespace Presentation.Infra.Collections
 {
@@ -95,8 +97,8 @@ namespace Presentation.Infra.Collections
         {
             var propriedades = TypeDescriptor.GetProperties(typeof(T)).Cast<PropertyDescriptor>().ToList();
             var encontrados = string.IsNullOrWhiteSpace(texto) ? dadosOriginais
-                : dadosOriginais.Where(i => i != null && propriedades.Any(p =>
-                    p.GetValue(i)?.ToString().IndexOf(texto.Trim(), System.StringComparison.OrdinalIgnoreCase) >= 0)).ToList();
+                : ExtendedBindingList<T>.semTotais(dadosOriginais).Where(i => i != null && propriedades.Any(p =>
+                    p.GetValue(i)?.ToString().IndexOf(texto.Trim(), System.StringComparison.OrdinalIgnoreCase) >= 0)).Concat(ExtendedBindingList<T>.totais(dadosOriginais)).ToList();
             base.ClearItems();
             foreach (var item in encontrados)
                 Add(item);
@@ -108,9 +110,9 @@ namespace Presentation.Infra.Collections
             if (propriedade == null)
                 return;
             SortDirection = direcao;
-            var ordenados = direcao == ListSortDirection.Ascending
-                ? this.OrderBy(i => propriedade.GetValue(i)).ToList()
-                : this.OrderByDescending(i => propriedade.GetValue(i)).ToList();
+            var ordenados = (direcao == ListSortDirection.Ascending
+                ? ExtendedBindingList<T>.semTotais(this.ToList()).OrderBy(i => propriedade.GetValue(i))
+                : ExtendedBindingList<T>.semTotais(this.ToList()).OrderByDescending(i => propriedade.GetValue(i))).Concat(ExtendedBindingList<T>.totais(this.ToList())).ToList();
             base.ClearItems();
             foreach (var item in ordenados)
                 Add(item);
