@@ -145,6 +145,16 @@ namespace PelvoVo.Tests
                 Assert.Equal(@"Moedas\Dólar americano\2026\Dezembro", arvore.SelectedNode.FullPath);
                 var cotacao = (DataTransfer.DTO.ValorDeMoedaDTO)Ui.Find<DataGridView>(view, "grid").Rows.Cast<DataGridViewRow>().Last().DataBoundItem;
                 Assert.Equal((new System.DateTime(2026, 12, 13), 5.4511m, 5.452m), (cotacao.Data, cotacao.ValorCompra, cotacao.ValorVenda));
+                // it is the dollar's latest quote: a new payable in dollars converts at it
+                var final = "";
+                Ui.Answering(() => Ui.Item(abre(main, "Contas a pagar"), "mnIncluirContaAPagarParcelada").PerformClick(), f =>
+                {
+                    var moeda = Ui.Find<ComboBox>(f, "cbMoeda");
+                    Ui.Escolhe(moeda, moeda.Items.Cast<DataTransfer.DTO.MoedaDTO>().First(m => m.Simbolo == "US$"));
+                    Ui.Answering(() => clica(f, "btRevisarConversao"), c => { final = Ui.Find<MaskedTextBox>(c, "tbDataDoCambioFinal").Text + " " + Ui.Find<TextBox>(c, "tbTaxaDeCambioFinal").Text; c.Close(); });
+                    f.Close();
+                });
+                Assert.Equal("13/12/2026 5,4520", final);
             });
         }
 

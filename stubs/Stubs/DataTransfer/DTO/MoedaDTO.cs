@@ -14,14 +14,15 @@ namespace DataTransfer.DTO
         public string TimeStamp { get; set; }
         public override string ToString() => Nome;
         public bool Ativa { get; set; } = true;
-        // Unless given, the latest quote is the latest stored value (ValorDeMoedaDTO) of this currency.
+        // The latest quote is the latest stored value (ValorDeMoedaDTO) of this currency; the one
+        // given (a copy's) only while none is stored.
         private DateTime? dataDaUltimaCotacao;
         private decimal? valorDaUltimaCotacaoCompra;
         private decimal? valorDaUltimaCotacaoVenda;
         private ValorDeMoedaDTO ultimaCotacao() =>
             WebserviceClients.ErpServer.Lista<ValorDeMoedaDTO>(v => v.IdMoeda == Id).OrderByDescending(v => v.Data).FirstOrDefault();
-        public DateTime? DataDaUltimaCotacao { get => dataDaUltimaCotacao ?? ultimaCotacao()?.Data; set => dataDaUltimaCotacao = value; }
-        public decimal? ValorDaUltimaCotacaoCompra { get => valorDaUltimaCotacaoCompra ?? ultimaCotacao()?.ValorCompra; set => valorDaUltimaCotacaoCompra = value; }
-        public decimal? ValorDaUltimaCotacaoVenda { get => valorDaUltimaCotacaoVenda ?? ultimaCotacao()?.ValorVenda; set => valorDaUltimaCotacaoVenda = value; }
+        public DateTime? DataDaUltimaCotacao { get => ultimaCotacao()?.Data ?? dataDaUltimaCotacao; set => dataDaUltimaCotacao = value; }
+        public decimal? ValorDaUltimaCotacaoCompra { get => ultimaCotacao()?.ValorCompra ?? valorDaUltimaCotacaoCompra; set => valorDaUltimaCotacaoCompra = value; }
+        public decimal? ValorDaUltimaCotacaoVenda { get => ultimaCotacao()?.ValorVenda ?? valorDaUltimaCotacaoVenda; set => valorDaUltimaCotacaoVenda = value; }
     }
 }
