@@ -72,12 +72,19 @@ namespace Facilities.classes
             }
         }
 
-        /// <summary>Wraps the headers, each "_" of a header's text being where it breaks.</summary>
+        /// <summary>
+        /// Wraps the headers, each "_" of a header's text being where it breaks. Mono neither grows
+        /// an auto-sized header row to its lines nor measures them as it draws them: it is given
+        /// room for the most lines a header holds.
+        /// </summary>
         public static void WrapColumnHeaders(DataGridView grid)
         {
             grid.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.True;
             foreach (DataGridViewColumn coluna in grid.Columns)
                 coluna.HeaderText = coluna.HeaderText.Replace("_", Environment.NewLine);
+            var linhas = grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText.Split('\n').Length).DefaultIfEmpty(1).Max();
+            if (grid.ColumnHeadersHeightSizeMode == DataGridViewColumnHeadersHeightSizeMode.AutoSize)
+                grid.ColumnHeadersHeight = Math.Max(grid.ColumnHeadersHeight, linhas * (grid.ColumnHeadersDefaultCellStyle.Font ?? grid.Font).Height + 4);
         }
     }
 
