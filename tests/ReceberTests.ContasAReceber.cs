@@ -410,6 +410,9 @@ namespace PelvoVo.Tests
                 Seleciona(grid, 3);
                 Ui.Answering(() => Clica(tela, "mnCancelarFixacao"), Anota(DialogResult.Yes));
                 Assert.Equal("Em aberto", ErpServer.Consulta<ContaAReceber>(3).NomeDaSituacaoDoCambio);
+                // and its value is back at the initial rate, without the variation
+                Clica(tela, "btAtualizaListagem");
+                Assert.Equal("800,00", Linha(grid, 3).Cells["Valor"].FormattedValue);
             }));
         }
 

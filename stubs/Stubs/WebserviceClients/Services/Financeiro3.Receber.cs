@@ -41,13 +41,15 @@ namespace WebserviceClients.Services
             ErpServer.Salva(conta);
         }
 
-        /// <summary>Puts the exchange of the receivables back in the open situation.</summary>
+        /// <summary>Puts the exchange of the receivables back in the open situation, their value at the initial rate again.</summary>
         public static void CancelaFixacaoDeCambio(string sessionId, string tipoDeDocumento, List<int> ids)
         {
             foreach (var conta in ErpServer.Lista<ContaAReceber>(c => ids.Contains(c.Id)))
             {
                 conta.NomeDaSituacaoDoCambio = SituacaoDeCambioVO.EmAberto.Nome;
                 if (conta.DocumentoEmMoedaEstrangeira != null) conta.DocumentoEmMoedaEstrangeira.SituacaoDoCambio = SituacaoDeCambioVO.EmAberto;
+                conta.ValorDaVariacaoCambial = 0;
+                conta.CalculaValores();
                 ErpServer.Salva(conta);
             }
         }
