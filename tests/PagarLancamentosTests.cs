@@ -231,7 +231,11 @@ namespace PelvoVo.Tests
                     controle<RadioButton>(f, "rbTitulo").Checked = true;
                     Ui.Digita(controle<TextBox>(f, "tbNumeroDocumento"), "INV 7");
                     var moeda = controle<ComboBox>(f, "cbMoeda");
+                    Ui.Escolhe(moeda, moeda.Items.Cast<object>().First(m => moeda.GetItemText(m) == "Euro"));
+                    Ui.Digita(controle<TextBox>(f, "tbValorPrincipalEmMoedaEstrangeira"), "77,77");
+                    // another currency starts its amounts again
                     Ui.Escolhe(moeda, moeda.Items.Cast<object>().First(m => moeda.GetItemText(m) == "Dólar americano"));
+                    Assert.Equal("0,00", controle<TextBox>(f, "tbValorPrincipal").Text);
                     Ui.Digita(controle<TextBox>(f, "tbValorPrincipalEmMoedaEstrangeira"), "1.000,00");
                     controle<Button>(f, "btSalvar").PerformClick();
                 }), responde(DialogResult.OK));

@@ -259,7 +259,10 @@ namespace PelvoVo.ViewModels
                 // a foreign currency's document starts open at its latest quote, and the local amounts follow it
                 ContaAPagar.DocumentoEmMoedaEstrangeira = value > 1 ? new Factories.DocumentoEmMoedaEstrangeiraFactory().Cria(ContaAPagar, moeda) : null;
                 if (ContaAPagar.DocumentoEmMoedaEstrangeira != null)
+                {
                     ContaAPagar.DocumentoEmMoedaEstrangeira.PropertyChanged += DocumentoEmMoedaEstrangeira_PropertyChanged;
+                    DocumentoEmMoedaEstrangeira_PropertyChanged(this, null);
+                }
                 notify(nameof(IsValoresSegundaMoedaVisiveis));
                 notify(nameof(IsValoresHabilitados));
                 notify(nameof(RotuloMoeda));
