@@ -28,6 +28,9 @@ namespace Domain.entity
         public decimal AjusteDaMulta { get; set; }
         public decimal AjusteDosJuros { get; set; }
         public decimal AjusteDeOutrosAcrescimos { get; set; }
+        /// <summary>What the receipt took in: its principal less its discounts, with its charges.</summary>
+        [System.ComponentModel.Browsable(false)]
+        public decimal ValorRecebido => ValorPrincipal - ValorDosDescontos + ValorDaMulta + ValorDosJuros + ValorDeOutrosAcrescimos + ValorDaVariacaoCambial;
         /// <summary>The movement of the favoured account that the receipt gave.</summary>
         public int? IdMovimentacaoFinanceira { get; set; }
     }

@@ -23,7 +23,10 @@ namespace WebserviceClients.Services
         {
             var plano = ErpServer.Lista<ContaContabilDTO>();
             var lancamentos = new List<RazaoDeClienteFornecedorDTO.Item>();
-            var titulos = TitulosFinanceiros.Todos().Where(t => filtro.IdsClientesFornecedores.Contains(t.IdClienteFornecedor)
+            var todos = TitulosFinanceiros.Todos();
+            var pagamentos = ErpServer.Lista<PagamentoDeTituloDTO>("PagamentoDeTitulo").ToLookup(p => p.IdContaAPagar);
+            var recebimentos = ErpServer.Lista<RecebimentoDeTitulo>().ToLookup(r => r.IdContaAReceber);
+            var titulos = todos.Where(t => filtro.IdsClientesFornecedores.Contains(t.IdClienteFornecedor)
                 && (!t.IsPrevisao || filtro.IsIncluirPrevisoes)
                 && (!filtro.IsFiltrarEmpresas || !filtro.IdsEmpresas.Any() || filtro.IdsEmpresas.Contains(t.IdEmpresa))
                 && (!filtro.IsFiltrarContasContabeis || !filtro.IdsContasContabeis.Any()
@@ -46,9 +49,8 @@ namespace WebserviceClients.Services
                     ValorCredito = t.IsPagar ? t.Valor : (decimal?)null,
                 });
                 // one line per stored payment/receipt; a title paid without them, as the seed's, one for what it was paid
-                var baixas = ErpServer.Lista<PagamentoDeTituloDTO>("PagamentoDeTitulo").Where(p => t.IsPagar && p.IdContaAPagar == t.Id).Select(p => (Data: p.DataPagamento, Valor: p.ValorPago))
-                    .Concat(ErpServer.Lista<RecebimentoDeTitulo>().Where(r => !t.IsPagar && r.IdContaAReceber == t.Id)
-                        .Select(r => (Data: r.DataDeRecebimento, Valor: r.ValorPrincipal - r.ValorDosDescontos + r.ValorDaMulta + r.ValorDosJuros + r.ValorDeOutrosAcrescimos + r.ValorDaVariacaoCambial))).ToList();
+                var baixas = (t.IsPagar ? pagamentos[t.Id].Select(p => (Data: p.DataPagamento, Valor: p.ValorPago))
+                    : recebimentos[t.Id].Select(r => (Data: r.DataDeRecebimento, Valor: r.ValorRecebido))).ToList();
                 if (!baixas.Any() && t.ValorPago != 0 && t.DataPagamento != null)
                     baixas.Add((t.DataPagamento.Value, t.ValorPago));
                 foreach (var b in baixas)
@@ -64,7 +66,7 @@ namespace WebserviceClients.Services
                     });
             }
             // The ledger's lines tied to them (an employee's advances, say), but for the titles' own entries listed above.
-            var dosTitulos = TitulosFinanceiros.Todos().Select(t => t.IdLancamentoContabil).Where(id => id > 0).ToList();
+            var dosTitulos = todos.Select(t => t.IdLancamentoContabil).Where(id => id > 0).ToList();
             foreach (var l in ContabilidadeGerencial.LancamentosContabeis().Where(l => !dosTitulos.Contains(l.Id)
                 && (!filtro.IsFiltrarEmpresas || !filtro.IdsEmpresas.Any() || filtro.IdsEmpresas.Contains(l.IdEmpresa))))
                 foreach (var p in l.Partidas.Where(p => p.IdClienteFornecedor != null && filtro.IdsClientesFornecedores.Contains(p.IdClienteFornecedor.Value)

@@ -195,7 +195,7 @@ namespace WebserviceClients.Services
                     Data = recebimento.DataDeRecebimento,
                     DataVencimento = recebimento.DataDeRecebimento,
                     Natureza = "ENTRADA",
-                    Valor = grupo.Sum(r => r.ValorPrincipal - r.ValorDosDescontos + r.ValorDaMulta + r.ValorDosJuros + r.ValorDeOutrosAcrescimos + r.ValorDaVariacaoCambial),
+                    Valor = grupo.Sum(r => r.ValorRecebido),
                     Descricao = "RECEBIMENTO DE " + string.Join(", ", grupo.Select(r => r.NumeroDocumento)),
                     NomeFavorecido = string.Join(", ", grupo.Select(r => r.NomeDoCliente).Distinct()),
                     NumeroDoDocumento = recebimento.NumeroDoComprovante,
@@ -219,7 +219,7 @@ namespace WebserviceClients.Services
                 ErpServer.Exclui<MovimentacaoFinanceiraDTO>(movimentacao.Id);
                 return;
             }
-            movimentacao.Valor -= r.ValorPrincipal - r.ValorDosDescontos + r.ValorDaMulta + r.ValorDosJuros + r.ValorDeOutrosAcrescimos + r.ValorDaVariacaoCambial;
+            movimentacao.Valor -= r.ValorRecebido;
             ErpServer.Salva(movimentacao);
         }
 

@@ -152,7 +152,7 @@ namespace WebserviceClients.Services
             var baixas = ErpServer.Lista<PagamentoDeTituloDTO>("PagamentoDeTitulo").Where(p => p.MovimentacaoFinanceira != null)
                 .Select(p => (Movimentacao: p.MovimentacaoFinanceira.Id, Titulo: titulos.FirstOrDefault(t => t.IsPagar && t.Id == p.IdContaAPagar), Valor: p.ValorPago))
                 .Concat(ErpServer.Lista<RecebimentoDeTitulo>().Where(r => r.IdMovimentacaoFinanceira != null).Select(r => (Movimentacao: r.IdMovimentacaoFinanceira.Value,
-                    Titulo: titulos.FirstOrDefault(t => !t.IsPagar && t.Id == r.IdContaAReceber), Valor: r.ValorPrincipal - r.ValorDosDescontos + r.ValorDaMulta + r.ValorDosJuros + r.ValorDeOutrosAcrescimos + r.ValorDaVariacaoCambial)))
+                    Titulo: titulos.FirstOrDefault(t => !t.IsPagar && t.Id == r.IdContaAReceber), Valor: r.ValorRecebido)))
                 .Where(b => b.Titulo != null).ToLookup(b => b.Movimentacao);
             var itens = new List<(MovimentacaoFinanceiraDTO, int, int?, decimal)>();
             foreach (var m in idsContasCorrentes.SelectMany(Financeiro3.MovimentacoesDaConta).Where(m => periodo.Contem(m.Data)))
