@@ -22,6 +22,7 @@ namespace PelvoVo
             Width = 360;
             Height = 180;
             StartPosition = FormStartPosition.CenterParent;
+            FormClosed += (s, e) => IxsaVan.generico.GenericForm.SoltaOsPossuidos(this); // its message boxes (see GenericForm.OnFormClosed)
             FormBorderStyle = FormBorderStyle.FixedDialog;
             tbNome.Text = classe.Nome;
             nuDiasInicial.Value = classe.DiasInicial;

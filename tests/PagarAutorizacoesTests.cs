@@ -363,7 +363,7 @@ namespace PelvoVo.Tests
         private static Action<Form> autoriza(string codigo) => f =>
         {
             Ui.Pump();
-            Ui.Find<IxsaVan.components.LookupTextBox>(f, "tbContaCorrente").SelectedId = 1;
+            Ui.EscolheNaLista(Ui.Find<IxsaVan.components.LookupTextBox>(f, "tbContaCorrente"), "BB Movimento");
             var itens = Ui.Find<DataGridView>(f, "gridItens");
             itens.CurrentCell = itens.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
             if (codigo != null)

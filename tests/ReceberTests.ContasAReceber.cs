@@ -383,6 +383,33 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void UmDialogoDeixadoAoFinalizadorNaoSeRedesenhaForaDaThreadDaTela()
+        {
+            var foraDaThread = new System.Collections.Concurrent.ConcurrentBag<string>();
+            Ui.Run(() => NaListaDeContas((tela, grid) =>
+            {
+                // Alterar vencimento (a framework form) and Gerenciar modelos de recibos (a framework dialog), never
+                // disposed, each refuse what was typed in a message box, and are closed
+                Seleciona(grid, 2);
+                foreach (var (menu, caixa, texto) in new[] { ("mnAlterarVencimento", "tbDataVencimento", "15/02/2025"), ("mnGerenciarModelosDeRecibos", "tbNome", "") })
+                    Ui.Answering(() => Clica(tela, menu), Responde(f =>
+                    {
+                        var ui = System.Threading.Thread.CurrentThread;
+                        f.Layout += (o, a) => { if (System.Threading.Thread.CurrentThread != ui) foraDaThread.Add(f.Text); };
+                        Ui.Digita(Ui.Find<Control>(f, caixa), texto);
+                        Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
+                        f.DialogResult = DialogResult.Cancel;
+                    }));
+                SemFalhas();
+                Assert.Equal(2, mensagens.Count);
+                // the dialogs and their message boxes are finalized here: Mono's lay a dialog out on the finalizer thread, where drawing can end the program
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                Assert.Empty(foraDaThread);
+            }));
+        }
+
+        [Fact]
         public void FixaOCambioECancelaAFixacao()
         {
             // the seed operates in foreign currencies and holds a receivable in US$ (id 3) with the exchange open

@@ -200,9 +200,7 @@ namespace PelvoVo.Tests
                 decimal[] antes = null;
                 var dialogos = Ui.Answering(item.PerformClick, f =>
                 {
-                    var lookup = Ui.Find<IxsaVan.components.LookupTextBox>(f, "lookupFornecedor");
-                    lookup.TextBox.Text = "Insumos";
-                    lookup.Localiza(lookup.TextBox.Text);
+                    Ui.EscolheNaLista(Ui.Find<IxsaVan.components.LookupTextBox>(f, "lookupFornecedor"), "Insumos Rurais Ltda");
                     var contas = Ui.Find<DataGridView>(f, "gridContasAPagar");
                     var pagamentos = Ui.Find<DataGridView>(f, "gridPagamentos");
                     var baixas = Ui.Find<DataGridView>(f, "gridBaixasDaContaAPagar");

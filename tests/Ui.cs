@@ -159,6 +159,15 @@ namespace PelvoVo.Tests
             combo.FindForm().SelectNextControl(combo, true, true, true, true);
         }
 
+        /// <summary>Picks the record by its name in the list that the lookup box's button opens, as a user does.</summary>
+        public static void EscolheNaLista(IxsaVan.components.LookupTextBox lookup, string nome) =>
+            Answering(lookup.Controls.OfType<Button>().Single().PerformClick, lista =>
+            {
+                var itens = lista.Controls.OfType<ListBox>().Single();
+                itens.SelectedIndex = itens.Items.IndexOf(nome);
+                ((Button)lista.AcceptButton).PerformClick();
+            });
+
         public static T Find<T>(Control raiz, string nome) where T : Control =>
             (T)raiz.Controls.Find(nome, true).First();
     }

@@ -45,9 +45,11 @@ namespace IxsaVan.components
                 if (selectedId == value)
                     return;
                 selectedId = value;
+                // The new id is handed on before the name is shown, so that the source has it when
+                // the name's binding makes the form read the source's bindings again.
+                SelectedIdChanged?.Invoke(this, EventArgs.Empty);
                 var registro = registros().FirstOrDefault(r => id(r) == value);
                 if (registro != null) TextBox.Text = nome(registro);
-                SelectedIdChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 

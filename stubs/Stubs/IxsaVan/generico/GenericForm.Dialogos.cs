@@ -23,6 +23,24 @@ namespace IxsaVan.generico
             LigaBindings(this);
         }
 
+        /// <summary>
+        /// Once closed, a form lets go of the forms that it owns (its message boxes and pickers):
+        /// Mono's Form, left to the finalizer, takes itself out of its owner's owned forms, and the
+        /// owner lays itself out on the finalizer thread, where drawing can end the program (.NET's
+        /// leaves its owner alone).
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            SoltaOsPossuidos(this);
+        }
+
+        public static void SoltaOsPossuidos(Form form)
+        {
+            foreach (var possuido in form.OwnedForms)
+                form.RemoveOwnedForm(possuido);
+        }
+
         /// <summary>Removes the control's binding of the property, when there is one.</summary>
         protected void removeDataBinding(Control controle, string propriedade)
         {

@@ -19,6 +19,7 @@ namespace IxsaVan.selecao
             Width = 700;
             Height = 400;
             StartPosition = FormStartPosition.CenterParent;
+            FormClosed += (s, e) => IxsaVan.generico.GenericForm.SoltaOsPossuidos(this); // its message boxes (see GenericForm.OnFormClosed)
             parametros = new BindingList<ParametroDeFolhaDePagamentoDTO>(ErpServer.Lista<ParametroDeFolhaDePagamentoDTO>()) { AllowNew = true };
             var grid = new DataGridView { Dock = DockStyle.Fill, DataSource = parametros };
             var salvar = new Button { Text = "Salvar", Dock = DockStyle.Bottom };

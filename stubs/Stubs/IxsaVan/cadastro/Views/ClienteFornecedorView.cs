@@ -14,6 +14,7 @@ namespace IxsaVan.cadastro.Views
             Text = "Cliente/fornecedor";
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterParent;
+            FormClosed += (s, e) => IxsaVan.generico.GenericForm.SoltaOsPossuidos(this); // its message boxes (see GenericForm.OnFormClosed)
             MinimizeBox = MaximizeBox = false;
             Width = 420;
             Height = 190;

@@ -16,6 +16,7 @@ namespace IxsaVan.cadastro.Views
             Width = 640;
             Height = 440;
             StartPosition = FormStartPosition.CenterParent;
+            FormClosed += (s, e) => IxsaVan.generico.GenericForm.SoltaOsPossuidos(this); // its message boxes (see GenericForm.OnFormClosed)
             var cbConta = new ComboBox { Name = "cbConta", DropDownStyle = ComboBoxStyle.DropDownList, Dock = DockStyle.Top, DataSource = contas, DisplayMember = "Descricao", ValueMember = "Id" };
             var tbAssunto = new TextBox { Name = "tbAssunto", Dock = DockStyle.Top, Text = modelo.Assunto };
             var tbTexto = new TextBox { Name = "tbTexto", Dock = DockStyle.Fill, Multiline = true, ScrollBars = ScrollBars.Vertical, Text = modelo.Texto };

@@ -19,6 +19,7 @@ namespace IxsaVan.generico.Views
             this.tipo = tipo;
             Text = "Modelos de documentos - " + tipo;
             StartPosition = FormStartPosition.CenterParent;
+            FormClosed += (s, e) => IxsaVan.generico.GenericForm.SoltaOsPossuidos(this); // its message boxes (see GenericForm.OnFormClosed)
             ClientSize = new System.Drawing.Size(610, 360);
             var novo = new Button { Name = "btNovo", Text = "Novo", Left = 10, Top = 320 };
             var excluir = new Button { Name = "btExcluir", Text = "Excluir", Left = 90, Top = 320 };
