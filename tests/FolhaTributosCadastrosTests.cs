@@ -218,6 +218,7 @@ namespace PelvoVo.Tests
         private static Action<Form> Importa() => f =>
         {
             var vm = Campo<ImportacaoFolhaDePagamentoLayoutPadraoViewModel>(f, "viewModel");
+            Ui.EscolheNaLista(Ui.Find<IxsaVan.components.LookupTextBox>(f, "lookupAnoAgricola"), "2027");
             vm.IdCentroDeCusto = 1;
             foreach (var compromisso in vm.CompromissosConsolidados)
                 compromisso.Vencimento = DateTime.Today.AddDays(10);
@@ -295,7 +296,7 @@ namespace PelvoVo.Tests
                 Assert.Equal(3, respostas.Count);
                 var importadas = ErpServer.Lista<FolhaDePagamentoDTO>().Where(f => f.Id > 1).OrderBy(f => f.IdFuncionario).ToList();
                 Assert.Equal(new[] { (4, 2225.25m), (6, 1800m) }, importadas.Select(f => (f.IdFuncionario.Value, f.ValorTotalLiquido)));
-                Assert.All(importadas, f => Assert.Equal((1, 1, "123456789012"), (f.IdEmpresa, f.IdCentroDeCusto, f.MatriculaCEI)));
+                Assert.All(importadas, f => Assert.Equal((1, 1, "123456789012", 3, "2027"), (f.IdEmpresa, f.IdCentroDeCusto, f.MatriculaCEI, f.IdAnoAgricola, f.NomeDoAnoAgricola)));
                 Assert.Equal(275.25m, importadas[0].Compromissos.Single(c => c.IdFornecedor == 7).Valor);
                 Assert.Equal("Salário Mensal", Ui.Find<TreeView>(view, "treeView").SelectedNode.Text);
                 Assert.Equal(3, Grid(view).RowCount);

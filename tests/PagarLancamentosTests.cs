@@ -257,14 +257,15 @@ namespace PelvoVo.Tests
                 string ano = null;
                 clica(tela, "btAlterar", ok(f =>
                 {
-                    // the title's crop year shows; a value typed with thousands separators is taken
+                    // the title's crop year shows, another one is typed over it; a value typed with thousands separators is taken
                     ano = controle<IxsaVan.components.LookupTextBox>(f, "lookupAnoAgricola").TextBox.Text;
+                    Ui.Digita(controle<IxsaVan.components.LookupTextBox>(f, "lookupAnoAgricola").TextBox, "27");
                     Ui.Digita(controle<TextBox>(f, "tbValorPrincipal"), "1.200,50");
                     controle<Button>(f, "btSalvar").PerformClick();
                 }), responde(DialogResult.OK));
                 Assert.Equal("2026", ano);
                 var titulo = ErpServer.Consulta<ContaAPagar>(3);
-                Assert.Equal((1200.50m, 1200.50m, 2), (titulo.ValorPrincipal, titulo.Valor, titulo.IdAnoAgricola));
+                Assert.Equal((1200.50m, 1200.50m, 3), (titulo.ValorPrincipal, titulo.Valor, titulo.IdAnoAgricola));
                 // the row keeps the supplier's fantasy name
                 Assert.Equal("Horizonte", grid(tela).Rows[linhaDoDocumento(tela, "NF 77")].Cells["NomeFantasiaDoFornecedor"].Value);
             });

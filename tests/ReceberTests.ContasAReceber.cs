@@ -698,6 +698,8 @@ namespace PelvoVo.Tests
                     selecao.Confirma();
                 }), Responde(f =>
                 {
+                    // the crop year of today is offered
+                    Assert.Equal("2026", Ui.Find<IxsaVan.components.LookupTextBox>(f, "lookupAnoAgricola").TextBox.Text);
                     var empresa = Ui.Find<ComboBox>(f, "cbFavorecidos");
                     Ui.Escolhe(empresa, empresa.Items.Cast<DataTransfer.DTO.EmpresaDTO>().Single(e => e.Nome == "Matriz Agro"));
                     Ui.Digita(Ui.Find<TextBox>(f, "tbIdCliente"), "2");

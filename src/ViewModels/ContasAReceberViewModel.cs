@@ -382,6 +382,7 @@ namespace PelvoVo.ViewModels
             DataFluxoDeCaixa = DateTime.Today,
             IdEmpresa = Cache.EmpresaCache.EmpresasAtivas.Count == 1 ? Cache.EmpresaCache.EmpresasAtivas[0].Id : 0,
             IdAnoAgricola = Cache.AnoAgricolaCache.Consulta(DateTime.Today)?.Id ?? 0,
+            NomeDoAnoAgricola = Cache.AnoAgricolaCache.Consulta(DateTime.Today)?.AnoFormatado,
         };
 
         /// <summary>A copy of the receivable with its id and what was received cleared, to be saved as a new one.</summary>

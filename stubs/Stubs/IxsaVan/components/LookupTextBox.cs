@@ -21,8 +21,15 @@ namespace IxsaVan.components
             Height = TextBox.Height;
             Controls.Add(TextBox);
             Controls.Add(lista);
+            // Enter looks up what was typed (it is not the form's accept key), and so does leaving the
+            // box with a text other than the picked record's name.
+            TextBox.PreviewKeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) e.IsInputKey = true; };
             TextBox.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) Localiza(TextBox.Text); };
-            TextBox.Leave += (s, e) => { if (SelectedId == null && !string.IsNullOrWhiteSpace(TextBox.Text)) Localiza(TextBox.Text); };
+            TextBox.Leave += (s, e) =>
+            {
+                var escolhido = registros().FirstOrDefault(r => id(r) == SelectedId);
+                if (!string.IsNullOrWhiteSpace(TextBox.Text) && (escolhido == null || nome(escolhido) != TextBox.Text)) Localiza(TextBox.Text);
+            };
             lista.Click += (s, e) => escolhe();
         }
 

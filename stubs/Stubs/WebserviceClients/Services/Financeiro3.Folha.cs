@@ -24,6 +24,7 @@ namespace WebserviceClients.Services
             folha.Empresa = ErpServer.Consulta<EmpresaDTO>(folha.IdEmpresa);
             folha.NomeDoFuncionario = folha.IdFuncionario == null ? folha.NomeDoFuncionario : ErpServer.Consulta<ClienteFornecedorDTO>(folha.IdFuncionario.Value)?.Nome;
             folha.NomeDoCentroDeCusto = ErpServer.Consulta<CentroDeCustoDTO>(folha.IdCentroDeCusto)?.Nome;
+            folha.NomeDoAnoAgricola = ErpServer.Consulta<AnoAgricolaDTO>(folha.IdAnoAgricola)?.Nome ?? folha.NomeDoAnoAgricola;
             folha.CalculaTotalDosProventos();
             folha.CalculaTotalDosDescontos();
             folha.CalculaValorLiquido();
