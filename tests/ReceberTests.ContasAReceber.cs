@@ -550,12 +550,25 @@ namespace PelvoVo.Tests
                     Assert.Equal(1, Ui.Find<DataGridView>(f, "grid").RowCount);
                     f.DialogResult = DialogResult.Cancel;
                 }));
+                // a template made anew (Novo) while another is selected is added beside it
+                Ui.Answering(() => Clica(tela, "mnGerenciarModelosDeRecibos"), Responde(f =>
+                {
+                    var modelos = Ui.Find<ListBox>(f, "lista");
+                    modelos.SelectedIndex = modelos.FindStringExact("Recibo simples de cliente");
+                    Ui.Find<Button>(f, "btNovo").PerformClick();
+                    Ui.Digita(Ui.Find<TextBox>(f, "tbNome"), "Recibo da cooperativa");
+                    Ui.Digita(Ui.Find<RichTextBox>(f, "tbTexto"), "Recebemos de [FORNECEDOR] a importância de R$ [VALOR] referente ao documento [DOCUMENTO].");
+                    Ui.Find<Button>(f, "btSalvar").PerformClick();
+                    f.DialogResult = DialogResult.Cancel;
+                }));
+                SemFalhas();
+                Assert.Equal(new[] { "Recibo da cooperativa", "Recibo simples", "Recibo simples de cliente" }, ErpServer.Lista<DataTransfer.DTO.ModeloDeDocumentoDTO>().Select(m => m.Nome).OrderBy(n => n));
                 Seleciona(grid, 1);
                 string texto = null;
                 Ui.Answering(() => Clica(tela, "mnEmitirRecibo"), Responde(s =>
                 {
                     var selecao = (SelecaoView)s;
-                    selecao.Localiza("de cliente");
+                    selecao.Localiza("da cooperativa");
                     selecao.Marca(0);
                     selecao.Confirma();
                 }), Responde(f =>
@@ -565,8 +578,8 @@ namespace PelvoVo.Tests
                 }));
                 SemFalhas();
                 Assert.Empty(mensagens);
-                Assert.Contains("Recebemos de Cooperativa Grãos do Sul", texto);
-                Assert.Contains("R$ 1.507,34 referente ao documento NF 1001", texto);
+                // the customer's name, filled into the template's RTF, keeps its "ã"
+                Assert.Contains("Recebemos de Cooperativa Grãos do Sul a importância de R$ 1.507,34 referente ao documento NF 1001", texto);
                 Seleciona(grid, 1);
                 Ui.Answering(() => Clica(tela, "btConsultarRecebimentos"), Responde(f =>
                 {

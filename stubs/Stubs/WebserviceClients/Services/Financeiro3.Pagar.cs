@@ -33,24 +33,34 @@ namespace WebserviceClients.Services
         {
             var conta = ErpServer.Consulta<ContaAPagar>(idContaAPagar) ?? throw new Exception("Conta a pagar não encontrada!");
             var modelo = ErpServer.Consulta<ModeloDeDocumentoDTO>(idModelo) ?? throw new Exception("Modelo não encontrado!");
-            var fornecedor = ErpServer.Consulta<ClienteFornecedorDTO>(conta.IdFornecedor);
-            var texto = (modelo.Texto ?? string.Empty)
-                .Replace("[FORNECEDOR]", conta.NomeDoFornecedor ?? string.Empty)
-                .Replace("[CNPJ_CPF]", fornecedor?.CpfCnpjFormatado ?? string.Empty)
-                .Replace("[EMPRESA]", ErpServer.Consulta<EmpresaDTO>(conta.IdEmpresa)?.Nome ?? string.Empty)
-                .Replace("[VALOR]", conta.Valor.ToString("#,##0.00"))
-                .Replace("[DOCUMENTO]", conta.NumeroDocumento ?? string.Empty)
-                .Replace("[VENCIMENTO]", conta.DataVencimento.ToString("dd/MM/yyyy"))
-                .Replace("[DATA]", DateTime.Today.ToString("dd/MM/yyyy"));
-            var recibo = new ReciboDTO { Origem = "Conta a Pagar", IdOrigem = idContaAPagar, IdModelo = idModelo, Texto = texto.StartsWith("{\\rtf") ? texto : paraRtf(texto) };
+            var texto = preencheRecibo(modelo, conta.NomeDoFornecedor, ErpServer.Consulta<ClienteFornecedorDTO>(conta.IdFornecedor)?.CpfCnpjFormatado,
+                ErpServer.Consulta<EmpresaDTO>(conta.IdEmpresa)?.Nome, conta.Valor, conta.NumeroDocumento, conta.DataVencimento);
+            var recibo = new ReciboDTO { Origem = "Conta a Pagar", IdOrigem = idContaAPagar, IdModelo = idModelo, Texto = texto };
             recibo.Id = ErpServer.Salva(ErpServer.Copia<ReciboDTO>(recibo));
             return recibo;
         }
 
-        /// <summary>A plain text as RTF: one paragraph a line, other than ASCII as \\u escapes.</summary>
+        /// <summary>
+        /// The receipt's RTF text: the template (RTF, or plain text made RTF) with its variables replaced
+        /// by the values given, each as RTF text (a letter other than ASCII taken raw into RTF is read as "?").
+        /// </summary>
+        private static string preencheRecibo(ModeloDeDocumentoDTO modelo, string fornecedor, string cnpjCpf, string empresa, decimal valor, string documento, DateTime vencimento)
+        {
+            var texto = modelo.Texto ?? string.Empty;
+            return (texto.StartsWith("{\\rtf") ? texto : "{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 Arial;}}\\f0\\fs22 " + paraRtf(texto) + "}")
+                .Replace("[FORNECEDOR]", paraRtf(fornecedor ?? string.Empty))
+                .Replace("[CNPJ_CPF]", paraRtf(cnpjCpf ?? string.Empty))
+                .Replace("[EMPRESA]", paraRtf(empresa ?? string.Empty))
+                .Replace("[VALOR]", valor.ToString("#,##0.00"))
+                .Replace("[DOCUMENTO]", paraRtf(documento ?? string.Empty))
+                .Replace("[VENCIMENTO]", vencimento.ToString("dd/MM/yyyy"))
+                .Replace("[DATA]", DateTime.Today.ToString("dd/MM/yyyy"));
+        }
+
+        /// <summary>A plain text as RTF text: one paragraph a line, other than ASCII as \\u escapes.</summary>
         private static string paraRtf(string texto)
         {
-            var rtf = new System.Text.StringBuilder("{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 Arial;}}\\f0\\fs22 ");
+            var rtf = new System.Text.StringBuilder();
             foreach (var c in texto.Replace("\r", ""))
             {
                 if (c == '\n') rtf.Append("\\par ");
@@ -58,7 +68,7 @@ namespace WebserviceClients.Services
                 else if (c > 127) rtf.Append("\\u").Append((int)c).Append('?');
                 else rtf.Append(c);
             }
-            return rtf.Append('}').ToString();
+            return rtf.ToString();
         }
 
         /// <summary>Stores each document with its rates and recomputed amounts.</summary>

@@ -62,15 +62,9 @@ namespace WebserviceClients.Services
         {
             var conta = ErpServer.Consulta<ContaAReceber>(idContaAReceber) ?? throw new Exception("Conta a receber não encontrada!");
             var modelo = ErpServer.Consulta<ModeloDeDocumentoDTO>(idModelo) ?? throw new Exception("Modelo não encontrado!");
-            var texto = (modelo.Texto ?? string.Empty)
-                .Replace("[FORNECEDOR]", conta.NomeDoCliente ?? string.Empty)
-                .Replace("[CNPJ_CPF]", ErpServer.Consulta<ClienteFornecedorDTO>(conta.IdCliente)?.CpfCnpjFormatado ?? string.Empty)
-                .Replace("[EMPRESA]", conta.NomeDaEmpresa ?? string.Empty)
-                .Replace("[VALOR]", conta.ValorRecebido.ToString("#,##0.00"))
-                .Replace("[DOCUMENTO]", conta.NumeroDocumento ?? string.Empty)
-                .Replace("[VENCIMENTO]", conta.DataVencimento.ToString("dd/MM/yyyy"))
-                .Replace("[DATA]", DateTime.Today.ToString("dd/MM/yyyy"));
-            var recibo = new ReciboDTO { Origem = "Conta a Receber", IdOrigem = idContaAReceber, IdEmpresa = conta.IdEmpresa, NomeDaEmpresa = conta.NomeDaEmpresa, IdModelo = idModelo, Valor = conta.ValorRecebido, Texto = texto.StartsWith("{\\rtf") ? texto : paraRtf(texto) };
+            var texto = preencheRecibo(modelo, conta.NomeDoCliente, ErpServer.Consulta<ClienteFornecedorDTO>(conta.IdCliente)?.CpfCnpjFormatado,
+                conta.NomeDaEmpresa, conta.ValorRecebido, conta.NumeroDocumento, conta.DataVencimento);
+            var recibo = new ReciboDTO { Origem = "Conta a Receber", IdOrigem = idContaAReceber, IdEmpresa = conta.IdEmpresa, NomeDaEmpresa = conta.NomeDaEmpresa, IdModelo = idModelo, Valor = conta.ValorRecebido, Texto = texto };
             recibo.Id = ErpServer.Salva(ErpServer.Copia<ReciboDTO>(recibo));
             return recibo;
         }

@@ -250,15 +250,9 @@ namespace WebserviceClients.Services
             var movimentacao = ConsultaMovimentacaoFinanceira(sessionId, idMovimentacao);
             var modelo = ErpServer.Consulta<ModeloDeDocumentoDTO>(idModelo) ?? throw new Exception("Modelo não encontrado!");
             var favorecido = movimentacao.IdClienteFornecedor == 0 ? null : ErpServer.Consulta<ClienteFornecedorDTO>(movimentacao.IdClienteFornecedor);
-            var texto = (modelo.Texto ?? string.Empty)
-                .Replace("[FORNECEDOR]", movimentacao.NomeFavorecido ?? string.Empty)
-                .Replace("[CNPJ_CPF]", favorecido?.CpfCnpjFormatado ?? string.Empty)
-                .Replace("[EMPRESA]", ErpServer.Consulta<EmpresaDTO>(movimentacao.IdEmpresa)?.Nome ?? string.Empty)
-                .Replace("[VALOR]", movimentacao.Valor.ToString("#,##0.00"))
-                .Replace("[DOCUMENTO]", movimentacao.NumeroDoDocumento ?? string.Empty)
-                .Replace("[VENCIMENTO]", movimentacao.DataVencimento.ToString("dd/MM/yyyy"))
-                .Replace("[DATA]", DateTime.Today.ToString("dd/MM/yyyy"));
-            var recibo = new ReciboDTO { Origem = "Movimentação Financeira", IdOrigem = idMovimentacao, IdEmpresa = movimentacao.IdEmpresa, IdModelo = idModelo, Data = movimentacao.Data, Valor = movimentacao.Valor, Texto = texto.StartsWith("{\\rtf") ? texto : paraRtf(texto) };
+            var texto = preencheRecibo(modelo, movimentacao.NomeFavorecido, favorecido?.CpfCnpjFormatado,
+                ErpServer.Consulta<EmpresaDTO>(movimentacao.IdEmpresa)?.Nome, movimentacao.Valor, movimentacao.NumeroDoDocumento, movimentacao.DataVencimento);
+            var recibo = new ReciboDTO { Origem = "Movimentação Financeira", IdOrigem = idMovimentacao, IdEmpresa = movimentacao.IdEmpresa, IdModelo = idModelo, Data = movimentacao.Data, Valor = movimentacao.Valor, Texto = texto };
             recibo.Id = ErpServer.Salva(ErpServer.Copia<ReciboDTO>(recibo));
             return recibo;
         }

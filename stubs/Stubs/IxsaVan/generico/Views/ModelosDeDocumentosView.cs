@@ -33,7 +33,8 @@ namespace IxsaVan.generico.Views
                 nome.Text = modelo?.Nome;
                 if (modelo?.Texto != null && modelo.Texto.StartsWith("{\\rtf")) texto.Rtf = modelo.Texto; else texto.Text = modelo?.Texto ?? string.Empty;
             };
-            novo.Click += (s, e) => { lista.ClearSelected(); nome.Text = string.Empty; texto.Clear(); nome.Focus(); };
+            // Mono's bound list puts a cleared selection back on its first entry (which Salva would overwrite), and lets it go from there
+            novo.Click += (s, e) => { lista.ClearSelected(); lista.SelectedIndex = -1; nome.Text = string.Empty; texto.Clear(); nome.Focus(); };
             salvar.Click += (s, e) => Salva();
             excluir.Click += (s, e) =>
             {
