@@ -218,6 +218,8 @@ namespace PelvoVo.Tests
                 Assert.Equal("1.507,34|1.507,34|0,00", string.Join("|", new[] { "Valor", "ValorRecebido", "SaldoAReceber" }.Select(c => Linha(grid, 1).Cells[c].FormattedValue)));
                 // the totals row follows the receipt
                 Assert.Equal(4300.50m, grid.Rows[grid.RowCount - 1].Cells["SaldoAReceber"].Value);
+                // Valor Acréscimos e Descontos (a column Selecionar colunas shows): the row's and the total's
+                Assert.Equal("7,34|7,34", string.Join("|", new[] { Linha(grid, 1), grid.Rows[grid.RowCount - 1] }.Select(l => l.Cells["ValorAcrescimosEDescontos"].FormattedValue)));
             }));
         }
 

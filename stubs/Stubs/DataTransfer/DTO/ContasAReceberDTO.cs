@@ -51,7 +51,8 @@ namespace DataTransfer.DTO
             public string NomeDoBanco { get; set; }
             public string DescricaoDaContaCredito { get; set; }
             public decimal ValorPrincipal { get; set; }
-            public decimal ValorAcrescimosEDescontos { get; set; }
+            // follows Valor and ValorPrincipal: the rows the lists update in place and their totals row carry it
+            public decimal ValorAcrescimosEDescontos => Valor - ValorPrincipal;
             public decimal Valor { get; set; }
             public decimal ValorRecebido { get; set; }
             public decimal ValorPrincipalRecebido { get; set; }

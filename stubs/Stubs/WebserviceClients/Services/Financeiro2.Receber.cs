@@ -110,7 +110,7 @@ namespace WebserviceClients.Services
                         DataDoUltimoRecebimento = c.DataDoUltimoRecebimento, NumeroDocumento = c.NumeroDocumento, NumeroParcela = c.NumeroParcela,
                         NossoNumero = c.NossoNumero, NumerosDosContratos = c.NumerosDosContratos, NumeroDaLiquidacao = c.NumeroDaLiquidacao,
                         NumeroDaDotacao = c.NumeroDaDotacao, Observacoes = c.Observacoes, ValorPrincipal = c.ValorPrincipal,
-                        ValorAcrescimosEDescontos = c.Valor - c.ValorPrincipal, Valor = c.Valor, ValorRecebido = c.ValorRecebido,
+                        Valor = c.Valor, ValorRecebido = c.ValorRecebido,
                         ValorPrincipalRecebido = c.ValorPrincipalRecebido, SaldoAReceber = c.SaldoAReceber, SaldoDeAdiantamentos = c.SaldoDeAdiantamentos,
                         ValorTotalEmMoedaEstrangeira = c.ValorTotalEmMoedaEstrangeira, IsProtestar = c.IsProtestar, DiasProtesto = c.DiasProtesto,
                         QuantidadeDeAnotacoes = anotacoes[c.Id].Count(),
