@@ -620,7 +620,7 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
-        public void IncluiUmaClasseDeContasAReceber()
+        public void IncluiEAlteraUmaClasseDeContasAReceber()
         {
             Ui.Run(() =>
             {
@@ -635,11 +635,22 @@ namespace PelvoVo.Tests
                         Ui.Find<NumericUpDown>(e, "nuDiasFinal").Value = 9999;
                         Ui.Answering(() => Ui.Find<Button>(e, "btSalvar").PerformClick(), Anota());
                     }));
+                    // a class edited so that its days come after the others' stays selected
+                    var grid = Ui.Find<DataGridView>(f, "grid");
+                    grid.CurrentCell = grid.Rows[1].Cells[0];
+                    Ui.Answering(() => Clica(f, "btEditar"), Responde(e =>
+                    {
+                        Ui.Digita(Ui.Find<NumericUpDown>(e, "nuDiasFinal"), "400");
+                        Ui.Digita(Ui.Find<NumericUpDown>(e, "nuDiasInicial"), "370");
+                        Ui.Answering(() => Ui.Find<Button>(e, "btSalvar").PerformClick(), Anota());
+                    }));
+                    Assert.Equal("Vencidas até 30 dias", ((DataTransfer.DTO.ClassesDeContasAReceberDTO.ClasseDTO)grid.SelectedRows.Cast<DataGridViewRow>().Single().DataBoundItem).Nome);
                     f.DialogResult = DialogResult.Cancel;
                 }));
                 SemFalhas();
                 Assert.Empty(mensagens);
                 Assert.Contains(ErpServer.Lista<Newtonsoft.Json.Linq.JObject>("ClasseDeContaAReceber"), c => (string)c["Nome"] == "Vencidas há mais de um ano" && (int)c["DiasInicial"] == 366);
+                Assert.Contains(ErpServer.Lista<Newtonsoft.Json.Linq.JObject>("ClasseDeContaAReceber"), c => (string)c["Nome"] == "Vencidas até 30 dias" && (int)c["DiasInicial"] == 370);
             });
         }
 

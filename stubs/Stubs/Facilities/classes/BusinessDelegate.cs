@@ -8,10 +8,14 @@ namespace Facilities.classes
 {
     public static partial class BusinessDelegate
     {
+        /// <summary>
+        /// The classes in the order they were included (by id), as the screen expects: a new one
+        /// is selected as the last row, an edited one again at its row.
+        /// </summary>
         public static ClassesDeContasAReceberDTO CarregaFormularioDeClassesDeContasAReceber() =>
             new ClassesDeContasAReceberDTO
             {
-                Classes = ErpServer.Lista<ClassesDeContasAReceberDTO.ClasseDTO>("ClasseDeContaAReceber").OrderBy(c => c.DiasInicial).ToList()
+                Classes = ErpServer.Lista<ClassesDeContasAReceberDTO.ClasseDTO>("ClasseDeContaAReceber").OrderBy(c => c.Id).ToList()
             };
 
         public static int SalvaClasseDeContasAReceber(ClassesDeContasAReceberDTO.ClasseDTO classe) =>
