@@ -894,9 +894,14 @@ namespace PelvoVo.Tests
             {
                 Ui.Find<TextBox>(tela, "tbLocalizar").Text = "Horizonte";
                 Ui.Pump(1200);
-                Assert.Equal(new[] { 2, 4 }, grid.Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["Id"].Value).OrderBy(i => i));
-                // with the totals row hidden, each row keeps its own balance
-                Assert.Equal(new[] { 2300.50m, 0m }, new[] { 2, 4 }.Select(id => (decimal)Linha(grid, id).Cells["SaldoAReceber"].Value));
+                Assert.Equal(new[] { 2, 4 }, grid.Rows.Cast<DataGridViewRow>().Take(2).Select(r => (int)r.Cells["Id"].Value).OrderBy(i => i));
+                Assert.Equal((3, 0), (grid.RowCount, (int)grid.Rows[2].Cells["Id"].Value));
+                // each row keeps its own balance and due date, the totals row (last) sums them, and an action on the last account shown is not refused as one on the totals row
+                Assert.Equal(new[] { 2300.50m, 0m, 2300.50m }, new[] { 2, 4, 0 }.Select(id => (decimal)Linha(grid, id).Cells["SaldoAReceber"].Value));
+                Assert.NotEqual("", grid.Rows[1].Cells["DataVencimento"].FormattedValue);
+                Seleciona(grid, (int)grid.Rows[1].Cells["Id"].Value);
+                Assert.DoesNotContain("linha de total", Assert.Single(Ui.Answering(() => Clica(tela, "btConsultarRecebimentos"), Ui.Close(DialogResult.Cancel))));
+                SemFalhas();
                 Ui.Find<TextBox>(tela, "tbLocalizar").Text = "";
                 Ui.Pump(1200);
                 Assert.Equal(6, grid.RowCount);

@@ -102,7 +102,7 @@ namespace PelvoVo.ViewModels
                 view.showWaitCursor();
                 var dto = Financeiro2.ListaContasAReceber(Login.SessionId, filtroAplicado);
                 var detalhes = dto.Itens.Select(i => new Detalhe(i)).ToList();
-                total = new Detalhe(totaliza(dto.Itens));
+                total = new Total(totaliza(dto.Itens));
                 detalhes.Add(total);
                 // the list's reset recomputes the totals row and the footer
                 Detalhes.Replace(detalhes);
@@ -133,7 +133,7 @@ namespace PelvoVo.ViewModels
             InfoRodape = $"{contas.Count} conta(s)   Valor: {contas.Sum(d => d.Item.Valor):#,##0.00}   Recebido: {contas.Sum(d => d.Item.ValorRecebido):#,##0.00}   Saldo a receber: {contas.Sum(d => d.Item.SaldoAReceber):#,##0.00}";
         }
 
-        /// <summary>The totals row of the last listing (a sort or a search may move or hide it).</summary>
+        /// <summary>The totals row of the last listing.</summary>
         private Detalhe total;
         private bool retotalizando;
 
@@ -811,6 +811,12 @@ namespace PelvoVo.ViewModels
         #endregion
 
         /// <summary>A row of the list: the item as the server lists it, and the alert shown beside it.</summary>
+        /// <summary>The totals row, of a type of its own: a search keeps it and a sort leaves it last (ExtendedBindingList), as the screen expects its last row to be.</summary>
+        private class Total : Detalhe
+        {
+            public Total(ContasAReceberDTO.Item item) : base(item) { }
+        }
+
         public class Detalhe
         {
             public Detalhe(ContasAReceberDTO.Item item) { Item = item; }
