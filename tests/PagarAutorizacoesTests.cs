@@ -96,7 +96,7 @@ namespace PelvoVo.Tests
             {
                 var main = new MainWindow();
                 main.Show();
-                var linhas = 0;
+                string selecionada = null;
                 Ui.Answering(itemDoMenu(main, "Classes de contas a pagar").PerformClick, f =>
                 {
                     Ui.Pump();
@@ -105,14 +105,16 @@ namespace PelvoVo.Tests
                     var incluir = (ToolStripButton)Ui.Find<ToolStrip>(f, "toolBar").Items["btIncluir"];
                     Ui.Answering(incluir.PerformClick, e =>
                     {
-                        Ui.Find<TextBox>(e, "tbNome").Text = "A vencer após 90 dias";
-                        Ui.Find<TextBox>(e, "tbDiasInicial").Text = "91";
+                        Ui.Find<TextBox>(e, "tbNome").Text = "Vencidas há mais de 120 dias";
+                        Ui.Find<TextBox>(e, "tbDiasInicial").Text = "-120";
                         Ui.Find<Button>(e, "btOk").PerformClick();
                     });
-                    linhas = grid.RowCount;
+                    Assert.Equal(5, grid.RowCount);
+                    // the new class is selected (the last row)
+                    selecionada = string.Join("|", grid.SelectedRows.Cast<DataGridViewRow>().Select(r => ((DataTransfer.DTO.ClassesDeContasAPagarDTO.ClasseDTO)r.DataBoundItem).Nome));
                     f.Close();
                 });
-                Assert.Equal(5, linhas);
+                Assert.Contains("Vencidas há mais de 120 dias", selecionada);
             });
         }
 
