@@ -85,7 +85,8 @@ namespace PelvoVo.Tests
                         Ui.Digita(Ui.Find<TextBox>(f, "tbDataVencimento"), "20/01/2027");
                         Ui.Digita(Ui.Find<TextBox>(f, "tbNumeroDocumento"), "NF 2000");
                         Ui.Digita(Ui.Find<TextBox>(f, "tbValorPrincipal"), "750");
-                        // the entry's lines follow the value typed
+                        // the total beside it follows the value typed, and so do the entry's lines
+                        Assert.Equal("750,00", Ui.Find<Label>(f, "lbValor").Text);
                         EscolheAContaDeReceita(f);
                         Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
                     }));

@@ -67,7 +67,8 @@ namespace Domain.entity
         public decimal ValorDosJuros { get; set; }
         public decimal ValorDeOutrosAcrescimos { get; set; }
         public decimal ValorDaVariacaoCambial { get; set; }
-        public decimal Valor { get; set; }
+        /// <summary>The total, from the parts of the value, so that it follows a change of the principal.</summary>
+        public decimal Valor => ValorPrincipal - ValorDosDescontos + ValorDaMulta + ValorDosJuros + ValorDeOutrosAcrescimos + ValorDaVariacaoCambial;
 
         /// <summary>
         /// What is received of the principal; a change moves the amounts to receive and the
@@ -105,12 +106,11 @@ namespace Domain.entity
         public decimal ValorDaVariacaoCambialAReceber { get; set; }
         public decimal SaldoAReceber { get; set; }
 
-        /// <summary>Works out the total, the amount received and the balance from the parts.</summary>
+        /// <summary>Works out the amount received and the balance from the parts.</summary>
         public void CalculaValores()
         {
             ValorPrincipalAReceber = ValorPrincipal - ValorPrincipalRecebido;
             ValorDaVariacaoCambialAReceber = ValorDaVariacaoCambial - ValorDaVariacaoCambialRecebida;
-            Valor = ValorPrincipal - ValorDosDescontos + ValorDaMulta + ValorDosJuros + ValorDeOutrosAcrescimos + ValorDaVariacaoCambial;
             ValorRecebido = ValorPrincipalRecebido - ValorDosDescontosAplicados + ValorDaMultaRecebida + ValorDosJurosRecebidos
                 + ValorDeOutrosAcrescimosRecebidos + ValorDaVariacaoCambialRecebida;
             SaldoAReceber = ValorPrincipalAReceber - ValorDosDescontosAAplicar + ValorDaMultaAReceber + ValorDosJurosAReceber
