@@ -867,6 +867,8 @@ namespace PelvoVo.Tests
                     Assert.IsType<FEditaContaAReceberParcelada>(f);
                     var empresa = Ui.Find<ComboBox>(f, "cbFavorecidos");
                     Ui.Escolhe(empresa, empresa.Items.Cast<DataTransfer.DTO.EmpresaDTO>().Single(e => e.Nome == "Filial Serviços"));
+                    // the crop year of today stays when the company is chosen
+                    Assert.Equal("2026", Ui.Find<IxsaVan.components.LookupTextBox>(f, "lookupAnoAgricola").TextBox.Text);
                     Ui.Digita(Ui.Find<TextBox>(f, "tbIdCliente"), "2");
                     Ui.Digita(Ui.Find<TextBox>(f, "tbNumeroDocumento"), "NF 3000");
                     Ui.Digita(Ui.Find<TextBox>(f, "tbParcelas"), "2");
