@@ -731,6 +731,12 @@ namespace PelvoVo.Tests
                     Ui.Escolhe(empresa, empresa.Items.Cast<DataTransfer.DTO.EmpresaDTO>().Single(e => e.Nome == "Matriz Agro"));
                     Ui.Digita(Ui.Find<TextBox>(f, "tbIdCliente"), "2");
                     Ui.Digita(Ui.Find<TextBox>(f, "tbNumeroDocumento"), "NF 4000");
+                    // the first due date is picked in the calendar, on the next month's grid of days
+                    Ui.Answering(Ui.Find<IxsaVan.components.DateTextBox>(f, "tbDataVencimento").Controls.OfType<Button>().Single().PerformClick, c =>
+                    {
+                        Ui.Find<Button>(c, "btMesSeguinte").PerformClick();
+                        Ui.Find<Button>(c, "dia10").PerformClick();
+                    });
                     Ui.Digita(Ui.Find<TextBox>(f, "tbValorPrincipal"), "850,40");
                     EscolheAContaDeReceita(f);
                     // the customer's debit line is hidden: it follows the value
@@ -741,7 +747,7 @@ namespace PelvoVo.Tests
                 Assert.Empty(mensagens);
                 var criadas = ErpServer.Lista<ContaAReceber>().Where(c => c.NumeroDocumento == "NF 4000").OrderBy(c => c.DataVencimento).ToList();
                 Assert.Equal(new[] { (850.40m, 1, 2), (850.40m, 1, 2) }, criadas.Select(c => (c.ValorPrincipal, c.IdEmpresa, c.IdCliente)));
-                Assert.Equal(criadas[0].DataVencimento.AddMonths(3), criadas[1].DataVencimento);
+                Assert.Equal(new[] { new DateTime(2027, 1, 10), new DateTime(2027, 4, 10) }, criadas.Select(c => c.DataVencimento));
             }));
         }
 
