@@ -41,6 +41,12 @@ namespace PelvoVo
             CancelButton = btCancelar;
         }
 
+        /// <summary>
+        /// The days the box shows: Mono's NumericUpDown takes the first edit after its value was set
+        /// as its own, and keeps the old value.
+        /// </summary>
+        private static int dias(NumericUpDown caixa) => int.TryParse(caixa.Text, out var valor) ? valor : (int)caixa.Value;
+
         private void btSalvar_Click(object sender, EventArgs e)
         {
             if (string.IsNullOrWhiteSpace(tbNome.Text))
@@ -48,14 +54,14 @@ namespace PelvoVo
                 MessageBox.Show(this, "Informe o nome da classe!", Text);
                 return;
             }
-            if (nuDiasFinal.Value < nuDiasInicial.Value)
+            if (dias(nuDiasFinal) < dias(nuDiasInicial))
             {
                 MessageBox.Show(this, "O número final de dias é menor que o inicial!", Text);
                 return;
             }
             classe.Nome = tbNome.Text.Trim();
-            classe.DiasInicial = (int)nuDiasInicial.Value;
-            classe.DiasFinal = (int)nuDiasFinal.Value;
+            classe.DiasInicial = dias(nuDiasInicial);
+            classe.DiasFinal = dias(nuDiasFinal);
             classe.Id = BusinessDelegate.SalvaClasseDeContasAReceber(classe);
             DialogResult = DialogResult.OK;
         }

@@ -631,9 +631,9 @@ namespace PelvoVo.Tests
                 {
                     Ui.Answering(() => Clica(f, "btIncluir"), Responde(e =>
                     {
-                        Ui.Find<TextBox>(e, "tbNome").Text = "Vencidas há mais de um ano";
-                        Ui.Find<NumericUpDown>(e, "nuDiasInicial").Value = 366;
-                        Ui.Find<NumericUpDown>(e, "nuDiasFinal").Value = 9999;
+                        Ui.Digita(Ui.Find<TextBox>(e, "tbNome"), "Vencidas há mais de um ano");
+                        Ui.Digita(Ui.Find<NumericUpDown>(e, "nuDiasInicial"), "366");
+                        Ui.Digita(Ui.Find<NumericUpDown>(e, "nuDiasFinal"), "9999");
                         Ui.Answering(() => Ui.Find<Button>(e, "btSalvar").PerformClick(), Anota());
                     }));
                     // a class edited so that its days come after the others' stays selected
