@@ -205,9 +205,7 @@ namespace PelvoVo.Tests
                     var pagamentos = Ui.Find<DataGridView>(f, "gridPagamentos");
                     var baixas = Ui.Find<DataGridView>(f, "gridBaixasDaContaAPagar");
                     decimal valor(DataGridView g, int linha, string coluna) => (decimal)g.Rows[linha].Cells.Cast<DataGridViewCell>().First(c => c.OwningColumn.DataPropertyName == coluna).Value;
-                    contas.CurrentCell = contas.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-                    contas.CurrentCell = contas.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-                    // the payment made by Lançar Pgto is listed and settles NF 1001
+                    // the payment made by Lançar Pgto is listed and settles NF 1001, the current row, whose settlements show
                     antes = new[] { valor(contas, 0, "ValorPago"), valor(pagamentos, 0, "SaldoDisponivel"), baixas.RowCount };
                     baixas.CurrentCell = baixas.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
                     tecla(baixas, "OnKeyDown", new KeyEventArgs(Keys.Delete));

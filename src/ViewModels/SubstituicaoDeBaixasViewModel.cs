@@ -113,11 +113,12 @@ namespace PelvoVo.ViewModels
                 var id = idFornecedor ?? 0;
                 var posicao = id == 0 ? new PosicaoDeBaixasDoFornecedorDTO() : Financeiro.ConsultaPosicaoDeBaixasDoFornecedor(Login.SessionId, id);
                 baixas = posicao.Baixas.Select(b => new DetalheBaixa { IdContaAPagar = b.IdContaAPagar, IdMovimentacaoFinanceira = b.IdMovimentacaoFinanceira, DataPagamento = b.DataPagamento, ValorPago = b.ValorPago }).ToList();
+                // the settlements' lists are emptied first: the lists' current rows fill them again
+                DetalhesBaixasDaContaAPagar.ClearAll();
+                DetalhesBaixasDoPagamento.ClearAll();
                 DetalhesContasAPagar.Replace(posicao.ContasAPagar.Select(c => new DetalheContaAPagar { Id = c.Id, NumeroDocumento = c.NumeroDocumento, DataVencimento = c.DataVencimento, NumeroParcela = c.NumeroParcela, Valor = c.Valor }));
                 DetalhesPagamentos.Replace(posicao.Pagamentos.Select(p => new DetalhePagamento { Id = p.Id, Data = p.Data, NumeroDoDocumento = p.NumeroDoDocumento, Valor = p.Valor }));
                 recalcula();
-                DetalhesBaixasDaContaAPagar.ClearAll();
-                DetalhesBaixasDoPagamento.ClearAll();
                 marcaAlterado(false);
                 view.SelecionaListaDefault();
             }
