@@ -354,7 +354,7 @@ namespace PelvoVo.Tests
                     var partidas = Ui.Find<DataGridView>(f, "gridPartidas");
                     Ui.Answering(() => typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(partidas, new object[] { new DataGridViewCellEventArgs(0, 0) }),
                         c => { var selecao = (IxsaVan.selecao.Views.SelecaoView)c; selecao.Localiza("Adiantamentos a funcionários"); selecao.Marca(0); selecao.Confirma(); });
-                    Ui.Answering(Ui.Find<Button>(f, "btParcelar").PerformClick, p => { Ui.Find<NumericUpDown>(p, "nuParcelas").Value = 3; Ui.Find<Button>(p, "btOK").PerformClick(); });
+                    Ui.Answering(Ui.Find<Button>(f, "btParcelar").PerformClick, p => { Ui.Digita(Ui.Find<NumericUpDown>(p, "nuParcelas"), "3"); Ui.Find<Button>(p, "btOK").PerformClick(); });
                     Ui.Find<Button>(f, "btSalvar").PerformClick();
                 });
                 var vm = new BalancoDeAdiantamentosAFuncionariosViewModel(new GRBase.ViewServices()) { DataInicial = DateTime.Today.ToString("dd/MM/yyyy") };

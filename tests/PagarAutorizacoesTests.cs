@@ -492,7 +492,7 @@ namespace PelvoVo.Tests
                     forma = (string)Ui.Find<ComboBox>(f, "cbFormaDePagamento").SelectedItem;
                     Ui.Answering(Ui.Find<Button>(f, "btParcelar").PerformClick, p =>
                     {
-                        Ui.Find<NumericUpDown>(p, "nuParcelas").Value = 3;
+                        Ui.Digita(Ui.Find<NumericUpDown>(p, "nuParcelas"), "3");
                         Assert.Equal("Parcela|Vencimento|Valor", string.Join("|", Ui.Find<DataGridView>(p, "grid").Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText)));
                         Ui.Find<Button>(p, "btOK").PerformClick();
                     });
