@@ -373,17 +373,21 @@ namespace PelvoVo.ViewModels
 
         #region Inclusão, alteração, consulta e exclusão
 
-        private static ContaAReceber novaConta() => new ContaAReceber
+        private static ContaAReceber novaConta()
         {
-            Tipo = "Titulo",
-            IdMoeda = 1,
-            DataEmissao = DateTime.Today,
-            DataVencimento = DateTime.Today,
-            DataFluxoDeCaixa = DateTime.Today,
-            IdEmpresa = Cache.EmpresaCache.EmpresasAtivas.Count == 1 ? Cache.EmpresaCache.EmpresasAtivas[0].Id : 0,
-            IdAnoAgricola = Cache.AnoAgricolaCache.Consulta(DateTime.Today)?.Id ?? 0,
-            NomeDoAnoAgricola = Cache.AnoAgricolaCache.Consulta(DateTime.Today)?.AnoFormatado,
-        };
+            var anoAgricola = Cache.AnoAgricolaCache.Consulta(DateTime.Today);
+            return new ContaAReceber
+            {
+                Tipo = "Titulo",
+                IdMoeda = 1,
+                DataEmissao = DateTime.Today,
+                DataVencimento = DateTime.Today,
+                DataFluxoDeCaixa = DateTime.Today,
+                IdEmpresa = Cache.EmpresaCache.EmpresasAtivas.Count == 1 ? Cache.EmpresaCache.EmpresasAtivas[0].Id : 0,
+                IdAnoAgricola = anoAgricola?.Id ?? 0,
+                NomeDoAnoAgricola = anoAgricola?.AnoFormatado,
+            };
+        }
 
         /// <summary>A copy of the receivable with its id and what was received cleared, to be saved as a new one.</summary>
         private static ContaAReceber copiaComoNova(ContaAReceber conta)
@@ -810,13 +814,13 @@ namespace PelvoVo.ViewModels
 
         #endregion
 
-        /// <summary>A row of the list: the item as the server lists it, and the alert shown beside it.</summary>
         /// <summary>The totals row, of a type of its own: a search keeps it and a sort leaves it last (ExtendedBindingList), as the screen expects its last row to be.</summary>
         private class Total : Detalhe
         {
             public Total(ContasAReceberDTO.Item item) : base(item) { }
         }
 
+        /// <summary>A row of the list: the item as the server lists it, and the alert shown beside it.</summary>
         public class Detalhe
         {
             public Detalhe(ContasAReceberDTO.Item item) { Item = item; }

@@ -27,7 +27,7 @@ namespace IxsaVan.components
             TextBox.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) Localiza(TextBox.Text); };
             TextBox.Leave += (s, e) =>
             {
-                var escolhido = registros().FirstOrDefault(r => id(r) == SelectedId);
+                var escolhido = registroDe(SelectedId);
                 if (!string.IsNullOrWhiteSpace(TextBox.Text) && (escolhido == null || nome(escolhido) != TextBox.Text)) Localiza(TextBox.Text);
             };
             lista.Click += (s, e) => escolhe();
@@ -55,7 +55,7 @@ namespace IxsaVan.components
                 // The new id is handed on before the name is shown, so that the source has it when
                 // the name's binding makes the form read the source's bindings again.
                 SelectedIdChanged?.Invoke(this, EventArgs.Empty);
-                var registro = registros().FirstOrDefault(r => id(r) == value);
+                var registro = registroDe(value);
                 if (registro != null) TextBox.Text = nome(registro);
             }
         }
@@ -95,6 +95,8 @@ namespace IxsaVan.components
         private IEnumerable registrosBrutos() => DataSource as IEnumerable ?? new object[0];
 
         private System.Collections.Generic.IEnumerable<object> registros() => registrosBrutos().Cast<object>();
+
+        private object registroDe(int? valor) => registros().FirstOrDefault(r => id(r) == valor);
 
         private static int? id(object registro) => registro.GetType().GetProperty("Id")?.GetValue(registro) as int?;
 
