@@ -53,10 +53,8 @@ namespace PelvoVo.Builders
             List<ICellStyle> stylesContasAReceber = createCellStylesContasAReceber();
             writeTableName("Contas a receber", sheet.LastRowNum+2);
             writeColumnHeadersContasAReceber(stylesContasAReceber, sheet.LastRowNum+1);
-            // This section writes only the per-term rows, so the next section name is placed two
-            // rows below the last of them.
             writeCellValuesContasAReceber(balanco.ContasAReceber, stylesContasAReceber, sheet.LastRowNum + 1);
-
+            writeSummaryContasAReceber(balanco.ContasAReceber, stylesContasAReceber, sheet.LastRowNum + 1);
 
             List<ICellStyle> stylesContasAPagar = createCellStylesContasAPagar();
             writeTableName("Contas a pagar", sheet.LastRowNum+2);
@@ -297,6 +295,15 @@ namespace PelvoVo.Builders
             IRow row = sheet.CreateRow(rowIndex);
             WriteCellValue(geracaoDeCaixa.Resultado.Nome,  row, 1, styles[0]);
             WriteCellValue(geracaoDeCaixa.Resultado.Valor, row, 2, styles[1]);
+        }
+
+        private void writeSummaryContasAReceber(BalancoFinanceiroDTO.Balanco contasAReceber, List<ICellStyle> styles, int rowIndex)
+        {
+            IRow row = sheet.CreateRow(rowIndex);
+            WriteCellValue(contasAReceber.Sumario.SaldoInicial,   row, 2, styles[1]);
+            WriteCellValue(contasAReceber.Sumario.Entradas,       row, 3, styles[2]);
+            WriteCellValue(contasAReceber.Sumario.Saidas,         row, 4, styles[3]);
+            WriteCellValue(contasAReceber.Sumario.SaldoFinal,     row, 5, styles[4]);
         }
 
         private void writeSummaryContasAPagar(BalancoFinanceiroDTO.Balanco contasAPagar, List<ICellStyle> styles, int rowIndex)

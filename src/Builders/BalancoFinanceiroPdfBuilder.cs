@@ -178,7 +178,8 @@ namespace PelvoVo.Builders
 
             currentFont = ARIAL_6_NORMAL;
 
-            table.DefaultCell.EnableBorderSide(PdfPCell.BOTTOM_BORDER);
+            table.DefaultCell.DisableBorderSide(PdfPCell.BOTTOM_BORDER);
+            table.DefaultCell.DisableBorderSide(PdfPCell.TOP_BORDER);
 
             foreach (var movimento in contasAReceber.Movimentos)
             {
@@ -188,6 +189,14 @@ namespace PelvoVo.Builders
                 AddCell(movimento.Saidas.ToString("#,##0.00"), HORIZONTAL_ALIGN_RIGHT);
                 AddCell(movimento.SaldoFinal.ToString("#,##0.00"), HORIZONTAL_ALIGN_RIGHT);
             }
+
+            currentFont = ARIAL_6_BOLD;
+            table.DefaultCell.EnableBorderSide(PdfPCell.BOTTOM_BORDER);
+            AddCell(contasAReceber.Sumario.Nome, HORIZONTAL_ALIGN_LEFT);
+            AddCell(contasAReceber.Sumario.SaldoInicial.ToString("#,##0.00"), HORIZONTAL_ALIGN_RIGHT);
+            AddCell(contasAReceber.Sumario.Entradas.ToString("#,##0.00"), HORIZONTAL_ALIGN_RIGHT);
+            AddCell(contasAReceber.Sumario.Saidas.ToString("#,##0.00"), HORIZONTAL_ALIGN_RIGHT);
+            AddCell(contasAReceber.Sumario.SaldoFinal.ToString("#,##0.00"), HORIZONTAL_ALIGN_RIGHT);
 
             document.Add(table);
         }

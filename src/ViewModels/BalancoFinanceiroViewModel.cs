@@ -310,6 +310,8 @@ namespace PelvoVo.ViewModels
                 foreach (var movimento in balanco.ContasAReceber.Movimentos)
                     detalhesDoBalancoDeContasAReceber.AddItem(new DetalheDeBalanco(movimento));
 
+                detalhesDoBalancoDeContasAReceber.AddItem(new SumarioDeBalanco(balanco.ContasAReceber.Sumario));
+
                 detalhesDoBalancoDeContasAPagar.ClearAll();
 
                 foreach (var movimento in balanco.ContasAPagar.Movimentos)
