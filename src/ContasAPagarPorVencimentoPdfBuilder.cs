@@ -116,7 +116,6 @@ namespace PelvoVo
                     base.AddCell(column.HeaderText);
                 }
             }
-            this.document.Add(this.table);
         }
 
         private void buildDetails(DataGridView grid)
