@@ -139,7 +139,7 @@ namespace PelvoVo
             // After each RemoveAt the next row moves into this index, so the index never advances.
             var posicaoDe = rowIndex + 1;
 
-            while (relatorioVisivel.Details[posicaoDe].DataVencimento == detail.DataVencimento)
+            while (posicaoDe < relatorioVisivel.Details.Count && relatorioVisivel.Details[posicaoDe].DataVencimento == detail.DataVencimento)
                 relatorioVisivel.Details.RemoveAt(posicaoDe);
 
             // IsCollapsed is stored on the Item itself, which both lists share, so the flag also
