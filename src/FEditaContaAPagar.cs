@@ -252,7 +252,9 @@ namespace PelvoVo
             var fornecedor = Cache.ClienteFornecedorCache.Consulta(ContaAPagar.IdFornecedor);
             if (fornecedor == null) return;
 
-            var contaContabilFonecedor = Cache.ContaContabilCache.ConsultaContaPorId(fornecedor.IdContaFornecedor);
+            var contaContabilFonecedor = Cache.ContaContabilCache.ConsultaContaPorId(fornecedor.IsFornecedor
+                                                                                     ? fornecedor.IdContaFornecedor
+                                                                                     : fornecedor.IdContaFuncionario);
             
             var partidasComCredito = ContaAPagar.LancamentoContabil.Partidas
                                                 .Where(partida => partida.ValorCredito.HasValue);

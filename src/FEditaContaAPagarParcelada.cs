@@ -316,13 +316,13 @@ namespace PelvoVo
             if (fornecedor == null)
                 return;
 
-            var conta = Cache.ContaContabilCache.ConsultaContaPorId(fornecedor.IdContaFornecedor);
+            var conta = Cache.ContaContabilCache.ConsultaContaPorId(fornecedor.IsFornecedor ? fornecedor.IdContaFornecedor : fornecedor.IdContaFuncionario);
 
             foreach (var partida in ContaAPagar.LancamentoContabil.Partidas.Where(partida => partida.ValorCredito.HasValue))
             {
                 partida.IdClienteFornecedor = ContaAPagar.IdFornecedor;
-                // The account comes from fornecedor.IdContaFornecedor. The caller has to make sure
-                // the lookup returned an account.
+                // The account is the supplier's, or the employee's when the contact is not a
+                // supplier.
                 partida.IdContaContabil = conta.Id;
                 partida.NomeDaContaContabil = String.Format("{0} - {1}", conta.CodigoReduzido, conta.Nome);
             }
