@@ -583,7 +583,7 @@ namespace PelvoVo
 
         /// <summary>
         /// Copies the first installment's principal to the others and recomputes each total.
-        /// Interest per installment is kept. Bill totals are not recalculated here.
+        /// Interest per installment is kept. Bill totals are then recalculated.
         /// </summary>
         private void repeteValorPrincipal()
         {
@@ -598,6 +598,8 @@ namespace PelvoVo
             }
 
             viewModel.Parcelas.ResetBindings();
+
+            calculaTotais();
         }
 
         /// <summary>
