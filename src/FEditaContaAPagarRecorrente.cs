@@ -183,9 +183,8 @@ namespace PelvoVo
 
             var cliente = Cache.ClienteFornecedorCache.Consulta(Lancamento.IdFornecedor);
             if (cliente == null) return;
-            // Looks up only the supplier account, not the employee account, and the loop below
-            // uses conta without checking it for null.
-            var conta = Cache.ContaContabilCache.ConsultaContaPorId(cliente.IdContaFornecedor);
+            // Uses the supplier account, or the employee account when the client is not a supplier.
+            var conta = Cache.ContaContabilCache.ConsultaContaPorId(cliente.IsFornecedor ? cliente.IdContaFornecedor : cliente.IdContaFuncionario);
 
             // Replaces any history text the user typed with the default text built from the
             // supplier name and due date.
@@ -193,6 +192,7 @@ namespace PelvoVo
                 string.Format("CONTA A PAGAR A {0} VENCIMENTO {1:dd/MM/yyyy}", Lancamento.NomeDoFornecedor,
                               Lancamento.DataVencimento);
             tbHistorico.DataBindings[0].ReadValue();
+            if (conta == null) return;
 
             // Only credit entries are repointed to the new supplier; debit entries keep the
             // account the user chose.
