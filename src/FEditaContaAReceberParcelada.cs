@@ -414,9 +414,12 @@ namespace PelvoVo
             var parcelas = Parcelas.ToDictionary(p => p.NumeroParcela);
             // The share is rounded to cents. With zero instalments the share is forced to 0, so
             // the division below never runs with a zero divisor.
+            decimal valorPrincipal = ContaAReceber.IdMoeda == 1
+                ? ContaAReceber.ValorPrincipal
+                : ContaAReceber.DocumentoEmMoedaEstrangeira.ValorPrincipal;
             decimal valorDaParcela = NumeroDeParcelas == 0
                 ? 0
-                : decimal.Round(ContaAReceber.ValorPrincipal / NumeroDeParcelas, 2);
+                : decimal.Round(valorPrincipal / NumeroDeParcelas, 2);
 
             // Clearing and re-adding, rather than editing in place, makes the grid rebuild its
             // rows in instalment order.
@@ -435,8 +438,9 @@ namespace PelvoVo
             // Rounding leaves a remainder, and the last instalment absorbs it so the sum matches
             // the principal exactly. For example, 100.00 over 3 gives 33.33 each, a sum of 99.99,
             // and the last instalment becomes 33.34.
-            decimal diferenca = ContaAReceber.ValorPrincipal - Parcelas.Sum(p => p.ValorPrincipal);
-            Parcelas[Parcelas.Count - 1].ValorPrincipal += diferenca;
+            decimal diferenca = valorPrincipal - Parcelas.Sum(p => p.ValorPrincipal);
+            if (Parcelas.Count > 0)
+                Parcelas[Parcelas.Count - 1].ValorPrincipal += diferenca;
 
             // Totals are recomputed from the rows, so in a foreign currency the local principal is
             // derived again from the instalments.
@@ -1073,7 +1077,10 @@ namespace PelvoVo
                 return;
             // An id that matches a client fills the client and moves focus on. An unknown id
             // clears the client, so valida then reports it missing.
-            ClienteFornecedorDTO c = Cache.ClienteFornecedorCache.Consulta(Convert.ToInt32(tbIdCliente.Text));
+            int idCliente;
+            ClienteFornecedorDTO c = int.TryParse(tbIdCliente.Text, out idCliente)
+                ? Cache.ClienteFornecedorCache.Consulta(idCliente)
+                : null;
             if (c != null)
             {
                 ContaAReceber.IdCliente = c.Id;

@@ -666,9 +666,8 @@ namespace PelvoVo
         private void tbIdCliente_Validated(object sender, EventArgs e)
         {
             if (this.tbIdCliente.Text == null || this.tbIdCliente.Text.Trim().Length <= 0) { return; }
-            // Convert.ToInt32 throws on text that is not a whole number. Blank text is filtered
-            // out just above.
-            var cliente = Facilities.Caches.Cache.ClienteFornecedorCache.Consulta(Convert.ToInt32(this.tbIdCliente.Text));
+            int idCliente;
+            var cliente = int.TryParse(this.tbIdCliente.Text, out idCliente) ? Facilities.Caches.Cache.ClienteFornecedorCache.Consulta(idCliente) : null;
             if (cliente != null)
             {
                 this.ContaAReceber.IdCliente = cliente.Id;
