@@ -120,6 +120,11 @@ namespace PelvoVo
         {
             // The grid is read-only, so clicks toggle the checkbox here. FullRowSelect with
             // MultiSelect off makes SelectedRows[0] the clicked row.
+            if (e.RowIndex < 0 || gridEmpresas.SelectedRows.Count == 0)
+            {
+                return;
+            }
+
             gridEmpresas.SelectedRows[0].Cells[0].Value = !(bool)gridEmpresas.SelectedRows[0].Cells[0].Value;
         }
     }
