@@ -94,14 +94,14 @@ namespace PelvoVo
 			if (e.KeyCode == Keys.Return)
 			{
 				// Enter reuses the Ok path. Insert and F2 act only while their buttons are
-				// visible.
+				// enabled.
 				btOk_Click(btOk, e);
 			}
-			else if (e.KeyCode == Keys.Insert && btIncluir.Visible)
+			else if (e.KeyCode == Keys.Insert && btIncluir.Enabled)
 			{
 				btIncluir_Click(btIncluir, e);
 			}
-			else if (e.KeyCode == Keys.F2 && btAlterar.Visible)
+			else if (e.KeyCode == Keys.F2 && btAlterar.Enabled)
 			{
 				btAlterar_Click(btAlterar, e);
 			}
