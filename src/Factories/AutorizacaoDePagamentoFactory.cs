@@ -12,10 +12,10 @@ namespace PelvoVo.Factories
         /// </summary>
         public AutorizacaoDePagamentoDTO.Item CriaItem(ContasAPagarDTO.Item contaAPagar, ClienteFornecedorDTO fornecedor)
         {
-            // fornecedor.DadosPix must not be null here, since its key is read unconditionally.
+            // A supplier with no PIX data still yields an item, just without ChavesPix.
             var item = new AutorizacaoDePagamentoDTO.Item
             {
-                ChavesPix = fornecedor.DadosPix.Chave,
+                ChavesPix = fornecedor.DadosPix?.Chave,
                 CodigoDeBarras = contaAPagar.SituacaoDoCodigoDeBarras,
                 DataDeVencimento = contaAPagar.DataVencimento,
                 FormaDeCobranca = contaAPagar.FormaDeCobranca,
