@@ -31,9 +31,9 @@ namespace PelvoVo.Validators
             if (contasAPagar.Any(c => c.Tipo != "Titulo"))
                 sb.AppendLine("Operação não permitida para previsões!");
 
-            // A payable whose authorized value already exceeds its value is treated as already
+            // A payable whose authorized value already reaches or exceeds its value is treated as already
             // authorized.
-            if (contasAPagar.Any(c => c.ValorAutorizado > c.Valor))
+            if (contasAPagar.Any(c => c.ValorAutorizado >= c.Valor))
                 sb.AppendLine("Um ou mais dos títulos selecionados já estão com o pagamento já autorizado!");
 
             var idsContasJaIncluidas = autorizacao.Itens.Select(i => i.IdContaAPagar).ToList();
