@@ -22,6 +22,7 @@ namespace PelvoVo.ViewModels
         private readonly IAdiantamentosAFornecedoresView view;
         private readonly ExtendedBindingList<ItemVM> itensVM = new ExtendedBindingList<ItemVM>();
         private readonly FilterManager<ItemVM> filterManager = new FilterManager<ItemVM>();
+        private List<ItemVM> todosOsItens = new List<ItemVM>();
         private string textoParaBusca;
         private AdiantamentosAFornecedoresDTO adiantamentos;
         private FiltroDeAdiantamentosAFornecedoresDTO filtro;
@@ -266,6 +267,8 @@ namespace PelvoVo.ViewModels
                 // Inserting at LastIndex pushes the summary down one place, so it stays the last
                 // row and its Saldo includes the new item on the next read.
                 itensVM.InsertNewItem(itensVM.LastIndex, vm); // insere o novo item acima do sumário
+                todosOsItens.Add(vm);
+                filterManager.ReplaceOriginalData(todosOsItens);
                 ((BindingList<ItemVM>)itensVM).ResetBindings(); // faz com que o grid reapresente os itens
                 // Dropping the local cache makes the next read of advance accounts go back to the
                 // API and include this change.
@@ -328,6 +331,8 @@ namespace PelvoVo.ViewModels
                 view.showWaitCursor();
                 Financeiro2.ExcluiContaDeAdiantamento(Login.SessionId, vm.IdContaAdiantamento.Value);
                 itensVM.RemoveItem(vm);
+                todosOsItens.Remove(vm);
+                filterManager.ReplaceOriginalData(todosOsItens);
                 ((BindingList<ItemVM>)itensVM).ResetBindings(); // faz com que o grid reapresente os itens
                 CacheLocal.ContasDeAdiantamento = null; // descarta o cache de data local para garantir que a próxima consulta seja à API
             }
@@ -412,7 +417,8 @@ namespace PelvoVo.ViewModels
                 // The filter manager keeps the unfiltered rows, without a summary, as its source.
                 // The visible list is then replaced with the rows that pass the active
                 // auto-filters, and a fresh summary is added at the end.
-                filterManager.ReplaceOriginalData(itensVM.ToList());
+                todosOsItens = itensVM.ToList();
+                filterManager.ReplaceOriginalData(todosOsItens);
                 itensVM.Replace(filterManager.FilteredData);
                 itensVM.AddItem(new SumarioVM(itensVM));
                 itensVM.RaiseListChangedEvents = true;
