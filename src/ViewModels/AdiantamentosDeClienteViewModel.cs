@@ -197,6 +197,8 @@ namespace PelvoVo.ViewModels
             // it, so the Filtro setter does not run and each notification is raised by hand.
             FiltroDeAdiantamentosDeClienteDTO.Copia(cloneDoFiltro, Filtro);
 
+            notify(nameof(IsFiltrarPeriodo));
+            notify(nameof(DescricoesDosFiltros));
             notify(nameof(NomeDoCliente));
             notify(nameof(NomesDaEmpresa));
             notify(nameof(DescricaoDoPeriodo));
