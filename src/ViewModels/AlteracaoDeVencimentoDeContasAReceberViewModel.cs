@@ -116,6 +116,7 @@ namespace PelvoVo.ViewModels {
           if (novaData == null)
             return;
           alteracao.DataVencimento = novaData.Value;
+          calculaMultaEJuros();
           notify(nameof(DataVencimento));
           if (alteracao.DataVencimento.Value.IsSabadoOuDomingo() && !Cache.ParametroDeSistemaCache.IsAceitarVencimentosDeContasAReceberEmFinalDeSemana)
             throw new Exception("Vencimento em final de semana não permitido!");
