@@ -206,6 +206,12 @@ namespace PelvoVo.ViewModels
                 // Copies the snapshot back into the live filter object rather than replacing it,
                 // so the data-bound properties keep reading the same instance.
                 FiltroDoBalancoDeAdiantamentosAFuncionariosDTO.Copia(cloneDoFiltro, filtro);
+                errors.Clear();
+                RaiseErrorsChanged(nameof(DataInicial));
+                RaiseErrorsChanged(nameof(DataFinal));
+                notify(nameof(DataInicial));
+                notify(nameof(DataFinal));
+                notify(nameof(IdsEmpresasSelecionadas));
                 notify("NomesDasEmpresasSelecionadas");
             }
             catch (Exception ex)
@@ -237,9 +243,10 @@ namespace PelvoVo.ViewModels
                 filtro = JsonConvert.DeserializeObject<FiltroDoBalancoDeAdiantamentosAFuncionariosDTO>(data);
                 filtro.IdsEmpresas = filtro.IdsEmpresas ?? new List<int>();
                 filtro.IdsFornecedores = filtro.IdsFornecedores ?? new List<int>();
-                // Always reset to true on load, whatever was saved, until the company selection is
-                // set again.
-                filtro.IsIncluirQualquerEmpresa = true;
+                // Derived from the restored company selection with the same rule as the setter.
+                filtro.IsIncluirQualquerEmpresa =
+                    !filtro.IdsEmpresas.Any() ||
+                    filtro.IdsEmpresas.Count() == Empresas.Count;
                 filtro.NomesDasEmpresas = filtro.NomesDasEmpresas ?? "(QUALQUER)";
                 filtro.Periodo = filtro.Periodo ?? new BasicPeriodoDTO(DateTime.Today.AddDays(-7), DateTime.Today);
             }
@@ -491,8 +498,8 @@ namespace PelvoVo.ViewModels
                     Itens.AddItem(new ItemVM(item));
                 }
 
-                // The totals row must be added last, after every employee row; SumarioVM drops the
-                // final entry of Itens to skip itself when summing.
+                // The totals row is added after every employee row; SumarioVM skips itself when
+                // summing.
                 Itens.AddItem((ItemVM)new SumarioVM(Itens));
             }
             catch (Exception e)
@@ -572,11 +579,9 @@ namespace PelvoVo.ViewModels
             #region Recursos
             private IEnumerable<BalancoDeAdiantamentosAFuncionariosDTO.Item> itens
             {
-                // Excludes the last entry of the collection, which carload places this summary row
-                // into, so the totals are summed over the employee rows only. With three employees
-                // the collection holds four rows and Take(3) feeds the sums; if anything else were
-                // appended after the summary, the last employee would be dropped instead.
-                get { return itensVM.Take(itensVM.Count - 1).Select(p => p.Item); }
+                // Excludes the summary row wherever it sits in the collection, so the totals are
+                // summed over the employee rows only.
+                get { return itensVM.Where(p => !(p is SumarioVM)).Select(p => p.Item); }
             }
             #endregion
 
