@@ -223,6 +223,11 @@ namespace PelvoVo.ViewModels
 
                 var clientesSelecionados = Clientes.Where(c => Filtro.IdsClientes.Contains(c.Id)).Select(c => c.Nome).ToList();
 
+                if (clientesSelecionados.Count == 0)
+                {
+                    return "Clientes";
+                }
+
                 if (clientesSelecionados.Count == 1)
                 {
                     return clientesSelecionados.First();
@@ -247,6 +252,11 @@ namespace PelvoVo.ViewModels
                 }
 
                 var fornecedoresSelecionados = Cache.ClienteFornecedorCache.Fornecedores.Where(c => Filtro.IdsFornecedores.Contains(c.Id)).Select(c => c.Nome).ToList();
+
+                if (fornecedoresSelecionados.Count == 0)
+                {
+                    return "Fornecedores";
+                }
 
                 if (fornecedoresSelecionados.Count == 1)
                 {

@@ -176,8 +176,10 @@ namespace PelvoVo.ViewModels
                     .ToList();
 
                 // With one name the label is that name. Otherwise it is the first name plus how
-                // many others there are, for example three companies give "Alfa + 2". If none of
-                // the selected ids match a known company, First() throws.
+                // many others there are, for example three companies give "Alfa + 2".
+                if (empresasSelecionadas.Count == 0)
+                    return "Favorecidos";
+
                 return empresasSelecionadas.Count == 1
                     ? empresasSelecionadas.First()
                     : string.Format("{0} + {1}", empresasSelecionadas.First(), empresasSelecionadas.Count - 1);
@@ -205,6 +207,9 @@ namespace PelvoVo.ViewModels
                 if (filtro.IdsClientesDORNEVO.Contains(0))
                     clientesDORNEVOSelecionados.Add("Sem contrato");
 
+                if (clientesDORNEVOSelecionados.Count == 0)
+                    return "Clientes";
+
                 return clientesDORNEVOSelecionados.Count == 1
                     ? clientesDORNEVOSelecionados.First()
                     : string.Format("{0} + {1}", clientesDORNEVOSelecionados.First(), clientesDORNEVOSelecionados.Count - 1);
@@ -230,6 +235,9 @@ namespace PelvoVo.ViewModels
                 // offers id 0.
                 if (filtro.IdsSacados.Contains(0))
                     sacadosSelecionados.Add("Sem contrato");
+
+                if (sacadosSelecionados.Count == 0)
+                    return "Sacados";
 
                 return sacadosSelecionados.Count == 1
                     ? sacadosSelecionados.First()
