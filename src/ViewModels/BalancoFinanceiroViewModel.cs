@@ -86,7 +86,7 @@ namespace PelvoVo.ViewModels
                 // are selected.
                 return contasCorrentesSelecionadas.Count > 1
                     ? string.Format("{0} + {1}", contasCorrentesSelecionadas.First(), contasCorrentesSelecionadas.Count - 1)
-                    : contasCorrentesSelecionadas.First();
+                    : MyString.FromList(contasCorrentesSelecionadas, ", ");
             }
         }
 
