@@ -113,10 +113,19 @@ namespace PelvoVo.ViewModels {
 
         // Printing runs on its own STA thread; Join blocks the caller until it ends, so the cursor
         // reset in finally follows the print.
-        var archiveImpression = new Thread(imprimeBoleto);
+        Exception erroDeImpressao = null;
+        var archiveImpression = new Thread(() => {
+          try {
+            imprimeBoleto();
+          } catch (Exception e) {
+            erroDeImpressao = e;
+          }
+        });
         archiveImpression.SetApartmentState(ApartmentState.STA);
         archiveImpression.Start();
         archiveImpression.Join();
+        if (erroDeImpressao != null)
+          view.showMessage(erroDeImpressao);
 
       } catch (Exception exception) {
         view.showMessage(exception);
