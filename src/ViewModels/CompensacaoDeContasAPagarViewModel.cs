@@ -351,7 +351,7 @@ namespace PelvoVo.ViewModels
             foreach (CompensacaoDeContasAPagarDTO.Baixa baixa in compensacao.Baixas)
             {
                 ContaAPagar titulo = titulos.FirstOrDefault(t => t.Id == baixa.IdContaAPagar);
-                if (titulo == null) return;
+                if (titulo == null) continue;
                 Titulos.AddItem(new TituloVM(baixa, titulo, this));
             }
 
