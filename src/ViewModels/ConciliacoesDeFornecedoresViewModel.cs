@@ -76,7 +76,7 @@ namespace PelvoVo.ViewModels
 				} finally {
 					view.showDefaultCursor();
 				}
-				return categorias;
+				return categorias ?? new List<CategoriaDeClienteFornecedorDTO>();
 			}
 		}
 		public ExtendedBindingList<Detalhe> Detalhes { get; }
