@@ -68,7 +68,7 @@ namespace PelvoVo.ViewModels
                 viewServices.ShowDefaultCursor();
                 string env = Environment.GetEnvironmentVariable("TEMP");
                 var nomeSemTempo = FileNameFacilities.FileNameFromCurrentDateTime();
-                var file = env + "\\" + nomeSemTempo + (anexo.Nome.Contains(anexo.Extensao) ? string.Empty : anexo.Extensao);
+                var file = env + "\\" + nomeSemTempo + anexo.Extensao;
                 var fileStream = File.OpenWrite(file);
                 fileStream.Write(anexo.Dados, 0, Convert.ToInt32(anexo.Dados.Length));
                 fileStream.Close();
@@ -112,7 +112,7 @@ namespace PelvoVo.ViewModels
                 var anexo = WebserviceClients.Services.Administracao.ConsultaArquivo(Login.SessionId, id);
                 viewServices.ShowDefaultCursor();
                 if (anexo == null) throw new Exception("Anexo não encontrado!");
-                var fileStream = File.OpenWrite(nomeDoArquivo);
+                var fileStream = File.Create(nomeDoArquivo);
                 fileStream.Write(anexo.Dados, 0, Convert.ToInt32(anexo.Dados.Length));
                 fileStream.Close();
                 fileStream.Dispose();

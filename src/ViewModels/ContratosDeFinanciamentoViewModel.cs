@@ -902,7 +902,7 @@ namespace PelvoVo.ViewModels
 				var rgx = new Regex("[^a-z;A-Z;0-9;\\s;áéíóúàèìòùâêîôûãõçÁÉÍÓÚÀÈÌÒÙÂÊÎÔÛÃÕÇ-]");
 				arquivo.Nome = rgx.Replace(arquivo.Nome, string.Empty);
 
-				var FS = File.OpenWrite(folderName + "\\" + arquivo.Nome + arquivo.Extensao);
+				var FS = File.Create(folderName + "\\" + arquivo.Nome + arquivo.Extensao);
 				FS.Write(arquivo.Dados, 0, Convert.ToInt32(arquivo.Dados.Length));
 				FS.Close();
 				FS.Dispose();
