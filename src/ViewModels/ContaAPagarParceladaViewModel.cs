@@ -380,8 +380,11 @@ namespace PelvoVo.ViewModels
                 ContaAPagar.NomeDoAnoAgricola = anoAgricola == null ? string.Empty : anoAgricola.AnoFormatado;
 
                 // The accounting entry mirrors the chosen year and its formatted name.
-                ContaAPagar.LancamentoContabil.IdAnoAgricola = value;
-                ContaAPagar.LancamentoContabil.NomeDoAnoAgricola = anoAgricola == null ? string.Empty : anoAgricola.AnoFormatado;
+                if (ContaAPagar.LancamentoContabil != null)
+                {
+                    ContaAPagar.LancamentoContabil.IdAnoAgricola = value;
+                    ContaAPagar.LancamentoContabil.NomeDoAnoAgricola = anoAgricola == null ? string.Empty : anoAgricola.AnoFormatado;
+                }
 
                 notify(nameof(NomeDoAnoAgricola));
 
