@@ -176,6 +176,7 @@ namespace PelvoVo.ViewModels {
                     contaCorrente.CodigoAgencia = null;
                     contaCorrente.Numero = null;
                     contaCorrente.PossuiCobranca = false;
+                    banco = null;
                 }
                 // Every visibility flag that depends on the type is raised again so the form shows
                 // or hides its sections at once.
@@ -185,6 +186,13 @@ namespace PelvoVo.ViewModels {
                 notify(nameof(IsConvenioDePagamentosVisivel));
                 notify(nameof(IsBeneficiarioFinalVisivel));
                 notify(nameof(IsDadosBancariosBeneficiarioFinalVisivel));
+                notify(nameof(IsDadosDeCobrancaVisiveis));
+                notify(nameof(IsCodigoTransmissaoCobrancaVisivel));
+                notify(nameof(PossuiCobranca));
+                notify(nameof(IdBanco));
+                notify(nameof(NomeDoBanco));
+                notify(nameof(CodigoAgencia));
+                notify(nameof(Numero));
                 notify(nameof(TipoDeConta));
             }
         }
@@ -216,6 +224,9 @@ namespace PelvoVo.ViewModels {
                 // or no bank is chosen, so it is never saved for a bank that doesn't show the
                 // field.
                 contaCorrente.CodigoTransmissaoCobranca = IsCodigoTransmissaoCobrancaVisivel ? contaCorrente.CodigoTransmissaoCobranca : null;
+                contaCorrente.CodigoDoConvenioDePagamentos = IsConvenioDePagamentosVisivel ? contaCorrente.CodigoDoConvenioDePagamentos : null;
+                notify(nameof(IsConvenioDePagamentosVisivel));
+                notify(nameof(CodigoDoConvenioDePagamentos));
                 notify(nameof(NomeDoBanco));
                 notify(nameof(IsCodigoTransmissaoCobrancaVisivel));
                 notify(nameof(CodigoTransmissaoCobranca));
