@@ -15,11 +15,11 @@ namespace PelvoVo.ViewModels
 			private readonly ObservableCollection<PagamentoVM> pagamentosVM;
 
 			/// <summary>
-			/// The last element is skipped because it is this totals row itself. This works only
-			/// while the totals row stays at the end, so after sorting or searching, the row
-			/// skipped is whatever happens to be last.
+			/// This totals row itself is skipped by reference, so its position in the list
+			/// does not matter after sorting or searching.
 			/// </summary>
-			private System.Collections.Generic.IEnumerable<ContasAPagarEReceberDTO.Item> itens => from p in pagamentosVM.Take(pagamentosVM.Count - 1)
+			private System.Collections.Generic.IEnumerable<ContasAPagarEReceberDTO.Item> itens => from p in pagamentosVM
+				where !object.ReferenceEquals(p, this)
 				select p.Item;
 
 			public override int? IdPagamento => null;

@@ -375,8 +375,7 @@ namespace PelvoVo.ViewModels
 				{
 					Pagamentos.AddItem(new PagamentoVM(item));
 				}
-				// The totals row is always added last. SumarioPagamentosVM relies on this, so it
-				// must be added after every item.
+				// The totals row is added after every item.
 				Pagamentos.AddItem(new SumarioPagamentosVM(Pagamentos));
 			}
 			catch (Exception ex)
