@@ -268,9 +268,14 @@ namespace PelvoVo.ViewModels
 			try
 			{
 				VisibilidadeBotoesDoFiltro = "Collapsed";
-				// Only the company and supplier names are notified here. The dates and selected
+				// Only the company and supplier names and the dates are notified here. The selected
 				// IDs are restored in the filter without a change notification.
 				FiltroDeContasAPagarEReceberDTO.Copia(cloneDoFiltro, filtro);
+				errors.Clear();
+				RaiseErrorsChanged("DataInicial");
+				RaiseErrorsChanged("DataFinal");
+				notify("DataInicial");
+				notify("DataFinal");
 				notify("NomesDasEmpresasSelecionadas");
 				notify("NomesDosFornecedoresSelecionados");
 			}
