@@ -337,10 +337,9 @@ namespace PelvoVo.ViewModels
                 Itens.RaiseListChangedEvents = false;
 
                 int index2 = index + 1;
-                // Relies on the visible list holding, after the group, another row with a
-                // different due date. If the group's rows run to the end of the list, the indexer
-                // throws, and the catch below reports that.
-                while (this.relatorioVisivel.Details[index2].DataVencimento == itemVM.DataVencimento) {
+                // Stops at the first row with a different due date, or at the end of the visible
+                // list when the group's rows run to the end.
+                while (index2 < this.relatorioVisivel.Details.Count && this.relatorioVisivel.Details[index2].DataVencimento == itemVM.DataVencimento) {
                     this.relatorioVisivel.Details.RemoveAt(index2);
                     Itens.RemoveAt(index2);
                 }
