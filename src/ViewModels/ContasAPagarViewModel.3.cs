@@ -273,9 +273,8 @@ namespace PelvoVo.ViewModels
 					return;
 				}
 
-				// This rejects the merge only when more than one selected payable has IdMoeda
-				// above 1. A single such payable still passes.
-				if (cs.Where(c => c.IdMoeda > 1).Count() > 1)
+				// This rejects the merge when any selected payable has IdMoeda above 1.
+				if (cs.Where(c => c.IdMoeda > 1).Count() > 0)
 				{
 					this.view.showInfo("Operação não disponível para contas a pagar em moedas estrangeiras!");
 					return;
