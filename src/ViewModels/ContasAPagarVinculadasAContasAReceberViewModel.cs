@@ -74,7 +74,7 @@ namespace PelvoVo.ViewModels
 
         /// <summary>
         /// The client list is loaded once from the service and cached, sorted by name. If the call
-        /// fails, the error is shown, null is returned, and the next access tries again.
+        /// fails, the error is shown, an empty list is returned, and the next access tries again.
         /// </summary>
         private List<Constants.VO.GenericoVO> Clientes
         {
@@ -103,7 +103,7 @@ namespace PelvoVo.ViewModels
                     this.view.showDefaultCursor();
                 }
 
-                return this.clientes;
+                return this.clientes ?? new List<Constants.VO.GenericoVO>();
             }
         }
 
