@@ -63,12 +63,13 @@ namespace PelvoVo.ViewModels
             }
 
             /// <summary>
-            /// Copies only value, due date and type back into the row; the balance still to receive
-            /// is left as it is, which matches the value only while nothing has been received.
+            /// Copies value, due date and type back into the row; the balance still to receive is set
+            /// to the new value, since only titles with nothing received reach this point.
             /// </summary>
             public void Atualiza(Domain.entity.ContaAReceber contaAReceber)
             {
                 item.ValorPrincipal = contaAReceber.Valor;
+                item.SaldoPrincipalAReceber = contaAReceber.Valor;
                 item.DataDeVencimento = contaAReceber.DataVencimento;
                 item.Tipo = contaAReceber.Tipo;
 
@@ -77,6 +78,7 @@ namespace PelvoVo.ViewModels
                 notify("DataDeVencimento");
                 notify("Tipo");
                 notify("ValorPrincipal");
+                notify("SaldoPrincipalAReceber");
             }
         }
 
