@@ -182,6 +182,9 @@ namespace PelvoVo.ViewModels
 
                 var empresa = Empresas.Where(c => Filtro.IdsEmpresas.Contains(c.Id)).Select(c => c.Nome).ToList();
 
+                if (!empresa.Any())
+                    return "Favorecidos";
+
                 // A count other than one gives "first + (count - 1)", e.g. four companies give "X
                 // + 3".
                 if (empresa.Count != 1)
@@ -208,6 +211,9 @@ namespace PelvoVo.ViewModels
                 if (filtro.IdsClientesDORNEVO.Contains(0))
                     clientes.Add("Sem contrato");
 
+                if (!clientes.Any())
+                    return "Clientes";
+
                 // Several names show as the first plus a count, e.g. three selected give "A + 2".
                 if (clientes.Count != 1)
                     return $"{clientes.First()} + {clientes.Count - 1}";
@@ -227,6 +233,9 @@ namespace PelvoVo.ViewModels
                     return "Unidades";
 
                 var unidades = UnidadesDeNegocio.Where(c => Filtro.IdsUnidadesDeNegocio.Contains(c.Id)).Select(c => c.Nome).ToList();
+
+                if (!unidades.Any())
+                    return "Unidades";
 
                 if (unidades.Count != 1)
                     return $"{unidades.First()} + {unidades.Count - 1}";
