@@ -121,6 +121,8 @@ namespace PelvoVo.ViewModels
           .Where(c => Filtro.IdsClientesDORNEVO.Contains(c.Id))
           .Select(c => c.Nome)
           .ToList();
+        if (nomes.Count == 0)
+          return "Clientes";
           
         if (nomes.Count == 1)
           return nomes.First();
@@ -145,6 +147,8 @@ namespace PelvoVo.ViewModels
           .Where(c => Filtro.IdsClientes.Contains(c.Id))
           .Select(c => c.Nome)
           .ToList();
+        if (nomes.Count == 0)
+          return "Sacados";
           
         if (nomes.Count == 1)
           return nomes.First();
@@ -209,8 +213,8 @@ namespace PelvoVo.ViewModels
 
     public void Ordena(string nomeDaPropriedade)
     {
-      // Sorting may move the summary row away from the end, in which case SumarioVM would drop a
-      // data row from its totals instead of itself.
+      // The list's sort keeps the summary row last, so SumarioVM still excludes only itself from
+      // its totals.
       Itens.Sort(nomeDaPropriedade, ListSortDirection.Descending);
     }
 
@@ -385,14 +389,14 @@ namespace PelvoVo.ViewModels
     private void adaptaFiltro(FiltroContasAReceberDTO filtroDeContasAReceber, ItemVM item)
     {
       // The detailed list is limited to titles with a balance still due, with no date ranges, for
-      // the row's single client, while the client filter flags of this screen carry over.
+      // the row's single client, while the DORNEVO client filter of this screen carries over.
       filtroDeContasAReceber.IsFiltrarTipos = true;
       filtroDeContasAReceber.IsConsiderarTitulos = true;
 
       filtroDeContasAReceber.IsFiltrarSituacoes = true;
       filtroDeContasAReceber.IsConsiderarComSaldoAReceber = true;
       filtroDeContasAReceber.IsConsiderarQuitados = false;
-      filtroDeContasAReceber.IsFiltrarClientes = Filtro.IsFiltrarClientes;
+      filtroDeContasAReceber.IsFiltrarClientes = true;
       filtroDeContasAReceber.IsFiltrarClientesDORNEVO = Filtro.IsFiltrarClientesDORNEVO;
 
       filtroDeContasAReceber.IsFiltrarPeriodoDeVencimento = false;
