@@ -16,7 +16,7 @@ namespace PelvoVo.ViewModels
         VmBase
     {
         private readonly IContasCorrentesView view;
-        private List<ContaCorrenteDTO> contasCorrentes;
+        private List<ContaCorrenteDTO> contasCorrentes = new List<ContaCorrenteDTO>();
         private string textoParaBusca;
 
         #region [ Properties ]
