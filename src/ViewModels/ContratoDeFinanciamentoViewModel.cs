@@ -244,7 +244,7 @@ namespace PelvoVo.ViewModels
         /// <summary>Propriedade bindable</summary>
         public int IdTaxaReferencial
         {
-            get { return contrato.TaxaReferencial.Id; }
+            get { return contrato.TaxaReferencial?.Id ?? 0; }
             set
             {
                 if (IdTaxaReferencial == value) return;
@@ -444,7 +444,7 @@ namespace PelvoVo.ViewModels
                 contrato.SistemaDeAmortizacao = value;
                 contrato.Carencia = IsSistemaSac ? contrato.Carencia : 0;
                 contrato.FrequenciaPgtoJuros = IsSistemaSac ? contrato.FrequenciaPgtoJuros : contrato.FrequenciaAmortizacoes;
-                contrato.DataDoPrimeiroVencimentoJuros = IsSistemaSac ? contrato.DataDoPrimeiroVencimentoJuros : null;
+                contrato.DataDoPrimeiroVencimentoJuros = IsSistemaSac ? contrato.DataDoPrimeiroVencimentoJuros ?? contrato.DataDoPrimeiroVencimento : null;
                 notify(nameof(IsCarenciaVisivel));
                 notify(nameof(IsFrequenciaPgtoJurosVisivel));
                 notify(nameof(IsDataDoPrimeiroVencimentoJurosVisivel));
@@ -1135,10 +1135,12 @@ namespace PelvoVo.ViewModels
                 var vencimento = contrato.DataDoPrimeiroVencimento.Value;
                 var frequencia = Constants.Constants.FrequenciasDeAmortizacao.FrequenciaEmMeses(contrato.FrequenciaAmortizacoes);
                 var vencimentos = new List<DateTime>();
+                var periodos = 0;
                 while (vencimento <= dataLimite)
                 {
                     vencimentos.Add(vencimento);
-                    vencimento = vencimento.AddMonths(frequencia);
+                    periodos++;
+                    vencimento = contrato.DataDoPrimeiroVencimento.Value.AddMonths(frequencia * periodos);
                 }
                 return vencimentos;
             }
@@ -1152,10 +1154,12 @@ namespace PelvoVo.ViewModels
                 var vencimento = contrato.DataDoPrimeiroVencimentoJuros.Value;
                 var frequencia = Constants.Constants.FrequenciasDeAmortizacao.FrequenciaEmMeses(contrato.FrequenciaPgtoJuros);
                 var vencimentos = new List<DateTime>();
+                var periodos = 0;
                 while (vencimento <= dataLimite)
                 {
                     vencimentos.Add(vencimento);
-                    vencimento = vencimento.AddMonths(frequencia);
+                    periodos++;
+                    vencimento = contrato.DataDoPrimeiroVencimentoJuros.Value.AddMonths(frequencia * periodos);
                 }
                 return vencimentos;
             }
@@ -1297,6 +1301,7 @@ namespace PelvoVo.ViewModels
             validaUnidadeDeNegocio();
             validaFornecedor();
             validaObjeto();
+            validaFormaDeCobranca();
             validaCategoria();
             validaTipoDeRecurso();
             validaGarantia();
@@ -1789,13 +1794,14 @@ namespace PelvoVo.ViewModels
         {
             try
             {
-                if (parcela.Sequencia <= contrato.Carencia) return 0;
+                var fimDaCarencia = contrato.Parcelas.Where(p => p.IsPagarAmortizacao).Select(p => p.DataDeVencimento).Take(contrato.Carencia).DefaultIfEmpty(DateTime.MinValue).Max();
+                if (parcela.DataDeVencimento <= fimDaCarencia) return 0;
                 if (contrato.Carencia == 0 || contrato.PagaJurosNaCarencia)
                     return decimal.Round(contrato.ValorTomado / (contrato.NumeroDeParcelas - contrato.Carencia), 2);
                 // This sums ValorDosJuros from the grace installments, which the loop in
                 // calculaParcelasSac has already filled, because they precede the current
                 // installment.
-                var somaDosJurosNaCarencia = contrato.Parcelas.Where(p => p.Sequencia <= contrato.Carencia).Sum(p => p.ValorDosJuros);
+                var somaDosJurosNaCarencia = contrato.Parcelas.Where(p => p.DataDeVencimento <= fimDaCarencia).Sum(p => p.ValorDosJuros);
                 return decimal.Round((contrato.ValorTomado + somaDosJurosNaCarencia) / (contrato.NumeroDeParcelas - contrato.Carencia), 2);
             }
             catch (Exception)
