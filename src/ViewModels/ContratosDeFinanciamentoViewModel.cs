@@ -844,8 +844,8 @@ namespace PelvoVo.ViewModels
 				view.showDefaultCursor();
 
 
-				// The extension is appended only when the name does not already contain it.
-				var fileName = Environment.GetEnvironmentVariable("TEMP") + $"\\{FileNameFacilities.FileNameFromCurrentDateTime()}{(arquivo.Nome.Contains(arquivo.Extensao) ? string.Empty : arquivo.Extensao)}";
+				// The extension is always appended, since the temporary name is built from the date and time.
+				var fileName = Environment.GetEnvironmentVariable("TEMP") + $"\\{FileNameFacilities.FileNameFromCurrentDateTime()}{arquivo.Extensao}";
 				var FS = File.OpenWrite(fileName);
 				FS.Write(arquivo.Dados, 0, Convert.ToInt32(arquivo.Dados.Length));
 				FS.Close();
