@@ -572,9 +572,8 @@ namespace PelvoVo.ViewModels
 
 					urls.Add(url);
 				}
-				// One entry per boleto with an invoice. Two boletos for the same invoice make Add
-				// throw on the duplicate key.
-				dict.Add(boleto.IdFatura.Value, urls.ToSeparatedString(", "));
+				// One entry per invoice. Boletos of the same invoice share that entry.
+				dict[boleto.IdFatura.Value] = urls.ToSeparatedString(", ");
 			}
 
 			return dict;
