@@ -173,6 +173,7 @@ namespace PelvoVo.ViewModels
                     throw new Exception("Evento não encontrado!");
                 if (!EditaEvento(memento))
                     return;
+                adicionaContas(memento);
                 // The row's DTO is updated only after the editor confirms; a cancel leaves the row
                 // unchanged.
                 adapta(memento, evento.Evento);
@@ -299,6 +300,35 @@ namespace PelvoVo.ViewModels
             // account descriptions refresh.
             if(EventosSelecionados != null && EventosSelecionados.Any())
                 EventosSelecionados.First().Notify(null);
+        }
+
+        private void adicionaContas(EventoDeFolhaDePagamentoDTO evento)
+        {
+            var ids = new int?[]
+            {
+                evento.IdContaCreditoLiquidoAPagar, evento.IdContaDebitoSalarioMensal, evento.IdContaDebitoDecimoTerceiro,
+                evento.IdContaDebitoProLabore, evento.IdContaDebitoAdtoSalario, evento.IdContaDebitoAdtoDecimoTerceiro,
+                evento.IdContaDebitoFerias, evento.IdContaDebitoRescisao, evento.IdContaDebitoAutonomos,
+                evento.IdContaDebitoTributo, evento.IdContaCreditoSalarioMensal, evento.IdContaCreditoDecimoTerceiro,
+                evento.IdContaCreditoProLabore, evento.IdContaCreditoAdtoSalario, evento.IdContaCreditoAdtoDecimoTerceiro,
+                evento.IdContaCreditoFerias, evento.IdContaCreditoRescisao, evento.IdContaCreditoAutonomos,
+                evento.IdContaCreditoTributo
+            };
+            foreach (var idConta in ids)
+            {
+                if (!idConta.HasValue || contas.ContainsKey(idConta.Value))
+                    continue;
+                var contaDaCache = ContaContabilCache.ConsultaContaPorId(idConta.Value);
+                var contaDoEvento = new EventosDeFolhaDePagamentoDTO.Conta()
+                {
+                    Classificacao = contaDaCache?.Classificacao,
+                    CodigoReduzido = contaDaCache?.CodigoReduzido ?? 0,
+                    Id = idConta.Value,
+                    Nome = contaDaCache?.Nome
+                };
+                contas.Add(idConta.Value, contaDoEvento);
+                eventos.Contas.Add(contaDoEvento);
+            }
         }
 
         /// <summary>
