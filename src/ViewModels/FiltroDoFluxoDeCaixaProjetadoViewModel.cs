@@ -267,6 +267,8 @@ namespace PelvoVo.ViewModels
                 // The lists are re-marked after the DTO ids are replaced, so the checkboxes match
                 // the loaded favourite.
                 Empresas.ApplySelectedIds(filtro.IdsEmpresas);
+                contasCorrentes.Clear();
+                ContasCorrentes.ResetBindings();
                 ContasCorrentes.ApplySelectedIds(filtro.IdsContasCorrentes);
                 UnidadesDeNegocio.ApplySelectedIds(filtro.IdsUnidadesDeNegocio);
             }
