@@ -208,6 +208,9 @@ namespace PelvoVo.ViewModels
         /// </summary>
         private void detalhes_ListChanged(object sender, ListChangedEventArgs e)
         {
+            notify(nameof(ValorTotal));
+            notify(nameof(TaxaDeCambioInicial));
+            notify(nameof(TaxaDeCambioFinal));
             notify(nameof(ValorTotalAoCambioInicial));
             notify(nameof(ValorTotalAoCambioFinal));
             notify(nameof(ValorDaVariacaoCambialTotal));
