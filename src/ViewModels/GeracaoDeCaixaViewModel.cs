@@ -199,6 +199,9 @@ namespace PelvoVo.ViewModels
 
                 List<string> empresasSelecionadas = Empresas.Where(c => Filtro.IdsEmpresas.Contains(c.Id)).Select(c => c.Nome).ToList();
 
+                if (empresasSelecionadas.Count == 0)
+                    return "Empresas";
+
                 if (empresasSelecionadas.Count == 1)
                     return empresasSelecionadas.First();
 
@@ -219,6 +222,9 @@ namespace PelvoVo.ViewModels
                 // read.
                 List<string> contasSelecionadas = ContasCorrentes.Where(c => Filtro.IdsContasCorrentes.Contains(c.Id)).Select(c => c.Nome).ToList();
 
+                if (contasSelecionadas.Count == 0)
+                    return "Contas correntes";
+
                 if (contasSelecionadas.Count == 1)
                     return contasSelecionadas.First();
 
@@ -236,6 +242,9 @@ namespace PelvoVo.ViewModels
                     return "Unidades de negócio";
 
                 List<string> unidadesSelecionadas = UnidadesDeNegocios.Where(c => Filtro.IdsUnidadesDeNegocio.Contains(c.Id)).Select(c => c.Nome).ToList();
+
+                if (unidadesSelecionadas.Count == 0)
+                    return "Unidades de negócio";
 
                 if (unidadesSelecionadas.Count == 1)
                     return unidadesSelecionadas.First();
@@ -491,14 +500,14 @@ namespace PelvoVo.ViewModels
                     return;
                 }
 
-                // When the company filter is off, all known companies are sent. The unit ids are
-                // sent as they stand, whether or not the unit switch is on.
+                // When the company filter is off, all known companies are sent. Likewise, all
+                // known parent units are sent when the unit filter is off.
                 FiltroDoRazaoRegimeDeCaixaDTO filtro = new FiltroDoRazaoRegimeDeCaixaDTO()
                 {
                     IdContaContabil = item.IdConta,
                     ContaDoDRE = item.NomeConta,
                     IdsEmpresas = Filtro.IsFiltrarEmpresas ? Filtro.IdsEmpresas : Empresas.Select(e => e.Id).ToList(),
-                    IdsUnidadesMae = Filtro.IdsUnidadesDeNegocio,
+                    IdsUnidadesMae = Filtro.IsFiltrarUnidadesDeNegocio ? Filtro.IdsUnidadesDeNegocio : Cache.UnidadeDeNegocioCache.UnidadesMaes.Select(u => u.Id).ToList(),
                     ConsiderarDataInicial = true,
                     ConsiderarDataFinal = true,
                     DataFinal = Filtro.Periodo.DataFinal,
