@@ -263,6 +263,10 @@ namespace PelvoVo.ViewModels
                                     .Select(c => c.Nome)
                                     .ToList();
                 
+                if (!nomesDasContas.Any())
+                {
+                    return "Contas correntes";
+                }
                 if (nomesDasContas.Count != 1)
                 {
                     return $"{nomesDasContas.First()} + {nomesDasContas.Count - 1}";
@@ -290,6 +294,10 @@ namespace PelvoVo.ViewModels
                                              .Select(c => c.Nome)
                                              .ToList();
 
+                if (!nomesUnidadesDeNegocios.Any())
+                {
+                    return "Unidades de negócio";
+                }
                 if (nomesUnidadesDeNegocios.Count != 1)
                 {
                     return $"{nomesUnidadesDeNegocios.First()} + {nomesUnidadesDeNegocios.Count - 1}";
