@@ -264,10 +264,10 @@ namespace PelvoVo.ViewModels
 					 // getter refills it lazily on the next read.
 					 operacoes.ClearAll();
 					 ((BindingList<OperacaoFinanceiraVO>)Operacoes).ResetBindings();
-					 // The operation is forced back to the default for the nature, which in turn
-					 // leaves any contract links from the previous operation in place since the
-					 // IdOperacao setter is bypassed.
-					 movimentacao.IdOperacao = movimentacao.IsEntrada ? OperacaoFinanceiraVO.Recebimento.Id : OperacaoFinanceiraVO.Pagamento.Id;
+					 // The operation is forced back to the default for the nature through the
+					 // IdOperacao setter, which also clears contract links left by the previous
+					 // operation.
+					 IdOperacao = movimentacao.IsEntrada ? OperacaoFinanceiraVO.Recebimento.Id : OperacaoFinanceiraVO.Pagamento.Id;
 					 notify("IdOperacao");
 					 notify("RotuloFavorecido");
 					 notify("IsParcelamentoPermitido");
