@@ -318,9 +318,9 @@ namespace PelvoVo.ViewModels
 		{
 			this.view		= view;
 			// Filtro is set before cloneDoFiltro is assigned here, which overrides any snapshot
-			// the getter took. A null argument makes Clona throw.
+			// the getter took. A null argument makes the getter load the saved filter.
 			Filtro			= filtro;
-			cloneDoFiltro	= filtro.Clona();
+			cloneDoFiltro	= Filtro.Clona();
 
 			recuperaRazao();
 			carregaRazao();
