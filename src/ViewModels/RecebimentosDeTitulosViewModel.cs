@@ -279,11 +279,15 @@ namespace PelvoVo.ViewModels
       try
       {
         VisibilidadeBotoesDoFiltro = "Collapsed";
-        // Copies the snapshot back into the live filter in place; only the name properties are
+        // Copies the snapshot back into the live filter in place; the bound filter properties are
         // notified here.
         FiltroDeRecebimentosDeTitulosDTO.Copia(cloneDoFiltro, filtro);
         notify("NomesDasEmpresasSelecionadas");
         notify("NomesDosClientesSelecionados");
+        notify("DataInicial");
+        notify("DataFinal");
+        notify("IdsEmpresasSelecionadas");
+        notify("IdsClientesSelecionados");
       }
       catch (Exception e)
       {
@@ -330,10 +334,10 @@ namespace PelvoVo.ViewModels
         filtro = Newtonsoft.Json.JsonConvert.DeserializeObject<FiltroDeRecebimentosDeTitulosDTO>(filtroDoUltimoUso);
         filtro.IdsEmpresas = filtro.IdsEmpresas ?? new List<Int32>();
         filtro.IdsClientes = filtro.IdsClientes ?? new List<Int32>();
-        // After loading a saved filter, "any" depends only on the list being empty; the "all
-        // selected" case is not recomputed here.
+        // After loading a saved filter, "any company" depends only on the list being empty; for
+        // clients, selecting every cached client also counts as "any".
         filtro.IsIncluirQualquerEmpresa = !filtro.IdsEmpresas.Any();
-        filtro.IsIncluirQualquerCliente = !filtro.IdsClientes.Any();
+        filtro.IsIncluirQualquerCliente = !filtro.IdsClientes.Any() || filtro.IdsClientes.Count() == Clientes.Count;
         filtro.NomesDasEmpresas = filtro.NomesDasEmpresas ?? "Qualquer";
         filtro.NomesDosClientes = filtro.NomesDosClientes ?? "Qualquer";
         // A missing saved period falls back to the last seven days up to today, as for a new user.
