@@ -221,11 +221,18 @@ namespace PelvoVo.ViewModels
     /// </summary>
     public void Atualiza()
     {
-      _viewServices.ShowWaitCursor();
-      RecuperaRelatorio();
-      DenormalizaRelatorio();
-      CarregaRelatorio();
-      _viewServices.ShowDefaultCursor();
+      try
+      {
+        _viewServices.ShowWaitCursor();
+        RecuperaRelatorio();
+        if (_relatorio == null) return;
+        DenormalizaRelatorio();
+        CarregaRelatorio();
+      }
+      finally
+      {
+        _viewServices.ShowDefaultCursor();
+      }
     }
 
     public void AplicaFiltro()
@@ -257,6 +264,10 @@ namespace PelvoVo.ViewModels
         FiltroDoRelatorioDeFinanciamentosDTO.Copia(_cloneDoFiltro, _filtro);
         notify("NomesDasEmpresasSelecionadas");
         notify("NomesDosFornecedoresSelecionados");
+        notify("DataDeVencimentoInicial");
+        notify("DataDeVencimentoFinal");
+        notify("IdsEmpresasSelecionadas");
+        notify("IdsFornecedoresSelecionados");
       }
       catch (Exception e)
       {
@@ -353,10 +364,10 @@ namespace PelvoVo.ViewModels
         _filtro = JsonConvert.DeserializeObject<FiltroDoRelatorioDeFinanciamentosDTO>(filtroSerializado);
         _filtro.IdsEmpresas = _filtro.IdsEmpresas ?? new List<int>();
         _filtro.IdsFornecedores = _filtro.IdsFornecedores ?? new List<int>();
-        // The "any" flags are forced to true whatever ids were saved. Null fields from older or
-        // partial JSON get the same defaults as a first run.
-        _filtro.IsIncluirQualquerEmpresa = true;
-        _filtro.IsIncluirQualquerFornecedor = true;
+        // The "any" flags keep their saved value, and are true when no ids were saved. Null fields
+        // from older or partial JSON get the same defaults as a first run.
+        _filtro.IsIncluirQualquerEmpresa = !_filtro.IdsEmpresas.Any() || _filtro.IsIncluirQualquerEmpresa;
+        _filtro.IsIncluirQualquerFornecedor = !_filtro.IdsFornecedores.Any() || _filtro.IsIncluirQualquerFornecedor;
         _filtro.NomesDasEmpresas = _filtro.NomesDasEmpresas ?? "(QUALQUER)";
         _filtro.NomesDosFornecedores = _filtro.NomesDosFornecedores ?? "(QUALQUER)";
         _filtro.PeriodoDeVencimento = _filtro.PeriodoDeVencimento ?? new BasicPeriodoDTO(DateTime.Today.AddDays(-7), DateTime.Today);
