@@ -234,6 +234,10 @@ namespace PelvoVo.ViewModels
                                       .Select(c => c.Nome)
                                       .ToList();
 
+                if (!nomesDasEmpresas.Any())
+                {
+                    return "Empresas";
+                }
                 // When more than one name matches, the first name is shown followed by how many
                 // others there are. Example: three companies show as "First + 2".
                 if (nomesDasEmpresas.Count != 1)

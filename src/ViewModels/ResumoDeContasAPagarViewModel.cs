@@ -119,7 +119,9 @@ namespace PelvoVo.ViewModels
                                .Select(c => c.Nome)
                                .ToList();
                 // If none of the selected ids are in the company cache, the list is empty and
-                // First throws.
+                // is shown like a filter with no companies.
+                if (!nomes.Any())
+                    return "Sacados";
                 return nomes.Count == 1
                            ? nomes.First()
                            : $"{nomes.First()} + {nomes.Count - 1}";
