@@ -150,7 +150,11 @@ namespace PelvoVo.ViewModels
             }
         }
 
-        public void ComutaMarcacao(ContaAPagarVM contaAPagar) => contaAPagar.Marcado = !contaAPagar.Marcado;
+        public void ComutaMarcacao(ContaAPagarVM contaAPagar)
+        {
+            contaAPagar.Marcado = !contaAPagar.Marcado;
+            notify(nameof(SaldoAPagarSelecionado));
+        }
 
         /// <summary>
         /// Marks everything if at least one row is unmarked, and otherwise clears all marks. On an
