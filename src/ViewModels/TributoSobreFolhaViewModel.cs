@@ -430,6 +430,8 @@ namespace PelvoVo.ViewModels {
             // meaningless, so the comparison is skipped.
             if ( this.ContainErrors( nameof( this.MesDeCompetencia ) ) ) return;
             if ( this.ContainErrors( nameof( this.AnoDeCompetencia ) ) ) return;
+            if ( this.tributo.MesDeCompetencia < 1 || this.tributo.MesDeCompetencia > 12 ) return;
+            if ( this.tributo.AnoDeCompetencia < 1 || this.tributo.AnoDeCompetencia > DateTime.MaxValue.Year ) return;
 
             // The due date may not fall before the first day of the competence month. For example,
             // competence 3/2024 requires a due date on or after 01/03/2024.
