@@ -414,18 +414,20 @@ namespace PelvoVo.ViewModels
         {
             try
             {
-                // Without a loaded tax there is nothing to query. The filters below also read
-                // ContaAPagar and ProvisaoContabil ids, so either being null makes this method
-                // throw. This method has no catch, so that exception reaches the caller; the
+                // Without a loaded tax there is nothing to query. The ContaAPagar and
+                // ProvisaoContabil filters are added only when those links exist. This method has
+                // no catch, so any exception reaches the caller; the
                 // finally block only restores the cursor.
                 if (Tributo == null) return;
 
                 var filtros = new List<FiltroDeOrigemDeTransacaoRealizadaDTO>()
                 {
                     new FiltroDeOrigemDeTransacaoRealizadaDTO("TRIBUTOS SOBRE FOLHA", new List<int>(){Tributo.Id}),
-                    new FiltroDeOrigemDeTransacaoRealizadaDTO("CONTAS A PAGAR", new List<int>(){Tributo.ContaAPagar.Id}),
-                    new FiltroDeOrigemDeTransacaoRealizadaDTO("LANÇAMENTOS CONTÁBEIS", new List<int>(){Tributo.ProvisaoContabil.Id}),
                 };
+                if (Tributo.ContaAPagar != null)
+                    filtros.Add(new FiltroDeOrigemDeTransacaoRealizadaDTO("CONTAS A PAGAR", new List<int>(){Tributo.ContaAPagar.Id}));
+                if (Tributo.ProvisaoContabil != null)
+                    filtros.Add(new FiltroDeOrigemDeTransacaoRealizadaDTO("LANÇAMENTOS CONTÁBEIS", new List<int>(){Tributo.ProvisaoContabil.Id}));
 
                 viewServices.ShowWaitCursor();
                 var log = RestClient.Post<TransacoesRealizadasDTO>("AdministracaoAPI/TransacoesRealizadas/ListaPorOrigens", filtros);
