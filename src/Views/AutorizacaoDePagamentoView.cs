@@ -237,9 +237,9 @@ namespace PelvoVo.Views {
                     return;
 
                 case Keys.Delete:
-                    // While a cell is being edited, Delete must edit the text, not remove the
-                    // bill.
-                    if (gridItens.IsCurrentCellInEditMode)
+                    // While a cell is being edited, or focus is outside the grid, Delete must edit
+                    // the text, not remove the bill.
+                    if (gridItens.IsCurrentCellInEditMode || !gridItens.ContainsFocus)
                         return;
 
                     // MultiSelect is off, so the first selected cell identifies the single target
