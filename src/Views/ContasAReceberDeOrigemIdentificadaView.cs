@@ -86,12 +86,12 @@ namespace PelvoVo.Views
         private void ContasAReceberDeOrigemIdentificadaView_KeyDown(object sender, KeyEventArgs e)
         {
             // KeyPreview is on, so the form gets these keys before the grid does.
-            if (e.KeyCode == Keys.F2 && btAlterar.Visible)
+            if (e.KeyCode == Keys.F2 && btAlterar.Visible && btAlterar.Enabled)
                 btAlterar_Click(btAlterar, null);
 
             // Requiring grid focus keeps Delete from removing an entry while another control has
             // focus.
-            if (e.KeyCode == Keys.Delete && grid.Focused && btExcluir.Visible)
+            if (e.KeyCode == Keys.Delete && grid.Focused && btExcluir.Visible && btExcluir.Enabled)
                 btExcluir_Click(btExcluir, null);
 
             if (e.KeyCode == Keys.Escape)
