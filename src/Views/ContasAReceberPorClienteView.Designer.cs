@@ -405,7 +405,7 @@ namespace PelvoVo.Views {
             this.panelLayout.RowCount = 2;
             this.panelLayout.RowStyles.Add(new System.Windows.Forms.RowStyle());
             this.panelLayout.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.panelLayout.Size = new System.Drawing.Size(1529, 633);
+            this.panelLayout.Size = new System.Drawing.Size(1370, 633);
             this.panelLayout.TabIndex = 8;
             // 
             // panelFiltros
