@@ -290,7 +290,7 @@ namespace PelvoVo.Views {
         #region Métodos [EditaContaAReceberParcelada]
       
         public List<ContaAReceber> EditaContaAReceberParcelada(ContaAReceber contaAReceber, bool isDesdobramento) {
-            FEditaContaAReceberParcelada view = new FEditaContaAReceberParcelada(contaAReceber, false);
+            FEditaContaAReceberParcelada view = new FEditaContaAReceberParcelada(contaAReceber, isDesdobramento);
             view.ShowDialog();
             bool resultado = view.DialogResult == DialogResult.OK;
             view.Dispose();
