@@ -359,10 +359,10 @@ namespace PelvoVo.Views
                     // The principal to offset is the open principal, capped by the advance. For
                     // example, principal 1000 with 400 received leaves 600; with an advance of
                     // 500, 500 is used. With an advance of 0 or less, the full 600 is used. Each
-                    // title is compared against the whole advance, not against what is left after
-                    // the earlier titles.
+                    // title is compared against what is left of the advance after the earlier
+                    // titles.
                     var valorPrincipal = (adiantamento?.Valor ?? 0) <= 0 ? titulo.ValorPrincipal - titulo.ValorPrincipalRecebido :
-                        Math.Min(titulo.ValorPrincipal - titulo.ValorPrincipalRecebido, adiantamento.Valor);
+                        Math.Min(titulo.ValorPrincipal - titulo.ValorPrincipalRecebido, dto.SaldoAposABaixa);
                     var recebimento = new CompensacaoDeContasAReceberDTO.Recebimento()
                     {
                         DataVencimento = titulo.DataVencimento,
@@ -373,9 +373,9 @@ namespace PelvoVo.Views
                         ValorDoDesconto = titulo.ValorDosDescontosAAplicar,
                         ValorParaRecebimento = valorPrincipal - titulo.ValorDosDescontosAAplicar
                     };
-                    // This is reassigned on every pass, so after the loop it equals the current
-                    // balance minus the principal of the last title only.
-                    dto.SaldoAposABaixa = dto.SaldoAtual - recebimento.ValorPrincipal;
+                    // This is reduced on every pass, so after the loop it equals the current
+                    // balance minus the principal of all titles.
+                    dto.SaldoAposABaixa -= recebimento.ValorPrincipal;
                     dto.Recebimentos.Add(recebimento);
                 }
                 // The total shown uses each title's balance to receive, not the capped principal
