@@ -161,7 +161,8 @@ namespace PelvoVo.Views
         {
             var primeiraLinhaExibida = grid.FirstDisplayedScrollingRowIndex;
             viewModel.AlteraLancamento(DataGridFacilities.SelectedIndexes(grid));
-            grid.FirstDisplayedScrollingRowIndex = primeiraLinhaExibida;
+            if (primeiraLinhaExibida >= 0 && primeiraLinhaExibida < grid.RowCount)
+                grid.FirstDisplayedScrollingRowIndex = primeiraLinhaExibida;
         }
 
         private void grid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

@@ -201,7 +201,8 @@ namespace PelvoVo.Views
 			// the handlers below.
 			var fa = grid.FirstDisplayedScrollingRowIndex;
 			viewModel.AlteraContaAPagar(DataGridFacilities.SelectedIndexes(grid));
-			grid.FirstDisplayedScrollingRowIndex = fa;
+			if (fa >= 0 && fa < grid.RowCount)
+				grid.FirstDisplayedScrollingRowIndex = fa;
 		}
 
 		private void btLancarPagamento_Click(object sender, EventArgs e)
@@ -874,7 +875,8 @@ namespace PelvoVo.Views
 		{
 			var fa = grid.FirstDisplayedScrollingRowIndex;
 			viewModel.ExcluiContasAPagar(DataGridFacilities.SelectedIndexes(grid));
-			grid.FirstDisplayedScrollingRowIndex = fa;
+			if (fa >= 0 && fa < grid.RowCount)
+				grid.FirstDisplayedScrollingRowIndex = fa;
 		}
 
 		private void mnConsultar_Click(object sender, EventArgs e)

@@ -476,7 +476,8 @@ namespace PelvoVo.Views
             // work may rebuild the grid and jump it back to the top.
             var scroll = grid.FirstDisplayedScrollingRowIndex;
             viewModel.ExcluiContasAReceber(DataGridFacilities.SelectedIndexes(grid));
-            grid.FirstDisplayedScrollingRowIndex = scroll;
+            if (scroll >= 0 && scroll < grid.RowCount)
+                grid.FirstDisplayedScrollingRowIndex = scroll;
         }
         private void mnTipos_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {

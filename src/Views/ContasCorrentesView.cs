@@ -110,14 +110,16 @@ namespace PelvoVo.Views
             // grid's first visible row; the user stays at the same place.
             var scroll = grid.FirstDisplayedScrollingRowIndex;
             viewModel.AlteraConta(DataGridFacilities.SelectedIndex(grid));
-            grid.FirstDisplayedScrollingRowIndex = scroll;
+            if (grid.RowCount > 0)
+                grid.FirstDisplayedScrollingRowIndex = Math.Max(0, Math.Min(scroll, grid.RowCount - 1));
         }
 
         private void btExcluir_Click(object sender, EventArgs e)
         {
             var scroll = grid.FirstDisplayedScrollingRowIndex;
             viewModel.ExcluiConta(DataGridFacilities.SelectedIndex(grid));
-            grid.FirstDisplayedScrollingRowIndex = scroll;
+            if (grid.RowCount > 0)
+                grid.FirstDisplayedScrollingRowIndex = Math.Max(0, Math.Min(scroll, grid.RowCount - 1));
         }
 
         private void btSelecionarColunas_Click(object sender, EventArgs e)
