@@ -308,7 +308,7 @@ namespace PelvoVo.Views
                     if (this.btIncluirFolha.Enabled) this.btIncluirFolha_Click(this.btIncluirFolha, null);
                     break;
                 case Keys.Delete:
-                    if (this.btExcluir.Enabled) this.btExcluir_Click(this.btExcluir, null);
+                    if (this.btExcluir.Enabled && !this.tbLocalizar.Focused) this.btExcluir_Click(this.btExcluir, null);
                     break;
                 case Keys.F2:
                     if (this.btAlterar.Enabled) this.btAlterar_Click(this.btAlterar, null);
