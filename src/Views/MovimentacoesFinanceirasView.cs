@@ -464,7 +464,8 @@ namespace PelvoVo.Views
                     // copies cell text.
                     if (e.Control)
                     {
-                        viewModel.CopiaMovimentacaoOuTransferencia(DataGridFacilities.SelectedIndexes(grid));
+                        if (btCopiar.Enabled)
+                            viewModel.CopiaMovimentacaoOuTransferencia(DataGridFacilities.SelectedIndexes(grid));
                         break;
                     }
 
@@ -472,7 +473,8 @@ namespace PelvoVo.Views
                     {
                         // The shortcut reuses the menu handler with null event args. This works
                         // because the handler reads only the grid selection, not its arguments.
-                        this.miMarcarComoConciliado_Click(miMarcarComoConciliado, null);
+                        if (miMarcarComoConciliado.Enabled)
+                            this.miMarcarComoConciliado_Click(miMarcarComoConciliado, null);
                         break;
                     }
 
@@ -482,7 +484,8 @@ namespace PelvoVo.Views
                     if (e.Modifiers == Keys.None)
                     {
                         // A bare N marks as not reconciled. Any modifier on N is ignored.
-                        this.miMarcarComoNaoConciliado_Click(miMarcarComoNaoConciliado, null);
+                        if (miMarcarComoNaoConciliado.Enabled)
+                            this.miMarcarComoNaoConciliado_Click(miMarcarComoNaoConciliado, null);
                         break;
                     }
 
@@ -496,7 +499,8 @@ namespace PelvoVo.Views
 
             viewModel.MarcaComoNaoConciliado(DataGridFacilities.SelectedIndexes(grid));
 
-            grid.FirstDisplayedScrollingRowIndex = firstVisibleRow;
+            if (firstVisibleRow >= 0 && firstVisibleRow < grid.RowCount)
+                grid.FirstDisplayedScrollingRowIndex = firstVisibleRow;
         }
 
         private void miMarcarComoConciliado_Click(object sender, EventArgs e)
@@ -505,7 +509,8 @@ namespace PelvoVo.Views
 
             viewModel.MarcaComoConciliado(DataGridFacilities.SelectedIndexes(grid));
 
-            grid.FirstDisplayedScrollingRowIndex = firstVisibleRow;
+            if (firstVisibleRow >= 0 && firstVisibleRow < grid.RowCount)
+                grid.FirstDisplayedScrollingRowIndex = firstVisibleRow;
         }
 
         private void btConciliarSaldo_Click(object sender, EventArgs e)
@@ -514,7 +519,8 @@ namespace PelvoVo.Views
 
             viewModel.ConciliaSaldo();
 
-            grid.FirstDisplayedScrollingRowIndex = firstVisibleRow;
+            if (firstVisibleRow >= 0 && firstVisibleRow < grid.RowCount)
+                grid.FirstDisplayedScrollingRowIndex = firstVisibleRow;
         }
 
         private void btTransferir_Click(object sender, EventArgs e)
@@ -523,7 +529,8 @@ namespace PelvoVo.Views
 
             viewModel.IncluiTransferencia();
 
-            grid.FirstDisplayedScrollingRowIndex = firstVisibleRow;
+            if (firstVisibleRow >= 0 && firstVisibleRow < grid.RowCount)
+                grid.FirstDisplayedScrollingRowIndex = firstVisibleRow;
         }
 
         private void btVincularConciliacao_Click(object sender, EventArgs e)
@@ -825,7 +832,8 @@ namespace PelvoVo.Views
 
                 viewModel.ExcluiMovimentacao(DataGridFacilities.SelectedIndexes(grid));
 
-                grid.FirstDisplayedScrollingRowIndex = firstVisibleRow;
+                if (firstVisibleRow >= 0 && firstVisibleRow < grid.RowCount)
+                    grid.FirstDisplayedScrollingRowIndex = firstVisibleRow;
             }
             catch { }
         }
@@ -836,7 +844,8 @@ namespace PelvoVo.Views
 
             viewModel.AlteraDataDoMovimento(DataGridFacilities.SelectedIndexes(grid));
 
-            grid.FirstDisplayedScrollingRowIndex = firstVisibleRow;
+            if (firstVisibleRow >= 0 && firstVisibleRow < grid.RowCount)
+                grid.FirstDisplayedScrollingRowIndex = firstVisibleRow;
         }
 
         private void mnAlterarDataDoVencimento_Click(object sender, EventArgs e)
@@ -845,7 +854,8 @@ namespace PelvoVo.Views
 
             viewModel.AlteraDataDoVencimento(DataGridFacilities.SelectedIndexes(grid));
 
-            grid.FirstDisplayedScrollingRowIndex = firstVisibleRow;
+            if (firstVisibleRow >= 0 && firstVisibleRow < grid.RowCount)
+                grid.FirstDisplayedScrollingRowIndex = firstVisibleRow;
         }
 
         private void mnMoverParaOutraConta_Click(object sender, EventArgs e)
