@@ -169,7 +169,8 @@ namespace PelvoVo.Views
             // Itens, which scrolls the grid back to the top.
             var intRowIndex = grid.FirstDisplayedScrollingRowIndex;
             viewModel.AlteraLancamento(DataGridFacilities.SelectedIndexes(grid));
-            grid.FirstDisplayedScrollingRowIndex = intRowIndex;
+            if (intRowIndex >= 0 && grid.RowCount > 0)
+                grid.FirstDisplayedScrollingRowIndex = Math.Min(intRowIndex, grid.RowCount - 1);
         }
 
         private void grid_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
