@@ -197,6 +197,13 @@ namespace PelvoVo.Views
             // Starts a drag on every mouse move while the left button is held; the payload is the
             // payment row that MouseDown just selected, so the item dropped is always the one
             // under the cursor when the press began.
+            // With no payment row selected or current there is nothing to drag, and SelectedIndex
+            // would throw.
+            if (gridPagamentos.SelectedRows.Count == 0 && gridPagamentos.CurrentRow == null)
+            {
+                return;
+            }
+
             gridPagamentos.DoDragDrop(viewModel.DetalhesPagamentos[DataGridFacilities.SelectedIndex(gridPagamentos)], DragDropEffects.Move);
         }
 
