@@ -298,9 +298,9 @@ namespace PelvoVo.Views
 
         private void btAlterarMoeda_Click(object sender, EventArgs e)
         {
-            // Only a currency node (level 1) holds a DTO in its Tag. SelectedNode is read without
-            // a null check, so a node must be selected.
-            if (treeView.SelectedNode.Level != 1)
+            // Only a currency node (level 1) holds a DTO in its Tag. With no node selected, the
+            // user is asked to select a currency.
+            if (treeView.SelectedNode?.Level != 1)
             {
                 showInfo("Para esta operação, selecione uma moeda");
                 return;
@@ -311,7 +311,7 @@ namespace PelvoVo.Views
 
         private void btExcluirMoeda_Click(object sender, EventArgs e)
         {
-            if (treeView.SelectedNode.Level != 1)
+            if (treeView.SelectedNode?.Level != 1)
             {
                 showInfo("Para esta operação, selecione uma moeda");
                 return;
@@ -322,7 +322,7 @@ namespace PelvoVo.Views
 
         private void btConsultarLogDeMoeda_Click(object sender, EventArgs e)
         {
-            if (treeView.SelectedNode.Level != 1)
+            if (treeView.SelectedNode?.Level != 1)
             {
                 showInfo("Para esta operação, selecione uma moeda");
                 return;
