@@ -125,6 +125,21 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void MonthlyInstalmentsFromThe31stFallOnEachMonthsLastDay()
+        {
+            Ui.Run(() =>
+            {
+                var vm = NovoContrato("CCB 2026-006");
+                vm.FrequenciaAmortizacoes = "Mensal";
+                vm.FrequenciaPgtoJuros = "Mensal";
+                vm.NumeroDeParcelas = 4;
+                vm.DataDoPrimeiroVencimento = "31/01/2027";
+                Assert.Equal(new[] { "31/01/2027", "28/02/2027", "31/03/2027", "30/04/2027" },
+                    vm.Parcelas.Where(p => p.Parcela != null).Select(p => p.DataDeVencimento));
+            });
+        }
+
+        [Fact]
         public void NovoContratoOnThePricePlanPaysEqualInstalments()
         {
             Ui.Run(() =>
