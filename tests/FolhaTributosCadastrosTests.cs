@@ -101,6 +101,25 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void DeleteInTheSearchBoxDeletesNoSheet()
+        {
+            Ui.Run(() =>
+            {
+                var view = AbreFolhas();
+                view.SelecionaNode(2026, 11, "Salário Mensal");
+                Ui.Pump();
+                var grid = Grid(view);
+                SelecionaLinha(grid, 0);
+                var caixa = Ui.Find<TextBox>(view, "tbLocalizar");
+                caixa.Focus();
+                var dialogos = Ui.Answering(() => typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(view, new object[] { new KeyEventArgs(Keys.Delete) }), Ui.Close(DialogResult.Yes));
+                Assert.Empty(dialogos);
+                Assert.Equal(2, grid.RowCount);
+            });
+        }
+
+        [Fact]
         public void IncludedSheetIsSavedWithItsEntryAndPayablesAndShownInTheTree()
         {
             Ui.Run(() =>
