@@ -312,6 +312,20 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void HistoryOfAPayrollTaxWithoutPayableOrProvisionIsShown()
+        {
+            Ui.Run(() =>
+            {
+                string titulo = null;
+                var vm = new TributosSobreFolhaViewModel { ConsultaLog = (log, t) => { titulo = t; return true; } };
+                vm.NodeSelecionado = vm.Nodes[0].Nodes.Single();
+                vm.TributosSelecionados = vm.Tributos.ToList();
+                vm.ConsultaHistoricoDoTributo();
+                Assert.Equal("Histórico do Tributo 1", titulo);
+            });
+        }
+
+        [Fact]
         public void PayrollTaxIsNotSavedWithoutValueWithASplitThatDiffersOrDueBeforeItsCompetence()
         {
             Ui.Run(() =>
