@@ -140,6 +140,21 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void DueDateTypedUnderPriceIsKeptWhenSwitchingBackToSac()
+        {
+            Ui.Run(() =>
+            {
+                var vm = NovoContrato("CCB 2026-007");
+                vm.SistemaDeAmortizacao = Constants.VO.SistemaDeAmortizacaoVO.Price.Codigo;
+                vm.DataDoPrimeiroVencimento = "10/06/2027";
+                vm.SistemaDeAmortizacao = Constants.VO.SistemaDeAmortizacaoVO.Sac.Codigo;
+                var parcelas = vm.Parcelas.Where(p => p.Parcela != null).ToList();
+                Assert.Equal(new[] { 50000m, 50000m }, parcelas.Select(p => p.ValorDaAmortizacao));
+                Assert.True(vm.Salva());
+            });
+        }
+
+        [Fact]
         public void NovoContratoOnThePricePlanPaysEqualInstalments()
         {
             Ui.Run(() =>
