@@ -348,6 +348,24 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void BalancoDeAdiantamentosAFuncionariosReabreComAsEmpresasEscolhidas()
+        {
+            Ui.Run(() =>
+            {
+                var vm = new BalancoDeAdiantamentosAFuncionariosViewModel(new GRBase.ViewServices()) { DataInicial = "01/11/2026", DataFinal = "31/12/2026" };
+                // the company selector ticks Filial Serviços only, which has no employee advances
+                vm.IdsEmpresasSelecionadas = new List<int> { 2 };
+                vm.AplicaFiltro();
+                Assert.Single(vm.Itens);
+                // the screen opened again starts from the filter applied, as its view does
+                var reaberto = new BalancoDeAdiantamentosAFuncionariosViewModel(new GRBase.ViewServices());
+                reaberto.Atualiza();
+                Assert.Equal(new int[] { 2 }, reaberto.IdsEmpresasSelecionadas);
+                Assert.Single(reaberto.Itens);
+            });
+        }
+
+        [Fact]
         public void BalancoDeAdiantamentosAFuncionariosConsultaOsLancamentosDoFuncionario()
         {
             Ui.Run(() =>
