@@ -476,6 +476,31 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void ConsolidatingWithAPayableInAForeignCurrencyIsRefused()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                clica(tela, "mnIncluirContaAPagar", ok(f =>
+                {
+                    controle<ComboBox>(f, "cbSacados").SelectedIndex = 0;
+                    Ui.Digita(controle<TextBox>(f, "tbIdFornecedor"), "3");
+                    controle<RadioButton>(f, "rbTitulo").Checked = true;
+                    Ui.Digita(controle<TextBox>(f, "tbNumeroDocumento"), "INV 8");
+                    var moeda = controle<ComboBox>(f, "cbMoeda");
+                    Ui.Escolhe(moeda, moeda.Items.Cast<object>().First(m => moeda.GetItemText(m) == "Dólar americano"));
+                    Ui.Digita(controle<TextBox>(f, "tbValorPrincipalEmMoedaEstrangeira"), "100,00");
+                    controle<Button>(f, "btSalvar").PerformClick();
+                }), responde(DialogResult.OK));
+                seleciona(tela, linhaDoDocumento(tela, "NF 1001"), linhaDoDocumento(tela, "INV 8"));
+                mensagens.Clear();
+                Ui.Answering(() => campo<ToolStripItem>(tela, "mnConsolidar").PerformClick(), responde(DialogResult.OK));
+                Assert.Contains(mensagens, d => d.Contains("moedas estrangeiras"));
+                Assert.NotNull(ErpServer.Consulta<ContaAPagar>(1));
+            });
+        }
+
+        [Fact]
         public void BarCodeAboveTheBalancePostsTheDifferenceAsInterestProvision()
         {
             Ui.Run(() =>
