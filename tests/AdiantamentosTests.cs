@@ -57,6 +57,25 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void NovaContaDeAdiantamentoStaysListedWhenAColumnIsFiltered()
+        {
+            Ui.Run(() =>
+            {
+                var tela = AbreDoMenu("Adiantamentos a fornecedores");
+                Ui.Answering(() => Clica(tela, "btCriarConta"), f =>
+                {
+                    Ui.Find<ComboBox>(f, "cbEmpresa").SelectedValue = 1;
+                    Ui.Find<ComboBox>(f, "cbFornecedor").SelectedValue = 2;
+                    f.BeginInvoke((Action)(() => Ui.Find<Button>(f, "btSalvar").PerformClick()));
+                });
+                var filtrar = (ToolStripDropDownItem)Ui.Item(tela, "btFiltrar");
+                Ui.Answering(filtrar.DropDownItems.Cast<ToolStripItem>().First(i => (string)i.Tag == "NomeDaEmpresa").PerformClick,
+                    s => ((IxsaVan.selecao.Views.SelecaoView)s).Confirma());
+                Assert.Equal(4, Ui.Find<DataGridView>(tela, "grid").RowCount);
+            });
+        }
+
+        [Fact]
         public void LancamentosOfAnAccountIncludesANewAdvance()
         {
             Ui.Run(() =>

@@ -423,6 +423,49 @@ namespace PelvoVo.Tests
             });
         }
 
+        [Fact]
+        public void AutorizarPagamentoRefusesATitleAlreadyFullyAuthorized()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var tela = abreContasAPagar(main);
+                selecionaDocumento(tela, "NF 1001");
+                Ui.Answering(itemDaTela(tela, "mnAutorizarPagamento").PerformClick, autoriza(null));
+
+                selecionaDocumento(tela, "NF 1001");
+                var vistos = Ui.Answering(itemDaTela(tela, "mnAutorizarPagamento").PerformClick,
+                    f => Ui.Find<Button>(f, "btNova").PerformClick(), Ui.Close(DialogResult.OK));
+                Assert.Equal(2, vistos.Count);
+                Assert.Contains("já autorizado", vistos[1]);
+                Assert.Single(ErpServer.Lista<AutorizacaoDePagamentoDTO>());
+            });
+        }
+
+        [Fact]
+        public void AutorizacaoDePagamentoKeepsTheTitleWhenDeleteIsPressedInTheDate()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var tela = abreContasAPagar(main);
+                selecionaDocumento(tela, "NF 1001");
+                var linhas = 0;
+                Ui.Answering(itemDaTela(tela, "mnAutorizarPagamento").PerformClick, f =>
+                {
+                    Ui.Pump();
+                    Ui.Find<IxsaVan.components.DateTextBox>(f, "tbDataDeReferencia").TextBox.Focus();
+                    typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(f, new object[] { new KeyEventArgs(Keys.Delete) });
+                    linhas = Ui.Find<DataGridView>(f, "gridItens").RowCount;
+                    f.Close();
+                });
+                Assert.Equal(2, linhas);
+            });
+        }
+
         /// <summary>A line of a CNAB 240 file: blanks with the values at their (1-based) positions.</summary>
         private static string linhaCnab(params (int posicao, string valor)[] campos)
         {

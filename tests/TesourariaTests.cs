@@ -228,6 +228,26 @@ namespace PelvoVo.Tests
             });
         }
 
+        [Fact]
+        public void SubstituicaoDeBaixasIgnoresADragWhileNoPaymentIsListed()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var item = main.MainMenuStrip.Items.Cast<ToolStripMenuItem>()
+                    .SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).First(i => i.Text == "Substituição de baixas");
+                var dialogos = Ui.Answering(item.PerformClick, f =>
+                {
+                    var pagamentos = Ui.Find<DataGridView>(f, "gridPagamentos");
+                    Assert.Equal(0, pagamentos.RowCount);
+                    tecla(pagamentos, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 10, 10, 0));
+                    f.Close();
+                });
+                Assert.Single(dialogos);
+            });
+        }
+
         /// <summary>Pays NF 1001 (1.000,00) today from BB Movimento, by Contas a pagar → Lançar Pgto.</summary>
         private static void pagaNf1001(MainWindow main)
         {
