@@ -342,6 +342,53 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void RepeatingThePrincipalOfTheFirstInstalmentUpdatesTheTotals()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                string total = null;
+                clica(tela, "mnIncluirContaAPagarParcelada", ok(f =>
+                {
+                    Ui.Escolhe(controle<ComboBox>(f, "cbSacados"), controle<ComboBox>(f, "cbSacados").Items[0]);
+                    Ui.Digita(controle<TextBox>(f, "tbIdFornecedor"), "3");
+                    Ui.Digita(controle<TextBox>(f, "tbParcelas"), "3");
+                    var parcelas = controle<DataGridView>(f, "gridParcelas");
+                    parcelas.CurrentCell = parcelas.Rows[0].Cells["ValorPrincipalDaParcela"];
+                    parcelas.BeginEdit(true);
+                    parcelas.EditingControl.Text = "100,00";
+                    parcelas.EndEdit();
+                    typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(parcelas.ContextMenuStrip, new object[] { new ToolStripItemClickedEventArgs(parcelas.ContextMenuStrip.Items["miRepetirValorPrincipal"]) });
+                    total = controle<Label>(f, "tbValorTotalMoedaCorrente").Text;
+                }));
+                Assert.Equal(300m, decimal.Parse(total));
+            });
+        }
+
+        [Fact]
+        public void AnEmployeeChosenOnAnAccountedPayableTakesTheCreditOnTheEmployeesAccount()
+        {
+            Ui.Run(() =>
+            {
+                var tela = abre();
+                LancamentoContabilDTO.Partida credito = null;
+                clica(tela, "mnIncluirContaAPagar", ok(f =>
+                {
+                    controle<ComboBox>(f, "cbSacados").SelectedIndex = 0;
+                    Ui.Digita(controle<TextBox>(f, "tbIdFornecedor"), "3");
+                    controle<RadioButton>(f, "rbTitulo").Checked = true;
+                    Ui.Digita(controle<TextBox>(f, "tbValorPrincipal"), "150");
+                    controle<Button>(f, "btContabilizar").PerformClick();
+                    // João da Silva is an employee only, with the account "Salários a pagar"
+                    Ui.Digita(controle<TextBox>(f, "tbIdFornecedor"), "4");
+                    credito = ((FEditaContaAPagar)f).ContaAPagar.LancamentoContabil.Partidas.Single(p => p.ValorCredito.HasValue);
+                }));
+                Assert.Equal((4, 10), (credito.IdClienteFornecedor, credito.IdContaContabil));
+            });
+        }
+
+        [Fact]
         public void IncludesARecurringPayableAtTheChosenFrequency()
         {
             Ui.Run(() =>
