@@ -513,6 +513,25 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void ParcelaAContaEmMoedaEstrangeiraNaMoedaDoDocumento()
+        {
+            Ui.Run(() => NaListaDeContas((tela, grid) =>
+            {
+                // the seed's account 3: 149,78 in dollars, 800,00 in reais
+                string principal = null;
+                Seleciona(grid, 3);
+                Ui.Answering(() => Clica(tela, "mnParcelar"), Responde(f =>
+                {
+                    Ui.Digita(Ui.Find<TextBox>(f, "tbParcelas"), "2");
+                    principal = Ui.Find<Label>(f, "tbValorPrincipalEmMoedaEstrangeira").Text;
+                    f.DialogResult = DialogResult.Cancel;
+                }));
+                SemFalhas();
+                Assert.Equal("149,78", principal);
+            }));
+        }
+
+        [Fact]
         public void ConsultaERecusaORecebimentoESalvaComoNova()
         {
             Ui.Run(() => NaListaDeContas((tela, grid) =>
