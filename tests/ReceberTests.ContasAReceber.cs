@@ -636,6 +636,9 @@ namespace PelvoVo.Tests
                 Assert.Empty(mensagens);
                 var contas = main.MdiChildren.OfType<ContasAReceberView>().Single();
                 Assert.True(Ui.Find<DataGridView>(contas, "grid").RowCount > 1);
+                // only the titles of the row's client
+                Assert.Single(Ui.Find<DataGridView>(contas, "grid").Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["Id"].Value).Where(id => id > 0)
+                    .Select(id => ErpServer.Consulta<ContaAReceber>(id).IdCliente).Distinct());
             });
         }
 
