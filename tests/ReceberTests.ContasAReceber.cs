@@ -346,6 +346,42 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void CompensaDoisTitulosAteOSaldoDoAdiantamento()
+        {
+            Ui.Run(() => NaListaDeContas((tela, grid) =>
+            {
+                // a second title of 4.000,00 for the customer of title 1, whose advance is 5.000,00
+                Ui.Answering(() => Menu(tela, "mnIncluirContaAPagar").PerformClick(), Responde(f =>
+                {
+                    Ui.Find<ComboBox>(f, "cbEmpresa").SelectedValue = 1;
+                    Ui.Answering(() => Ui.Find<Button>(f, "btCliente").PerformClick(), Responde(s =>
+                    {
+                        var selecao = (SelecaoView)s;
+                        selecao.Localiza("Cooperativa");
+                        selecao.Marca(0);
+                        selecao.Confirma();
+                    }));
+                    Ui.Digita(Ui.Find<TextBox>(f, "tbDataVencimento"), "20/01/2027");
+                    Ui.Digita(Ui.Find<TextBox>(f, "tbNumeroDocumento"), "NF 2001");
+                    Ui.Digita(Ui.Find<TextBox>(f, "tbValorPrincipal"), "4000");
+                    EscolheAContaDeReceita(f);
+                    Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
+                }));
+                var nova = ErpServer.Lista<ContaAReceber>().Single(c => c.NumeroDocumento == "NF 2001");
+                Seleciona(grid, 1);
+                Linha(grid, nova.Id).Selected = true;
+                Ui.Answering(() => Clica(tela, "btCompensar"), Responde(f =>
+                {
+                    var recebimentos = Ui.Find<DataGridView>(f, "grid");
+                    Assert.Equal(new[] { "1.500,00", "3.500,00" }, Enumerable.Range(0, 2).Select(i => recebimentos.Rows[i].Cells["ValorPrincipal"].FormattedValue));
+                    f.DialogResult = DialogResult.Cancel;
+                }));
+                SemFalhas();
+                Assert.Empty(mensagens);
+            }));
+        }
+
+        [Fact]
         public void CancelarORecebimentoDaCompensacaoDevolveOAdiantamento()
         {
             Ui.Run(() => NaListaDeContas((tela, grid) =>
