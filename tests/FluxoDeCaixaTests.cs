@@ -294,6 +294,27 @@ namespace PelvoVo.Tests
             });
         }
 
+        [Fact]
+        public void GeracaoDeCaixaSemOFiltroDeUnidadesAbreORazaoDeTodasAsUnidades()
+        {
+            Ui.Run(() =>
+            {
+                Titulos.Grava();
+                var tela = AbreDoMenu("Geração de caixa");
+                var grid = Ui.Find<DataGridView>(tela, "grid");
+                // Armazém Central alone has no titles; the unit filter is then closed and applied.
+                Clica(tela, "btAdicionarFiltro");
+                var filtros = (ContextMenuStrip)tela.GetType().GetField("mnFiltros", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(tela);
+                Ui.Answering(() => ClicaNoMenu(filtros, "miUnidadesDeNegocios"),
+                    selecao => { ((IxsaVan.selecao.Views.SelecaoView)selecao).Marca(1); ((IxsaVan.selecao.Views.SelecaoView)selecao).Confirma(); });
+                Clica(tela, "btAplicarFiltro");
+                Assert.Empty(Contas(grid));
+                Ui.Find<IxsaVan.components.FilterButton>(tela, "filtroDeUnidadesDeNegocios").PerformCloseIconClick();
+                Clica(tela, "btAplicarFiltro");
+                Assert.Equal(new object[] { "-800,00" }, Razao(tela, "Juros pagos"));
+            });
+        }
+
         /// <summary>The values of the cash-basis ledger that "Razão" opens for the account's row.</summary>
         private static object[] Razao(Form tela, string conta)
         {
