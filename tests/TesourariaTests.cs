@@ -170,6 +170,29 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void TeclaCSemDireitoDeAlterarASituacaoNaoConciliaOLancamento()
+        {
+            Ui.Run(() =>
+            {
+                // the signed-in user (the first) without the right to change a movement's status
+                var usuarios = ErpServer.Lista<Newtonsoft.Json.Linq.JObject>("Usuario");
+                usuarios[0]["Direitos"] = new Newtonsoft.Json.Linq.JArray(usuarios[0]["Direitos"].Values<int>().Where(d => d != Infra.Constants.Acao.ALTERAR_SITUACAO_DE_MOVIMENTACOES));
+                usuarios.ForEach(u => ErpServer.Salva(u, "Usuario"));
+                Login.Entra();
+                var main = new MainWindow();
+                main.Show();
+                var view = abreMovimentacoes(main);
+                var modelo = vm(view);
+                Ui.Answering(() => modelo.ImplantaSaldo(), f => { Ui.Digita(Ui.Find<TextBox>(f, "Valor"), "500"); clica(f, "btSalvar"); });
+                var grid = Ui.Find<DataGridView>(view, "grid");
+                DataGridFacilities.SelectRow(grid, 1);
+                grid.Focus();
+                Ui.Answering(() => tecla(grid, "OnKeyDown", new KeyEventArgs(Keys.C)));
+                Assert.Equal("", modelo.Itens[1].TextoSituacao);
+            });
+        }
+
+        [Fact]
         public void ExportaExtratoEmPdf()
         {
             Ui.Run(() =>
