@@ -159,6 +159,20 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void ValoresDeMoedasPedeUmaMoedaAoAlterarSemNoEscolhido()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var view = abre(main, "Valores de moedas");
+                Assert.Null(Ui.Find<TreeView>(view, "treeView").SelectedNode);
+                var dialogos = Ui.Answering(Ui.Item(view, "btAlterarMoeda").PerformClick);
+                Assert.Equal(new[] { "Para esta operação, selecione uma moeda" }, dialogos.Select(d => d.Split(new[] { ": " }, 2, System.StringSplitOptions.None)[1]));
+            });
+        }
+
+        [Fact]
         public void MovimentacaoConsolidadaAbre()
         {
             Ui.Run(() =>
