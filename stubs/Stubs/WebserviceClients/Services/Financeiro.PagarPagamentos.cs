@@ -1,5 +1,5 @@
-// Stand-in for the ERP server's finance services of payments of contas a pagar (part "pagar,
-// autorizações e pagamentos"), answered by ErpServer. Payments are the table "PagamentoDeTitulo"
+// Stand-in for the ERP server's finance services of payments of contas a pagar, answered by
+// ErpServer. Payments are the table "PagamentoDeTitulo"
 // (PagamentoDeTituloDTO records); a payment through an account is one financial movement
 // (MovimentacaoFinanceiraDTO, Origem "CONTA A PAGAR", IdOrigem its first title) that may pay
 // several titles (consolidated).

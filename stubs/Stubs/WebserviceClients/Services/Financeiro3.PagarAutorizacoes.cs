@@ -1,6 +1,6 @@
-// Stand-in for the ERP server's services of payment authorizations (part "pagar, autorizações
-// e pagamentos"), answered by ErpServer: authorizations are the table
-// "AutorizacaoDePagamentoDTO"; what each item authorizes shows as the payable's authorized value.
+// Stand-in for the ERP server's services of payment authorizations, answered by ErpServer:
+// authorizations are the table "AutorizacaoDePagamentoDTO"; what each item authorizes shows as
+// the payable's authorized value.
 using System;
 using System.Collections.Generic;
 using System.Linq;
