@@ -925,10 +925,10 @@ namespace PelvoVo.ViewModels
             // Records created from an invoice or another origin keep their history untouched.
             if (contaAReceber.IdFatura != null || contaAReceber.Origem != null)
                 return;
-            string str = string.IsNullOrEmpty(contaAReceber.NumeroDocumento) ? string.Empty : "DOC." + contaAReceber.NumeroDocumento + " ";
+            string documento = string.IsNullOrEmpty(contaAReceber.NumeroDocumento) ? string.Empty : "DOC." + contaAReceber.NumeroDocumento + " ";
             // Builds text such as "CONTA A RECEBER DE <cliente> DOC.<numero> VENCIMENTO
             // dd/MM/yyyy". The "DOC." part is omitted when there is no document number.
-            contaAReceber.LancamentoContabil.Historico = string.Format("CONTA A RECEBER DE {0} {1}VENCIMENTO {2:dd/MM/yyyy}", contaAReceber.NomeDoCliente, (object)str, (object)contaAReceber.DataVencimento);
+            contaAReceber.LancamentoContabil.Historico = string.Format("CONTA A RECEBER DE {0} {1}VENCIMENTO {2:dd/MM/yyyy}", contaAReceber.NomeDoCliente, documento, contaAReceber.DataVencimento);
             notify("Historico");
         }
 
@@ -984,27 +984,26 @@ namespace PelvoVo.ViewModels
             if (IsUnidadeDeNegocioVisivel && contaAReceber.IdUnidadeDeNegocio == null)
                 text.AppendLine("Unidade de negócio não informada!");
             var dataEmissao = contaAReceber.DataEmissao;
-            bool isNotNull;
+            bool isDataEmissaoInformada;
             if (dataEmissao != null)
             {
-                dataEmissao = contaAReceber.DataEmissao;
-                isNotNull = dataEmissao.Value > DateTime.MinValue;
+                isDataEmissaoInformada = dataEmissao.Value > DateTime.MinValue;
             }
             else
-                isNotNull = false;
-            if (!isNotNull)
+                isDataEmissaoInformada = false;
+            if (!isDataEmissaoInformada)
                 text.AppendLine("Data de emissão não informada!");
-            if (isNotNull)
+            if (isDataEmissaoInformada)
             {
                 // Dates at or before SqlDateTime.MinValue cannot be stored in a SQL Server
                 // datetime column, so they are rejected as invalid.
                 if (contaAReceber.DataEmissao <= SqlDateTime.MinValue.Value)
                     text.AppendLine("Data de emissão inválida!");
             }
-            var flag = contaAReceber.DataVencimento > DateTime.MinValue;
-            if (!flag)
+            var isDataVencimentoInformada = contaAReceber.DataVencimento > DateTime.MinValue;
+            if (!isDataVencimentoInformada)
                 text.AppendLine("Data de vencimento não informada!");
-            if (isNotNull && flag)
+            if (isDataEmissaoInformada && isDataVencimentoInformada)
             {
                 // The order of dates is compared only when both dates are present, so a missing
                 // date produces one message, not two.
@@ -1012,12 +1011,11 @@ namespace PelvoVo.ViewModels
                     text.AppendLine("Data de vencimento anterior à data de emissão!");
             }
             var fluxoDeCaixa = contaAReceber.DataFluxoDeCaixa;
-            var flag2 = fluxoDeCaixa > DateTime.MinValue;
-            if (!flag2)
+            var isDataFluxoDeCaixaInformada = fluxoDeCaixa > DateTime.MinValue;
+            if (!isDataFluxoDeCaixaInformada)
                 text.AppendLine("Data de fluxo de caixa não informada!");
-            if (flag2)
+            if (isDataFluxoDeCaixaInformada)
             {
-                fluxoDeCaixa = contaAReceber.DataFluxoDeCaixa;
                 if (fluxoDeCaixa <= SqlDateTime.MinValue.Value)
                     text.AppendLine("Data de fluxo de caixa inválida!");
             }
@@ -1057,8 +1055,8 @@ namespace PelvoVo.ViewModels
                 IsTextoObrigatorio = true,
                 Titulo = "Alteração de vencimento requer aprovação superior.\nInforme a justificativa ou tecle 'Cancelar' para desfazer a alteração!"
             };
-            bool flag = view.EditaJustificativa(justificativaDto);
-            if (flag)
+            bool isJustificada = view.EditaJustificativa(justificativaDto);
+            if (isJustificada)
             {
                 contaAReceber.AlteracaoDeVencimento = new AlteracaoDeVencimentoDTO()
                 {
@@ -1077,7 +1075,7 @@ namespace PelvoVo.ViewModels
             notify(nameof(DataFluxoDeCaixa));
             // Returning false when the justification is cancelled makes Salva stop without saving.
             // The dates have already been reverted at this point.
-            return flag;
+            return isJustificada;
         }
 
         private void documentoEmMoedaEstrangeira_PropertyChanged(object sender, PropertyChangedEventArgs e)
