@@ -204,27 +204,27 @@ namespace PelvoVo.ViewModels
                     return;
                 }
 
-                var dictionary1 = new Dictionary<int, string>();
-                var dictionary2 = new Dictionary<int, string>();
+                var tags1 = new Dictionary<int, string>();
+                var tags2 = new Dictionary<int, string>();
                 foreach (var item in itens)
                 {
                     // If the same title appears twice in the selection, Add throws and the
                     // exception is shown through the generic catch.
-                    dictionary1.Add(item.Id, item.Tag1);
-                    dictionary2.Add(item.Id, item.Tag2);
+                    tags1.Add(item.Id, item.Tag1);
+                    tags2.Add(item.Id, item.Tag2);
                 }
 
                 // The view edits both dictionaries in place, keyed by title id. Rows are updated
                 // only when it returns true. No server call is made here.
-                if (!view.AtribuiTags(dictionary1, dictionary2))
+                if (!view.AtribuiTags(tags1, tags2))
                 {
                     return;
                 }
 
                 foreach (var item in itens)
                 {
-                    item.Tag1 = dictionary1[item.Id];
-                    item.Tag2 = dictionary2[item.Id];
+                    item.Tag1 = tags1[item.Id];
+                    item.Tag2 = tags2[item.Id];
                 }
 
                 ContasAPagar.ResetBindings();
