@@ -355,16 +355,16 @@ namespace PelvoVo.ViewModels
 		{
 			// ToDictionary throws on duplicate IDs. The lookups below throw KeyNotFoundException
 			// when an item refers to an ID missing from the response.
-			System.Collections.Generic.Dictionary<int, ContasAPagarEReceberDTO.ContaCorrente> dictionary = pagamentos.ContasCorrentes.ToDictionary((ContasAPagarEReceberDTO.ContaCorrente c) => c.Id);
-			System.Collections.Generic.Dictionary<int, ContasAPagarEReceberDTO.Empresa> dictionary2 = pagamentos.Empresas.ToDictionary((ContasAPagarEReceberDTO.Empresa e) => e.Id);
-			System.Collections.Generic.Dictionary<int, ContasAPagarEReceberDTO.Fornecedor> dictionary3 = pagamentos.Fornecedores.ToDictionary((ContasAPagarEReceberDTO.Fornecedor f) => f.Id);
+			System.Collections.Generic.Dictionary<int, ContasAPagarEReceberDTO.ContaCorrente> contasCorrentes = pagamentos.ContasCorrentes.ToDictionary((ContasAPagarEReceberDTO.ContaCorrente c) => c.Id);
+			System.Collections.Generic.Dictionary<int, ContasAPagarEReceberDTO.Empresa> empresas = pagamentos.Empresas.ToDictionary((ContasAPagarEReceberDTO.Empresa e) => e.Id);
+			System.Collections.Generic.Dictionary<int, ContasAPagarEReceberDTO.Fornecedor> fornecedores = pagamentos.Fornecedores.ToDictionary((ContasAPagarEReceberDTO.Fornecedor f) => f.Id);
 			foreach (ContasAPagarEReceberDTO.Item item in pagamentos.Itens)
 			{
 				// Only the bank account is optional. A null account ID leaves the account name
 				// null.
-				item.NomeDaContaCorrente = (item.IdContaCorrente.HasValue ? dictionary[item.IdContaCorrente.Value].Nome : null);
-				item.NomeDaEmpresa = dictionary2[item.IdEmpresa].Nome;
-				ContasAPagarEReceberDTO.Fornecedor fornecedor = dictionary3[item.IdFornecedor];
+				item.NomeDaContaCorrente = (item.IdContaCorrente.HasValue ? contasCorrentes[item.IdContaCorrente.Value].Nome : null);
+				item.NomeDaEmpresa = empresas[item.IdEmpresa].Nome;
+				ContasAPagarEReceberDTO.Fornecedor fornecedor = fornecedores[item.IdFornecedor];
 				item.NomeDoFornecedor = fornecedor.Nome;
 				item.CpfDoFornecedor = fornecedor.Cpf;
 				item.CnpjDoFornecedor = fornecedor.Cnpj;
@@ -399,34 +399,34 @@ namespace PelvoVo.ViewModels
 
 		private void validaDataInicial()
 		{
-			bool flag = filtro.Periodo.DataInicial > DateTime.MinValue;
+			bool isDataInicialInformada = filtro.Periodo.DataInicial > DateTime.MinValue;
 			// The lower limit is 40 years before today. For example, on 15/03/2025 any date before
 			// 15/03/1985 is rejected.
-			DateTime d = DateTime.Today.AddYears(-40);
-			if (!flag)
+			DateTime dataMinima = DateTime.Today.AddYears(-40);
+			if (!isDataInicialInformada)
 			{
 				AddError("DataInicial", "Data não informada");
 				RaiseErrorsChanged("DataInicial");
 			}
-			else if (filtro.Periodo.DataInicial < d)
+			else if (filtro.Periodo.DataInicial < dataMinima)
 			{
-				AddError("DataInicial", $"Data anterior a {d:dd/MM/yyyy}");
+				AddError("DataInicial", $"Data anterior a {dataMinima:dd/MM/yyyy}");
 				RaiseErrorsChanged("DataInicial");
 			}
 		}
 
 		private void validaDataFinal()
 		{
-			bool flag = filtro.Periodo.DataFinal > DateTime.MinValue;
-			DateTime d = DateTime.Today.AddYears(-40);
-			if (!flag)
+			bool isDataFinalInformada = filtro.Periodo.DataFinal > DateTime.MinValue;
+			DateTime dataMinima = DateTime.Today.AddYears(-40);
+			if (!isDataFinalInformada)
 			{
 				AddError("DataFinal", "Data não informada");
 				RaiseErrorsChanged("DataFinal");
 			}
-			else if (filtro.Periodo.DataFinal < d)
+			else if (filtro.Periodo.DataFinal < dataMinima)
 			{
-				AddError("DataFinal", $"Data anterior a {d:dd/MM/yyyy}");
+				AddError("DataFinal", $"Data anterior a {dataMinima:dd/MM/yyyy}");
 				RaiseErrorsChanged("DataFinal");
 			}
 			else if (filtro.Periodo.DataFinal < filtro.Periodo.DataInicial)
