@@ -10,6 +10,7 @@ namespace PelvoVo.ViewModels
     using GRBase.viewModel;
     using PelvoVo.Interfaces;
     using Infra.Type;
+    using Infra.Constants;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -40,7 +41,7 @@ namespace PelvoVo.ViewModels
         {
             get
             {
-                return Login.PodeAcessar(399);
+                return Login.PodeAcessar(Acao.INCLUIR_MOVIMENTACOES_FINANCEIRAS);
             }
         }
 
@@ -48,7 +49,7 @@ namespace PelvoVo.ViewModels
         {
             get
             {
-                return Login.PodeAcessar(403);
+                return Login.PodeAcessar(Acao.TRANSFERIR_ENTRE_CONTAS);
             }
         }
 
@@ -56,7 +57,7 @@ namespace PelvoVo.ViewModels
         {
             get
             {
-                return Login.PodeAcessar(405);
+                return Login.PodeAcessar(Acao.CONFERIR_SALDOS);
             }
         }
 
@@ -64,7 +65,7 @@ namespace PelvoVo.ViewModels
         {
             get
             {
-                return Login.PodeAcessar(407);
+                return Login.PodeAcessar(Acao.ALTERAR_SITUACAO_DE_MOVIMENTACOES);
             }
         }
 

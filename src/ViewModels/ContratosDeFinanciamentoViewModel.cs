@@ -7,6 +7,7 @@ using GRBase.viewModel;
 using PelvoVo.Interfaces;
 using Infra.Type;
 using Infra.TypeExtension;
+using Infra.Constants;
 using System;
 using System.Linq;
 using System.Text;
@@ -133,7 +134,7 @@ namespace PelvoVo.ViewModels
 
 		public bool IsAlteracaoDeMovimentacaoFinanceiraHabilitada
 		{
-			get { return Login.PodeAcessar(400); }
+			get { return Login.PodeAcessar(Acao.ALTERAR_MOVIMENTACOES_FINANCEIRAS); }
 		}
 
 		public bool IsAlteracaoDeMovimentacaoReconciliadaPermitida
