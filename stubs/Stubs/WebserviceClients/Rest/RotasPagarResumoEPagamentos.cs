@@ -9,7 +9,7 @@ using WebserviceClients.Services;
 
 namespace WebserviceClients.Rest
 {
-    public static class RotasPagar2
+    public static class RotasPagarResumoEPagamentos
     {
         /// <summary>
         /// The open balance of the companies' contas a pagar in each class of days to due date
