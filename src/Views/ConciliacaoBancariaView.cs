@@ -216,7 +216,7 @@ namespace PelvoVo.Views
 			{
 				showWaitCursor();
 
-				string titulo2 = Text + "\n" + viewModel.DescricaoDaContaCorrente;
+				string titulo = Text + "\n" + viewModel.DescricaoDaContaCorrente;
 
 				var fConfigImpress = new FConfiguraImpressao();
 				// Cancelling the print setup exits here, and the finally block still restores the
@@ -232,7 +232,7 @@ namespace PelvoVo.Views
 				bool landscape = fConfigImpress.cbOrientacao.Text == "Paisagem";
 				// The PDF is built from the bank entries grid as displayed, with the form title
 				// and account description as the heading.
-				var memoryStream = PdfBuilder.Build(papel, gridLancamentosBancarios, titulo2, null, Context.NomeDoAplicativo, landscape);
+				var memoryStream = PdfBuilder.Build(papel, gridLancamentosBancarios, titulo, null, Context.NomeDoAplicativo, landscape);
 				PdfViewer.View(FileWriter.Write(memoryStream));
 			}
 			catch (Exception Err)
