@@ -90,6 +90,26 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void VencimentosExportsAPdfAfterExpandingOneGroup()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var tela = abreVencimentos(main);
+                var grid = Ui.Find<DataGridView>(tela, "grid");
+                grid.CurrentCell = grid.Rows[1].Cells[0];
+                typeof(FContasAPagarPorVencimento).GetMethod("grid_CellContentClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(tela, new object[] { grid, new DataGridViewCellEventArgs(0, 1) });
+                var exportar = (ToolStripDropDownButton)Ui.Find<ToolStrip>(tela, "toolBar").Items["btExportar"];
+                var vistos = Ui.Answering(() => exportar.DropDownItems["mnExportarPdf"].PerformClick(), Ui.Close(DialogResult.OK));
+                Assert.StartsWith("Exportação", vistos.Single());
+                var pagina = System.Text.Encoding.GetEncoding(1252).GetString(new iTextSharp.text.pdf.PdfReader(Ui.LastExport(".pdf").FullName).GetPageContent(1));
+                Assert.Contains("(Insumos Rurais Ltda)", pagina);
+            });
+        }
+
+        [Fact]
         public void ClassesDeContaAPagarListsAndIncludesAClass()
         {
             Ui.Run(() =>

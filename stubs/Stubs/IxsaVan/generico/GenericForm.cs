@@ -28,7 +28,7 @@ namespace IxsaVan.generico
         protected override void OnLoad(EventArgs e)
         {
             foreach (var grid in grades(this))
-                grid.DataBindingComplete += (s, a) => tipaCelulas((DataGridView)s);
+                grid.DataBindingComplete += (s, a) => { tipaCelulas(grid); ouveInclusoes(grid); };
             foreach (var controle in new[] { this }.Concat(descendentes(this)))
                 controle.DataBindings.CollectionChanged += (s, a) => { if (a.Element is Binding binding) liga(binding); };
             base.OnLoad(e);
@@ -403,6 +403,22 @@ namespace IxsaVan.generico
         }
 
         private static readonly HashSet<DataGridView> tipando = new HashSet<DataGridView>();
+
+        private readonly HashSet<object> listasOuvidas = new HashSet<object>();
+
+        // Mono's grid makes its rows again, with cells of type object and no event of its own, when
+        // the bound list is reset or an item is added to it (a group of rows expanded): they are
+        // typed then.
+        private void ouveInclusoes(DataGridView grid)
+        {
+            if (grid.DataSource is System.ComponentModel.IBindingList lista && listasOuvidas.Add(lista))
+                lista.ListChanged += (s, a) =>
+                {
+                    if ((a.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded || a.ListChangedType == System.ComponentModel.ListChangedType.Reset)
+                        && grid.DataSource == lista)
+                        tipaCelulas(grid);
+                };
+        }
 
         private static void tipaCelulas(DataGridView grid)
         {
