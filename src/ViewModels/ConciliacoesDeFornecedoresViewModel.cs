@@ -210,15 +210,15 @@ namespace PelvoVo.ViewModels
 		public void Filtra(string nomeDaPropriedade)
 		{
 			try {
-				SelectableList list0 = filterManager.GetOptions(nomeDaPropriedade);
+				SelectableList opcoes = filterManager.GetOptions(nomeDaPropriedade);
 				// The dialog edits a copy, so a cancel leaves the live filter options unchanged.
 				// The ref copy below writes the accepted choices back into the manager's own
 				// instance.
-				SelectableList list1 = CloneObject<SelectableList>.Clone(list0);
-				if (!view.SelecionaOpcoesDeAutoFiltro(list1)) {
+				SelectableList copiaDasOpcoes = CloneObject<SelectableList>.Clone(opcoes);
+				if (!view.SelecionaOpcoesDeAutoFiltro(copiaDasOpcoes)) {
 					return;
 				}
-				CloneObject<SelectableList>.Clone(list1, ref list0);
+				CloneObject<SelectableList>.Clone(copiaDasOpcoes, ref opcoes);
 
 				// The footer is taken off by position before the filtered rows replace the list,
 				// then added back. This keeps it out of the filter results and keeps it last.
