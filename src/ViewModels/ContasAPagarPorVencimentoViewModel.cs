@@ -287,12 +287,12 @@ namespace PelvoVo.ViewModels
                      where d.DataVencimento == itemVM.DataVencimento && !d.IsGroupSummary
                      select d).ToList();
 
-                int index2 = index;
+                int indiceDoDetalhe = index;
                 foreach (var item in itensOriginaisDoDiaEmQuestao)
                 {
-                    index2++;
-                    this.relatorioVisivel.Details.Insert(index2, item);
-                    Itens.InsertNewItem(index2, new ItemVM(item));
+                    indiceDoDetalhe++;
+                    this.relatorioVisivel.Details.Insert(indiceDoDetalhe, item);
+                    Itens.InsertNewItem(indiceDoDetalhe, new ItemVM(item));
                 }
 
                 itemVM.Item.IsCollapsed = false;
@@ -317,7 +317,7 @@ namespace PelvoVo.ViewModels
 
         /// <summary>
         /// Removes the rows that follow the group row for as long as they share its due date; each
-        /// RemoveAt shifts the next row into index2, so the index never advances.
+        /// RemoveAt shifts the next row into indiceDoDetalhe, so the index never advances.
         /// </summary>
         public void ColapsaItem(int index)
         {
@@ -336,12 +336,12 @@ namespace PelvoVo.ViewModels
 
                 Itens.RaiseListChangedEvents = false;
 
-                int index2 = index + 1;
+                int indiceDoDetalhe = index + 1;
                 // Stops at the first row with a different due date, or at the end of the visible
                 // list when the group's rows run to the end.
-                while (index2 < this.relatorioVisivel.Details.Count && this.relatorioVisivel.Details[index2].DataVencimento == itemVM.DataVencimento) {
-                    this.relatorioVisivel.Details.RemoveAt(index2);
-                    Itens.RemoveAt(index2);
+                while (indiceDoDetalhe < this.relatorioVisivel.Details.Count && this.relatorioVisivel.Details[indiceDoDetalhe].DataVencimento == itemVM.DataVencimento) {
+                    this.relatorioVisivel.Details.RemoveAt(indiceDoDetalhe);
+                    Itens.RemoveAt(indiceDoDetalhe);
                 }
 
                 itemVM.Item.IsCollapsed = true;
