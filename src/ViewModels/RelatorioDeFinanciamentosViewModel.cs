@@ -582,9 +582,8 @@ namespace PelvoVo.ViewModels
       {
         get
         {
-          var parcela1 = 1;
           if (!TaxaEfetivaDeJuros.HasValue) return null;
-          decimal? fator = parcela1 + TaxaEfetivaDeJuros / 100;
+          decimal? fator = 1 + TaxaEfetivaDeJuros / 100;
           // Daily rate from the effective annual rate over a 360-day year, returned as a fraction,
           // not a percent. For 12, the factor is 1.12 and 1.12^(1/360) - 1 ≈ 0.0003148.
           return (decimal)(Math.Pow((double)fator.Value, 1 / 360.0) - 1);
