@@ -83,9 +83,9 @@ namespace PelvoVo.ViewModels
 
                 // Same key that AplicaFiltro writes; they must stay equal or the saved filter is
                 // never read back.
-                var str = Login.GetPreferencia("BalancoDeOrdensDeServicosDORNEVOFiltro", null);
+                var filtroSalvo = Login.GetPreferencia("BalancoDeOrdensDeServicosDORNEVOFiltro", null);
 
-                if (str == null)
+                if (filtroSalvo == null)
                 {
                     filtro = new FiltroDoBalancoDeOrdensDeServicosFrotasDTO()
                     {
@@ -97,7 +97,7 @@ namespace PelvoVo.ViewModels
                 }
                 else
                 {
-                    filtro = JsonConvert.DeserializeObject<FiltroDoBalancoDeOrdensDeServicosFrotasDTO>(str);
+                    filtro = JsonConvert.DeserializeObject<FiltroDoBalancoDeOrdensDeServicosFrotasDTO>(filtroSalvo);
                     filtro.IdsClientes = filtro.IdsClientes ?? new List<int>();
                     filtro.IdsFornecedores = filtro.IdsFornecedores ?? new List<int>();
                     filtro.PeriodoDeEntrada = filtro.PeriodoDeEntrada ?? new BasicPeriodoDTO(DateTime.Today.AddMonths(-1), DateTime.Today);
