@@ -323,7 +323,7 @@ namespace PelvoVo.ViewModels
 				if (!boletosDict.ContainsKey(item.IdContaAReceber)) throw new Exception($"Boleto {item.IdContaAReceber} não localizado!");
 				var boleto = boletosDict[item.IdContaAReceber];
 
-				if (!contasDict.TryGetValue(boleto.IdContaAReceber, out Domain.entity.ContaAReceber conta2)) conta2 = null;
+				if (!contasDict.TryGetValue(boleto.IdContaAReceber, out Domain.entity.ContaAReceber contaAReceber)) contaAReceber = null;
 				// A boleto without an invoice is looked up under 0. That key normally finds
 				// nothing, so the link placeholder is left in the text.
 				if (!urlsDasNotasDoBoleto.TryGetValue(boleto.IdFatura.GetValueOrDefault(), out string urlsDasNotasFiscais)) urlsDasNotasFiscais = null;
@@ -339,7 +339,7 @@ namespace PelvoVo.ViewModels
 				// The subject passes no receivable and no URLs. [NumeroDoDocumento] falls back to
 				// the boleto's own number, and [LinkNotaFiscal] stays unreplaced in subjects.
 				parametrosDeEmail.Assunto = substituiVariaveis(modelo.Assunto, boleto, null, null);
-				parametrosDeEmail.Texto = substituiVariaveis(modelo.Texto, boleto, conta2, urlsDasNotasFiscais);
+				parametrosDeEmail.Texto = substituiVariaveis(modelo.Texto, boleto, contaAReceber, urlsDasNotasFiscais);
 				// '\n' is replaced before '\r', so a CRLF pair turns into two "<br/>" tags.
 				parametrosDeEmail.Texto = parametrosDeEmail.Texto.Replace(Convert.ToString('\n'), "<br/>");
 				parametrosDeEmail.Texto = parametrosDeEmail.Texto.Replace(Convert.ToString('\r'), "<br/>");
