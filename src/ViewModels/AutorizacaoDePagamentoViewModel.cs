@@ -695,7 +695,7 @@ namespace PelvoVo.ViewModels
 
                     view.showWaitCursor();
                     
-                    var dtoWeb3 = new DataTransfer.DTO.AlteracaoDeVencimentoDeContasAPagarDTO
+                    var alteracaoDeVencimento = new DataTransfer.DTO.AlteracaoDeVencimentoDeContasAPagarDTO
                     {
                         DataDeVencimento = codigoDeBarras.DataDeVencimento,
                         IdsContasAPagar = new List<int> { item.IdContaAPagar.Value }
@@ -703,7 +703,7 @@ namespace PelvoVo.ViewModels
 
                     // The server due date is changed before the local item, so a failed call
                     // leaves the item showing its old date.
-                    RestClient.Post("FinanceiroAPI/ContasAPagar/AlteraVencimento", dtoWeb3);
+                    RestClient.Post("FinanceiroAPI/ContasAPagar/AlteraVencimento", alteracaoDeVencimento);
 
                     view.showDefaultCursor();
                     
