@@ -944,13 +944,13 @@ namespace PelvoVo.ViewModels
                 // Creates a balanced pair of lines, each carrying ValorPrincipal: a credit whose
                 // account the user must still choose, and a debit to the customer's account. For
                 // example, a principal of 500.00 yields a credit of 500.00 and a debit of 500.00.
-                var partida1 = new DataTransfer.DTO.LancamentoContabilDTO.Partida()
+                var credito = new DataTransfer.DTO.LancamentoContabilDTO.Partida()
                 {
                     NomeDaContaContabil = "<INFORME A CONTA>",
                     ValorCredito = contaAReceber.ValorPrincipal
                 };
-                contaAReceber.LancamentoContabil.Partidas.Add(partida1);
-                var partida2 = new DataTransfer.DTO.LancamentoContabilDTO.Partida()
+                contaAReceber.LancamentoContabil.Partidas.Add(credito);
+                var debitoCliente = new DataTransfer.DTO.LancamentoContabilDTO.Partida()
                 {
                     CodigoReduzidoDaContaContabil = contaContabilDto?.CodigoReduzido,
                     NomeDaContaContabil = contaContabilDto == null ? null : string.Format("{0} - {1}", contaContabilDto.CodigoReduzido, contaContabilDto.Nome),
@@ -958,7 +958,7 @@ namespace PelvoVo.ViewModels
                     IdContaContabil = cliente?.IdContaCliente ?? 0,
                     ValorDebito = contaAReceber.ValorPrincipal
                 };
-                contaAReceber.LancamentoContabil.Partidas.Add(partida2);
+                contaAReceber.LancamentoContabil.Partidas.Add(debitoCliente);
             }
             catch (Exception exc)
             {
