@@ -522,8 +522,8 @@ namespace PelvoVo
             }
             
             // Zero and negative values both count as an instalment without value.
-            bool anyValor0 = Parcelas.Any(c => c.ValorPrincipal <= 0);
-            if (anyValor0)
+            bool anyParcelaSemValor = Parcelas.Any(c => c.ValorPrincipal <= 0);
+            if (anyParcelaSemValor)
                 mensagemDeValidacao.AppendLine("Existem uma ou mais parcelas sem o valor!");
 
             // Due dates must not decrease from one instalment to the next. Only the first
