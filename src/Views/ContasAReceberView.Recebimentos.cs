@@ -89,8 +89,7 @@ namespace PelvoVo.Views
                         && (viewModel.IsUtilizaContasCorrentesCorporativas || (c.IdEmpresa == itens.First().IdEmpresa))).OrderBy(c => c.Descricao).ToList();
                 if (!contasCorrentes.Any())
                 {
-                    string str = String.Concat("Não foram encontradas contas correntes que possam ser utilizadas pelo usuário para recebimento da(s) conta(s) de ", itens.First().NomeDaEmpresa, "!");
-                    showInfo(str);
+                    showInfo(String.Concat("Não foram encontradas contas correntes que possam ser utilizadas pelo usuário para recebimento da(s) conta(s) de ", itens.First().NomeDaEmpresa, "!"));
                     return;
                 }
 
