@@ -39,9 +39,9 @@ namespace PelvoVo.Views
                 // on the columns that are still present.
                 PreferenciasDeColunasCache.AplicaPreferencias(GetType().Name, grid.Columns);
             }
-            catch (System.Exception oEx1)
+            catch (System.Exception ex)
             {
-                showMessage(oEx1);
+                showMessage(ex);
             }
         }
 
@@ -187,9 +187,9 @@ namespace PelvoVo.Views
                         PdfBuilder.Build(papel, grid, Text, viewModel.DescricoesDosFiltros(), Context.NomeDoAplicativo,
                             orientaRetrato)));
             }
-            catch (System.Exception oEx1)
+            catch (System.Exception ex)
             {
-                showMessage(oEx1);
+                showMessage(ex);
             }
             finally
             {
@@ -223,9 +223,9 @@ namespace PelvoVo.Views
                 // covers that work.
                 viewModel.TextoBusca = tbLocalizar.Text;
             }
-            catch (System.Exception oEx1)
+            catch (System.Exception ex)
             {
-                showMessage(oEx1);
+                showMessage(ex);
             }
             finally
             {
