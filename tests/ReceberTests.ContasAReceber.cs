@@ -560,10 +560,15 @@ namespace PelvoVo.Tests
                 {
                     Ui.Digita(Ui.Find<TextBox>(f, "tbParcelas"), "2");
                     principal = Ui.Find<Label>(f, "tbValorPrincipalEmMoedaEstrangeira").Text;
-                    f.DialogResult = DialogResult.Cancel;
+                    EscolheAContaDeReceita(f);
+                    Ui.Answering(() => Ui.Find<Button>(f, "btSalvar").PerformClick(), Anota());
                 }));
                 SemFalhas();
                 Assert.Equal("149,78", principal);
+                // each instalment is half the dollars, and its principal in reais is at the rate
+                var parcelas = ErpServer.Lista<ContaAReceber>().Where(c => c.IdMoeda == 2).ToList();
+                Assert.Equal(new[] { 74.89m, 74.89m }, parcelas.Select(c => c.DocumentoEmMoedaEstrangeira.ValorPrincipal));
+                Assert.Equal(new[] { 400m, 400m }, parcelas.Select(c => c.ValorPrincipal));
             }));
         }
 

@@ -316,7 +316,23 @@ namespace WebserviceClients.Services
                 if (ConsultaContaAReceber(sessionId, conta.Id).ValorRecebido > 0) throw new Exception("Conta a receber com recebimentos não pode ser parcelada!");
                 ExcluiContaAReceber(sessionId, conta.Id);
             }
-            return SalvaContasAReceber(sessionId, parcelas.Select(p => copiaComoParcela(conta, p.NumeroParcela, p.DataVencimento, p.ValorPrincipal)));
+            return SalvaContasAReceber(sessionId, parcelas.Select(p => conta.DocumentoEmMoedaEstrangeira == null
+                ? copiaComoParcela(conta, p.NumeroParcela, p.DataVencimento, p.ValorPrincipal)
+                : copiaComoParcelaEmMoedaEstrangeira(conta, p)));
+        }
+
+        /// <summary>
+        /// The instalments of a receivable in a foreign currency are in that currency (as the
+        /// form splits them): each one's principal in reais is taken at the initial rate.
+        /// </summary>
+        private static ContaAReceber copiaComoParcelaEmMoedaEstrangeira(ContaAReceber conta, ParcelaDTO p)
+        {
+            var documento = conta.DocumentoEmMoedaEstrangeira.Clona();
+            documento.ValorPrincipal = p.ValorPrincipal;
+            documento.Calcula();
+            var parcela = copiaComoParcela(conta, p.NumeroParcela, p.DataVencimento, documento.ValorPrincipalAoCambioInicial);
+            parcela.DocumentoEmMoedaEstrangeira = documento;
+            return parcela;
         }
 
         /// <summary>Stores the receivable repeated recorrencia times from its due date, stepping by the frequency.</summary>
