@@ -568,7 +568,7 @@ namespace PelvoVo.Tests
                 // each instalment is half the dollars, and its principal in reais is at the rate
                 var parcelas = ErpServer.Lista<ContaAReceber>().Where(c => c.IdMoeda == 2).ToList();
                 Assert.Equal(new[] { 74.89m, 74.89m }, parcelas.Select(c => c.DocumentoEmMoedaEstrangeira.ValorPrincipal));
-                Assert.Equal(new[] { 400m, 400m }, parcelas.Select(c => c.ValorPrincipal));
+                Assert.Equal(new[] { 400m, 400m }, parcelas.Select(c => c.Valor));
             }));
         }
 

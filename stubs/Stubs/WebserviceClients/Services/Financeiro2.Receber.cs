@@ -332,6 +332,7 @@ namespace WebserviceClients.Services
             documento.Calcula();
             var parcela = copiaComoParcela(conta, p.NumeroParcela, p.DataVencimento, documento.ValorPrincipalAoCambioInicial);
             parcela.DocumentoEmMoedaEstrangeira = documento;
+            parcela.ValorDaVariacaoCambial = documento.ValorDaVariacaoCambialTotal;
             return parcela;
         }
 
