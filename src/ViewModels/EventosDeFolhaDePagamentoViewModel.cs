@@ -102,25 +102,7 @@ namespace PelvoVo.ViewModels
                 adapta(evento, item);
                 // Each account the event refers to is added to the lookup, so the new row can
                 // describe it without a reload.
-                adicionaConta(evento.IdContaCreditoLiquidoAPagar);
-                adicionaConta(evento.IdContaDebitoSalarioMensal);
-                adicionaConta(evento.IdContaDebitoDecimoTerceiro);
-                adicionaConta(evento.IdContaDebitoProLabore);
-                adicionaConta(evento.IdContaDebitoAdtoSalario);
-                adicionaConta(evento.IdContaDebitoAdtoDecimoTerceiro);
-                adicionaConta(evento.IdContaDebitoFerias);
-                adicionaConta(evento.IdContaDebitoRescisao);
-                adicionaConta(evento.IdContaDebitoAutonomos);
-                adicionaConta(evento.IdContaDebitoTributo);
-                adicionaConta(evento.IdContaCreditoSalarioMensal);
-                adicionaConta(evento.IdContaCreditoDecimoTerceiro);
-                adicionaConta(evento.IdContaCreditoProLabore);
-                adicionaConta(evento.IdContaCreditoAdtoSalario);
-                adicionaConta(evento.IdContaCreditoAdtoDecimoTerceiro);
-                adicionaConta(evento.IdContaCreditoFerias);
-                adicionaConta(evento.IdContaCreditoRescisao);
-                adicionaConta(evento.IdContaCreditoAutonomos);
-                adicionaConta(evento.IdContaCreditoTributo);
+                adicionaContas(evento);
                 EventosVM.AddItem(new EventoVM(item, contas));
                 // Clearing the local cache makes other screens reload payroll events instead of
                 // using the old list.
@@ -133,23 +115,6 @@ namespace PelvoVo.ViewModels
             finally
             {
                 view.ShowDefaultCursor();
-            }
-            void adicionaConta(int? idConta)
-            {
-                // Null ids and accounts already known are skipped, so the dictionary never gets a
-                // duplicate key.
-                if (!idConta.HasValue || contas.ContainsKey(idConta.Value))
-                    return;
-                var contaDaCache = ContaContabilCache.ConsultaContaPorId(idConta.Value);
-                var contaDoEvento = new EventosDeFolhaDePagamentoDTO.Conta()
-                {
-                    Classificacao = contaDaCache?.Classificacao,
-                    CodigoReduzido = contaDaCache?.CodigoReduzido ?? 0,
-                    Id = idConta.Value,
-                    Nome = contaDaCache?.Nome
-                };
-                contas.Add(idConta.Value, contaDoEvento);
-                eventos.Contas.Add(contaDoEvento);
             }
         }
 
@@ -302,33 +267,46 @@ namespace PelvoVo.ViewModels
                 EventosSelecionados.First().Notify(null);
         }
 
+        /// <summary>Adds each account the event refers to to the lookup.</summary>
         private void adicionaContas(EventoDeFolhaDePagamentoDTO evento)
         {
-            var ids = new int?[]
+            adicionaConta(evento.IdContaCreditoLiquidoAPagar);
+            adicionaConta(evento.IdContaDebitoSalarioMensal);
+            adicionaConta(evento.IdContaDebitoDecimoTerceiro);
+            adicionaConta(evento.IdContaDebitoProLabore);
+            adicionaConta(evento.IdContaDebitoAdtoSalario);
+            adicionaConta(evento.IdContaDebitoAdtoDecimoTerceiro);
+            adicionaConta(evento.IdContaDebitoFerias);
+            adicionaConta(evento.IdContaDebitoRescisao);
+            adicionaConta(evento.IdContaDebitoAutonomos);
+            adicionaConta(evento.IdContaDebitoTributo);
+            adicionaConta(evento.IdContaCreditoSalarioMensal);
+            adicionaConta(evento.IdContaCreditoDecimoTerceiro);
+            adicionaConta(evento.IdContaCreditoProLabore);
+            adicionaConta(evento.IdContaCreditoAdtoSalario);
+            adicionaConta(evento.IdContaCreditoAdtoDecimoTerceiro);
+            adicionaConta(evento.IdContaCreditoFerias);
+            adicionaConta(evento.IdContaCreditoRescisao);
+            adicionaConta(evento.IdContaCreditoAutonomos);
+            adicionaConta(evento.IdContaCreditoTributo);
+        }
+
+        private void adicionaConta(int? idConta)
+        {
+            // Null ids and accounts already known are skipped, so the dictionary never gets a
+            // duplicate key.
+            if (!idConta.HasValue || contas.ContainsKey(idConta.Value))
+                return;
+            var contaDaCache = ContaContabilCache.ConsultaContaPorId(idConta.Value);
+            var contaDoEvento = new EventosDeFolhaDePagamentoDTO.Conta()
             {
-                evento.IdContaCreditoLiquidoAPagar, evento.IdContaDebitoSalarioMensal, evento.IdContaDebitoDecimoTerceiro,
-                evento.IdContaDebitoProLabore, evento.IdContaDebitoAdtoSalario, evento.IdContaDebitoAdtoDecimoTerceiro,
-                evento.IdContaDebitoFerias, evento.IdContaDebitoRescisao, evento.IdContaDebitoAutonomos,
-                evento.IdContaDebitoTributo, evento.IdContaCreditoSalarioMensal, evento.IdContaCreditoDecimoTerceiro,
-                evento.IdContaCreditoProLabore, evento.IdContaCreditoAdtoSalario, evento.IdContaCreditoAdtoDecimoTerceiro,
-                evento.IdContaCreditoFerias, evento.IdContaCreditoRescisao, evento.IdContaCreditoAutonomos,
-                evento.IdContaCreditoTributo
+                Classificacao = contaDaCache?.Classificacao,
+                CodigoReduzido = contaDaCache?.CodigoReduzido ?? 0,
+                Id = idConta.Value,
+                Nome = contaDaCache?.Nome
             };
-            foreach (var idConta in ids)
-            {
-                if (!idConta.HasValue || contas.ContainsKey(idConta.Value))
-                    continue;
-                var contaDaCache = ContaContabilCache.ConsultaContaPorId(idConta.Value);
-                var contaDoEvento = new EventosDeFolhaDePagamentoDTO.Conta()
-                {
-                    Classificacao = contaDaCache?.Classificacao,
-                    CodigoReduzido = contaDaCache?.CodigoReduzido ?? 0,
-                    Id = idConta.Value,
-                    Nome = contaDaCache?.Nome
-                };
-                contas.Add(idConta.Value, contaDoEvento);
-                eventos.Contas.Add(contaDoEvento);
-            }
+            contas.Add(idConta.Value, contaDoEvento);
+            eventos.Contas.Add(contaDoEvento);
         }
 
         /// <summary>
