@@ -192,9 +192,12 @@ namespace PelvoVo.ViewModels
       public void Atualiza()
       {
          view.ShowWaitCursor();
-         recuperaPagamentos();
-         denormalizaPagamentos();
-         carregaPagamentos();
+         // A failed request leaves the rows as they were.
+         if (recuperaPagamentos())
+         {
+            denormalizaPagamentos();
+            carregaPagamentos();
+         }
          view.ShowDefaultCursor();
       }
 
@@ -292,17 +295,19 @@ namespace PelvoVo.ViewModels
          cloneDoFiltro = filtro.Clona();
       }
 
-      private void recuperaPagamentos()
+      private bool recuperaPagamentos()
       {
          try
          {
             pagamentos = RestClient.Post<PagamentosDeTitulosDTO>(
                "FinanceiroAPI/ListaPagamentosDeTitulos",
                filtro);
+            return true;
          }
          catch (Exception ex)
          {
             view.ShowError(ex);
+            return false;
          }
       }
 
