@@ -65,6 +65,27 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void PagamentosDeTitulosCanceladoReexibeAsDatasDoFiltroAplicado()
+        {
+            Ui.Run(() =>
+            {
+                var vm = new PagamentosDeTitulosViewModel(new ViewServices());
+                vm.Atualiza();
+                var inicial = vm.DataInicial;
+                vm.DataInicial = data(-1);
+                vm.DataFinal = data(-2);
+                // The date boxes read the dates again only when told that they changed.
+                var avisados = new System.Collections.Generic.List<string>();
+                vm.PropertyChanged += (s, e) => avisados.Add(e.PropertyName);
+                vm.CancelaFiltro();
+                Assert.Equal(inicial, vm.DataInicial);
+                Assert.Contains(nameof(vm.DataInicial), avisados);
+                Assert.Contains(nameof(vm.DataFinal), avisados);
+                Assert.False(vm.HasErrors);
+            });
+        }
+
+        [Fact]
         public void DemonstracaoDeFluxoDeCaixaVaiDoSaldoInicialAoFinalPelasContas()
         {
             Ui.Run(() =>

@@ -229,8 +229,13 @@ namespace PelvoVo.ViewModels
          {
             VisibilidadeBotoesDoFiltro = "Collapsed";
             // Copies the last applied snapshot back into the live filter, dropping unapplied
-            // edits; only the name summaries are notified here.
+            // edits and their errors; the dates and the name summaries are notified here.
             FiltroDePagamentosDeTitulosDTO.Copia(cloneDoFiltro, filtro);
+            errors.Clear();
+            RaiseErrorsChanged(nameof(DataInicial));
+            RaiseErrorsChanged(nameof(DataFinal));
+            notify("DataInicial");
+            notify("DataFinal");
             notify("NomesDasEmpresasSelecionadas");
             notify("NomesDosFornecedoresSelecionados");
          }
