@@ -232,9 +232,11 @@ namespace PelvoVo.ViewModels
 			view.ShowWaitCursor();
 			// These steps must run in this order. Names can only be filled in once the response
 			// exists, and the rows are built from the items that have been filled in.
-			recuperaContasAPagarEReceber();
-			denormalizaPagamentos();
-			carregaPagamentos();
+			if (recuperaContasAPagarEReceber())
+			{
+				denormalizaPagamentos();
+				carregaPagamentos();
+			}
 			// This call is outside any try/finally, so an exception in the name lookup skips it
 			// and the wait cursor stays on.
 			view.ShowDefaultCursor();
@@ -337,17 +339,19 @@ namespace PelvoVo.ViewModels
 			cloneDoFiltro = filtro.Clona();
 		}
 
-		private void recuperaContasAPagarEReceber()
+		private bool recuperaContasAPagarEReceber()
 		{
 			try
 			{
-				// If the request fails, the error is shown and the previous response stays in
-				// place. On the first load it stays null, and the next step then throws.
+				// If the request fails, the error is shown, the previous response stays in place
+				// and false tells Atualiza not to build rows from it.
 				pagamentos = WebserviceClients.Rest.RestClient.Post<ContasAPagarEReceberDTO>("FinanceiroAPI/ListaContasAPagarEReceber", filtro);
+				return true;
 			}
 			catch (Exception ex)
 			{
 				view.ShowError(ex);
+				return false;
 			}
 		}
 
