@@ -192,9 +192,12 @@ namespace PelvoVo.ViewModels
       public void Atualiza()
       {
          view.ShowWaitCursor();
-         recuperaPagamentos();
-         denormalizaPagamentos();
-         carregaPagamentos();
+         // A failed request leaves the rows as they were.
+         if (recuperaPagamentos())
+         {
+            denormalizaPagamentos();
+            carregaPagamentos();
+         }
          view.ShowDefaultCursor();
       }
 
@@ -226,8 +229,13 @@ namespace PelvoVo.ViewModels
          {
             VisibilidadeBotoesDoFiltro = "Collapsed";
             // Copies the last applied snapshot back into the live filter, dropping unapplied
-            // edits; only the name summaries are notified here.
+            // edits and their errors; the dates and the name summaries are notified here.
             FiltroDePagamentosDeTitulosDTO.Copia(cloneDoFiltro, filtro);
+            errors.Clear();
+            RaiseErrorsChanged(nameof(DataInicial));
+            RaiseErrorsChanged(nameof(DataFinal));
+            notify("DataInicial");
+            notify("DataFinal");
             notify("NomesDasEmpresasSelecionadas");
             notify("NomesDosFornecedoresSelecionados");
          }
@@ -292,17 +300,19 @@ namespace PelvoVo.ViewModels
          cloneDoFiltro = filtro.Clona();
       }
 
-      private void recuperaPagamentos()
+      private bool recuperaPagamentos()
       {
          try
          {
             pagamentos = RestClient.Post<PagamentosDeTitulosDTO>(
                "FinanceiroAPI/ListaPagamentosDeTitulos",
                filtro);
+            return true;
          }
          catch (Exception ex)
          {
             view.ShowError(ex);
+            return false;
          }
       }
 
