@@ -42,6 +42,23 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void PagamentosDeTitulosSomamAMultaPagaAoTotalPago()
+        {
+            Ui.Run(() =>
+            {
+                Titulos.Grava();
+                // NF 77 (300.00) paid yesterday with a fine of 15.00
+                WebserviceClients.ErpServer.Salva(new DataTransfer.DTO.PagamentoDeTituloDTO { IdContaAPagar = 3, DataPagamento = DateTime.Today.AddDays(-1), ValorPrincipal = 300m, ValorDaMulta = 15m, ValorPago = 315m }, "PagamentoDeTitulo");
+                var vm = new ContasAPagarEReceberViewModel(new ViewServices());
+                vm.Atualiza();
+                var pagamento = vm.Pagamentos.Single(p => p.NumeroDocumento == "NF 77");
+                Assert.Equal(15m, pagamento.ValorDaMultaPaga);
+                Assert.Equal(315m, pagamento.ValorTotalPago);
+                Assert.Equal(1115m, vm.Pagamentos.Last().ValorTotalPago);
+            });
+        }
+
+        [Fact]
         public void FiltroDosPagamentosRecusaDataFinalAnteriorEVoltaAoAplicado()
         {
             Ui.Run(() =>

@@ -165,10 +165,10 @@ namespace PelvoVo.ViewModels
 			}
 
 			/// <summary>
-			/// The fine (multa) is not part of this total. A null component makes the whole result
-			/// null. For example, 100 − 10 + 5 + 0 + 0 = 95.
+			/// The fine (multa) is part of this total. A null component makes the whole result
+			/// null. For example, 100 − 10 + 5 + 3 + 0 + 0 = 98.
 			/// </summary>
-			public virtual decimal? ValorTotalPago => Item.ValorPrincipalPago - Item.ValorDosDescontosObtidos + Item.ValorDosJurosPagos + Item.ValorDeOutrosAcrescimosPagos + Item.ValorDaVariacaoCambialPaga;
+			public virtual decimal? ValorTotalPago => Item.ValorPrincipalPago - Item.ValorDosDescontosObtidos + Item.ValorDosJurosPagos + Item.ValorDaMultaPaga + Item.ValorDeOutrosAcrescimosPagos + Item.ValorDaVariacaoCambialPaga;
 
 			public PagamentoVM()
 			{

@@ -154,10 +154,10 @@ namespace PelvoVo.ViewModels
 				{
 					try
 					{
-						// Uses the same formula as the per-row total, so the multa is left out
+						// Uses the same formula as the per-row total, so the multa is counted
 						// here too. Null parts are skipped by Sum because the whole row expression
 						// is null.
-						return itens.Sum((ContasAPagarEReceberDTO.Item i) => i.ValorPrincipalPago - i.ValorDosDescontosObtidos + i.ValorDosJurosPagos + i.ValorDeOutrosAcrescimosPagos + i.ValorDaVariacaoCambialPaga);
+						return itens.Sum((ContasAPagarEReceberDTO.Item i) => i.ValorPrincipalPago - i.ValorDosDescontosObtidos + i.ValorDosJurosPagos + i.ValorDaMultaPaga + i.ValorDeOutrosAcrescimosPagos + i.ValorDaVariacaoCambialPaga);
 					}
 					catch
 					{
