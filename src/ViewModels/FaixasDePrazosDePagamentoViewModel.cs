@@ -259,9 +259,6 @@ namespace PelvoVo.ViewModels
                 // user's filter.
                 if (!string.IsNullOrEmpty(textoBusca))
                     Detalhes.Search(textoBusca);
-
-                Detalhes.RaiseListChangedEvents = true;
-                Detalhes.ResetBindings();
             }
             catch (Exception ex)
             {
@@ -269,6 +266,8 @@ namespace PelvoVo.ViewModels
             }
             finally
             {
+                Detalhes.RaiseListChangedEvents = true;
+                Detalhes.ResetBindings();
                 view.showDefaultCursor();
             }
         }
