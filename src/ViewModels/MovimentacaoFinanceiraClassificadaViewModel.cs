@@ -168,15 +168,16 @@ namespace PelvoVo.ViewModels
 
         /// <summary>
         /// Order matters: the links need the fetched data, and the rows are built from the linked
-        /// items. If the fetch fails, the error is shown and the previous movimentacao is used as
-        /// it stands.
+        /// items. If the fetch fails, the error is shown and the rows stay as they were.
         /// </summary>
         public void Atualiza()
         {
             view.ShowWaitCursor();
-            recuperaMovimentacao();
-            denormalizaMovimentacao();
-            carregaMovimentacao();
+            if (recuperaMovimentacao())
+            {
+                denormalizaMovimentacao();
+                carregaMovimentacao();
+            }
             view.ShowDefaultCursor();
         }
 
@@ -265,15 +266,17 @@ namespace PelvoVo.ViewModels
             cloneDoFiltro = filtro.Clona();
         }
 
-        private void recuperaMovimentacao()
+        private bool recuperaMovimentacao()
         {
             try
             {
                 movimentacao = RestClient.Post<MovimentacaoFinanceiraClassificadaDTO>("FinanceiroAPI/ListaMovimentacaoFinanceiraClassificada", filtro);
+                return true;
             }
             catch (Exception ex)
             {
                 view.ShowError(ex);
+                return false;
             }
         }
 
