@@ -211,6 +211,8 @@ namespace PelvoVo.ViewModels
             {
                 VisibilidadeBotoesDoFiltro = "Collapsed";
                 FiltroDaMovimentacaoFinanceiraClassificadaDTO.Copia(cloneDoFiltro, filtro);
+                notify("DataInicial");
+                notify("DataFinal");
                 notify("NomesDasEmpresasSelecionadas");
             }
             catch (Exception ex)
