@@ -118,8 +118,10 @@ namespace PelvoVo.UserControls
 
     private void btCancelar_OnClick(object sender, RoutedEventArgs e)
     {
-      // Cancel first restores the selector's ticks from the view model's ids, then lets the view
-      // model restore its own filter.
+      // The view model restores its own filter first, and the selector's ticks are reset from the
+      // restored ids. The selector reports that reset back as an edit, so the filter is cancelled
+      // once more to hide its buttons again.
+      this.viewModel.CancelaFiltro();
       this.selecaoDeEmpresasUserControl.ViewModel.IdsSelecionados = this.viewModel.IdsEmpresasSelecionadas;
       this.viewModel.CancelaFiltro();
     }

@@ -104,8 +104,10 @@ namespace PelvoVo.UserControls
 
         private void btCancelar_OnClick(object sender, System.Windows.RoutedEventArgs e)
         {
-            // Restores the popup's selection to the last ids held by the view model, discarding
-            // unapplied changes.
+            // The view model restores its filter first, and the popup's selection is reset from the
+            // restored ids, discarding unapplied changes. The popup reports that reset back as an
+            // edit, so the filter is cancelled once more to hide its buttons again.
+            viewModel.CancelaFiltro();
             selecaoDeEmpresasUserControl.ViewModel.IdsSelecionados = viewModel.IdsEmpresasSelecionadas;
             viewModel.CancelaFiltro();
         }
