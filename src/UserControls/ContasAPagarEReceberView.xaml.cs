@@ -137,9 +137,12 @@ namespace PelvoVo.UserControls
 
         private void btCancelar_OnClick(object sender, System.Windows.RoutedEventArgs e)
         {
-            // Only the company selection is reset to the view model's ids; the supplier popup
-            // keeps its current selection.
+            // The view model restores its filter first, and both popups are reset from the restored
+            // ids. The popups report that reset back as an edit, so the filter is cancelled once
+            // more to hide its buttons again.
+            viewModel.CancelaFiltro();
             selecaoDeEmpresasUserControl.ViewModel.IdsSelecionados = viewModel.IdsEmpresasSelecionadas;
+            selecaoDeFornecedoresUserControl.ViewModel.IdsSelecionados = viewModel.IdsFornecedoresSelecionados;
             viewModel.CancelaFiltro();
         }
 

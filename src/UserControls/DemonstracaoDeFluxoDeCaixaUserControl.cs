@@ -153,8 +153,10 @@ namespace PelvoVo.UserControls
 
     private void btCancelar_OnClick(object sender, RoutedEventArgs e)
     {
-      // Restores the company selector from the view model's ids before CancelaFiltro resets the
-      // view model's filter.
+      // The view model restores its filter first, and the company selector (and through it the
+      // account selector) is reset from the restored ids. The selector reports that reset back as
+      // an edit, so the filter is cancelled once more to hide its buttons again.
+      this.viewModel.CancelaFiltro();
       this.selecaoDeEmpresasUserControl.ViewModel.IdsSelecionados = this.viewModel.IdsEmpresasSelecionadas;
       this.viewModel.CancelaFiltro();
     }

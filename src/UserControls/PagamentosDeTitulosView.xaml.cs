@@ -124,9 +124,12 @@ namespace PelvoVo.UserControls
 
         private void btCancelar_OnClick(object sender, RoutedEventArgs e)
         {
-            // Pushes the view model's ids back into the company selector before cancelling, so it
-            // shows the ids the view model holds.
+            // The view model restores its filter first, and both selectors are reset from the
+            // restored ids. The selectors report that reset back as an edit, so the filter is
+            // cancelled once more to hide its buttons again.
+            viewModel.CancelaFiltro();
             selecaoDeEmpresasUserControl.ViewModel.IdsSelecionados = viewModel.IdsEmpresasSelecionadas;
+            selecaoDeFornecedoresUserControl.ViewModel.IdsSelecionados = viewModel.IdsFornecedoresSelecionados;
             viewModel.CancelaFiltro();
         }
 

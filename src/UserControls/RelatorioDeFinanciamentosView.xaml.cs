@@ -173,9 +173,12 @@ namespace PelvoVo.UserControls
 
         private void btCancelar_OnClick(object sender, RoutedEventArgs e)
         {
-            // The popup's selection is reset to the ids the view model still holds before the
-            // pending filter is discarded.
+            // The view model restores its filter first, and both popups are reset from the restored
+            // ids. The popups report that reset back as an edit, so the filter is cancelled once
+            // more to hide its buttons again.
+            viewModel.CancelaFiltro();
             selecaoDeEmpresasUserControl.ViewModel.IdsSelecionados = viewModel.IdsEmpresasSelecionadas;
+            selecaoDeFornecedoresUserControl.ViewModel.IdsSelecionados = viewModel.IdsFornecedoresSelecionados;
             viewModel.CancelaFiltro();
         }
 
