@@ -581,12 +581,13 @@ namespace PelvoVo.Tests
                 var modelo = classificada(new System.DateTime(2026, 11, 1), new System.DateTime(2026, 11, 30));
                 modelo.AplicaFiltro();
                 modelo.DataInicial = "05/11/2026";
-                modelo.DataFinal = "20/11/2026";
+                modelo.DataFinal = "20/10/2026";
                 var avisadas = new System.Collections.Generic.List<string>();
                 modelo.PropertyChanged += (s, e) => avisadas.Add(e.PropertyName);
                 modelo.CancelaFiltro();
                 Assert.Equal(("01/11/2026", "30/11/2026"), (modelo.DataInicial, modelo.DataFinal));
                 Assert.Superset(new System.Collections.Generic.HashSet<string> { "DataInicial", "DataFinal" }, new System.Collections.Generic.HashSet<string>(avisadas));
+                Assert.False(modelo.HasErrors);
             });
         }
     }

@@ -211,6 +211,9 @@ namespace PelvoVo.ViewModels
             {
                 VisibilidadeBotoesDoFiltro = "Collapsed";
                 FiltroDaMovimentacaoFinanceiraClassificadaDTO.Copia(cloneDoFiltro, filtro);
+                errors.Clear();
+                RaiseErrorsChanged("DataInicial");
+                RaiseErrorsChanged("DataFinal");
                 notify("DataInicial");
                 notify("DataFinal");
                 notify("NomesDasEmpresasSelecionadas");
