@@ -16,7 +16,7 @@ namespace PelvoVo.Factories
             var item = new AutorizacaoDePagamentoDTO.Item
             {
                 ChavesPix = fornecedor.DadosPix?.Chave,
-                CodigoDeBarras = contaAPagar.SituacaoDoCodigoDeBarras,
+                CodigoDeBarras = contaAPagar.CodigoDeBarras,
                 DataDeVencimento = contaAPagar.DataVencimento,
                 FormaDeCobranca = contaAPagar.FormaDeCobranca,
                 IdContaAPagar = contaAPagar.Id,
