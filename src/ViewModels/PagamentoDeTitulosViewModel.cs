@@ -940,6 +940,8 @@ namespace PelvoVo.ViewModels
 
                 lote.Pagamentos.RemoveAt(indice);
                 Pagamentos.RemoveAt(indice);
+                calculaTotais();
+                sugereClassificacaoDeAcrescimosEDescontos();
             }
             catch (ArgumentOutOfRangeException)
             {
