@@ -627,6 +627,11 @@ namespace PelvoVo.ViewModels
                 }
             }
 
+            if (IsImovelRuralVisivel && IsImovelRuralObrigatorio && adiantamento.IdImovelRural == null)
+            {
+                strBuilder.AppendLine("Imóvel não informado!");
+            }
+
             if (IsOrdemDeCompraObrigatoria && adiantamento.OrdemDeCompra == null)
             {
                 strBuilder.AppendLine("Ordem de compra não informada!");
