@@ -237,6 +237,41 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void LancarPagamentoTotalsOnlyTheTitlesLeftAfterExcluir()
+        {
+            Ui.Run(() =>
+            {
+                var main = new MainWindow();
+                main.Show();
+                var tela = abreContasAPagar(main);
+                selecionaDocumento(tela, "NF 1001");
+                gridDe(tela).Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["NumeroDocumento"].Value == "NF 1002").Selected = true;
+                var totais = "";
+                var juros = true;
+                Ui.Answering(itemDaTela(tela, "btLancarPagamento").PerformClick, f =>
+                {
+                    Ui.Pump();
+                    var pagamentos = Ui.Find<DataGridView>(f, "gridPagamentos");
+                    pagamentos.Focus();
+                    pagamentos.CurrentCell = pagamentos.Rows[0].Cells["ValorDosJuros"];
+                    pagamentos.BeginEdit(true); // interest on NF 1001, then NF 1001 is taken out
+                    pagamentos.EditingControl.Text = "20,00";
+                    Ui.Find<Button>(f, "btSalvar").Focus();
+                    pagamentos.CurrentCell = pagamentos.Rows[0].Cells["ValorPrincipal"];
+                    f.GetType().GetMethod("btExcluirPagamento_LinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { null, null });
+                    Ui.Pump();
+                    var total = pagamentos.Rows[pagamentos.RowCount - 1];
+                    totais = $"{pagamentos.RowCount} {total.Cells["ValorPrincipal"].Value:0.##} {total.Cells["ValorDosJuros"].Value:0.##}";
+                    juros = Ui.Find<Panel>(f, "panelJuros").Visible;
+                    f.Close();
+                });
+                // NF 1002 and the totals row, which sums NF 1002 alone; no interest left to classify
+                Assert.Equal("2 2500 0", totais);
+                Assert.False(juros);
+            });
+        }
+
+        [Fact]
         public void PartialPaymentsAreEachALineOfTheSuppliersLedger()
         {
             Ui.Run(() =>
@@ -417,6 +452,24 @@ namespace PelvoVo.Tests
                 Assert.Equal(codigo, ErpServer.Consulta<ContaAPagar>(1).CodigoDeBarras);
                 var linha = gridDe(tela).Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["NumeroDocumento"].Value == "NF 1001");
                 Assert.Equal(1000m, ((ContasAPagarDTO.Item)((dynamic)linha.DataBoundItem).Item).ValorAutorizado);
+            });
+        }
+
+        [Fact]
+        public void AutorizarPagamentoCarriesTheBarCodeAlreadyLaunchedOnTheTitle()
+        {
+            Ui.Run(() =>
+            {
+                var codigo = codigoDeBarras(1000m, new DateTime(2026, 12, 10));
+                var conta = ErpServer.Consulta<ContaAPagar>(1);
+                conta.CodigoDeBarras = codigo;
+                ErpServer.Salva(conta);
+                var main = new MainWindow();
+                main.Show();
+                var tela = abreContasAPagar(main);
+                selecionaDocumento(tela, "NF 1001");
+                Ui.Answering(itemDaTela(tela, "mnAutorizarPagamento").PerformClick, autoriza(null));
+                Assert.Equal(codigo, ErpServer.Lista<AutorizacaoDePagamentoDTO>().Single().Itens.Single().CodigoDeBarras);
             });
         }
 
