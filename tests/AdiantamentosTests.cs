@@ -117,6 +117,42 @@ namespace PelvoVo.Tests
         }
 
         [Fact]
+        public void NovoAdiantamentoAsksTheRuralPropertyWhenItIsMandatory()
+        {
+            Ui.Run(() =>
+            {
+                // IRPF on, the property mandatory, and the advances account tied to a result account of the IRPF
+                ErpServer.Salva(new Newtonsoft.Json.Linq.JObject { ["Nome"] = "IRPF_ATIVADO", ["Valor"] = "true" }, "ParametroDeSistema");
+                ErpServer.Salva(new Newtonsoft.Json.Linq.JObject { ["Nome"] = "IMOVEL_RURAL_OBRIGATORIO", ["Valor"] = "true" }, "ParametroDeSistema");
+                var contaContabil = ErpServer.Consulta<ContaContabilDTO>(7);
+                contaContabil.IdContaIRPF = ErpServer.Salva(new ContaIRPFDTO { Nome = "Despesas de custeio", IsResultado = true });
+                ErpServer.Salva(contaContabil);
+                var tela = AbreDoMenu("Adiantamentos a fornecedores");
+                var grid = Ui.Find<DataGridView>(tela, "grid");
+                grid.CurrentCell = grid.Rows[0].Cells["NomeDoFornecedor"];
+                var vistos = new System.Collections.Generic.List<string>();
+                Ui.Answering(() => Clica(tela, "btLancamentos"), lancamentos =>
+                {
+                    Form adiantamento = null;
+                    vistos = Ui.Answering(() => Clica(lancamentos, "btIncluir"), f =>
+                    {
+                        adiantamento = f;
+                        Ui.Find<ComboBox>(f, "cbTipo").SelectedItem = "Dinheiro";
+                        Ui.Find<IxsaVan.components.DateTextBox>(f, "tbData").TextBox.Text = "01/11/2026";
+                        Ui.Find<ComboBox>(f, "cbContaCorrente").SelectedValue = 1;
+                        Ui.Find<TextBox>(f, "tbValor").Text = "1000";
+                        Ui.Find<Button>(f, "btGerarHistorico").PerformClick();
+                        f.BeginInvoke((Action)(() => Ui.Find<Button>(f, "btSalvar").PerformClick()));
+                    }, m => { m.DialogResult = DialogResult.OK; adiantamento.BeginInvoke((Action)adiantamento.Close); });
+                    lancamentos.Close();
+                });
+                Assert.Equal(2, vistos.Count);
+                Assert.Contains("Imóvel não informado!", vistos[1]);
+                Assert.DoesNotContain(ErpServer.Lista<AdiantamentoAFornecedorDTO>(), a => a.Valor == 1000m);
+            });
+        }
+
+        [Fact]
         public void LancamentosOfAnAccountEditsAnAdvance()
         {
             Ui.Run(() =>
