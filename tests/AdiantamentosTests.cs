@@ -38,6 +38,17 @@ namespace PelvoVo.Tests
         private static void Clica(Form tela, string botao) =>
             tela.Controls.Find("toolBar", true).OfType<ToolStrip>().First().Items[botao].PerformClick();
 
+        /// <summary>Fills a new advance of 1000 in cash from account 1 on 01/11/2026 and saves it.</summary>
+        private static void salvaAdiantamentoEmDinheiro(Form f)
+        {
+            Ui.Find<ComboBox>(f, "cbTipo").SelectedItem = "Dinheiro";
+            Ui.Find<IxsaVan.components.DateTextBox>(f, "tbData").TextBox.Text = "01/11/2026";
+            Ui.Find<ComboBox>(f, "cbContaCorrente").SelectedValue = 1;
+            Ui.Find<TextBox>(f, "tbValor").Text = "1000";
+            Ui.Find<Button>(f, "btGerarHistorico").PerformClick();
+            f.BeginInvoke((Action)(() => Ui.Find<Button>(f, "btSalvar").PerformClick()));
+        }
+
         [Fact]
         public void NovaContaDeAdiantamentoIsSavedAndListed()
         {
@@ -88,12 +99,7 @@ namespace PelvoVo.Tests
                 {
                     var interno = Ui.Answering(() => Clica(lancamentos, "btIncluir"), f =>
                     {
-                        Ui.Find<ComboBox>(f, "cbTipo").SelectedItem = "Dinheiro";
-                        Ui.Find<IxsaVan.components.DateTextBox>(f, "tbData").TextBox.Text = "01/11/2026";
-                        Ui.Find<ComboBox>(f, "cbContaCorrente").SelectedValue = 1;
-                        Ui.Find<TextBox>(f, "tbValor").Text = "1000";
-                        Ui.Find<Button>(f, "btGerarHistorico").PerformClick();
-                        f.BeginInvoke((Action)(() => Ui.Find<Button>(f, "btSalvar").PerformClick()));
+                        salvaAdiantamentoEmDinheiro(f);
                     });
                     Assert.True(interno.Count == 1, string.Join(" | ", interno));
                     linhas = Ui.Find<DataGridView>(lancamentos, "grid").RowCount;
@@ -137,12 +143,7 @@ namespace PelvoVo.Tests
                     vistos = Ui.Answering(() => Clica(lancamentos, "btIncluir"), f =>
                     {
                         adiantamento = f;
-                        Ui.Find<ComboBox>(f, "cbTipo").SelectedItem = "Dinheiro";
-                        Ui.Find<IxsaVan.components.DateTextBox>(f, "tbData").TextBox.Text = "01/11/2026";
-                        Ui.Find<ComboBox>(f, "cbContaCorrente").SelectedValue = 1;
-                        Ui.Find<TextBox>(f, "tbValor").Text = "1000";
-                        Ui.Find<Button>(f, "btGerarHistorico").PerformClick();
-                        f.BeginInvoke((Action)(() => Ui.Find<Button>(f, "btSalvar").PerformClick()));
+                        salvaAdiantamentoEmDinheiro(f);
                     }, m => { m.DialogResult = DialogResult.OK; adiantamento.BeginInvoke((Action)adiantamento.Close); });
                     lancamentos.Close();
                 });

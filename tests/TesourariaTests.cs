@@ -562,32 +562,20 @@ namespace PelvoVo.Tests
             {
                 var modelo = classificada(new System.DateTime(2026, 11, 1), new System.DateTime(2026, 11, 30));
                 modelo.AplicaFiltro();
+                modelo.DataInicial = "05/11/2026";
                 modelo.DataFinal = "01/10/2026";
                 Assert.True(modelo.HasErrors);
                 Assert.Equal("Visible", modelo.VisibilidadeBotoesDoFiltro);
                 modelo.AplicaFiltro();
                 Assert.Equal("Visible", modelo.VisibilidadeBotoesDoFiltro);
-                modelo.CancelaFiltro();
-                Assert.Equal("30/11/2026", modelo.DataFinal);
-                Assert.Equal("Collapsed", modelo.VisibilidadeBotoesDoFiltro);
-            });
-        }
-
-        [Fact]
-        public void MovimentacaoClassificadaCanceladaMostraDeNovoAsDatasAplicadas()
-        {
-            Ui.Run(() =>
-            {
-                var modelo = classificada(new System.DateTime(2026, 11, 1), new System.DateTime(2026, 11, 30));
-                modelo.AplicaFiltro();
-                modelo.DataInicial = "05/11/2026";
-                modelo.DataFinal = "20/10/2026";
+                // The date boxes show the restored dates only when told that they changed.
                 var avisadas = new System.Collections.Generic.List<string>();
                 modelo.PropertyChanged += (s, e) => avisadas.Add(e.PropertyName);
                 modelo.CancelaFiltro();
                 Assert.Equal(("01/11/2026", "30/11/2026"), (modelo.DataInicial, modelo.DataFinal));
                 Assert.Superset(new System.Collections.Generic.HashSet<string> { "DataInicial", "DataFinal" }, new System.Collections.Generic.HashSet<string>(avisadas));
                 Assert.False(modelo.HasErrors);
+                Assert.Equal("Collapsed", modelo.VisibilidadeBotoesDoFiltro);
             });
         }
     }
